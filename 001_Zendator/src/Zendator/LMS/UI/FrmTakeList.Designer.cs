@@ -1,0 +1,442 @@
+namespace Zendator.LMS.UI
+{
+    partial class FrmTakeList
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmTakeList));
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.txtSearchType = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.txtEndStype = new DevExpress.XtraEditors.LookUpEdit();
+            this.txtStation = new UserStation();
+            this.txtHQStation = new UserStation();
+            this.txtSendDate1 = new DevExpress.XtraEditors.DateEdit();
+            this.txtSendDate2 = new DevExpress.XtraEditors.DateEdit();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPrint = new DevExpress.XtraEditors.SimpleButton();
+            this.winGridView1 = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.btnExport = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSearchType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtEndStype.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate1.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate2.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(61, 4);
+            // 
+            // layoutControl1
+            // 
+            this.layoutControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.layoutControl1.Controls.Add(this.txtSearchType);
+            this.layoutControl1.Controls.Add(this.txtEndStype);
+            this.layoutControl1.Controls.Add(this.txtStation);
+            this.layoutControl1.Controls.Add(this.txtHQStation);
+            this.layoutControl1.Controls.Add(this.txtSendDate1);
+            this.layoutControl1.Controls.Add(this.txtSendDate2);
+            this.layoutControl1.Location = new System.Drawing.Point(12, 8);
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(70, 185, 250, 350);
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControl1.Size = new System.Drawing.Size(1227, 51);
+            this.layoutControl1.TabIndex = 12;
+            this.layoutControl1.Text = "layoutControl1";
+            // 
+            // txtSearchType
+            // 
+            this.txtSearchType.EditValue = "日汇总";
+            this.txtSearchType.Location = new System.Drawing.Point(588, 12);
+            this.txtSearchType.Name = "txtSearchType";
+            this.txtSearchType.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.txtSearchType.Properties.Appearance.Options.UseFont = true;
+            this.txtSearchType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtSearchType.Properties.Items.AddRange(new object[] {
+            "汇总",
+            "日汇总",
+            "明细"});
+            this.txtSearchType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.txtSearchType.Size = new System.Drawing.Size(90, 26);
+            this.txtSearchType.StyleController = this.layoutControl1;
+            this.txtSearchType.TabIndex = 50;
+            // 
+            // txtEndStype
+            // 
+            this.txtEndStype.EditValue = "";
+            this.txtEndStype.Location = new System.Drawing.Point(735, 12);
+            this.txtEndStype.Name = "txtEndStype";
+            this.txtEndStype.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F);
+            this.txtEndStype.Properties.Appearance.Options.UseFont = true;
+            this.txtEndStype.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtEndStype.Properties.NullText = "";
+            this.txtEndStype.Size = new System.Drawing.Size(99, 26);
+            this.txtEndStype.StyleController = this.layoutControl1;
+            this.txtEndStype.TabIndex = 22;
+            this.txtEndStype.EditValueChanged += new System.EventHandler(this.txtEndStype_EditValueChanged);
+            // 
+            // txtStation
+            // 
+            this.txtStation.BackColor = System.Drawing.Color.Transparent;
+            this.txtStation.BelongStationID = null;
+            this.txtStation.ContainSubCity = null;
+            this.txtStation.CurUserID = null;
+            this.txtStation.CurWorkerGroup = null;
+            this.txtStation.CustomBelongHQ = null;
+            this.txtStation.CustomIsValid = null;
+            this.txtStation.CustomStationValue = "";
+            this.txtStation.CustomSType = null;
+            this.txtStation.FPType = null;
+            this.txtStation.IsDisplayAll = null;
+            this.txtStation.IsNoIncludeLeafStation = null;
+            this.txtStation.IsWorkgrooupUnload = null;
+            this.txtStation.Location = new System.Drawing.Point(891, 12);
+            this.txtStation.Margin = new System.Windows.Forms.Padding(0);
+            this.txtStation.Name = "txtStation";
+            this.txtStation.OnlySideOutStation = null;
+            this.txtStation.PlatCode = null;
+            this.txtStation.RelationStationIDs = null;
+            this.txtStation.Size = new System.Drawing.Size(131, 27);
+            this.txtStation.TabIndex = 19;
+            // 
+            // txtHQStation
+            // 
+            this.txtHQStation.BackColor = System.Drawing.Color.Transparent;
+            this.txtHQStation.BelongStationID = null;
+            this.txtHQStation.ContainSubCity = null;
+            this.txtHQStation.CurUserID = null;
+            this.txtHQStation.CurWorkerGroup = null;
+            this.txtHQStation.CustomBelongHQ = null;
+            this.txtHQStation.CustomIsValid = null;
+            this.txtHQStation.CustomStationValue = "";
+            this.txtHQStation.CustomSType = null;
+            this.txtHQStation.FPType = null;
+            this.txtHQStation.IsDisplayAll = null;
+            this.txtHQStation.IsNoIncludeLeafStation = null;
+            this.txtHQStation.IsWorkgrooupUnload = null;
+            this.txtHQStation.Location = new System.Drawing.Point(65, 12);
+            this.txtHQStation.Margin = new System.Windows.Forms.Padding(0);
+            this.txtHQStation.Name = "txtHQStation";
+            this.txtHQStation.OnlySideOutStation = null;
+            this.txtHQStation.PlatCode = null;
+            this.txtHQStation.RelationStationIDs = null;
+            this.txtHQStation.Size = new System.Drawing.Size(128, 27);
+            this.txtHQStation.TabIndex = 18;
+            this.txtHQStation.OnEditValueChanged += new System.EventHandler(this.txtHQStation_OnEditValueChanged);
+            // 
+            // txtSendDate1
+            // 
+            this.txtSendDate1.EditValue = new System.DateTime(2014, 6, 26, 0, 0, 0, 0);
+            this.txtSendDate1.Location = new System.Drawing.Point(250, 12);
+            this.txtSendDate1.Name = "txtSendDate1";
+            this.txtSendDate1.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSendDate1.Properties.Appearance.Options.UseFont = true;
+            this.txtSendDate1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtSendDate1.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.txtSendDate1.Properties.CalendarTimeProperties.CloseUpKey = new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F4);
+            this.txtSendDate1.Properties.CalendarTimeProperties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.txtSendDate1.Properties.CalendarTimeProperties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.txtSendDate1.Properties.CalendarTimeProperties.PopupBorderStyle = DevExpress.XtraEditors.Controls.PopupBorderStyles.Default;
+            this.txtSendDate1.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.txtSendDate1.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.txtSendDate1.Size = new System.Drawing.Size(123, 26);
+            this.txtSendDate1.StyleController = this.layoutControl1;
+            this.txtSendDate1.TabIndex = 3;
+            // 
+            // txtSendDate2
+            // 
+            this.txtSendDate2.EditValue = new System.DateTime(2014, 6, 26, 0, 0, 0, 0);
+            this.txtSendDate2.Location = new System.Drawing.Point(407, 12);
+            this.txtSendDate2.Name = "txtSendDate2";
+            this.txtSendDate2.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSendDate2.Properties.Appearance.Options.UseFont = true;
+            this.txtSendDate2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.txtSendDate2.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.txtSendDate2.Properties.CalendarTimeProperties.CloseUpKey = new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.F4);
+            this.txtSendDate2.Properties.CalendarTimeProperties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.txtSendDate2.Properties.CalendarTimeProperties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.txtSendDate2.Properties.CalendarTimeProperties.PopupBorderStyle = DevExpress.XtraEditors.Controls.PopupBorderStyles.Default;
+            this.txtSendDate2.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.txtSendDate2.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.txtSendDate2.Size = new System.Drawing.Size(126, 26);
+            this.txtSendDate2.StyleController = this.layoutControl1;
+            this.txtSendDate2.TabIndex = 4;
+            // 
+            // layoutControlGroup1
+            // 
+            this.layoutControlGroup1.CustomizationFormText = "layoutControlGroup1";
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem3,
+            this.layoutControlItem4,
+            this.emptySpaceItem1,
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem7,
+            this.layoutControlItem5});
+            this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.Size = new System.Drawing.Size(1227, 51);
+            this.layoutControlGroup1.Text = "layoutControlGroup1";
+            this.layoutControlGroup1.TextVisible = false;
+            // 
+            // layoutControlItem3
+            // 
+            this.layoutControlItem3.Control = this.txtSendDate1;
+            this.layoutControlItem3.CustomizationFormText = "发货日期1";
+            this.layoutControlItem3.Location = new System.Drawing.Point(185, 0);
+            this.layoutControlItem3.MaxSize = new System.Drawing.Size(180, 30);
+            this.layoutControlItem3.MinSize = new System.Drawing.Size(180, 30);
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Size = new System.Drawing.Size(180, 31);
+            this.layoutControlItem3.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem3.Text = "提货日期";
+            this.layoutControlItem3.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
+            this.layoutControlItem3.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem3.TextToControlDistance = 5;
+            // 
+            // layoutControlItem4
+            // 
+            this.layoutControlItem4.Control = this.txtSendDate2;
+            this.layoutControlItem4.CustomizationFormText = "发货日期2";
+            this.layoutControlItem4.Location = new System.Drawing.Point(365, 0);
+            this.layoutControlItem4.MaxSize = new System.Drawing.Size(160, 31);
+            this.layoutControlItem4.MinSize = new System.Drawing.Size(160, 31);
+            this.layoutControlItem4.Name = "layoutControlItem4";
+            this.layoutControlItem4.Size = new System.Drawing.Size(160, 31);
+            this.layoutControlItem4.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem4.Text = "  ~  ";
+            this.layoutControlItem4.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(25, 14);
+            this.layoutControlItem4.TextToControlDistance = 5;
+            // 
+            // emptySpaceItem1
+            // 
+            this.emptySpaceItem1.AllowHotTrack = false;
+            this.emptySpaceItem1.CustomizationFormText = "emptySpaceItem1";
+            this.emptySpaceItem1.Location = new System.Drawing.Point(1014, 0);
+            this.emptySpaceItem1.Name = "emptySpaceItem1";
+            this.emptySpaceItem1.Size = new System.Drawing.Size(193, 31);
+            this.emptySpaceItem1.Text = "emptySpaceItem1";
+            this.emptySpaceItem1.TextSize = new System.Drawing.Size(0, 0);
+            // 
+            // layoutControlItem1
+            // 
+            this.layoutControlItem1.Control = this.txtHQStation;
+            this.layoutControlItem1.CustomizationFormText = "分拣中心";
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.MaxSize = new System.Drawing.Size(185, 31);
+            this.layoutControlItem1.MinSize = new System.Drawing.Size(185, 31);
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(185, 31);
+            this.layoutControlItem1.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem1.Text = "分拣中心";
+            this.layoutControlItem1.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem1.TextToControlDistance = 5;
+            this.layoutControlItem1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+            // 
+            // layoutControlItem2
+            // 
+            this.layoutControlItem2.Control = this.txtSearchType;
+            this.layoutControlItem2.CustomizationFormText = "查询类型";
+            this.layoutControlItem2.Location = new System.Drawing.Point(525, 0);
+            this.layoutControlItem2.MaxSize = new System.Drawing.Size(145, 31);
+            this.layoutControlItem2.MinSize = new System.Drawing.Size(145, 31);
+            this.layoutControlItem2.Name = "layoutControlItem2";
+            this.layoutControlItem2.Size = new System.Drawing.Size(145, 31);
+            this.layoutControlItem2.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem2.Text = "查询类型";
+            this.layoutControlItem2.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem7
+            // 
+            this.layoutControlItem7.Control = this.txtEndStype;
+            this.layoutControlItem7.CustomizationFormText = "到达站类型";
+            this.layoutControlItem7.Location = new System.Drawing.Point(670, 0);
+            this.layoutControlItem7.MaxSize = new System.Drawing.Size(156, 31);
+            this.layoutControlItem7.MinSize = new System.Drawing.Size(156, 31);
+            this.layoutControlItem7.Name = "layoutControlItem7";
+            this.layoutControlItem7.Size = new System.Drawing.Size(156, 31);
+            this.layoutControlItem7.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem7.Text = "网点类型";
+            this.layoutControlItem7.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem7.TextToControlDistance = 5;
+            // 
+            // layoutControlItem5
+            // 
+            this.layoutControlItem5.Control = this.txtStation;
+            this.layoutControlItem5.CustomizationFormText = "提货网点";
+            this.layoutControlItem5.Location = new System.Drawing.Point(826, 0);
+            this.layoutControlItem5.MaxSize = new System.Drawing.Size(188, 31);
+            this.layoutControlItem5.MinSize = new System.Drawing.Size(188, 31);
+            this.layoutControlItem5.Name = "layoutControlItem5";
+            this.layoutControlItem5.Size = new System.Drawing.Size(188, 31);
+            this.layoutControlItem5.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
+            this.layoutControlItem5.Text = "到达网点";
+            this.layoutControlItem5.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
+            this.layoutControlItem5.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem5.TextToControlDistance = 5;
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSearch.Location = new System.Drawing.Point(1017, 65);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(70, 22);
+            this.btnSearch.TabIndex = 14;
+            this.btnSearch.Text = "查询";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPrint.Location = new System.Drawing.Point(1093, 65);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(70, 22);
+            this.btnPrint.TabIndex = 36;
+            this.btnPrint.Text = "打印";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // winGridView1
+            // 
+            this.winGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.winGridView1.AppendedMenu = null;
+            this.winGridView1.ColumnNameAlias = ((System.Collections.Generic.Dictionary<string, string>)(resources.GetObject("winGridView1.ColumnNameAlias")));
+            this.winGridView1.DataSource = null;
+            this.winGridView1.DisplayColumns = " ";
+            this.winGridView1.Form_RegeditKey = "";
+            this.winGridView1.Location = new System.Drawing.Point(12, 93);
+            this.winGridView1.Name = "winGridView1";
+            this.winGridView1.PrintTitle = "  ";
+            this.winGridView1.ShowAddMenu = true;
+            this.winGridView1.ShowCheckBox = false;
+            this.winGridView1.ShowDeleteMenu = false;
+            this.winGridView1.ShowEditMenu = true;
+            this.winGridView1.ShowExportButton = false;
+            this.winGridView1.Size = new System.Drawing.Size(1227, 575);
+            this.winGridView1.TabIndex = 48;
+            this.winGridView1.OnGridViewMouseDoubleClick += new System.EventHandler(this.winGridView1_OnGridViewMouseDoubleClick);
+            // 
+            // btnExport
+            // 
+            this.btnExport.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnExport.Location = new System.Drawing.Point(1169, 65);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(70, 22);
+            this.btnExport.TabIndex = 49;
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
+            // 
+            // FrmTakeList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1251, 680);
+            this.Controls.Add(this.btnExport);
+            this.Controls.Add(this.winGridView1);
+            this.Controls.Add(this.btnPrint);
+            this.Controls.Add(this.layoutControl1);
+            this.Controls.Add(this.btnSearch);
+            this.Name = "FrmTakeList";
+            this.Text = "已提统计";
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtSearchType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtEndStype.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate1.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate2.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSendDate2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraEditors.DateEdit txtSendDate1;
+        private DevExpress.XtraEditors.DateEdit txtSendDate2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraEditors.SimpleButton btnSearch;
+        private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
+        private DevExpress.XtraEditors.SimpleButton btnPrint;
+        private UserStation txtStation;
+        private UserStation txtHQStation;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private MELNEMEX.Pager.WinControl.WinGridView winGridView1;
+        private DevExpress.XtraEditors.LookUpEdit txtEndStype;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraEditors.SimpleButton btnExport;
+        private DevExpress.XtraEditors.ComboBoxEdit txtSearchType;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+    }
+}

@@ -1,0 +1,20 @@
+using System.Reflection;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using Zendator.LMS.Entity;
+using Zendator.LMS.DALFactory;
+
+namespace Zendator.LMS.BLL
+{
+    /// <summary>
+    /// Business object for ClaimsDetailInfo download rows; only the inherited BaseBLL members are
+    /// used.
+    /// </summary>
+    public class ClaimCostDownloadDetail : BaseBLL<ClaimCostDownloadDetailInfo>
+    {
+        public ClaimCostDownloadDetail()
+        {
+            base.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using MELNEMEX.Framework.ControlUtil;
+using Zendator.LMS.Entity;
+using Zendator.LMS.DALFactory;
+using System.Reflection;
+using Zendator.LMS.IDAL;
+
+namespace Zendator.LMS.BLL
+{
+    /// <summary>
+    /// Business object for CommisionFreezeNameInfo; only the inherited BaseBLL members are used.
+    /// </summary>
+    public class CommisionFreezeName : BaseBLL<CommisionFreezeNameInfo>
+    {
+        public CommisionFreezeName()
+        {
+            base.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Reflection;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using Zendator.LMS.Entity;
+using Zendator.LMS.DALFactory;
+
+namespace Zendator.LMS.BLL
+{
+    /// <summary>
+    /// Business object for GoodsExceptionInfo; only the inherited BaseBLL members are used.
+    /// </summary>
+    public class GoodsException : BaseBLL<GoodsExceptionInfo>
+    {
+        public GoodsException()
+        {
+            base.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Zendator.LMS.BLL
+{
+    using Zendator.LMS.Entity;
+    using System.Reflection;
+    using MELNEMEX.Framework.ControlUtil;
+    using Zendator.LMS.IDAL;
+
+    /// <summary>
+    /// 业务逻辑类GoodsItem
+    /// </summary>
+    public class GoodsItem : BaseBLL<GoodsItemInfo>
+    {
+        #region 构造函数
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public GoodsItem()
+        {
+            // Only BaseBLL operations are available. Init binds baseDal.
+            base.Init(base.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+        }
+        #endregion
+        #region 方法
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,18 @@
+using System.Reflection;
+
+using MELNEMEX.Framework.ControlUtil;
+using Zendator.LMS.Entity;
+
+namespace Zendator.LMS.BLL
+{
+    /// <summary>
+    /// Uses only the BaseBLL operations, so no data interface of its own is cast.
+    /// </summary>
+    public class Interest : BaseBLL<InterestInfo>
+    {
+        public Interest()
+        {
+            Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+        }
+    }
+}

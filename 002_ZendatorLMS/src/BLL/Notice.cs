@@ -1,0 +1,26 @@
+using System.Reflection;
+using MELNEMEX.Security.BLL;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Security.Core;
+using Zendator.LMS.Entity;
+using Zendator.LMS.IDAL;
+using Zendator.LMS.DALFactory;
+
+namespace Zendator.LMS.BLL
+{
+	/// <summary>
+    /// 业务逻辑类 Notice 的摘要说明。
+	/// </summary>
+    public class Notice : BaseBLL<NoticeInfo>
+	{
+
+        /// <summary>
+        /// Registers this class with the base layer using the shared Init pattern.
+        /// </summary>
+        public Notice()
+		{
+			base.Init(this.GetType().FullName, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, "BLL.");
+		}	
+	}
+}
