@@ -4,7 +4,6 @@ using System.Reflection;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 using Zendator.LMS.IDAL;
 
 namespace Zendator.LMS.BLL

@@ -2,7 +2,6 @@ using System.Reflection;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 
 namespace Zendator.LMS.BLL
 {

@@ -1,6 +1,6 @@
 namespace Zendator.LMS.BLL
 {
-    using Zendator.LMS.DALSQL.CommonFunction;
+    using static Zendator.LMS.DALSQL.CommonFunction;
     using Zendator.LMS.Entity;
     using System.Data;
     using System.Data.Common;

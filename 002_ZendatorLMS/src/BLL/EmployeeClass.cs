@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 using System.Reflection;
 using Zendator.LMS.IDAL;
 using Zendator.LMS.DALSQL;

@@ -69,13 +69,13 @@ namespace Zendator.LMS.BLL
         /// cmdtype picks the kind of change. The old and new values are passed as strings whatever
         /// the field type.
         /// </summary>
-        public int FreightBillModify(int ID, CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string type, string oldValue, Dictionary<string, string> dict)
+        public int FreightBillModify(int ID, DALSQL.CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string type, string oldValue, Dictionary<string, string> dict)
         {
             Zendator.LMS.IDAL.IFreightBill freightBillIDAL = baseDal as Zendator.LMS.IDAL.IFreightBill;
             return freightBillIDAL.FreightBillModify(ID, cmdtype, evenInfo, newValue, type, oldValue, dict);
         }
 
-        public int FreightSWBillModify(int ID, CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string oldValue, Dictionary<string, string> dict)
+        public int FreightSWBillModify(int ID, DALSQL.CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string oldValue, Dictionary<string, string> dict)
         {
             Zendator.LMS.IDAL.IFreightBill freightBillIDAL = baseDal as Zendator.LMS.IDAL.IFreightBill;
             return freightBillIDAL.FreightSWBillModify(ID, cmdtype, evenInfo, newValue, oldValue, dict);
@@ -107,7 +107,7 @@ namespace Zendator.LMS.BLL
             return freightBillIDAL.FreightBillModifySpecial(ID, evenInfo, dict);
         }
 
-        public int FreightBillModifyPoint(int ID, CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string type, string oldValue, MemberPointListInfo point, Dictionary<string, string> dict)
+        public int FreightBillModifyPoint(int ID, DALSQL.CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string type, string oldValue, MemberPointListInfo point, Dictionary<string, string> dict)
         {
             Zendator.LMS.IDAL.IFreightBill freightBillIDAL = baseDal as Zendator.LMS.IDAL.IFreightBill;
             return freightBillIDAL.FreightBillModifyPoint(ID, cmdtype, evenInfo, newValue, type, oldValue, point, dict);

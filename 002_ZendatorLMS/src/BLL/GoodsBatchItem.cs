@@ -1,6 +1,5 @@
 using MELNEMEX.Framework.ControlUtil;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 using System.Reflection;
 using Zendator.LMS.IDAL;
 

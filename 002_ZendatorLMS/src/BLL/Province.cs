@@ -5,7 +5,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Security.Core;
 using Zendator.LMS.Entity;
 using Zendator.LMS.IDAL;
-using Zendator.LMS.DALFactory;
 
 namespace Zendator.LMS.BLL
 {

@@ -1,7 +1,6 @@
 using MELNEMEX.Framework.ControlUtil;
 using System.Data;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 using System.Reflection;
 using Zendator.LMS.IDAL;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil;
 using System.Data;
 using Zendator.LMS.Entity;
-using Zendator.LMS.DALFactory;
 using System.Reflection;
 using Zendator.LMS.IDAL;
 

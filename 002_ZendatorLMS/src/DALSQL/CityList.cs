@@ -827,8 +827,8 @@ namespace Zendator.LMS.DALSQL
                 if (syninfo != null)
                 {
                     // The sync row goes in before the update, in the same transaction.
-                    var returnvalue = Syn_CityList.Instance.Insert(syninfo, trans);
-                    if (!returnvalue)
+                    var synInserted = Syn_CityList.Instance.Insert(syninfo, trans);
+                    if (!synInserted)
                     {
                         throw new Exception();
                     }

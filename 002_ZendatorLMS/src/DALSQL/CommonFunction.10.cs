@@ -410,11 +410,6 @@ namespace Zendator.LMS.DALSQL
             return barcodeMinNum;
         }
 
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private static string CleanIdList(string value)
         {
             if (value == null)

@@ -720,14 +720,5 @@ namespace Zendator.LMS.DALSQL
             }
         }
 
-        /// <summary>
-        /// 转义SQL字符串值中的单引号
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubling single quotes keeps values inside the quoted literals that are concatenated
-            // into SQL and filter text.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -497,6 +497,28 @@ namespace Zendator.LMS.DALSQL
             /// </summary>
             [Description("送货费")]
             PSF = 15,
+            // Names used by the bill-modify forms. Each one that changes a fee is the same value as
+            // that fee's command, so AgainPreAllocationData recalculates the fee it changed.
+            [Description("运费")]
+            Edit = Y,
+            [Description("结算方式")]
+            ModifyPayment = P,
+            [Description("到达站")]
+            ChangeToStation = E,
+            [Description("送货费")]
+            Delete = S,
+            [Description("件数")]
+            UpdateSend = N,
+            [Description("省外运费")]
+            Upgrade = C,
+            [Description("送货费")]
+            UpdateDel = PSF,
+            [Description("回扣")]
+            CostChange = 16,
+            [Description("代收款")]
+            Other = 17,
+            [Description("修改到达站")]
+            Update = 18,
 
         }
     }

@@ -218,13 +218,6 @@ namespace Zendator.LMS.DALSQL
             return base.SqlExecute(sql, tran);
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubles single quotes so a value stays inside its quoted SQL literal. A null input
-            // comes back as null.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         /// <summary>
         /// 预配数据重算、红单机制
         /// </summary>

@@ -10,18 +10,6 @@ namespace Zendator.LMS.DALSQL
 {
     public partial class CommonFunction : BaseDALSQL<CommonFunctionInfo>, ICommonFunction
     {
-        public static CommonFunction Instance
-        {
-            get
-            {
-                return new CommonFunction();
-            }
-        }
-
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public bool Revocation(int BillPkid, string type, DbTransaction tran,string lx=null)
         {

@@ -9,14 +9,6 @@ namespace Zendator.LMS.DALSQL
 {
     public partial class CommonFunction
     {
-        /// <summary>
-        /// Doubles each single quote so the text can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. A null value stays null.
-        /// </summary>
-        private static string EscapeSqlValue(object value)
-        {
-            return value == null ? null : value.ToString().Replace("'", "''");
-        }
 
         /// <summary>
         /// 运单异常操作处理（冲红、取消发货、到货处理、取消提款、异常处理）

@@ -796,11 +796,5 @@ namespace Zendator.LMS.DALSQL
             }
         }
 
-        private static string EscapeSqlValue(string value)
-        {
-            // Doubles the single quotes so that values can be put inside SQL string literals. Null
-            // passes through unchanged.
-            return value == null ? null : value.Replace("'", "''");
-        }
     }
 }

@@ -6,7 +6,6 @@ using System.Data;
 using Zendator.LMS.Entity;
 using MELNEMEX.Framework.ControlUtil;
 using Zendator.LMS.IDAL;
-using Oracle.ManagedDataAccess.Client;
 using System.Data.Common;
 using MELNEMEX.Framework.DataAccess;
 namespace Zendator.LMS.DALSQL

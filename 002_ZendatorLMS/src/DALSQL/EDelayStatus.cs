@@ -23,5 +23,19 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         [Description("已核准")]
         YHZ = 2,
+        // Names the arrival lists use. DelayStatus stores the three texts above, so each of
+        // these carries the text of the state it stands for (pending, approved, rejected).
+        [Description("上报中")]
+        N = 3,
+        [Description("已核准")]
+        Y = 4,
+        [Description("驳回")]
+        Js = 5,
+        [Description("上报中")]
+        未上报 = 6,
+        [Description("已核准")]
+        同意 = 7,
+        [Description("驳回")]
+        拒绝 = 8,
     }
 }

@@ -4,7 +4,6 @@ using Zendator.LMS.IDAL;
 using Zendator.LMS.Entity;
 
 using System.Data.Common;
-using Zendator.BLL.SYS;
 
 
 namespace Zendator.LMS.DALSQL

@@ -1238,14 +1238,6 @@ namespace Zendator.LMS.DALSQL
         }
 
         /// <summary>
-        /// 转义SQL字符串常量中的单引号
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 将数值文本转换为SQL数值常量
         /// </summary>
         private static string SqlNumber(string value)

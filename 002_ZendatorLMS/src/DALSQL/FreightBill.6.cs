@@ -16,11 +16,6 @@ namespace Zendator.LMS.DALSQL
     /// </summary>
     public partial class FreightBill : BaseDALSQL<FreightBillInfo>, IFreightBill
     {
-        //转义SQL字符串中的单引号
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         //将数值字符串转换为SQL数值文本，非数值时抛出异常
         private static string ToSqlNumber(string value)

@@ -393,15 +393,6 @@ namespace Zendator.LMS.DALSQL
         }
 
         /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            // A null input stays null and is concatenated as empty text.
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// 校验以逗号分隔的数字ID列表
         /// </summary>
         private static string CheckIdList(object value)

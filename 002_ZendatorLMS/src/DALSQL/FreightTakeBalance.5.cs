@@ -11,14 +11,6 @@ namespace Zendator.LMS.DALSQL
     /// </summary>
     public partial class FreightTakeBalance : BaseDALSQL<Zendator.LMS.Entity.FreightTakeBalanceInfo>, Zendator.LMS.IDAL.IFreightTakeBalance
     {
-        /// <summary>
-        /// Doubles each single quote so a value cannot close the SQL string literal it is placed
-        /// in. Null stays null and concatenates as an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         #region 反邮单操作，自动调用入
         /// <summary>

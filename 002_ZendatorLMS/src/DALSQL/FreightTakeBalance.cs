@@ -15,7 +15,7 @@ namespace Zendator.LMS.DALSQL
     /// 提货点固定费用结算表数据层
 
     /// </summary>
-    public class FreightTakeBalance : BaseDALSQL<FreightTakeBalanceInfo>, IFreightTakeBalance
+    public partial class FreightTakeBalance : BaseDALSQL<FreightTakeBalanceInfo>, IFreightTakeBalance
     {
         /// <summary>
         /// Every read of this property builds a new instance, so callers never share state through

@@ -13,7 +13,7 @@ namespace Zendator.LMS.DALSQL
 	/// <summary>
 	/// 数据访问DAL抽象层类。
 	/// </summary>
-	public class StationTruck:BaseDALSQL<Zendator.LMS.Entity.StationTruckInfo> , Zendator.LMS.IDAL.IStationTruck
+	public partial class StationTruck:BaseDALSQL<Zendator.LMS.Entity.StationTruckInfo> , Zendator.LMS.IDAL.IStationTruck
 	{
 		/// <summary>
 		/// Each access builds a fresh StationTruck, so callers share no state through this

@@ -8,13 +8,8 @@ namespace Zendator.LMS.IDAL
     /// <summary>
     /// 接口层ISysConfig 的摘要说明
     /// </summary>
-    public interface ISysConfig : IBaseDAL<SysConfigInfo>
+    public partial interface ISysConfig : IBaseDAL<SysConfigInfo>
     {
-        /// <summary>
-        /// Returns items for the named configuration.
-        /// </summary>
-        CListItem[] GetSysConfigList(string ConName);
-
         /// <summary>
         /// Returns full info records rather than list items.
         /// </summary>

@@ -5,7 +5,7 @@ using MELNEMEX.Framework.ManageUser.Entity;
 using Zendator.LMS.Entity;
 using System.Data;
 using System.Data.Common;
-using Zendator.LMS.DALSQL.CommonFunction;
+using static Zendator.LMS.DALSQL.CommonFunction;
 
 namespace Zendator.LMS.ServiceCaller
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil;
 using System.ServiceModel;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Util;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil.Facade;
 

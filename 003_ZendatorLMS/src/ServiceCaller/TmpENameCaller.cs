@@ -1,7 +1,6 @@
 using MELNEMEX.Framework.ControlUtil;
 using System.ServiceModel;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Util;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil.Facade;
 

@@ -6,6 +6,7 @@ using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Zendator.LMS.BLL;
 using Zendator.LMS.DALSQL;
+using ConsumeList = Zendator.LMS.BLL.ConsumeList;
 
 #region  Service接口 自动产生程序
 

@@ -9,6 +9,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using CorpRatio = Zendator.LMS.BLL.CorpRatio;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// CorpRatio调用类,该类是本地类。 

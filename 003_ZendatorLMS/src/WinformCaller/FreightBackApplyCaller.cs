@@ -8,6 +8,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using FreightBackApply = Zendator.LMS.BLL.FreightBackApply;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// FreightBackApply调用类,该类是本地类。 

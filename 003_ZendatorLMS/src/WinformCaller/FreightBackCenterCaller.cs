@@ -8,6 +8,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using FreightBackCenter = Zendator.LMS.BLL.FreightBackCenter;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// FreightBackCenter调用类,该类是本地类。 

@@ -6,6 +6,8 @@ using Zendator.LMS.Facade;
 using MELNEMEX.Framework.DataAccess;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.DALSQL;
+using FreightBill = Zendator.LMS.BLL.FreightBill;
+using CommonFunction = Zendator.LMS.DALSQL.CommonFunction;
 
 
 namespace Zendator.LMS.WinformCaller

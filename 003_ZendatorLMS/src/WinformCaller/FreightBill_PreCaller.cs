@@ -8,6 +8,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using FreightBill_Pre = Zendator.LMS.BLL.FreightBill_Pre;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// FreightBill_Pre调用类,该类是本地类。 

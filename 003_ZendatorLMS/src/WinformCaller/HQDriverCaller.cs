@@ -6,6 +6,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using HQDriver = Zendator.LMS.BLL.HQDriver;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// HQDriver调用类,该类是本地类。 

@@ -6,6 +6,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using HQRemarklModel = Zendator.LMS.BLL.HQRemarklModel;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// HQRemarklModel调用类,该类是本地类。 

@@ -6,6 +6,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using HQStockCancel = Zendator.LMS.BLL.HQStockCancel;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// HQStockCancel调用类,该类是本地类。 

@@ -6,6 +6,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using Interest = Zendator.LMS.BLL.Interest;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// Interest调用类,该类是本地类。 

@@ -7,6 +7,7 @@ namespace Zendator.LMS.WinformCaller
 	using Zendator.LMS.Facade;
 	using Zendator.LMS.BLL;
 	using Zendator.LMS.DALSQL;
+	using JZTakeRecord = Zendator.LMS.BLL.JZTakeRecord;
 	#region  Service接口 自动产生程序 
 		/// <summary>
 		/// JZTakeRecord调用类,该类是本地类。 

@@ -7,6 +7,7 @@ namespace Zendator.LMS.WinformCaller
     using Zendator.LMS.Facade;
     using Zendator.LMS.BLL;
     using Zendator.LMS.DALSQL;
+    using LeafStationSet = Zendator.LMS.BLL.LeafStationSet;
     #region  Service接口 自动产生程序 
     /// <summary>
     /// LeafStationSet调用类,该类是本地类。 

@@ -7,6 +7,7 @@ using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Zendator.LMS.BLL;
 using Zendator.LMS.DALSQL;
+using StateReport = Zendator.LMS.BLL.StateReport;
 
 #region  Service接口 自动产生程序
 

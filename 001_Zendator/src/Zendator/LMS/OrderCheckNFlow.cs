@@ -1,8 +1,3 @@
-using Zendator.Entity;
-using MELNEMEX.MailMessage.MessageDispatchCaller;
-using GCI.VSP.Framework.Taxi.Settings;
-using Zendator.Business;
-using MELNEMEX.Win32Api;
 using Zendator.DataAccess.DataProxy;
 
 

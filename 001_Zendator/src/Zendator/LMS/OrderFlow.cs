@@ -1,5 +1,3 @@
-using Zendator.BussinessFlow;
-using MELNEMEX.OrderWater.Commons;
 
 namespace Zendator.LMS
 {

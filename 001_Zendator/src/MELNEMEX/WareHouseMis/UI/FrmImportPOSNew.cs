@@ -7,7 +7,6 @@ using System.IO;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Security.ClientDx;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;

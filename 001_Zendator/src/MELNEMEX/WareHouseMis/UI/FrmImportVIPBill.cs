@@ -2,7 +2,6 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.StaffData.ClientDx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -26,7 +26,7 @@ namespace Zendator.LMS.UI
     /// <summary>
     /// 可以直接增加新的ITEM
     /// </summary>
-    public class CustomGridLookUpEditAddNew : GridLookUpEdit
+    public partial class CustomGridLookUpEditAddNew : GridLookUpEdit
     {
         private bool _disableAddNew;
 

@@ -10,6 +10,7 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.WareHouseMis.UI;
+using Portal = MELNEMEX.WareHouseMis.UI.Portal;
 using DevExpress.XtraGrid.Columns;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;

@@ -16,8 +16,6 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Pager.WinControl;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
-using Zendator.LMS.UI.Builder;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;

@@ -1,4 +1,3 @@
-using Zendator.LMS.UserControls;
 
 namespace Zendator.LMS.UI
 {

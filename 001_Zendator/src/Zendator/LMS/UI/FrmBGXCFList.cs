@@ -11,8 +11,6 @@ using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 
-using Zendator.LMS.Utils;
-using Zendator.LMS.UserControls;
 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using MELNEMEX.Framework.Controls;

@@ -16,8 +16,6 @@ using Zendator.LMS.Entity;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using System.Data.SqlClient;
 using System.Drawing;
-using Zendator.LMS.Utilities;
-using Zendator.Entity;
 
 namespace Zendator.LMS.UI
 {

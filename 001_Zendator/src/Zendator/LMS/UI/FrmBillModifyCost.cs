@@ -13,9 +13,8 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.WareHouseMis.UI.Common;
 using MELNEMEX.WareHouseMis.UI.Portal;
-using Zendator.LMS.DALSQL.CommonFunction;
+using static Zendator.LMS.DALSQL.CommonFunction;
 
 namespace Zendator.LMS.UI
 {

@@ -8,10 +8,10 @@ using MELNEMEX.Framework.BaseUI;
 using DevExpress.XtraGrid.Columns;
 using MELNEMEX.Framework.BaseUIDx;
 using DevExpress.XtraLayout;
-using MELNEMEX.Dictionary.Entity;
 using Zendator.LMS.Entity;
 using System.Data;
 using Zendator.LMS.Facade;
+using Zendator.LMS.DALSQL;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.WareHouseMis.UI.Portal;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Zendator.LMS.Entity;
-using MELNEMEX.Dictionary.ClientDx;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;

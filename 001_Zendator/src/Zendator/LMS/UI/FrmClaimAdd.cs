@@ -15,8 +15,6 @@ using MELNEMEX.Pager.Entity;
 
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using MELNEMEX.Dictionary.Facade;
-using MELNEMEX.Dictionary.Entity;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 

@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Dictionary.ClientDx;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
 using System.Data;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.StaffData.ClientDx;
 using MELNEMEX.WareHouseMis.UI;
 
 namespace Zendator.LMS.UI{

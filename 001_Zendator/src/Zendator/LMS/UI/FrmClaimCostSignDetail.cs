@@ -9,7 +9,6 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using DevExpress.XtraGrid.Columns;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.ClientDx;
 using Zendator.LMS.Facade;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;

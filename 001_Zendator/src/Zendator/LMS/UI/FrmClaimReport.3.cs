@@ -14,7 +14,6 @@ using DevExpress.Data.Filtering;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using System.Data.SqlClient;
-using Zendator.LMS.Caller;
 using Newtonsoft.Json;
 
 namespace Zendator.LMS.UI

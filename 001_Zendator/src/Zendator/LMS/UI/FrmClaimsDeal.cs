@@ -14,7 +14,6 @@ using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Framework.BaseUI;
 using DevExpress.Data;
 using System.IO;
-using MELNEMEX.Attachment.ClientDx;
 using MELNEMEX.WareHouseMis.ClientDx.Client.StateReport;
 namespace Zendator.LMS.UI
 {

@@ -6,15 +6,12 @@ using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using Zendator.LMS.UI.AddWin;
 using MELNEMEX.Framework.Commons;
-using ControlLibrary;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Pager.WinControl;
 using System.Linq;
 using System.Diagnostics;
-using Zendator.LMS.UI.StateReport;
 using DevExpress.XtraBars.Localization;
 using MELNEMEX.WareHouseMis.ClientDx.Client.StateReport;
 

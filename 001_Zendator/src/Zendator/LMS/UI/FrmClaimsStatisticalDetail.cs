@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using System.IO;
-using MELNEMEX.Attachment.ClientDx;
 
 
 namespace Zendator.LMS.UI

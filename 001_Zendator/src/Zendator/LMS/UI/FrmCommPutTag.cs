@@ -13,10 +13,7 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using Zendator.LMS.Facade;
 using System.ServiceModel;
-using Zendator.LMS.View;
-using Zendator.LMS.Caller;
 using DevExpress.XtraTreeList;
-using Zendator.LMS.Caller.SaleWS;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 #endregion
 namespace Zendator.LMS.UI

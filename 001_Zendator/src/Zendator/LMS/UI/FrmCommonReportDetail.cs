@@ -1,4 +1,3 @@
-using ControlLibrary;
 using DevExpress.Data;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;

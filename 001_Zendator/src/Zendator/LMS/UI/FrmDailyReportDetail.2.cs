@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Utility;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Data;
@@ -15,7 +14,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using DevExpress.XtraTreeList.Nodes;
 using System.Runtime.CompilerServices;
 using MELNEMEX.Framework.ControlUtil.UI;
-using MELNEMEX.Security.ClientDx;
 namespace Zendator.LMS.UI
 {
 	public partial class FrmDailyReportDetail : BaseDock

@@ -10,13 +10,9 @@ using Zendator.LMS.Facade;
 using System.Data;
 using MELNEMEX.Framework.ControlUtil.CodeControl;
 using MELNEMEX.Framework.Commons;
-using Zendator.LMS.Entity.QueryInfo.MyReport;
 
 using MELNEMEX.Pager.Entity;
-using Zendator.Business;
 using MELNEMEX.Framework.Commons.Serialization;
-using Zendator.Entity;
-using apps;
 
 namespace Zendator.LMS.UI
 {

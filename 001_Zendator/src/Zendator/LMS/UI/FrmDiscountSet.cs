@@ -12,7 +12,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Security;
-using MELNEMEX.Security.Entities;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using DevExpress.XtraEditors;

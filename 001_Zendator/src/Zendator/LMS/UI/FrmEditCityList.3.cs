@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Zendator.LMS.BLL;
-using Zendator.Commons;
 using MELNEMEX.Framework.Commons;
-using Zendator.Entity;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using MELNEMEX.Framework.ControlUtil;
@@ -141,7 +139,7 @@ namespace Zendator.LMS.UI
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.labelControl18 = new DevExpress.XtraEditors.LabelControl();
-            this.gisDeliverArea = new Zendator.LMS.UI.GisControl();
+            this.gisDeliverArea = new Zendator.LMS.GisControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtAdminRemark = new DevExpress.XtraEditors.MemoEdit();
             this.layoutControl5 = new DevExpress.XtraLayout.LayoutControl();

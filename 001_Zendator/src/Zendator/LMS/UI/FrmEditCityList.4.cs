@@ -1,30 +1,15 @@
 using System;
-using Zendator.Entity;
-using Zendator.Business;
 using MELNEMEX.Framework.Commons;
-using Zendator.LMS.CacheFP;
-using Zendator.LMS.SoundAndSend;
-using GCI.VSP.Framework.Taxi.Settings;
 using System.Drawing;
-using MELNEMEX.Security.ViewCommon;
 using Zendator;
-using GCI.ActiveMQ;
-using MELNEMEX.MailMessage.MessageDispatchCaller;
 using MyModel.BizLib;
 using System.ServiceModel;
-using MyModel;
-using Zendator.LMS.PlatformCaller;
-using MELNEMEX.OrderWater.Commons;
-using MELNEMEX.OrderWater.CallerCommons;
-using GCI.VSP.WebUILib;
-using Updater;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.DataAccess.DataProxy;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using Malbec.DataAccess.Common;
-using Zendator.Entity;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -32,7 +17,6 @@ using Zendator;
 using System.Data.Common;
 using DevExpress.XtraEditors.Controls;
 
-using GCI.VSP.Framework.Taxi.Settings;
 
 namespace Zendator.LMS.UI
 {

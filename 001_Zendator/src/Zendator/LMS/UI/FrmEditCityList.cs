@@ -9,11 +9,9 @@ using MELNEMEX.Framework.BaseUI;
 
 using MELNEMEX.Framework.Commons;
 
-using Zendator.Business;
 
 using Zendator.LMS.Entity;
 using System.Windows.Forms;
-using Zendator.LMS.Caller;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;

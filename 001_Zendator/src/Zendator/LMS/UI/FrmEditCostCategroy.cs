@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MELNEMEX.Dictionary.ClientDx;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.LMS.Facade;

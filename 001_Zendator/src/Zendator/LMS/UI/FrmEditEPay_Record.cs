@@ -9,7 +9,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Security;
-using MELNEMEX.Dictionary.Entity;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Zendator.LMS.DALSQL;

@@ -7,7 +7,6 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.WareHouseMis.UI;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using Zendator.LMS.UI.CommUI;
 
 namespace Zendator.LMS.UI
 {

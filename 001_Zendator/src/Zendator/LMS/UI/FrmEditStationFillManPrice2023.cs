@@ -9,7 +9,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using System.Data;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Common;
 using System.Linq;
 
 namespace Zendator.LMS.UI

@@ -31,7 +31,7 @@ namespace Zendator.LMS.UI
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.txtMemo = new DevExpress.XtraEditors.MemoEdit();
             this.txtComplainContent = new DevExpress.XtraEditors.MemoEdit();
-            this.txtStationID = new MELNEMEX.Framework.ControlUtil.UserStation();
+            this.txtStationID = new Zendator.LMS.UI.UserStation();
             this.txtAuditTime = new DevExpress.XtraEditors.TextEdit();
             this.txtAuditOper = new DevExpress.XtraEditors.TextEdit();
             this.txtAddTime = new DevExpress.XtraEditors.TextEdit();
@@ -730,7 +730,7 @@ namespace Zendator.LMS.UI
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem11;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem12;
-        private MELNEMEX.Framework.ControlUtil.UserStation txtStationID;
+        private Zendator.LMS.UI.UserStation txtStationID;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl lblStatus;

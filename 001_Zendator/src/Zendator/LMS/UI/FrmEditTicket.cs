@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Zendator.LMS.Caller;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.BaseUI;

@@ -466,8 +466,8 @@ namespace Zendator.LMS.UI
             this.layoutControlItem19 = new DevExpress.XtraLayout.LayoutControlItem();
             this.lblID = new DevExpress.XtraEditors.LabelControl();
             this.layoutControlItem20 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.txtstationId = new MELNEMEX.Framework.ControlUtil.CustomGridLookUpEdit();
-            this.customGridLookUpEdit1View = new MELNEMEX.Framework.ControlUtil.CustomGridView();
+            this.txtstationId = new Zendator.LMS.UI.CustomGridLookUpEdit();
+            this.customGridLookUpEdit1View = new Zendator.LMS.UI.CustomGridView();
             this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.picPrint)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();

@@ -1,4 +1,3 @@
-using GCI.VSP.Framework.Taxi.Settings;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Newtonsoft.Json;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
-using ControlLibrary;
 using System.Data;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil;

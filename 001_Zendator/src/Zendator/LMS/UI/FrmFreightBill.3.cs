@@ -17,7 +17,6 @@ using MELNEMEX.Pager.WinControl;
 using Zendator.LMS.UI;
 using System.Collections.Generic;
 using System.Drawing;
-using Updater.Core;
 using MELNEMEX.WareHouseMis.UI;
 using MELNEMEX.WareHouseMis.BLL;
 using System.Linq;

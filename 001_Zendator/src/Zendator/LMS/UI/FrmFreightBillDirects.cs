@@ -5,17 +5,13 @@ using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
-using MELNEMEX.WareHouseMis.ClientDx.Client.UI;
 using LMS.Client.UI;
-using MELNEMEX.WareHouseMis.ClientDx.Client.Interface;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Zendator.LMS.UI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
 
-using Zendator.LMS.Interface;
-using MELNEMEX.Dictionary.Entity;
 using MELNEMEX.Framework.BaseUI.Facade;
 using DevExpress.XtraSplashScreen;
 using Zendator.LMS.DALSQL;

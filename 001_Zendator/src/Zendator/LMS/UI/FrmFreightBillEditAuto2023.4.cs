@@ -13,9 +13,7 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.ContactBook.ClientDx;
 
-using Zendator.LMS.Common;
 
 namespace Zendator.LMS.UI
 {

@@ -10,7 +10,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil;
 using System.Collections.Generic;
-using Zendator.Business;
 
 namespace Zendator.LMS.UI
 {

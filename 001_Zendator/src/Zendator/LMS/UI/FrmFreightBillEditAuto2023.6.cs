@@ -1,27 +1,18 @@
-using MELNEMEX.TrainPickup.ClientProxy;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Helper;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
-using Zendator.Caller;
 using DevExpress.XtraEditors;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseBll.Facade;
-using Zendator.LMS.Command;
-using Zendator.LMS.UI.相关窗口;
-using Zendator.LMS.Design;
 using System.Xml.Serialization;
-using Zendator.LMS.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using Zendator.CrystalReport;
-using Zendator.LMS.Base;
 
 namespace Zendator.LMS.UI
 {

@@ -13,18 +13,13 @@ using MELNEMEX.Framework.ControlUtil;
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Layout;
-using MELNEMEX.Attachment.ClientDx;
 using System.Web;
 using Newtonsoft.Json;
-using ZXing;
-using WinHtmlEditor;
-using Zendator.LMS.Caller;
 using Zendator.LMS.BLL;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using BMap.NET.WindowsForm;
 using DevExpress.XtraLayout;
 using System.Linq;
-using Updater.Core;
 
 namespace Zendator.LMS.UI
 {

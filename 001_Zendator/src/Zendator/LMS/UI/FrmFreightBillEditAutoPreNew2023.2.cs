@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Zendator.LMS;
-using Zendator.LMS.Caller;
 using Zendator.LMS.DALSQL;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
@@ -12,13 +11,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using MELNEMEX.Dictionary.Facade;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.WareHouseMis.UI;
 using static Zendator.LMS.DALSQL.FreightState;
-using ControlLibrary;
 
 namespace Zendator.LMS.UI
 {

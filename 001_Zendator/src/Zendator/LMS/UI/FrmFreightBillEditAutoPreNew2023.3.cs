@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Collections.Generic;
 using Zendator.LMS.DALSQL;
-using MELNEMEX.Dictionary.ClientDx;
 
 namespace Zendator.LMS.UI
 {
@@ -319,15 +318,6 @@ namespace Zendator.LMS.UI
                 }
             }
             return freightType;
-        }
-
-        /// <summary>
-        /// Doubles single quotes so the value stays inside a quoted SQL literal; null passes
-        /// through as null.
-        /// </summary>
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         /// <summary>

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Zendator.LMS.Collection;
-using Zendator.LMS.Commons;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Newtonsoft.Json;

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Security.ClientDx;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.DALSQL;
 using DevExpress.XtraEditors;

@@ -1,4 +1,4 @@
-using Zendator.LMS;using Zendator.LMS.DALSQL;using Zendator.LMS.Facade;using Zendator.LMS.Entity;using Zendator.LMS.IDAL;using DevExpress.XtraTreeList.Nodes;using Zendator.LMS.Facade.Helper;using MELNEMEX.Framework.BaseUI;using System.Data;using DevExpress.XtraGrid.Columns;using DevExpress.XtraLayout;using Zendator.LMS.DALSQL.CenterDB;using MELNEMEX.Framework.Commons;using DevExpress.XtraEditors.Repository;
+using Zendator.LMS;using Zendator.LMS.DALSQL;using Zendator.LMS.Facade;using Zendator.LMS.Entity;using Zendator.LMS.IDAL;using DevExpress.XtraTreeList.Nodes;using MELNEMEX.Framework.BaseUI;using System.Data;using DevExpress.XtraGrid.Columns;using DevExpress.XtraLayout;using MELNEMEX.Framework.Commons;using DevExpress.XtraEditors.Repository;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -12,11 +12,9 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using Zendator.LMS.Caller;
 
 using Zendator.LMS.Entity;
 
-using Zendator.LMS.Signal;
 
 using Zendator.LMS.Facade;
 

@@ -12,7 +12,6 @@ using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
 
 namespace Zendator.LMS.UI
 {

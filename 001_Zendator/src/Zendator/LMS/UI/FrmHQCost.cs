@@ -18,12 +18,10 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Common;
 using DevExpress.XtraBars;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.Config;
 using MELNEMEX.Pager.WinControl;
-using Zendator.LMS.Caller;
 using Newtonsoft.Json;
 
 namespace Zendator.LMS.UI

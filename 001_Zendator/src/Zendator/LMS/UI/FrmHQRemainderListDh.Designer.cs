@@ -12,7 +12,6 @@ using MELNEMEX.Pager.Entity;
 using System.Drawing;
 using MELNEMEX.Security.Entity;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Security.IFacade;
 
 namespace Zendator.LMS.UI
 {

@@ -10,7 +10,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Pager.WinControl;
-using Zendator.LMS.Commons;
 using MELNEMEX.WareHouseMis.ClientDx.Client.StateReport;
 
 namespace Zendator.LMS.UI

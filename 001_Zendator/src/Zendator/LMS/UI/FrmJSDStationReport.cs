@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Zendator.LMS.Entity;
-using MELNEMEX.Dictionary.ClientDx.QueryCtrl;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;

@@ -8,16 +8,12 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Caller;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Data;
 using MELNEMEX.Pager.Entity;
-using GCI.VSP.Framework.Taxi.Settings;
 using DevExpress.XtraGrid.Views.Base;
-using MELNEMEX.Dictionary.Facade;
-using MELNEMEX.Dictionary.ClientDx;
 
 namespace Zendator.LMS.UI
 {

@@ -6,7 +6,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Common;
 using MELNEMEX.WareHouseMis.UI.Portal;
 using BMap.NET.WindowsForm;
 

@@ -6,6 +6,7 @@ using MELNEMEX.Framework.BaseUI;
 using DevExpress.XtraEditors;
 using Zendator.LMS.Entity;
 using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using Zendator.LMS.DALSQL;
 using System.Data;
@@ -13,19 +14,11 @@ using MELNEMEX.WareHouseMis.UI;
 using System.Text.RegularExpressions;
 using BMap.NET.WindowsForm;
 using MELNEMEX.Framework.Commons;
-using Zendator.LMS.UI.RestfulReference;
 using System.Web.Script.Serialization;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using Newtonsoft.Json;
-using Zendator.LMS.Caller;
-using Zendator.LMS.DALSQL.Service;
-using Zendator.LMS.UI.FreightManager.FreightHouseManager;
-using MELNEMEX.ContactBook.ClientDx;
-using Zendator.LMS.UI.DictionaryManager;
-using Zendator.LMS.UI.SysManager;
-using Updater.Core;
 
 
 namespace Zendator.LMS.UI

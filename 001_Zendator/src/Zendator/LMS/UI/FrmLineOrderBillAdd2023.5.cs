@@ -1,12 +1,9 @@
 using System;
-using Zendator.LMS.Caller.Imp.Member;
 using MELNEMEX.Pager.Entity;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using WinFrm;
 using MELNEMEX.Framework.Commons;
 using DevExpress.XtraGrid;
-using Zendator.LMS.Report;
 using MELNEMEX.Framework.BaseUI;
 using System.Drawing;
 using MELNEMEX.Framework.BaseUIDx;

@@ -7,27 +7,18 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Dictionary.ClientDx;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using MELNEMEX.Security.ClientDx;
 using MELNEMEX.WareHouseMis.UI.Portal;
-using MELNEMEX.WareHouseMis.UI.Portal.Class;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using Zendator.LMS.DllConfig;
-using MELNEMEX.Security.ClientDx.Common;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using DevExpress.XtraCharts;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.Attachment.ClientDx;
-using Zendator.Entity;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Zendator.LMS.Caller.Facade;
-using Zendator.LMS.Caller;
 
 namespace Zendator.LMS.UI
 {
@@ -56,11 +47,6 @@ namespace Zendator.LMS.UI
                 SetCostValue();
             }
             txtCarriageTotal.Text = (txtCarriage.Text.ToDecimal(0) + txtSHFValue.Text.ToDecimal(0) + xfValue).ToString();
-        }
-
-        private static string EscapeSqlValue(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
         }
 
         private void SumBDYS()

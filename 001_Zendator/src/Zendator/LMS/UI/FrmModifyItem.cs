@@ -4,7 +4,6 @@ namespace Zendator.LMS.UI
     using DevExpress.XtraLayout;
     using Zendator.LMS.Entity;
     using Zendator.LMS.Facade;
-    using Zendator.Logistics.Common;
     using System;
     using System.ComponentModel;
     using System.Data;

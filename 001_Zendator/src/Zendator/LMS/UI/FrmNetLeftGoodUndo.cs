@@ -9,7 +9,6 @@ using System.Linq;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using MELNEMEX.BaseControlDx;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;

@@ -8,7 +8,6 @@ namespace Zendator.LMS.UI
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using MELNEMEX.Dictionary.ClientDx;
     using MELNEMEX.Framework.BaseUI;
     using MELNEMEX.Framework.CommonUtil;
     using MELNEMEX.Framework.ControlUtil;

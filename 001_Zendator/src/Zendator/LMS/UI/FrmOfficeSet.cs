@@ -8,7 +8,6 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.Common;
 
 namespace Zendator.LMS.UI
 {

@@ -12,7 +12,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.Security.ClientDx;
 using Newtonsoft.Json;
 
 namespace Zendator.LMS.UI

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using MELNEMEX.Dictionary.ClientDx;
 
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
@@ -14,7 +13,6 @@ using MELNEMEX.Framework.BaseUI;
 
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
 using MELNEMEX.Framework.ControlUtil.Facade;
 namespace Zendator.LMS.UI
 {

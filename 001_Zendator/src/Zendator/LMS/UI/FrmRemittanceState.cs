@@ -6,7 +6,6 @@ using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.BaseUI;
-using Zendator.LMS.Caller;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
 using DevExpress.XtraGrid.Columns;

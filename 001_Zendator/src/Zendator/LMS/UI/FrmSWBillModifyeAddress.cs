@@ -9,7 +9,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MELNEMEX.Framework.ControlUtil;
 using System.Data.OleDb;
-using Zendator.LMS.ProcedureSQLAccess;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using Zendator.LMS.DALSQL;

@@ -8,8 +8,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using DevExpress.Utils;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.Security.ClientDx;
-using MELNEMEX.Dictionary.ClientDx;
 using System.Diagnostics;
 using System.IO;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Framework.Commons;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
 using Zendator.LMS.Entity;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;

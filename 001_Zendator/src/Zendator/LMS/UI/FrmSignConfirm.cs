@@ -9,22 +9,14 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using Zendator.LMS.Entity;
 using MELNEMEX.Framework.BaseUI;
-using Zendator.Entity;
-using Zendator.Framework.BaseClient;
 using Zendator.LMS;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Zendator.LMS.Print;
-using Zendator.LMS.Print.PrintDS;
-using CrystalViewer;
 using DevExpress.XtraCharts;
 using MELNEMEX.Pager;
 using System.Linq;
-using MELNEMEX.StaffData.FacadeWCF;
 using MELNEMEX.Pager.Entity;
-using Zendator.LMS.UI.CenterDownloadSearch;
 
 namespace Zendator.LMS.UI
 {

@@ -1,10 +1,7 @@
-using GCI.VSP.Framework.Taxi.Settings;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using Zendator.LMS.Caller;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.UI.Common;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

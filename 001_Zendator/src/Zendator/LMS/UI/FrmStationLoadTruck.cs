@@ -15,21 +15,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using MELNEMEX.ContactBook.ClientDx;
-using MELNEMEX.Attachment.ClientDx;
-using MELNEMEX.ContactBook.Client;
-using MELNEMEX.Dictionary.Client;
-using MELNEMEX.LMS.Tool;
-using MELNEMEX.Dictionary.Entity;
 using DevExpress.Data;
 using System.Data;
 using DevExpress.Utils;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Dictionary.Client.Common;
-using MELNEMEX.Dictionary.Client.UserCotrol;
-using MELNEMEX.Dictionary.Client.UI;
 using MELNEMEX.Pager.Entity.MetaData;
-using Zendator.Code;
 namespace Zendator.LMS.UI
 {
     public partial class FrmStationLoadTruck : BaseDock

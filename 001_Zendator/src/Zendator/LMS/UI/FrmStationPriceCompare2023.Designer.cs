@@ -33,8 +33,8 @@ namespace Zendator.LMS.UI
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.winGridView1 = new MELNEMEX.Pager.WinControl.WinGridView();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.txtSpecialGoodsType = new Zendator.LMS.CustomGridLookUpEdit();
-            this.customGridView4 = new Zendator.LMS.CustomGridView();
+            this.txtSpecialGoodsType = new Zendator.LMS.UI.CustomGridLookUpEdit();
+            this.customGridView4 = new Zendator.LMS.UI.CustomGridView();
             this.txtBulk = new DevExpress.XtraEditors.TextEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
@@ -45,7 +45,7 @@ namespace Zendator.LMS.UI
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.txtStationType = new DevExpress.XtraEditors.LookUpEdit();
-            this.txtStation = new Zendator.LMS.UserStation();
+            this.txtStation = new Zendator.LMS.UI.UserStation();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtBulk.Properties)).BeginInit();

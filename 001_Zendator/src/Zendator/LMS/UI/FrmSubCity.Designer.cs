@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.OrderWinForm.Command;
-using Zendator.LMS.Command;
 
 namespace Zendator.LMS.UI
 {

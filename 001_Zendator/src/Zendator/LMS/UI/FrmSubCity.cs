@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.OrderWinForm.Command;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Diagnostics;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using Zendator.LMS.Command.Report;
-using Zendator.LMS.Command;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Entity.ValueObject;
 
 namespace Zendator.LMS.UI
 {

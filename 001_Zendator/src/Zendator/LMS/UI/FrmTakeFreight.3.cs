@@ -11,12 +11,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using System.Data;
 using Zendator.LMS.Entity;
-using Zendator.LMS.Facade.Impl;
 using Zendator.LMS.Facade;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using System.Data.SqlClient;
-using Zendator.LMS.DAL;
-using Zendator.LMS.DAL.Impl;
 using Zendator.LMS.DALSQL;
 
 

@@ -12,15 +12,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using Zendator.LMS.Entity;
-using MELNEMEX.Security.ClientDx;
 using System.ServiceModel;
 using System.Diagnostics;
-using Zendator.LMS.Cache;
 using Newtonsoft.Json;
 using System.ServiceModel.Channels;
 using Newtonsoft.Json.Linq;
-using MELNEMEX.ContactBook.ClientDx;
-using ControlLibrary;
 using Zendator.LMS.DALSQL;
 
 namespace Zendator.LMS.UI

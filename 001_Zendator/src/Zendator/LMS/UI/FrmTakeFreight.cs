@@ -13,8 +13,6 @@ using MELNEMEX.Pager.Entity;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using MELNEMEX.Framework.ManageUser;
-using Zendator.LMS.Caller;
-using Zendator.LMS.Widget;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;

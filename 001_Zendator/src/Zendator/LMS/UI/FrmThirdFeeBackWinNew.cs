@@ -6,7 +6,6 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.StaffData.ClientDx;
 
 
 namespace Zendator.LMS.UI

@@ -1,16 +1,12 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout.Customization;
-using Zendator.LMS.Commons;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.LMSPublic;
-using Zendator.LMS.Model;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.Commons.Utility;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Security.ClientDx;
 using System;
 using System.Data;
 using System.Drawing;

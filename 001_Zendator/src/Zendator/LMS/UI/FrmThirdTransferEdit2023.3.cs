@@ -8,9 +8,7 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
-using Zendator.LMS.Caller;
 using System.ServiceModel;
-using GCI.VSP.Framework.Taxi.Settings;
 
 namespace Zendator.LMS.UI
 {

@@ -57,7 +57,7 @@ namespace Zendator.LMS.UI
             this.btnModifyBill = new DevExpress.XtraEditors.SimpleButton();
             this.customGridLookUpEdit1View = new Zendator.LMS.UI.CustomGridView();
             this.btnHandOper = new DevExpress.XtraEditors.SimpleButton();
-            this.txtStationName = new Zendator.LMS.UserStation();
+            this.txtStationName = new Zendator.LMS.UI.UserStation();
             this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
             this.txtSignerType = new DevExpress.XtraEditors.LookUpEdit();
             this.layoutControlItem9 = new DevExpress.XtraLayout.LayoutControlItem();

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using GCI.WL.WinControl;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using System;

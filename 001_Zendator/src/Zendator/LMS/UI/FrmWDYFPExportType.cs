@@ -4,10 +4,6 @@ using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.ContactBook.ClientDx;
-using MELNEMEX.StaffData.ClientDx;
-using MELNEMEX.Dictionary.ClientDx;
-using Zendator.LMS.Caller;
 
 namespace Zendator.LMS.UI
 {

@@ -9,7 +9,6 @@ using System.Data;
 using System.Diagnostics;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Security.ClientDx;
 using Zendator.LMS.UI;
 using Zendator.LMS.DALSQL;
 using DevExpress.XtraLayout.Utils;

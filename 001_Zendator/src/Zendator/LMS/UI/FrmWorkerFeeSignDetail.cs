@@ -12,7 +12,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Zendator.LMS.UI.Reports;
 using MELNEMEX.Pager.WinControl;
 using DevExpress.XtraGrid.Columns;
 using System.Diagnostics;

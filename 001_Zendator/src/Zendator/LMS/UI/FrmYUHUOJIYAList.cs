@@ -13,7 +13,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Pager.Entity;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
-using Zendator.LMS.UI.UIService.UIHelper;
 namespace Zendator.LMS.UI
 {
     /// <summary>

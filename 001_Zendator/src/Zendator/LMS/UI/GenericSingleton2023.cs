@@ -1,4 +1,3 @@
-using GCI.VSP.Framework.Taxi.Settings;
 using System.Windows.Forms;
 
 namespace Zendator.LMS.UI

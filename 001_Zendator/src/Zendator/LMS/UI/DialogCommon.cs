@@ -1,0 +1,128 @@
+using System;
+using System.Data;
+using System.Globalization;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using Zendator.LMS.Entity;
+using Zendator.LMS.Facade;
+
+namespace Zendator.LMS.UI
+{
+    /// <summary>
+    /// 对话框共用的小工具：按字段取值的查询条件（值由SearchCondition转义）、操作人全称、网点名称
+    /// </summary>
+    internal static class DialogCommon
+    {
+        /// <summary>
+        /// 由“字段, 值, 字段, 值…”组成 a='x' AND b='y' 条件（不带Where）
+        /// </summary>
+        public static string Where(params object[] fieldValues)
+        {
+            SearchCondition condition = new SearchCondition();
+            for (int i = 0; i + 1 < fieldValues.Length; i += 2)
+            {
+                condition.AddCondition((string)fieldValues[i], fieldValues[i + 1], SqlOperator.Equal);
+            }
+            return condition.BuildConditionSql().Replace("Where", "");
+        }
+
+        /// <summary>
+        /// 把值按类型写成SQL常量后填入 {0}、{1}…：数值原样（不变区域格式），日期为 'yyyy-MM-dd HH:mm:ss'，
+        /// 文本加引号并把单引号双写，null 为 null
+        /// </summary>
+        public static string Sql(string format, params object[] values)
+        {
+            string[] literals = new string[values.Length];
+            for (int i = 0; i < values.Length; i++)
+            {
+                object v = values[i];
+                if (v == null || v is DBNull)
+                {
+                    literals[i] = "null";
+                }
+                else if (v is int || v is long || v is decimal || v is double)
+                {
+                    literals[i] = Convert.ToString(v, CultureInfo.InvariantCulture);
+                }
+                else if (v is DateTime)
+                {
+                    literals[i] = "'" + ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                }
+                else
+                {
+                    literals[i] = "'" + Convert.ToString(v).Replace("'", "''") + "'";
+                }
+            }
+            return string.Format(format, literals);
+        }
+
+        /// <summary>
+        /// 逗号分隔的整数编号（如 "12,15"）；有非整数时返回空串
+        /// </summary>
+        public static string IdList(string ids)
+        {
+            string[] parts = (ids ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < parts.Length; i++)
+            {
+                int id;
+                if (!int.TryParse(parts[i].Trim(), out id))
+                {
+                    return "";
+                }
+                parts[i] = id.ToString();
+            }
+            return string.Join(",", parts);
+        }
+
+        /// <summary>
+        /// 流程记录中的操作人：公司-部门-网点-姓名
+        /// </summary>
+        public static string OperFullName(LoginUserInfo user)
+        {
+            return user.CompanyName + "-" + user.DeptName + "-" + user.StationName + "-" + user.FullName;
+        }
+
+        /// <summary>
+        /// 网点编号对应的网点名称（找不到时返回编号）
+        /// </summary>
+        public static string StationName(string stationId)
+        {
+            if (string.IsNullOrEmpty(stationId))
+            {
+                return "";
+            }
+            CityListInfo info = CallerFactory<ICityListService>.Instance.FindSingle(Where("StationID", stationId));
+            return info == null ? stationId : info.StationName;
+        }
+
+        /// <summary>
+        /// 运单（按主键）
+        /// </summary>
+        public static FreightBillInfo Bill(string id)
+        {
+            return string.IsNullOrEmpty(id) ? null : CallerFactory<IFreightBillService>.Instance.FindByID(id);
+        }
+
+        /// <summary>
+        /// 合计一列（空表或空值为0）
+        /// </summary>
+        public static decimal Sum(DataTable dt, string column)
+        {
+            decimal sum = 0;
+            if (dt == null || !dt.Columns.Contains(column))
+            {
+                return 0;
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                decimal value;
+                if (row.RowState != DataRowState.Deleted && decimal.TryParse(row[column].ToString(), out value))
+                {
+                    sum += value;
+                }
+            }
+            return sum;
+        }
+    }
+}

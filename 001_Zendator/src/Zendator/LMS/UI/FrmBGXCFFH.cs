@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using Zendator.LMS.Facade;
+
+namespace Zendator.LMS.UI
+{
+    /// <summary>
+    /// 网点车次搬运费（BGXCF）发放：IDS为选中的网点车次（TF_StationTruck）编号，确认后记发放日期和发放人
+    /// </summary>
+    public partial class FrmBGXCFFH : BaseForm
+    {
+        public string IDS = "";
+
+        public FrmBGXCFFH()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmBGXCFFH_Load(object sender, EventArgs e)
+        {
+            MaximizeBox = false;
+            MinimizeBox = false;
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            string ids = DialogCommon.IdList(IDS);
+            if (ids == "")
+            {
+                return;
+            }
+            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTable("select count(*) TruckCount,isnull(sum(BGXCF),0) SumBGXCF from TF_StationTruck where ID in (" + ids + ") and BGXCFPutDate is null");
+            lblCount.Text = dt.Rows[0]["TruckCount"].ToString();
+            lblSum.Text = dt.Rows[0]["SumBGXCF"].ToString();
+            txtPutOper.Text = LoginUserInfo.FullName;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string ids = DialogCommon.IdList(IDS);
+            if (ids == "")
+            {
+                MessageDxUtil.ShowTips("没有选择记录，不能进行操作");
+                return;
+            }
+            if (txtPutOper.Text.Trim() == "")
+            {
+                MessageDxUtil.ShowTips("请输入领款人");
+                txtPutOper.Focus();
+                return;
+            }
+            if (MessageDxUtil.ShowYesNoAndTips("确定发放选中车次的搬运费吗？") != DialogResult.Yes)
+            {
+                return;
+            }
+            int count = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(
+                DialogCommon.Sql("update TF_StationTruck set BGXCFPutDate=getdate(),BGXCFPutOper={0} where BGXCFPutDate is null and ID in (" + ids + ")", txtPutOper.Text.Trim()), null);
+            if (count > 0)
+            {
+                MessageDxUtil.ShowTips("发放成功" + count + "车次");
+                DialogResult = DialogResult.OK;
+                Close();
+            }
+            else
+            {
+                MessageDxUtil.ShowTips("发放失败，选中的车次已发放");
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+    }
+}

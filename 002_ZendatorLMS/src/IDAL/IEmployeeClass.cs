@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using MELNEMEX.Framework.ControlUtil;
+using Zendator.LMS.Entity;
+
+namespace Zendator.LMS.IDAL
+{
+    /// <summary>
+    /// 说明：EmployeeClass（EmployeeClassInfo）操作接口
+    /// </summary>
+    public interface IEmployeeClass : IBaseDAL<EmployeeClassInfo>
+    {
+        /// <summary>
+        /// 获取树形结构的分类列表
+        /// </summary>
+        List<EmployeeClassNodeInfo> GetTree();
+    }
+}

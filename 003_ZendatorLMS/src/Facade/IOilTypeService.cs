@@ -1,0 +1,14 @@
+using System.ServiceModel;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using Zendator.LMS.Entity;
+
+namespace Zendator.LMS.Facade
+{
+    /// <summary>
+    /// OilTypeInfo 的服务接口(ServiceContract)
+    /// </summary>
+    [ServiceContract]
+    public interface IOilTypeService : IBaseService<OilTypeInfo>
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.ServiceModel;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using Zendator.LMS.Entity;
+
+namespace Zendator.LMS.Facade
+{
+    /// <summary>
+    /// StocktakingDetailInfo 的服务接口(ServiceContract)
+    /// </summary>
+    [ServiceContract]
+    public interface IStocktakingDetaillService : IBaseService<StocktakingDetailInfo>
+    {
+    }
+}
