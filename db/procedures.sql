@@ -375,7 +375,9 @@ END$$
 -- ---------------------------------------------------------------------------------------------
 -- sp_CreateJCReport_New: per station and day, the balance the station owes (应打金额 =
 -- TFin_DailyStationReport.LeftMoney), the money remitted the next day (TFin_CityRemitance) and the
--- difference, with the station's contacts.  type '0' 市内分理处, '5' 省内分公司, '6' 省外网点, ''
+-- difference, with the station's contacts; for the export also the day's taken 提付 carriage (YTTF) and
+-- COD (YTHK), the COD not paid out (WFDS), the limit CloseMoney (SDFZ) and the excess (CCZ), the next day's
+-- money (TodayMoney) against what was taken (HKCE) and against the balance (ZHCE).  type '0' 市内分理处, '5' 省内分公司, '6' 省外网点, ''
 -- all; stationIdList a comma list or ''; isValid '1'/'0'/''.  FrmJCReport_New
 -- ---------------------------------------------------------------------------------------------
 DROP PROCEDURE IF EXISTS sp_CreateJCReport_New$$
@@ -384,6 +386,7 @@ CREATE PROCEDURE sp_CreateJCReport_New(IN date1 varchar(30), IN date2 varchar(30
 BEGIN
   DECLARE d1 date DEFAULT CAST(date1 AS date);
   DECLARE d2 date DEFAULT IFNULL(CAST(NULLIF(date2,'') AS date), CAST(date1 AS date));
+  SELECT x.*, x.RCarriage AS TodayMoney, x.RCarriage - x.YTHJ AS HKCE, x.ChaEMoney AS ZHCE FROM (
   SELECT DATE_FORMAT(r.ReportDate,'%Y-%m-%d') AS AuditDate, c.StationID AS StationId, c.StationName,
          IFNULL(r.LeftMoney,0) AS LeftMoney,
          IFNULL((SELECT SUM(IFNULL(m.RCarriage,0) + IFNULL(m.RCommision,0)) FROM TFin_CityRemitance m
@@ -394,7 +397,11 @@ BEGIN
          c.Principal AS StationManager,
          CASE WHEN IFNULL(c.AreaCode,'') <> '' THEN CONCAT(c.AreaCode,'-',IFNULL(c.Tel,'')) ELSE c.Tel END AS StationTel,
          CASE WHEN IFNULL(c.AreaCode2,'') <> '' THEN CONCAT(c.AreaCode2,'-',IFNULL(c.Tel2,'')) ELSE c.Tel2 END AS StationTel2,
-         c.Phone AS StationManTel
+         c.Phone AS StationManTel, c.Principal, c.Tel, c.Phone,
+         IFNULL(r.CarriageArrive,0) AS YTTF, IFNULL(r.BehoveCommision,0) AS YTHK,
+         IFNULL(r.CarriageArrive,0) + IFNULL(r.BehoveCommision,0) AS YTHJ,
+         IFNULL(r.BehoveCommision,0) - IFNULL(r.CommisionPutOut,0) AS WFDS,
+         IFNULL(c.CloseMoney,0) AS SDFZ, GREATEST(IFNULL(r.LeftMoney,0) - IFNULL(c.CloseMoney,0), 0) AS CCZ
   FROM TFin_DailyStationReport r
   JOIN TM_CityList c ON c.StationID = r.STATIONID
   WHERE r.ReportDate >= d1 AND r.ReportDate < DATE_ADD(d2, INTERVAL 1 DAY)
@@ -404,7 +411,7 @@ BEGIN
          OR (type = '6' AND c.IsOutSideReport = '1'))
     AND (IFNULL(stationIdList,'') = '' OR FIND_IN_SET(c.StationID, REPLACE(REPLACE(stationIdList,'''',''),' ','')) > 0)
     AND (IFNULL(isValid,'') = '' OR c.IsValid = isValid)
-  ORDER BY r.ReportDate, c.StationID;
+  ) x ORDER BY x.AuditDate, x.StationId;
 END$$
 
 -- ---------------------------------------------------------------------------------------------
@@ -731,6 +738,7 @@ END$$
 -- COD of a start/end station, filtered by payout state ('未发放' = not on a payout yet, '已发放'
 -- = on one), bill, sender and send date, with the same poundage split as p_HaveCardAudit
 -- (StationCardSN/SW rates).  PutState '1' keeps only bills whose COD is in (CommisionState '1').
+-- FrmCommisionPut passes its tag state (未标记/已标记) as the 5th argument (SName).
 -- ---------------------------------------------------------------------------------------------
 DROP PROCEDURE IF EXISTS p_NOCardAuditStation$$
 CREATE PROCEDURE p_NOCardAuditStation(IN StarStation varchar(50), IN EndStation varchar(50), IN State varchar(20),
@@ -738,7 +746,8 @@ CREATE PROCEDURE p_NOCardAuditStation(IN StarStation varchar(50), IN EndStation 
     IN BaseCommision varchar(50), IN StationCardSN varchar(50), IN StationCardSW varchar(50), IN HNProvinceid varchar(50),
     IN PutState varchar(20))
 BEGIN
-  SELECT y.*, y.Commision - y.Carriage - y.Deliver - y.Insurance - y.CXPSFee - y.SumPoundage AS FactHitMoney
+  SELECT y.*, y.Commision - y.Carriage - y.Deliver - y.Insurance - y.CXPSFee - y.SumPoundage AS FactHitMoney,
+         y.Carriage AS DKCarriage, y.Deliver AS SHFValue, y.Insurance AS BFValue
   FROM (
     SELECT x.*, x.Poundage AS SumPoundage, x.ThirdPoundage AS TThirdPoundage,
            ROUND(x.Poundage - x.StationPoundage - x.ThirdPoundage, 2) AS CenterPoundage
@@ -756,7 +765,9 @@ BEGIN
                ROUND(GREATEST(CAST(IFNULL(NULLIF(BaseCommision,''),'0') AS DECIMAL(18,4)),
                      IFNULL(f.Commision,0) * zp_Rate(IF(s.provinceID = HNProvinceid, StationCardSN, StationCardSW))), 2) AS Poundage,
                IF(IFNULL(s.PStationID,'') <> '', 1, 0) AS IsThird,
-               dd.TagDate, f.Memo, s.SType, f.StartStation, f.State
+               dd.TagDate, f.Memo, s.SType, f.StartStation, f.State, f.EndStation, k.TakeDate, k.CommisionState, k.TransState,
+               f.LostState, f.CommisionFreezeState, f.SCardNum, '' AS IDCard, '' AS AccountName, '' AS BankName, '' AS BankCard,
+               '' AS TransBillID, '' AS TransBillCode
         FROM TF_FreightBill f
         JOIN TF_FreightTakeBalance k ON k.BillPkid = f.ID
         LEFT JOIN TM_CityList s ON s.StationID = f.StartStation
@@ -769,7 +780,7 @@ BEGIN
           AND (IFNULL(EndStation,'') = '' OR f.EndStation = EndStation)
           AND (IFNULL(State,'') = '' OR (State = '未发放' AND dd.ID IS NULL) OR (State = '已发放' AND dd.ID IS NOT NULL))
           AND (IFNULL(BillID,'') = '' OR f.BillID = BillID)
-          AND (IFNULL(SName,'') = '' OR f.SName LIKE CONCAT('%',SName,'%'))
+          AND (IFNULL(SName,'') = '' OR (SName = '已标记' AND dd.TagDate IS NOT NULL) OR (SName = '未标记' AND dd.TagDate IS NULL))
           AND (IFNULL(Sphone,'') = '' OR f.SPhone LIKE CONCAT('%',Sphone,'%'))
           AND (IFNULL(Sdate,'') = '' OR f.SendDate >= CAST(Sdate AS date))
           AND (IFNULL(Edate,'') = '' OR f.SendDate < DATE_ADD(CAST(Edate AS date), INTERVAL 1 DAY))
@@ -821,10 +832,12 @@ BEGIN
     AND (IFNULL(lineName,'') = '' OR l.LineName = lineName)
     AND (IFNULL(platCode,'') = '' OR l.PlatCode = platCode);
 
-  SELECT CASE WHEN level = '1' THEN y.PlatCode WHEN level = '2' THEN y.PlatCode WHEN level = '3' THEN MAX(y.PlatCode) ELSE '' END AS PlatCode,
+  SELECT IF(date1 = date2, date1, CONCAT(date1,' ~ ',date2)) AS ReportDate,
+         CASE WHEN level = '1' THEN y.PlatCode WHEN level = '2' THEN y.PlatCode WHEN level = '3' THEN MAX(y.PlatCode) ELSE '' END AS PlatCode,
          CASE WHEN level = '2' THEN y.LineName WHEN level = '3' THEN y.LineName ELSE '' END AS LineName,
-         CASE WHEN level = '3' THEN y.StationName ELSE '' END AS StationName,
+         CASE WHEN level = '3' THEN MAX(y.StationID) ELSE '' END AS StationId, CASE WHEN level = '3' THEN y.StationName ELSE '' END AS StationName,
          SUM(y.LeftCarriage) AS LeftCarriage, SUM(y.RKCarriage) AS RKCarriage, SUM(y.CKCarriage) AS CKCarriage,
+         SUM(y.LeftCarriage) + SUM(y.RKCarriage) - SUM(y.CKCarriage) AS YHCarriage,
          SUM(y.LDYHCarriage) AS LDYHCarriage,
          CASE WHEN SUM(y.LeftCarriage) + SUM(y.RKCarriage) = 0 THEN 0
               ELSE CAST(SUM(y.LDYHCarriage) / (SUM(y.LeftCarriage) + SUM(y.RKCarriage)) AS DECIMAL(18,4)) END AS ZB,
@@ -833,7 +846,7 @@ BEGIN
   GROUP BY CASE WHEN level IN ('1','2') THEN y.PlatCode ELSE '' END,
            CASE WHEN level IN ('2','3') THEN y.LineName ELSE '' END,
            CASE WHEN level = '3' THEN y.StationName ELSE '' END
-  ORDER BY 1, 2, 3;
+  ORDER BY 2, 3, 5;
   DROP TEMPORARY TABLE IF EXISTS tmp_yh;
 END$$
 

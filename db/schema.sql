@@ -802,7 +802,7 @@ CREATE TABLE `TC_MemberS` (
   `SumCarriage` decimal(18,2) DEFAULT NULL,
   `LevelCode` varchar(100) DEFAULT NULL,
   `SumPoints` int DEFAULT NULL,
-  `IsBlackList` varchar(100) DEFAULT NULL,
+  `IsBlackList` text DEFAULT NULL,
   `LastMDate` datetime DEFAULT NULL,
   `IsValid` varchar(100) DEFAULT NULL,
   `OldMemberID` varchar(100) DEFAULT NULL,
@@ -888,7 +888,7 @@ CREATE TABLE `TC_Receiver` (
   `R_LastPerson` varchar(100) DEFAULT NULL,
   `R_LastSendDate` datetime DEFAULT NULL,
   `IDNumber` varchar(100) DEFAULT NULL,
-  `IsBlackList` varchar(100) DEFAULT NULL,
+  `IsBlackList` text DEFAULT NULL,
   `IsCommision` varchar(100) DEFAULT NULL,
   `IsBFValue` varchar(100) DEFAULT NULL,
   `Memo` text DEFAULT NULL,
@@ -1739,6 +1739,7 @@ CREATE TABLE `TF_FreightTakeBalance` (
   `ExpectTransTakeDate` datetime DEFAULT NULL,
   `PhoneAttachGUID` varchar(200) DEFAULT NULL,
   `SignAttachGUID` varchar(200) DEFAULT NULL,
+  `ExpectOutDate` datetime DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1889,8 +1890,8 @@ CREATE TABLE `TF_HQTruck` (
   `DelayHours` decimal(18,2) DEFAULT NULL,
   `FactLoadFee2` decimal(18,2) DEFAULT NULL,
   `LingKuanDate` datetime DEFAULT NULL,
-  `StationNames` varchar(200) DEFAULT NULL,
-  `TruckNums` varchar(100) DEFAULT NULL,
+  `StationNames` text DEFAULT NULL,
+  `TruckNums` text DEFAULT NULL,
   `AuditDate` datetime DEFAULT NULL,
   `FaKuanRen` varchar(100) DEFAULT NULL,
   `Sfzm` varchar(100) DEFAULT NULL,
@@ -1907,6 +1908,10 @@ CREATE TABLE `TF_HQTruck` (
   `PayBillCode` varchar(100) DEFAULT NULL,
   `KCarriageInsurance` decimal(18,2) DEFAULT NULL,
   `KHDate` datetime DEFAULT NULL,
+  `FactMinusTruckFee` decimal(18,2) DEFAULT NULL,
+  `PutOutPerson` varchar(100) DEFAULT NULL,
+  `PutOutDate` datetime DEFAULT NULL,
+  `PutOutMemo` text DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -2274,6 +2279,14 @@ CREATE TABLE `TF_StationTruck` (
   `SumSWCarriage` decimal(18,2) DEFAULT NULL,
   `UnloadFeeAuditDate` datetime DEFAULT NULL,
   `UnloadFeeAuditer` varchar(100) DEFAULT NULL,
+  `SignWeight` decimal(18,4) DEFAULT NULL,
+  `SignBulk` decimal(18,4) DEFAULT NULL,
+  `SumSNCarriage` decimal(18,2) DEFAULT NULL,
+  `SumSFee` decimal(18,2) DEFAULT NULL,
+  `SumFHPProfit` decimal(18,2) DEFAULT NULL,
+  `BGXCF` decimal(18,2) DEFAULT NULL,
+  `BGXCFPutDate` datetime DEFAULT NULL,
+  `BGXCFPutOper` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -2306,6 +2319,7 @@ CREATE TABLE `TF_StationTruckDetail` (
   `IsPDA` varchar(100) DEFAULT NULL,
   `LoadBulk` decimal(18,4) DEFAULT NULL,
   `LoadWeight` decimal(18,4) DEFAULT NULL,
+  `Scanner` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -2865,8 +2879,8 @@ CREATE TABLE `TFin_DeductLabourCostRecord` (
   `ETake` decimal(18,2) DEFAULT NULL,
   `TruckNum` varchar(100) DEFAULT NULL,
   `WorkGroupID` varchar(100) DEFAULT NULL,
-  `WorkerNames` varchar(200) DEFAULT NULL,
-  `WorkerCodes` varchar(100) DEFAULT NULL,
+  `WorkerNames` text DEFAULT NULL,
+  `WorkerCodes` text DEFAULT NULL,
   `WorkerNum` int DEFAULT NULL,
   `AvgMoney` decimal(18,2) DEFAULT NULL,
   `ZXType` varchar(100) DEFAULT NULL,
@@ -3194,6 +3208,7 @@ CREATE TABLE `TFin_PreAllocationData` (
   `PutCXPSFDate` datetime DEFAULT NULL,
   `FFLJZDate` datetime DEFAULT NULL,
   `EBF` decimal(18,2) DEFAULT NULL,
+  `SBF` decimal(18,2) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -3947,6 +3962,8 @@ CREATE TABLE `TFin_TicketHQLeftDetail` (
   `BillID` varchar(100) DEFAULT NULL,
   `Carriage` decimal(18,2) DEFAULT NULL,
   `TicketMoney` decimal(18,2) DEFAULT NULL,
+  `SortingDate` datetime DEFAULT NULL,
+  `HQInDate` datetime DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -4039,6 +4056,9 @@ CREATE TABLE `TFin_TransferAccount` (
   `TransferAccountReport` varchar(100) DEFAULT NULL,
   `TransferAccountType` varchar(100) DEFAULT NULL,
   `Code` varchar(100) DEFAULT NULL,
+  `FeeType` varchar(100) DEFAULT NULL,
+  `DeptType` varchar(100) DEFAULT NULL,
+  `KMCode` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -4663,7 +4683,7 @@ DROP TABLE IF EXISTS `TM_SysConfig`;
 CREATE TABLE `TM_SysConfig` (
   `ID` int NOT NULL AUTO_INCREMENT,
   `ConName` varchar(200) DEFAULT NULL,
-  `ConValue` varchar(100) DEFAULT NULL,
+  `ConValue` text DEFAULT NULL,
   `Memo` text DEFAULT NULL,
   `IsUse` varchar(100) DEFAULT NULL,
   `Default` varchar(100) DEFAULT NULL,
@@ -5151,8 +5171,8 @@ CREATE TABLE `TT_Workgroup` (
   `IsValid` varchar(100) DEFAULT NULL,
   `WorkerName` varchar(200) DEFAULT NULL,
   `Telphone` varchar(100) DEFAULT NULL,
-  `LineID` varchar(100) DEFAULT NULL,
-  `LoadLineID` varchar(100) DEFAULT NULL,
+  `LineID` text DEFAULT NULL,
+  `LoadLineID` text DEFAULT NULL,
   `IsDisplayLeftGoods` varchar(200) DEFAULT NULL,
   `IsAllowSendCar` varchar(100) DEFAULT NULL,
   `IsAllowCloseCar` varchar(100) DEFAULT NULL,
@@ -5186,6 +5206,84 @@ CREATE TABLE `TW_WXOrder` (
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- WareHouseMis tables (issue 10): the warehouse module's entities (001_Zendator/src/MELNEMEX/WareHouseMis/Entity),
+-- one table per DALSQL class (base("WM_X", "ID")), columns = the entity's properties.
+-- Replaces the WM_PurchaseDetail / WM_PurchaseHeader tables already in db/schema.sql (same columns plus more).
+-- OperationType of WM_PurchaseHeader: '入库' or '出库'. ReportType of WM_ReportMonthlyHeader: MonthlyReportType (int).
+
+DROP TABLE IF EXISTS `WM_WareHouse`;
+CREATE TABLE `WM_WareHouse` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `Name` varchar(100) DEFAULT NULL,
+  `Manager` varchar(100) DEFAULT NULL,
+  `Phone` varchar(100) DEFAULT NULL,
+  `Address` varchar(200) DEFAULT NULL,
+  `Note` text DEFAULT NULL,
+  `Creator` varchar(100) DEFAULT NULL,
+  `CreateDate` datetime DEFAULT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_ItemDetail`;
+CREATE TABLE `WM_ItemDetail` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `ItemNo` varchar(100) DEFAULT NULL,
+  `ItemName` varchar(200) DEFAULT NULL,
+  `Manufacture` varchar(200) DEFAULT NULL,
+  `MapNo` varchar(100) DEFAULT NULL,
+  `Specification` varchar(200) DEFAULT NULL,
+  `Material` varchar(100) DEFAULT NULL,
+  `ItemBigType` varchar(100) DEFAULT NULL,
+  `ItemType` varchar(100) DEFAULT NULL,
+  `Unit` varchar(50) DEFAULT NULL,
+  `Price` decimal(18,4) DEFAULT 0,
+  `Source` varchar(100) DEFAULT NULL,
+  `StoragePos` varchar(100) DEFAULT NULL,
+  `UsagePos` varchar(100) DEFAULT NULL,
+  `WareHouse` varchar(100) DEFAULT NULL,
+  `Dept` varchar(100) DEFAULT NULL,
+  `Note` text DEFAULT NULL,
+  `Creator` varchar(100) DEFAULT NULL,
+  `CreateDate` datetime DEFAULT NULL,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_ItemDetail_ItemNo` (`ItemNo`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_Stock`;
+CREATE TABLE `WM_Stock` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `ItemNo` varchar(100) DEFAULT NULL,
+  `ItemName` varchar(200) DEFAULT NULL,
+  `ItemBigType` varchar(100) DEFAULT NULL,
+  `ItemType` varchar(100) DEFAULT NULL,
+  `Unit` varchar(50) DEFAULT NULL,
+  `Price` decimal(18,4) DEFAULT 0,
+  `StockQuantity` int DEFAULT 0,
+  `LowWarning` int DEFAULT 0,
+  `HighWarning` int DEFAULT 0,
+  `WareHouse` varchar(100) DEFAULT NULL,
+  `Note` text DEFAULT NULL,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_Stock_ItemNo` (`ItemNo`, `WareHouse`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_PurchaseHeader`;
+CREATE TABLE `WM_PurchaseHeader` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `HandNo` varchar(100) DEFAULT NULL,
+  `OperationType` varchar(20) DEFAULT NULL,
+  `Manufacture` varchar(200) DEFAULT NULL,
+  `WareHouse` varchar(100) DEFAULT NULL,
+  `Dept` varchar(100) DEFAULT NULL,
+  `CostCenter` varchar(100) DEFAULT NULL,
+  `PickingPeople` varchar(100) DEFAULT NULL,
+  `CreateDate` datetime DEFAULT NULL,
+  `Creator` varchar(100) DEFAULT NULL,
+  `Note` text DEFAULT NULL,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_PurchaseHeader_HandNo` (`HandNo`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 DROP TABLE IF EXISTS `WM_PurchaseDetail`;
 CREATE TABLE `WM_PurchaseDetail` (
   `ID` int NOT NULL AUTO_INCREMENT,
@@ -5198,36 +5296,117 @@ CREATE TABLE `WM_PurchaseDetail` (
   `ItemBigType` varchar(100) DEFAULT NULL,
   `ItemType` varchar(100) DEFAULT NULL,
   `Unit` varchar(50) DEFAULT NULL,
-  `Price` decimal(18,4) DEFAULT NULL,
-  `Quantity` decimal(18,4) DEFAULT NULL,
-  `Amount` decimal(18,2) DEFAULT NULL,
+  `Price` decimal(18,4) DEFAULT 0,
+  `Quantity` int DEFAULT 0,
+  `Amount` decimal(18,2) DEFAULT 0,
   `Source` varchar(100) DEFAULT NULL,
   `StoragePos` varchar(100) DEFAULT NULL,
   `UsagePos` varchar(100) DEFAULT NULL,
   `WareHouse` varchar(100) DEFAULT NULL,
   `Dept` varchar(100) DEFAULT NULL,
-  PRIMARY KEY (`ID`)
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_PurchaseDetail_Head` (`PurchaseHead_ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
-DROP TABLE IF EXISTS `WM_PurchaseHeader`;
-CREATE TABLE `WM_PurchaseHeader` (
+DROP TABLE IF EXISTS `WM_ReportMonthlyHeader`;
+CREATE TABLE `WM_ReportMonthlyHeader` (
   `ID` int NOT NULL AUTO_INCREMENT,
-  `HandNo` varchar(100) DEFAULT NULL,
-  `CreateDate` datetime DEFAULT NULL,
-  `WareHouse` varchar(100) DEFAULT NULL,
-  `Dept` varchar(100) DEFAULT NULL,
+  `ReportYear` int DEFAULT NULL,
+  `ReportMonth` int DEFAULT NULL,
+  `ReportType` int DEFAULT NULL,
+  `ReportTitle` varchar(200) DEFAULT NULL,
+  `TotalMoney` decimal(18,2) DEFAULT 0,
+  `ReportDate` datetime DEFAULT NULL,
   `Creator` varchar(100) DEFAULT NULL,
   `Note` text DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_ReportMonthlyDetail`;
+CREATE TABLE `WM_ReportMonthlyDetail` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `Header_ID` int DEFAULT NULL,
+  `ReportYear` int DEFAULT NULL,
+  `ReportMonth` int DEFAULT NULL,
+  `ItemNo` varchar(100) DEFAULT NULL,
+  `ItemName` varchar(200) DEFAULT NULL,
+  `ItemBigType` varchar(100) DEFAULT NULL,
+  `ItemType` varchar(100) DEFAULT NULL,
+  `Unit` varchar(50) DEFAULT NULL,
+  `Price` decimal(18,4) DEFAULT 0,
+  `WareHouse` varchar(100) DEFAULT NULL,
+  `Dept` varchar(100) DEFAULT NULL,
+  `LastCount` int DEFAULT 0,
+  `LastMoney` decimal(18,2) DEFAULT 0,
+  `CurrentInCount` int DEFAULT 0,
+  `CurrentInMoney` decimal(18,2) DEFAULT 0,
+  `CurrentOutCount` int DEFAULT 0,
+  `CurrentOutMoney` decimal(18,2) DEFAULT 0,
+  `CurrentCount` int DEFAULT 0,
+  `CurrentMoney` decimal(18,2) DEFAULT 0,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_ReportMonthlyDetail_Header` (`Header_ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_ReportMonthlyCostDetail`;
+CREATE TABLE `WM_ReportMonthlyCostDetail` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `Header_ID` int DEFAULT NULL,
+  `ReportYear` int DEFAULT NULL,
+  `ReportMonth` int DEFAULT NULL,
+  `Dept` varchar(100) DEFAULT NULL,
+  `ItemType` varchar(100) DEFAULT NULL,
+  `TotalMoney` decimal(18,2) DEFAULT 0,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_ReportMonthlyCostDetail_Header` (`Header_ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_ReportAnnualCostHeader`;
+CREATE TABLE `WM_ReportAnnualCostHeader` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `ReportYear` int DEFAULT NULL,
+  `ReportTitle` varchar(200) DEFAULT NULL,
+  `TotalMoney` decimal(18,2) DEFAULT 0,
+  `ReportDate` datetime DEFAULT NULL,
+  `Creator` varchar(100) DEFAULT NULL,
+  `Note` text DEFAULT NULL,
+  PRIMARY KEY (`ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DROP TABLE IF EXISTS `WM_ReportAnnualCostDetail`;
+CREATE TABLE `WM_ReportAnnualCostDetail` (
+  `ID` int NOT NULL AUTO_INCREMENT,
+  `Header_ID` int DEFAULT NULL,
+  `ReportYear` int DEFAULT NULL,
+  `ReportMonth` int DEFAULT NULL,
+  `Dept` varchar(100) DEFAULT NULL,
+  `CostCenter` varchar(100) DEFAULT NULL,
+  `ItemType` varchar(100) DEFAULT NULL,
+  `TotalMoney` decimal(18,2) DEFAULT 0,
+  PRIMARY KEY (`ID`),
+  KEY `IX_WM_ReportAnnualCostDetail_Header` (`Header_ID`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 -- ---------------------------------------------------------------------------------------------
 -- Views: the columns the code selects from them, over the tables their names imply.
 -- SAddress/EAddress are the station names of a bill's start/end station (TM_CityList.StationName).
 -- ---------------------------------------------------------------------------------------------
 
--- A bill with its station names, take/COD state and HQ out date.
+-- A bill (its long-standing columns, the ones the bill backup copies) with its station names, take/COD state
+-- and HQ out date.
 CREATE OR REPLACE VIEW `V_FreightInfo` AS
-SELECT a.*, s.StationName AS SAddress, e.StationName AS EAddress, s.SType AS SType, s.MinTakeDays AS MinTakeDays,
+SELECT
+       a.ID, a.BillID, a.BillCode, a.ExtBillID, a.SendDate, a.StartStation, a.EndStation, a.SubCity, a.TransType,
+       a.SCardNum, a.ISBackTicket, a.ISWaitInform, a.SName, a.SPhone, a.EName, a.EPhone, a.FreightName, a.Pack,
+       a.FreightNum, a.Weight, a.Bulk, a.GoodsType, a.Memo, a.State, a.PrintTimes, a.BillType, a.RelationBillID,
+       a.BillProperty, a.Carriage, a.BalanceCarriage, a.Payment, a.SHFValue, a.SHFPay, a.DeliverType, a.FreightValue,
+       a.BFRate, a.BFValue, a.Commision, a.XXFValue, a.XXFIsPutout, a.TaxType, a.TaxRate, a.TaxValue, a.FillName,
+       a.FillDate, a.PrivateCode, a.FillCorp, a.FillDept, a.FillStation, a.SmsInform, a.TelInform,
+       a.CommisionFreezeState, a.LostState, a.PutCommsionType, a.WhiteAuditState, a.FinanceMemo, a.FreightType,
+       a.CarriageTotal, a.IsBTWF, a.BackState, a.SignedNum, a.BalanceDate, a.BalancePerson, a.RawSHFValue,
+       a.Reviewed, a.MemberComCancel, a.IsHCTH, a.CheckCarriage, a.TelInMemo, a.TFSHF, a.XXFZB, a.ZZCostValue,
+       a.HQMFeeValue, a.FP_Type, a.IsSpecialGoods, a.SHRAddress, a.CXPSFee, a.SpecialGoodsType, a.HDBalanceDate,
+       s.StationName AS SAddress, e.StationName AS EAddress, s.SType AS SType, s.MinTakeDays AS MinTakeDays,
        s.IsCommisionPut AS IsCommisionPut, k.TakeDate AS TakeDate, k.CommisionState AS CommisionState,
        k.CommisionHXDate AS CommisionHXDate, r.HQOutDate AS HQOutDate
 FROM TF_FreightBill a
@@ -5238,7 +5417,19 @@ LEFT JOIN TF_FreightTransfer r ON r.BillPkid = a.ID;
 
 -- A bill with the names and phone numbers of its two stations (printing, claims).
 CREATE OR REPLACE VIEW `V_FreightBillInfo` AS
-SELECT a.*, s.StationName AS SAddress,
+SELECT
+       a.ID, a.BillID, a.BillCode, a.ExtBillID, a.SendDate, a.StartStation, a.EndStation, a.SubCity, a.TransType,
+       a.SCardNum, a.ISBackTicket, a.ISWaitInform, a.SName, a.SPhone, a.EName, a.EPhone, a.FreightName, a.Pack,
+       a.FreightNum, a.Weight, a.Bulk, a.GoodsType, a.Memo, a.State, a.PrintTimes, a.BillType, a.RelationBillID,
+       a.BillProperty, a.Carriage, a.BalanceCarriage, a.Payment, a.SHFValue, a.SHFPay, a.DeliverType, a.FreightValue,
+       a.BFRate, a.BFValue, a.Commision, a.XXFValue, a.XXFIsPutout, a.TaxType, a.TaxRate, a.TaxValue, a.FillName,
+       a.FillDate, a.PrivateCode, a.FillCorp, a.FillDept, a.FillStation, a.SmsInform, a.TelInform,
+       a.CommisionFreezeState, a.LostState, a.PutCommsionType, a.WhiteAuditState, a.FinanceMemo, a.FreightType,
+       a.CarriageTotal, a.IsBTWF, a.BackState, a.SignedNum, a.BalanceDate, a.BalancePerson, a.RawSHFValue,
+       a.Reviewed, a.MemberComCancel, a.IsHCTH, a.CheckCarriage, a.TelInMemo, a.TFSHF, a.XXFZB, a.ZZCostValue,
+       a.HQMFeeValue, a.FP_Type, a.IsSpecialGoods, a.SHRAddress, a.CXPSFee, a.SWXXF, a.SWXXFPay, a.BackSFee,
+       a.SpecialGoodsType,
+       s.StationName AS SAddress,
        CASE WHEN IFNULL(s.AreaCode,'') <> '' THEN CONCAT(s.AreaCode,'-',IFNULL(s.Tel,'')) ELSE s.Tel END AS STel,
        e.StationName AS EAddress,
        CASE WHEN IFNULL(e.AreaCode,'') <> '' THEN CONCAT(e.AreaCode,'-',IFNULL(e.Tel,'')) ELSE e.Tel END AS ETel
