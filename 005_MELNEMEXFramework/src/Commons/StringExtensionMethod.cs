@@ -7,10 +7,10 @@ namespace MELNEMEX.Framework.Commons
     /// </summary>
     public static class StringExtensionMethod
     {
-        public static decimal ToDecimal(this string str, decimal defaultValue = 0)
+        public static decimal ToDecimal(this string str, decimal? defaultValue = 0)
         {
             decimal result;
-            return str != null && decimal.TryParse(str.Trim(), System.Globalization.NumberStyles.Any, null, out result) ? result : defaultValue;
+            return str != null && decimal.TryParse(str.Trim(), System.Globalization.NumberStyles.Any, null, out result) ? result : defaultValue ?? 0;
         }
 
         public static int ToInt32(this string str, int defaultValue = 0)

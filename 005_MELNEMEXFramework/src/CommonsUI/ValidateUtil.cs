@@ -16,7 +16,7 @@ namespace MELNEMEX.Framework.Commons
         /// <summary>
         /// 是否为数字串（不带符号）
         /// </summary>
-        public static bool IsNumber(string inputData)
+        public static bool IsNumber(this string inputData)
         {
             return inputData != null && RegNumber.IsMatch(inputData);
         }
@@ -24,7 +24,7 @@ namespace MELNEMEX.Framework.Commons
         /// <summary>
         /// 是否为数字串（可带正负号）
         /// </summary>
-        public static bool IsNumberSign(string inputData)
+        public static bool IsNumberSign(this string inputData)
         {
             return inputData != null && RegNumberSign.IsMatch(inputData);
         }
@@ -40,7 +40,7 @@ namespace MELNEMEX.Framework.Commons
         /// <summary>
         /// 是否为带小数点的数（可带正负号）
         /// </summary>
-        public static bool IsDecimalSign(string inputData)
+        public static bool IsDecimalSign(this string inputData)
         {
             return inputData != null && RegDecimalSign.IsMatch(inputData);
         }

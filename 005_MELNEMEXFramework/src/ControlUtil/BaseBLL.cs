@@ -59,6 +59,7 @@ namespace MELNEMEX.Framework.ControlUtil
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return baseDal.FindByView2(viewName, condition, sortField, isDescending); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return baseDal.FindBySQLString(sql, condition, sortField, isDescending); }
         public virtual DataTable GetSpecialFieldsData(string fields, string condition) { return baseDal.GetSpecialFieldsData(fields, condition); }
+        public virtual List<string> GetFieldList(string fieldName) { return baseDal.GetFieldList(fieldName); }
         public virtual bool IsExistRecord(string condition) { return baseDal.IsExistRecord(condition); }
         public virtual bool IsExistKey(string fieldName, object value) { return baseDal.IsExistKey(fieldName, value); }
         public virtual int GetRecordCount(string condition = null) { return baseDal.GetRecordCount(condition); }

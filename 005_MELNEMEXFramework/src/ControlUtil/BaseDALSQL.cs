@@ -445,6 +445,20 @@ namespace MELNEMEX.Framework.ControlUtil
             return SqlTable("select " + fields + " from " + tableName + Where(condition), trans);
         }
 
+        /// <summary>
+        /// 某列的不重复非空值（按值排序）
+        /// </summary>
+        public List<string> GetFieldList(string fieldName, DbTransaction trans = null)
+        {
+            string column = Column(fieldName);
+            List<string> list = new List<string>();
+            foreach (DataRow row in SqlTable("select distinct " + column + " from " + tableName + " where " + column + " is not null and " + column + "<>'' order by " + column, trans).Rows)
+            {
+                list.Add(row[0].ToString());
+            }
+            return list;
+        }
+
         public bool IsExistRecord(string condition, DbTransaction trans = null)
         {
             return GetRecordCount(condition, trans) > 0;

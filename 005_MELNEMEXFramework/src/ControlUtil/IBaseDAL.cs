@@ -43,6 +43,7 @@ namespace MELNEMEX.Framework.ControlUtil
         DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true, DbTransaction trans = null);
         DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending, DbTransaction trans = null);
         DataTable GetSpecialFieldsData(string fields, string condition, DbTransaction trans = null);
+        List<string> GetFieldList(string fieldName, DbTransaction trans = null);
 
         bool IsExistRecord(string condition, DbTransaction trans = null);
         bool IsExistKey(string fieldName, object value, DbTransaction trans = null);

@@ -303,5 +303,13 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class XtraUserControl : UserControl { }
+    public class XtraUserControl : UserControl
+    {
+        public XtraUserControl()
+        {
+            Appearance = new AppearanceObject();
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+        }
+        public AppearanceObject Appearance { get; private set; }
+    }
 }

@@ -36,6 +36,8 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return baseBLL.FindByView2(viewName, condition, sortField, isDescending); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return baseBLL.FindBySQLString(sql, condition, sortField, isDescending); }
         public virtual DataTable GetSpecialFieldsData(string fields, string condition) { return baseBLL.GetSpecialFieldsData(fields, condition); }
+        public virtual List<string> GetFieldList(string fieldName) { return baseBLL.GetFieldList(fieldName); }
+        public virtual DataTable FindByViewWithPager2(string fields, string from, string condition, string sortField, bool isDescending, PagerInfo info) { return baseBLL.FindToDataTableWithPagerF(fields, from, condition, ref info, sortField, isDescending); }
         public virtual bool IsExistRecord(string condition) { return baseBLL.IsExistRecord(condition); }
         public virtual bool IsExistKey(string fieldName, object value) { return baseBLL.IsExistKey(fieldName, value); }
         public virtual int GetRecordCount() { return baseBLL.GetRecordCount(); }

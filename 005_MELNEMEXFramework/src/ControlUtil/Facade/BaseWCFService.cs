@@ -48,6 +48,7 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return Call(c => c.FindByView2(viewName, condition, sortField, isDescending)); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return Call(c => c.FindBySQLString(sql, condition, sortField, isDescending)); }
         public virtual DataTable GetSpecialFieldsData(string fields, string condition) { return Call(c => c.GetSpecialFieldsData(fields, condition)); }
+        public virtual List<string> GetFieldList(string fieldName) { return Call(c => c.GetFieldList(fieldName)); }
         public virtual bool IsExistRecord(string condition) { return Call(c => c.IsExistRecord(condition)); }
         public virtual bool IsExistKey(string fieldName, object value) { return Call(c => c.IsExistKey(fieldName, value)); }
         public virtual int GetRecordCount() { return Call(c => c.GetRecordCount()); }
@@ -68,6 +69,14 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
             PagerInfo pager = info;
             DataTable result = Call(c => c.FindToDataTableWithPager(condition, ref pager));
             info = pager;
+            return result;
+        }
+
+        public virtual DataTable FindByViewWithPager2(string fields, string from, string condition, string sortField, bool isDescending, PagerInfo info)
+        {
+            PagerInfo pager = info;
+            DataTable result = Call(c => c.FindToDataTableWithPagerF(fields, from, condition, ref pager, sortField, isDescending));
+            if (info != null && pager != null) info.RecordCount = pager.RecordCount;
             return result;
         }
 

@@ -32,6 +32,8 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         [OperationContract] DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true);
         [OperationContract] DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending);
         [OperationContract] DataTable GetSpecialFieldsData(string fields, string condition);
+        [OperationContract] List<string> GetFieldList(string fieldName);
+        [OperationContract] DataTable FindByViewWithPager2(string fields, string from, string condition, string sortField, bool isDescending, PagerInfo info);
         [OperationContract] bool IsExistRecord(string condition);
         [OperationContract] bool IsExistKey(string fieldName, object value);
         [OperationContract] int GetRecordCount();

@@ -7,7 +7,7 @@ namespace MELNEMEX.WareHouseMis.IDAL
     /// <summary>
     /// 采购入库单据头(主表)表数据访问接口
     /// </summary>
-    public interface IPurchaseHeader : IBaseDAL<PurchaseHeaderInfo>
+    public partial interface IPurchaseHeader : IBaseDAL<PurchaseHeaderInfo>
     {
         /// <summary>
         /// 年份列表

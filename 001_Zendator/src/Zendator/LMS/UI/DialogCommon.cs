@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using DevExpress.XtraEditors;
 using System.Globalization;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -102,6 +104,38 @@ namespace Zendator.LMS.UI
         public static FreightBillInfo Bill(string id)
         {
             return string.IsNullOrEmpty(id) ? null : CallerFactory<IFreightBillService>.Instance.FindByID(id);
+        }
+
+        /// <summary>
+        /// 下拉框绑定字典项（显示 Text，取值 Value）
+        /// </summary>
+        public static void Bind(LookUpEdit edit, IEnumerable<CListItem> items)
+        {
+            edit.Properties.DataSource = new List<CListItem>(items);
+            edit.Properties.DisplayMember = "Text";
+            edit.Properties.ValueMember = "Value";
+            edit.Properties.NullText = "";
+        }
+
+        /// <summary>
+        /// 下拉框绑定数据表的两列
+        /// </summary>
+        public static void Bind(LookUpEdit edit, DataTable table, string displayMember, string valueMember)
+        {
+            List<CListItem> items = new List<CListItem>();
+            foreach (DataRow row in table.Rows)
+            {
+                items.Add(new CListItem(row[displayMember].ToString(), row[valueMember].ToString()));
+            }
+            Bind(edit, items);
+        }
+
+        /// <summary>
+        /// 有效网点（名称、编号）
+        /// </summary>
+        public static void BindStations(LookUpEdit edit)
+        {
+            Bind(edit, CallerFactory<ICityListService>.Instance.FindToDataTable(Where("IsValid", "1")), "StationName", "StationID");
         }
 
         /// <summary>

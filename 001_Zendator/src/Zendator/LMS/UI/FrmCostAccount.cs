@@ -11,7 +11,6 @@ using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.ControlUtil.WebService;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.Facade;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;

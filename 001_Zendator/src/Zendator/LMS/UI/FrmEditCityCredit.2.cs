@@ -257,7 +257,7 @@ namespace Zendator.LMS.UI
             {
                 // The area list is rebound to the cities whose Father is the selected province.
                 DataTable dt = CallerFactory<IAreaService>.Instance.FindToDataTable("Father='" + this.txtProvinceID.EditValue.ToString().Replace("'", "''") + "'");
-                ExtensionMethod.BindLookUpEdit(this.txtArea, ExtensionMethod.DataSourceType.DataTable, null, dt, "city", "cityID", "");
+                Zendator.LMS.UI.ExtensionMethod.BindLookUpEdit(this.txtArea, ExtensionMethod.DataSourceType.DataTable, null, dt, "city", "cityID", "");
             }
         }
         #endregion

@@ -9,7 +9,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.ServiceLoad;
-using MELNEMEX.Security.Entity;
 using DevExpress.XtraEditors;
 using MELNEMEX.Framework.ManagerFactory;
 using Zendator.LMS.Facade;

@@ -14,7 +14,6 @@ using MELNEMEX.Framework.CE;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;
 using MELNEMEX.Framework.Context;
-using LMS.UserControl;
 namespace Zendator.LMS.UI
 {
     /// <summary>

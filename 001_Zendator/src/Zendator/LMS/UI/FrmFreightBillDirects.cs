@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.BaseUIDx;
-using LMS.Client.UI;
 using Zendator.LMS.Entity;
 using Zendator.LMS.Facade;
 using Zendator.LMS.UI;

@@ -28,7 +28,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using KP_ImageViewerV2.Service;
 using DevExpress.Utils;
 namespace Zendator.LMS.UI
 {

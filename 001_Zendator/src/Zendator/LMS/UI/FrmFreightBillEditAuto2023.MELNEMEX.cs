@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Pager.Control;
 using MELNEMEX.Framework.BaseUI;
 using Zendator.LMS.Facade;
 using Zendator.LMS.Entity;

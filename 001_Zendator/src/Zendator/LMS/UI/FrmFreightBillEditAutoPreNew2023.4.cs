@@ -20,7 +20,6 @@ using MELNEMEX.WareHouseMis.UI;
 using System.Data;
 using Zendator.LMS;
 using MELNEMEX.Framework.BaseUI.PublicMethod;
-using KPnet.ImageViewerV2;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid;
 using System.Threading;

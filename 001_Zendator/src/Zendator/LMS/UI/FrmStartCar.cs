@@ -9,8 +9,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Security.Facade;
-using MELNEMEX.Security.Entity;
 
 using Zendator.LMS;
 using Zendator.LMS.Facade;

@@ -385,7 +385,6 @@ namespace Zendator.LMS.UI
             this.Name = "FrmTakeFreight";
             this.txtState.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem("在到达站", "在到达站"), new DevExpress.XtraEditors.Controls.RadioGroupItem("派送中", "派送中"), new DevExpress.XtraEditors.Controls.RadioGroupItem("已提", "已提") });
             this.txtState.EditValue = "在到达站";
-            this.winGridView1.OnPageChanged += this.winGridView1_OnPageChanged;
             this.btnTake.Click += this.btnTake_Click;
             this.btnCancel.Click += this.btnCancel_Click;
             this.winGridView1.OnGridViewMouseDoubleClick += this.winGridView1_OnGridViewMouseDoubleClick;

@@ -176,7 +176,7 @@ namespace Zendator.LMS.UI
             this.winGridView1.AddColumnAlias("CXPSFee", "城乡配送费");
             if (FormLoad)
             {
-                ExtensionMethod.BindEmptyData(winGridView1);
+                Zendator.LMS.UI.ExtensionMethod.BindEmptyData(winGridView1);
             }
             else
             {

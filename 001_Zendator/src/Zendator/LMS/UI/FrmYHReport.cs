@@ -307,7 +307,7 @@ namespace Zendator.LMS.UI
 
             // The values 0, 1 and 3 are passed to the procedure as the station type. "所有" maps to
             // an empty string, which sends an empty type argument.
-            txtStype.BindLookUpEdit(DataSourceType.CListItem, new CListItem[] { item1, item2, item3, item4 }, null, "", "");
+            txtStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[] { item1, item2, item3, item4 }, null, "", "");
 
             // Starts on "所有", so the first search uses the empty station type.
             txtStype.EditValue = "";

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ReadOrPrint;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
-using KP.ImageViewerV2.Common;
 using Zendator.LMS.Entity;
 
 namespace Zendator.LMS.UI

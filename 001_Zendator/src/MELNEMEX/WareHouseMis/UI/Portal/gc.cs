@@ -73,6 +73,11 @@ namespace MELNEMEX.WareHouseMis.UI.Portal
         public static string SystemType { get; set; }
 
         /// <summary>
+        /// 网点表（登录时读出的全部 TM_CityList 行）
+        /// </summary>
+        public static DataTable SelfCityDT { get; set; }
+
+        /// <summary>
         /// 读取 App.config 中的设置
         /// </summary>
         public static void ReadConfig()
@@ -181,6 +186,7 @@ namespace MELNEMEX.WareHouseMis.UI.Portal
             FormContext.LoginUserInfo = info;
             FormContext.FunctionDict = functions;
             FormContext.CityListDataTable = dtCity;
+            SelfCityDT = dtCity;
             FormContext.CityListDropBind = cityItems;
             FormContext.DtColorSet = Query("select ConValue,Memo from TM_SysConfig where ConName=@ConName", "@ConName", ColorSetName);
         }

@@ -1,0 +1,130 @@
+namespace Zendator.LMS.UI
+{
+    partial class FrmEmployeeList
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.lblClassID = new DevExpress.XtraEditors.LabelControl();
+            this.txtClassID = new DevExpress.XtraEditors.LookUpEdit();
+            this.lblEmployeeName = new DevExpress.XtraEditors.LabelControl();
+            this.txtEmployeeName = new DevExpress.XtraEditors.TextEdit();
+            this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
+            this.btnAddNew = new DevExpress.XtraEditors.SimpleButton();
+            this.btnEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.winGridViewPager1 = new MELNEMEX.Pager.WinControl.WinGridViewPager();
+            this.SuspendLayout();
+            // 
+            // lblClassID
+            // 
+            this.lblClassID.Location = new System.Drawing.Point(12, 16);
+            this.lblClassID.Name = "lblClassID";
+            this.lblClassID.Text = "类别";
+            // 
+            // txtClassID
+            // 
+            this.txtClassID.Location = new System.Drawing.Point(44, 12);
+            this.txtClassID.Name = "txtClassID";
+            this.txtClassID.Size = new System.Drawing.Size(150, 22);
+            this.txtClassID.TabIndex = 0;
+            this.txtClassID.Properties.NullText = "";
+            // 
+            // lblEmployeeName
+            // 
+            this.lblEmployeeName.Location = new System.Drawing.Point(204, 16);
+            this.lblEmployeeName.Name = "lblEmployeeName";
+            this.lblEmployeeName.Text = "姓名";
+            // 
+            // txtEmployeeName
+            // 
+            this.txtEmployeeName.Location = new System.Drawing.Point(236, 12);
+            this.txtEmployeeName.Name = "txtEmployeeName";
+            this.txtEmployeeName.Size = new System.Drawing.Size(110, 22);
+            this.txtEmployeeName.TabIndex = 1;
+            // 
+            // btnSearch
+            // 
+            this.btnSearch.Location = new System.Drawing.Point(356, 12);
+            this.btnSearch.Name = "btnSearch";
+            this.btnSearch.Size = new System.Drawing.Size(69, 22);
+            this.btnSearch.TabIndex = 2;
+            this.btnSearch.Text = "查询";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            // 
+            // btnAddNew
+            // 
+            this.btnAddNew.Location = new System.Drawing.Point(431, 12);
+            this.btnAddNew.Name = "btnAddNew";
+            this.btnAddNew.Size = new System.Drawing.Size(69, 22);
+            this.btnAddNew.TabIndex = 3;
+            this.btnAddNew.Text = "新建";
+            this.btnAddNew.Click += new System.EventHandler(this.btnAddNew_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Location = new System.Drawing.Point(506, 12);
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(69, 22);
+            this.btnEdit.TabIndex = 4;
+            this.btnEdit.Text = "编辑";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // winGridViewPager1
+            // 
+            this.winGridViewPager1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.winGridViewPager1.Location = new System.Drawing.Point(12, 46);
+            this.winGridViewPager1.Name = "winGridViewPager1";
+            this.winGridViewPager1.Size = new System.Drawing.Size(980, 622);
+            this.winGridViewPager1.TabIndex = 5;
+            // 
+            // FrmEmployeeList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1004, 680);
+            this.Controls.Add(this.winGridViewPager1);
+            this.Controls.Add(this.btnEdit);
+            this.Controls.Add(this.btnAddNew);
+            this.Controls.Add(this.btnSearch);
+            this.Controls.Add(this.txtEmployeeName);
+            this.Controls.Add(this.lblEmployeeName);
+            this.Controls.Add(this.txtClassID);
+            this.Controls.Add(this.lblClassID);
+            this.Name = "FrmEmployeeList";
+            this.Text = "员工管理";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl lblClassID;
+        private DevExpress.XtraEditors.LookUpEdit txtClassID;
+        private DevExpress.XtraEditors.LabelControl lblEmployeeName;
+        private DevExpress.XtraEditors.TextEdit txtEmployeeName;
+        private DevExpress.XtraEditors.SimpleButton btnSearch;
+        private DevExpress.XtraEditors.SimpleButton btnAddNew;
+        private DevExpress.XtraEditors.SimpleButton btnEdit;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewPager1;
+    }
+}

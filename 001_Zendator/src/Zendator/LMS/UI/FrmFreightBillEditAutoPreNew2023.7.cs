@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Drawing;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.WareHouseMis.UI;
+
+namespace Zendator.LMS.UI
+{
+    /// <summary>
+    /// 预开单界面调用而未写出的方法，做法同 FrmFreightBillEditAuto2023.7.cs 中的同名方法。
+    /// </summary>
+    public partial class FrmFreightBillEditAutoPreNew2023 : BaseEditFormMY
+    {
+        /// <summary>
+        /// 黑名单对代收款的限制：收货人是黑名单且不代收返回 "1"，发货人是黑名单且不代收或不保价返回 "2"，
+        /// 否则返回 "" 并显示“代收款”。
+        /// </summary>
+        private string ControlCommision(string endstation)
+        {
+            downLoad dl = new downLoad();
+            if (txtEPhone.Text.Trim() != "")
+            {
+                DataTable dtE = dl.GetReceiverInfo("到货", txtEPhone.Text.Trim(), endstation);
+                if (dtE.Rows.Count > 0 && dtE.Rows[0]["IsBlackList"].ToString() == "1" && dtE.Rows[0]["IsCommision"].ToString() == "1")
+                {
+                    this.lblDSKTitle.ForeColor = Color.Red;
+                    lblDSKTitle.Text = "不代收";
+                    return "1";
+                }
+            }
+            if (txtSPhone.Text.Trim() != "")
+            {
+                DataTable dtS = dl.GetReceiverInfo("发货", txtSPhone.Text.Trim(), labStartStationID.Text);
+                if (dtS.Rows.Count > 0 && dtS.Rows[0]["IsBlackList"].ToString() == "1"
+                    && (dtS.Rows[0]["IsCommision"].ToString() == "1" || dtS.Rows[0]["IsBFValue"].ToString() == "1"))
+                {
+                    this.lblDSKTitle.ForeColor = Color.Red;
+                    lblDSKTitle.Text = "不代收";
+                    return "2";
+                }
+            }
+            this.lblDSKTitle.ForeColor = Color.Black;
+            lblDSKTitle.Text = "代收款";
+            return "";
+        }
+
+        /// <summary>
+        /// 运费能否手工修改：重量/体积变动后按价格表计算（不可改）
+        /// </summary>
+        private void SetCarriageValueEnable(bool enable)
+        {
+            txtCarriage.Properties.ReadOnly = !enable;
+        }
+    }
+}

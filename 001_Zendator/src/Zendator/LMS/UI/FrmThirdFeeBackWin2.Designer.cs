@@ -1,0 +1,293 @@
+namespace Zendator.LMS.UI
+{
+    partial class FrmThirdFeeBackWin2
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
+            this.lblCount = new DevExpress.XtraEditors.LabelControl();
+            this.lblSumXJ = new DevExpress.XtraEditors.LabelControl();
+            this.lblDSMoney = new DevExpress.XtraEditors.LabelControl();
+            this.lblDZMoney = new DevExpress.XtraEditors.LabelControl();
+            this.lblZZSHF = new DevExpress.XtraEditors.LabelControl();
+            this.lblTFBF = new DevExpress.XtraEditors.LabelControl();
+            this.txtMemo = new DevExpress.XtraEditors.MemoEdit();
+            this.btnOK = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
+            this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
+            this.layoutControlItem7 = new DevExpress.XtraLayout.LayoutControlItem();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).BeginInit();
+            this.layoutControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // layoutControl1
+            // 
+            this.layoutControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.layoutControl1.Controls.Add(this.lblCount);
+            this.layoutControl1.Controls.Add(this.lblSumXJ);
+            this.layoutControl1.Controls.Add(this.lblDSMoney);
+            this.layoutControl1.Controls.Add(this.lblDZMoney);
+            this.layoutControl1.Controls.Add(this.lblZZSHF);
+            this.layoutControl1.Controls.Add(this.lblTFBF);
+            this.layoutControl1.Controls.Add(this.txtMemo);
+            this.layoutControl1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControl1.Name = "layoutControl1";
+            this.layoutControl1.Root = this.layoutControlGroup1;
+            this.layoutControl1.Size = new System.Drawing.Size(440, 168);
+            this.layoutControl1.TabIndex = 0;
+            this.layoutControl1.Text = "layoutControl1";
+            // 
+            // lblCount
+            // 
+            this.lblCount.Location = new System.Drawing.Point(65, 12);
+            this.lblCount.Name = "lblCount";
+            this.lblCount.Text = "";
+            this.lblCount.Size = new System.Drawing.Size(153, 22);
+            this.lblCount.TabIndex = 1;
+            // 
+            // lblSumXJ
+            // 
+            this.lblSumXJ.Location = new System.Drawing.Point(275, 12);
+            this.lblSumXJ.Name = "lblSumXJ";
+            this.lblSumXJ.Text = "";
+            this.lblSumXJ.Size = new System.Drawing.Size(153, 22);
+            this.lblSumXJ.TabIndex = 2;
+            // 
+            // lblDSMoney
+            // 
+            this.lblDSMoney.Location = new System.Drawing.Point(65, 38);
+            this.lblDSMoney.Name = "lblDSMoney";
+            this.lblDSMoney.Text = "";
+            this.lblDSMoney.Size = new System.Drawing.Size(153, 22);
+            this.lblDSMoney.TabIndex = 3;
+            // 
+            // lblDZMoney
+            // 
+            this.lblDZMoney.Location = new System.Drawing.Point(275, 38);
+            this.lblDZMoney.Name = "lblDZMoney";
+            this.lblDZMoney.Text = "";
+            this.lblDZMoney.Size = new System.Drawing.Size(153, 22);
+            this.lblDZMoney.TabIndex = 4;
+            // 
+            // lblZZSHF
+            // 
+            this.lblZZSHF.Location = new System.Drawing.Point(65, 64);
+            this.lblZZSHF.Name = "lblZZSHF";
+            this.lblZZSHF.Text = "";
+            this.lblZZSHF.Size = new System.Drawing.Size(153, 22);
+            this.lblZZSHF.TabIndex = 5;
+            // 
+            // lblTFBF
+            // 
+            this.lblTFBF.Location = new System.Drawing.Point(275, 64);
+            this.lblTFBF.Name = "lblTFBF";
+            this.lblTFBF.Text = "";
+            this.lblTFBF.Size = new System.Drawing.Size(153, 22);
+            this.lblTFBF.TabIndex = 6;
+            // 
+            // txtMemo
+            // 
+            this.txtMemo.Location = new System.Drawing.Point(65, 90);
+            this.txtMemo.Name = "txtMemo";
+            this.txtMemo.Size = new System.Drawing.Size(363, 66);
+            this.txtMemo.StyleController = this.layoutControl1;
+            this.txtMemo.TabIndex = 7;
+            // 
+            // layoutControlGroup1
+            // 
+            this.layoutControlGroup1.CustomizationFormText = "layoutControlGroup1";
+            this.layoutControlGroup1.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+            this.layoutControlGroup1.GroupBordersVisible = false;
+            this.layoutControlGroup1.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
+            this.layoutControlItem1,
+            this.layoutControlItem2,
+            this.layoutControlItem3,
+            this.layoutControlItem4,
+            this.layoutControlItem5,
+            this.layoutControlItem6,
+            this.layoutControlItem7});
+            this.layoutControlGroup1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlGroup1.Name = "layoutControlGroup1";
+            this.layoutControlGroup1.Size = new System.Drawing.Size(440, 168);
+            this.layoutControlGroup1.Text = "layoutControlGroup1";
+            this.layoutControlGroup1.TextVisible = false;
+            // 
+            // layoutControlItem1
+            // 
+            this.layoutControlItem1.Control = this.lblCount;
+            this.layoutControlItem1.CustomizationFormText = "票数";
+            this.layoutControlItem1.Location = new System.Drawing.Point(0, 0);
+            this.layoutControlItem1.Name = "layoutControlItem1";
+            this.layoutControlItem1.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem1.Text = "票数";
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem2
+            // 
+            this.layoutControlItem2.Control = this.lblSumXJ;
+            this.layoutControlItem2.CustomizationFormText = "合计";
+            this.layoutControlItem2.Location = new System.Drawing.Point(210, 0);
+            this.layoutControlItem2.Name = "layoutControlItem2";
+            this.layoutControlItem2.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem2.Text = "合计";
+            this.layoutControlItem2.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem3
+            // 
+            this.layoutControlItem3.Control = this.lblDSMoney;
+            this.layoutControlItem3.CustomizationFormText = "代收运费";
+            this.layoutControlItem3.Location = new System.Drawing.Point(0, 26);
+            this.layoutControlItem3.Name = "layoutControlItem3";
+            this.layoutControlItem3.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem3.Text = "代收运费";
+            this.layoutControlItem3.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem4
+            // 
+            this.layoutControlItem4.Control = this.lblDZMoney;
+            this.layoutControlItem4.CustomizationFormText = "代支运费";
+            this.layoutControlItem4.Location = new System.Drawing.Point(210, 26);
+            this.layoutControlItem4.Name = "layoutControlItem4";
+            this.layoutControlItem4.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem4.Text = "代支运费";
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem5
+            // 
+            this.layoutControlItem5.Control = this.lblZZSHF;
+            this.layoutControlItem5.CustomizationFormText = "送货费";
+            this.layoutControlItem5.Location = new System.Drawing.Point(0, 52);
+            this.layoutControlItem5.Name = "layoutControlItem5";
+            this.layoutControlItem5.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem5.Text = "送货费";
+            this.layoutControlItem5.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem6
+            // 
+            this.layoutControlItem6.Control = this.lblTFBF;
+            this.layoutControlItem6.CustomizationFormText = "提付保费";
+            this.layoutControlItem6.Location = new System.Drawing.Point(210, 52);
+            this.layoutControlItem6.Name = "layoutControlItem6";
+            this.layoutControlItem6.Size = new System.Drawing.Size(210, 26);
+            this.layoutControlItem6.Text = "提付保费";
+            this.layoutControlItem6.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // layoutControlItem7
+            // 
+            this.layoutControlItem7.Control = this.txtMemo;
+            this.layoutControlItem7.CustomizationFormText = "撤销原因";
+            this.layoutControlItem7.Location = new System.Drawing.Point(0, 78);
+            this.layoutControlItem7.Name = "layoutControlItem7";
+            this.layoutControlItem7.Size = new System.Drawing.Size(420, 70);
+            this.layoutControlItem7.Text = "撤销原因";
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(48, 14);
+            // 
+            // btnOK
+            // 
+            this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOK.Location = new System.Drawing.Point(273, 176);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 23);
+            this.btnOK.TabIndex = 100;
+            this.btnOK.Text = "确 定";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.Location = new System.Drawing.Point(353, 176);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 101;
+            this.btnCancel.Text = "关 闭";
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // FrmThirdFeeBackWin2
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(440, 211);
+            this.Controls.Add(this.layoutControl1);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.Name = "FrmThirdFeeBackWin2";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "撤销中转运费核销";
+            this.Load += new System.EventHandler(this.FrmThirdFeeBackWin2_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
+            this.layoutControl1.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraLayout.LayoutControl layoutControl1;
+        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
+        private DevExpress.XtraEditors.LabelControl lblCount;
+        private DevExpress.XtraEditors.LabelControl lblSumXJ;
+        private DevExpress.XtraEditors.LabelControl lblDSMoney;
+        private DevExpress.XtraEditors.LabelControl lblDZMoney;
+        private DevExpress.XtraEditors.LabelControl lblZZSHF;
+        private DevExpress.XtraEditors.LabelControl lblTFBF;
+        private DevExpress.XtraEditors.MemoEdit txtMemo;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
+        private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
+        private DevExpress.XtraEditors.SimpleButton btnOK;
+        private DevExpress.XtraEditors.SimpleButton btnCancel;
+    }
+}

@@ -1,0 +1,119 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using MELNEMEX.Pager.Entity;
+using Zendator.LMS.Facade;
+
+namespace Zendator.LMS.UI
+{
+    /// <summary>
+    /// 装卸工转账银行卡（TFin_WorkerBankCardInfo）：查询并查看修改明细，明细窗体为 FrmWBCEditDetail
+    /// </summary>
+    public partial class FrmWorkerBankCardList : BaseDock
+    {
+        public FrmWorkerBankCardList()
+        {
+            InitializeComponent();
+            winGridViewPager1.OnPageChanged += winGridViewPager1_OnPageChanged;
+            winGridViewPager1.OnStartExport += winGridViewPager1_OnStartExport;
+            winGridViewPager1.OnEditSelected += winGridViewPager1_OnEditSelected;
+            winGridViewPager1.OnRefresh += winGridViewPager1_OnRefresh;
+            winGridViewPager1.ShowLineNumber = true;
+            winGridViewPager1.ShowAddMenu = false;
+            winGridViewPager1.ShowDeleteMenu = false;
+            txtWorkerName.KeyUp += SearchControl_KeyUp;
+        }
+
+        public override void FormOnLoad()
+        {
+            BindData();
+        }
+
+        /// <summary>
+        /// 查询条件（不含 Where）
+        /// </summary>
+        private string GetConditionSql()
+        {
+            SearchCondition condition = new SearchCondition();
+            condition.AddCondition("a.WorkerName", txtWorkerName.Text.Trim(), SqlOperator.Like, true);
+            return condition.BuildConditionSql().Replace("Where", "");
+        }
+
+        private const string Fields = "a.ID,a.WorkerName,a.LinkPhone,a.BankName,a.CardName,a.BankCard,a.OperTime,a.OperName,a.Status";
+        private const string From = "TFin_WorkerBankCardInfo a";
+
+        private void BindData()
+        {
+            winGridViewPager1.DisplayColumns = "WorkerName,LinkPhone,BankName,CardName,BankCard,OperTime,OperName,Status";
+            winGridViewPager1.AddColumnAlias("WorkerName", "姓名");
+            winGridViewPager1.AddColumnAlias("LinkPhone", "电话");
+            winGridViewPager1.AddColumnAlias("BankName", "银行");
+            winGridViewPager1.AddColumnAlias("CardName", "户名");
+            winGridViewPager1.AddColumnAlias("BankCard", "卡号");
+            winGridViewPager1.AddColumnAlias("OperTime", "操作时间");
+            winGridViewPager1.AddColumnAlias("OperName", "操作人");
+            winGridViewPager1.AddColumnAlias("Status", "状态");
+            PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
+            DataTable dt = CallerFactory<IWorkerBankCardInfoService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
+            winGridViewPager1.DataSource = dt;
+            winGridViewPager1.PrintTitle = Text;
+        }
+
+        /// <summary>
+        /// 打开所选装卸工银行卡的修改明细
+        /// </summary>
+        private void ShowEdit(string id)
+        {
+            FrmWBCEditDetail dlg = new FrmWBCEditDetail(id);
+            dlg.InitFunction(LoginUserInfo, FunctionDict);
+            dlg.ShowDialog();
+        }
+
+        void winGridViewPager1_OnEditSelected(object sender, EventArgs e)
+        {
+            string id = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("ID");
+            if (!string.IsNullOrEmpty(id))
+            {
+                ShowEdit(id);
+            }
+        }
+
+        void winGridViewPager1_OnRefresh(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        void winGridViewPager1_OnPageChanged(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        void winGridViewPager1_OnStartExport(object sender, EventArgs e)
+        {
+            winGridViewPager1.AllToExport = CallerFactory<IWorkerBankCardInfoService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+        }
+
+        private void SearchControl_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                btnSearch_Click(null, null);
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            winGridViewPager1.PagerInfo.CurrentPageIndex = 1;
+            BindData();
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            winGridViewPager1_OnEditSelected(null, null);
+        }
+    }
+}
