@@ -38,6 +38,8 @@ namespace MELNEMEX.Framework.ControlUtil
 
         public virtual DataTable SqlTable(string sql) { return baseDal.SqlTable(sql); }
         public virtual int SqlExecute(string sql) { return baseDal.SqlExecute(sql); }
+        public virtual int SqlExecuteByValues(string sql, object[] values) { return baseDal.SqlExecuteByValues(sql, values); }
+        public virtual DataTable SqlTableByValues(string sql, object[] values) { return baseDal.SqlTableByValues(sql, values); }
         public virtual string SqlValueList(string sql) { return baseDal.SqlValueList(sql); }
         public virtual bool Insert(T obj) { return baseDal.Insert(obj); }
         public virtual int Insert2(T obj) { return baseDal.Insert2(obj); }

@@ -232,6 +232,29 @@ namespace MELNEMEX.Framework.ControlUtil
         }
 
         /// <summary>
+        /// 带参数的语句：values 依次绑定为 @p0、@p1…
+        /// </summary>
+        public int SqlExecuteByValues(string sql, object[] values, DbTransaction trans = null)
+        {
+            return ExecuteNonQuery(SqlCommand(sql, values), trans);
+        }
+
+        public DataTable SqlTableByValues(string sql, object[] values, DbTransaction trans = null)
+        {
+            return ExecuteTable(SqlCommand(sql, values), trans);
+        }
+
+        private DbCommand SqlCommand(string sql, object[] values)
+        {
+            DbCommand cmd = SqlCommand(sql);
+            for (int i = 0; i < values.Length; i++)
+            {
+                AddParameter(cmd, "@p" + i, values[i]);
+            }
+            return cmd;
+        }
+
+        /// <summary>
         /// 第一列的值用逗号连接（每个值后带一个逗号）
         /// </summary>
         public string SqlValueList(string sql, DbTransaction trans = null)

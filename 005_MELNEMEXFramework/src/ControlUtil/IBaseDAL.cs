@@ -15,6 +15,8 @@ namespace MELNEMEX.Framework.ControlUtil
         DbTransaction CreateTransaction();
         int SqlExecute(string sql, DbTransaction trans = null);
         DataTable SqlTable(string sql, DbTransaction trans = null);
+        int SqlExecuteByValues(string sql, object[] values, DbTransaction trans = null);
+        DataTable SqlTableByValues(string sql, object[] values, DbTransaction trans = null);
         string SqlValueList(string sql, DbTransaction trans = null);
         DataSet StoreProcExecute2(string procName, DbParameter[] parameters, DbTransaction trans = null);
 

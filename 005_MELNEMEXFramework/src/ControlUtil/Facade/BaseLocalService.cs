@@ -17,6 +17,8 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         }
 
         public virtual DataTable SqlTable(string sql) { return baseBLL.SqlTable(sql); }
+        public virtual int SqlExecuteByValues(string sql, params object[] values) { return baseBLL.SqlExecuteByValues(sql, values); }
+        public virtual DataTable SqlTableByValues(string sql, params object[] values) { return baseBLL.SqlTableByValues(sql, values); }
         public virtual string SqlValueList(string sql) { return baseBLL.SqlValueList(sql); }
         public virtual bool Insert(T obj) { return baseBLL.Insert(obj); }
         public virtual int Insert2(T obj) { return baseBLL.Insert2(obj); }

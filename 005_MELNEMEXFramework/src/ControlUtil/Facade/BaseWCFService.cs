@@ -32,6 +32,8 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         }
 
         public virtual DataTable SqlTable(string sql) { return Call(c => c.SqlTable(sql)); }
+        public virtual int SqlExecuteByValues(string sql, params object[] values) { return Call(c => c.SqlExecuteByValues(sql, values)); }
+        public virtual DataTable SqlTableByValues(string sql, params object[] values) { return Call(c => c.SqlTableByValues(sql, values)); }
         public virtual string SqlValueList(string sql) { return Call(c => c.SqlValueList(sql)); }
         public virtual bool Insert(T obj) { return Call(c => c.Insert(obj)); }
         public virtual int Insert2(T obj) { return Call(c => c.Insert2(obj)); }

@@ -13,6 +13,9 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
     public interface IBaseService<T> where T : BaseEntity
     {
         [OperationContract] DataTable SqlTable(string sql);
+        /// <summary>带参数的语句：values 依次绑定为 @p0、@p1…</summary>
+        [OperationContract] int SqlExecuteByValues(string sql, params object[] values);
+        [OperationContract] DataTable SqlTableByValues(string sql, params object[] values);
         [OperationContract] string SqlValueList(string sql);
         [OperationContract] bool Insert(T obj);
         [OperationContract] int Insert2(T obj);

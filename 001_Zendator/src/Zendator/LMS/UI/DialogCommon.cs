@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraEditors;
-using System.Globalization;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
@@ -27,36 +26,6 @@ namespace Zendator.LMS.UI
                 condition.AddCondition((string)fieldValues[i], fieldValues[i + 1], SqlOperator.Equal);
             }
             return condition.BuildConditionSql().Replace("Where", "");
-        }
-
-        /// <summary>
-        /// 把值按类型写成SQL常量后填入 {0}、{1}…：数值原样（不变区域格式），日期为 'yyyy-MM-dd HH:mm:ss'，
-        /// 文本加引号并把单引号双写，null 为 null
-        /// </summary>
-        public static string Sql(string format, params object[] values)
-        {
-            string[] literals = new string[values.Length];
-            for (int i = 0; i < values.Length; i++)
-            {
-                object v = values[i];
-                if (v == null || v is DBNull)
-                {
-                    literals[i] = "null";
-                }
-                else if (v is int || v is long || v is decimal || v is double)
-                {
-                    literals[i] = Convert.ToString(v, CultureInfo.InvariantCulture);
-                }
-                else if (v is DateTime)
-                {
-                    literals[i] = "'" + ((DateTime)v).ToString("yyyy-MM-dd HH:mm:ss") + "'";
-                }
-                else
-                {
-                    literals[i] = "'" + Convert.ToString(v).Replace("'", "''") + "'";
-                }
-            }
-            return string.Format(format, literals);
         }
 
         /// <summary>

@@ -29,8 +29,8 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             lblTruckNum.Text = truckNum;
-            System.Data.DataTable dt = CallerFactory<IHQTruckService>.Instance.SqlTable(DialogCommon.Sql(
-                "select DelayStatus,DelayApplyContent,DelayHours,AllowDelayRemark from TF_HQTruck where TruckNum={0}", truckNum));
+            System.Data.DataTable dt = CallerFactory<IHQTruckService>.Instance.SqlTableByValues(
+                "select DelayStatus,DelayApplyContent,DelayHours,AllowDelayRemark from TF_HQTruck where TruckNum=@p0", truckNum);
             if (dt.Rows.Count > 0)
             {
                 lblDelayStatus.Text = dt.Rows[0]["DelayStatus"].ToString();

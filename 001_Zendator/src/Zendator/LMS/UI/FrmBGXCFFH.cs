@@ -53,8 +53,8 @@ namespace Zendator.LMS.UI
             {
                 return;
             }
-            int count = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(
-                DialogCommon.Sql("update TF_StationTruck set BGXCFPutDate=getdate(),BGXCFPutOper={0} where BGXCFPutDate is null and ID in (" + ids + ")", txtPutOper.Text.Trim()), null);
+            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
+                "update TF_StationTruck set BGXCFPutDate=getdate(),BGXCFPutOper=@p0 where BGXCFPutDate is null and ID in (" + ids + ")", txtPutOper.Text.Trim());
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("发放成功" + count + "车次");

@@ -29,9 +29,9 @@ namespace Zendator.LMS.UI
 
         private void BindData()
         {
-            DataTable dt = CallerFactory<ICityCategroyNewService>.Instance.SqlTable(DialogCommon.Sql(
-                "select ID,Code 科目编码,Name 科目名称,ClassType 类别,PCode 上级编码,case IsValid when '1' then '有效' else '停用' end 状态,Remarks 说明 from TFin_CityCategroyNew where StationID={0} order by Code",
-                LoginUserInfo.StationID));
+            DataTable dt = CallerFactory<ICityCategroyNewService>.Instance.SqlTableByValues(
+                "select ID,Code 科目编码,Name 科目名称,ClassType 类别,PCode 上级编码,case IsValid when '1' then '有效' else '停用' end 状态,Remarks 说明 from TFin_CityCategroyNew where StationID=@p0 order by Code",
+                LoginUserInfo.StationID);
             gridControl1.DataSource = dt;
             if (gridView1.Columns["ID"] != null)
             {

@@ -56,13 +56,13 @@ namespace Zendator.LMS.UI
                 return;
             }
             ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
-            int count = service.SQLExecute(DialogCommon.Sql("update TF_FreightTransfer set ExpectOutHQDate={0} where BillPkid={1}", newDate, billPkid), null);
+            int count = service.SqlExecuteByValues("update TF_FreightTransfer set ExpectOutHQDate=@p0 where BillPkid=@p1", newDate, billPkid);
             if (count <= 0)
             {
                 MessageDxUtil.ShowTips("延时出库失败！");
                 return;
             }
-            service.SQLExecute(DialogCommon.Sql("update TF_HQStock set ExpectOutDate={0} where BillPkid={1}", newDate, billPkid), null);
+            service.SqlExecuteByValues("update TF_HQStock set ExpectOutDate=@p0 where BillPkid=@p1", newDate, billPkid);
             FreightDirectsInfo directs = new FreightDirectsInfo();
             directs.BillID = bill.BillID;
             directs.OperFullName = DialogCommon.OperFullName(LoginUserInfo);

@@ -50,7 +50,7 @@ namespace Zendator.LMS.UI
                 return;
             }
             ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
-            int count = service.SQLExecute(DialogCommon.Sql("update TF_FreightTakeBalance set ExpectTransTakeDate={0} where BillPkid in (" + ids + ")", txtDate.DateTime.Date), null);
+            int count = service.SqlExecuteByValues("update TF_FreightTakeBalance set ExpectTransTakeDate=@p0 where BillPkid in (" + ids + ")", txtDate.DateTime.Date);
             if (count <= 0)
             {
                 MessageDxUtil.ShowTips("延期失败！");

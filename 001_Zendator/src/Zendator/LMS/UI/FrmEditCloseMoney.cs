@@ -64,9 +64,9 @@ namespace Zendator.LMS.UI
             }
             string description = "关闭代收限额由" + oldClose.ToString("0.##") + "改为" + city.CloseMoney.ToString("0.##")
                 + "，关闭开单限额由" + oldAddBill.ToString("0.##") + "改为" + city.CloseAddBillMoney.ToString("0.##");
-            CallerFactory<ICommonFunctionService>.Instance.SQLExecute(DialogCommon.Sql(
-                "insert into TM_CityListOperRecord (OperName,OperTime,OperDescription,OpStation,OpType) values ({0},getdate(),{1},{2},{3})",
-                DialogCommon.OperFullName(LoginUserInfo), description, city.StationID, "修改限额"), null);
+            CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
+                "insert into TM_CityListOperRecord (OperName,OperTime,OperDescription,OpStation,OpType) values (@p0,getdate(),@p1,@p2,@p3)",
+                DialogCommon.OperFullName(LoginUserInfo), description, city.StationID, "修改限额");
             return true;
         }
 

@@ -94,7 +94,7 @@ namespace Zendator.LMS.UI
                 return false;
             }
             // 新增的公司置为有效，中转录入只列出有效公司
-            CallerFactory<ICommonFunctionService>.Instance.SQLExecute(DialogCommon.Sql("update TM_LogisticsEnterprise set IsValid='1' where ID={0}", id), null);
+            CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues("update TM_LogisticsEnterprise set IsValid='1' where ID=@p0", id);
             return true;
         }
 

@@ -102,9 +102,9 @@ namespace Zendator.LMS.UI
             string idList = string.Join(",", ids);
             string remark = txtRemark.Text.Trim();
             ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
-            int count = service.SQLExecute(DialogCommon.Sql("update TF_HQTruck set IsSend='2',AuditDate=getdate(),AuditPerson={0},StationNames={1},TruckNums={2},BalanceType={3},TruckFee=(case when ID=" + first + " then {4} else 0 end)"
-                + (remark == "" ? "" : ",Remark=isnull(Remark,'')+{5}") + " where ID in (" + idList + ") and IsSend<>'2'",
-                LoginUserInfo.FullName, stations, string.Join(",", truckNums), txtCarType.Text.Trim(), truckFee, remark), null);
+            int count = service.SqlExecuteByValues("update TF_HQTruck set IsSend='2',AuditDate=getdate(),AuditPerson=@p0,StationNames=@p1,TruckNums=@p2,BalanceType=@p3,TruckFee=(case when ID=" + first + " then @p4 else 0 end)"
+                + (remark == "" ? "" : ",Remark=isnull(Remark,'')+@p5") + " where ID in (" + idList + ") and IsSend<>'2'",
+                LoginUserInfo.FullName, stations, string.Join(",", truckNums), txtCarType.Text.Trim(), truckFee, remark);
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("审核成功！");

@@ -63,10 +63,10 @@ namespace Zendator.LMS.UI
                 winGridView1.BindEmptyData();
                 return;
             }
-            DataTable dt = CallerFactory<IHQTruckService>.Instance.SqlTable(DialogCommon.Sql(
+            DataTable dt = CallerFactory<IHQTruckService>.Instance.SqlTableByValues(
                 "select b.BillID,b.BillCode,c.StationName Saddress,d.StationName Eaddress,b.SubCity,b.FreightName,b.Pack,a.FreightNum,b.Weight,b.[Bulk] Bulk,a.Payment,a.Carriage,a.CheckCarriage,a.Commision,a.Deliver,a.LoadMemo,a.ReciveState"
                 + " from TF_HQTruckDetail a left join TF_FreightBill b on a.BillPkid=b.ID left join TM_CityList c on b.StartStation=c.StationID left join TM_CityList d on b.EndStation=d.StationID"
-                + " where a.Mpkid={0} order by b.BillCode", truck.ID));
+                + " where a.Mpkid=@p0 order by b.BillCode", truck.ID);
             winGridView1.DataSource = dt;
             lblTotal.Text = DialogCommon.Sum(dt, "FreightNum").ToString("0") + "件/" + dt.Rows.Count + "票";
             lblFeeTotal.Text = DialogCommon.Sum(dt, "Carriage").ToString("0.00");

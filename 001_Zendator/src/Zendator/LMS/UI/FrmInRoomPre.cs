@@ -45,11 +45,11 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("Payment", "结算方式");
             winGridView1.AddColumnAlias("Carriage", "运费");
             winGridView1.AddColumnAlias("State", "货物状态");
-            dtBills = CallerFactory<IStationTruckService>.Instance.SqlTable(DialogCommon.Sql(
+            dtBills = CallerFactory<IStationTruckService>.Instance.SqlTableByValues(
                 "select a.ID,a.BillID BillId,a.BillCode,s.StationName Saddress,a.FreightName,a.FreightNum Amount,a.Weight,a.[Bulk] Bulk,a.Payment,a.Carriage,a.State,a.BillProperty,b.mpkid MpkId,c.TruckNum"
                 + " from TF_FreightBill a inner join TF_StationTruckDetail b on a.ID=b.BillPkid and b.ReciveState='N' inner join TF_StationTruck c on b.mpkid=c.ID and c.IsSend=1"
-                + " left join TM_CityList s on a.StartStation=s.StationID where a.EndStation={0} and a.State={1} order by c.TruckNum,a.BillCode",
-                endStation, "发往" + LoginUserInfo.BelongHQName));
+                + " left join TM_CityList s on a.StartStation=s.StationID where a.EndStation=@p0 and a.State=@p1 order by c.TruckNum,a.BillCode",
+                endStation, "发往" + LoginUserInfo.BelongHQName);
             winGridView1.DataSource = dtBills;
         }
 

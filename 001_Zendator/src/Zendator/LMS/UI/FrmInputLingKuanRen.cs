@@ -80,11 +80,11 @@ namespace Zendator.LMS.UI
                 ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
                 if (unloadIds != "")
                 {
-                    service.SQLExecute(DialogCommon.Sql("update TF_StationTruck set LingKuanRen={0} where ID in (" + unloadIds + ")", txtLingKuanRen.Text.Trim()), null);
+                    service.SqlExecuteByValues("update TF_StationTruck set LingKuanRen=@p0 where ID in (" + unloadIds + ")", txtLingKuanRen.Text.Trim());
                 }
                 if (loadIds != "")
                 {
-                    service.SQLExecute(DialogCommon.Sql("update TF_HQTruck set LingKuanRen={0} where ID in (" + loadIds + ")", txtLingKuanRen.Text.Trim()), null);
+                    service.SqlExecuteByValues("update TF_HQTruck set LingKuanRen=@p0 where ID in (" + loadIds + ")", txtLingKuanRen.Text.Trim());
                 }
             }
             MessageDxUtil.ShowTips("操作成功！");

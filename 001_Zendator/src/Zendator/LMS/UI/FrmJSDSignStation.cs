@@ -47,9 +47,9 @@ namespace Zendator.LMS.UI
             {
                 return;
             }
-            int count = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(DialogCommon.Sql(
-                "update TFin_JSDStationReport set state={0},SignDate=getdate(),SignName={1},SignMemo={2} where state='1' and DownID={3}",
-                state, LoginUserInfo.FullName, txtSignMemo.Text.Trim(), row["下载批次"].ToString()), null);
+            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
+                "update TFin_JSDStationReport set state=@p0,SignDate=getdate(),SignName=@p1,SignMemo=@p2 where state='1' and DownID=@p3",
+                state, LoginUserInfo.FullName, txtSignMemo.Text.Trim(), row["下载批次"].ToString());
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("回签成功" + count + "个网点");

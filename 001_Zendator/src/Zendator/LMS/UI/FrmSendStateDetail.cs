@@ -64,11 +64,11 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("Commision", "代收款");
             winGridView1.AddColumnAlias("Memo", "备注");
             winGridView1.PrintTitle = Text;
-            DataTable dt = CallerFactory<IFreightBillService>.Instance.SqlTable(DialogCommon.Sql(
+            DataTable dt = CallerFactory<IFreightBillService>.Instance.SqlTableByValues(
                 "select b.TakeDate,a.BillID,c.StationName SAddress,a.SubCity,a.EName,a.FreightName,a.Payment,a.Carriage,(case when a.Payment='提付' then a.BFValue else 0 end) TFBF,a.RawSHFValue,a.Commision,a.Memo"
                 + " from TF_FreightTakeBalance b inner join TF_FreightBill a on a.ID=b.BillPkid left join TM_CityList c on a.StartStation=c.StationID"
-                + " where a.EndStation={0} and b.TakeDate>={1} and b.TakeDate<{2} and " + filter + " order by b.TakeDate desc",
-                Station, date1.Date, date2.Date.AddDays(1)));
+                + " where a.EndStation=@p0 and b.TakeDate>=@p1 and b.TakeDate<@p2 and " + filter + " order by b.TakeDate desc",
+                Station, date1.Date, date2.Date.AddDays(1));
             winGridView1.DataSource = dt;
             lblSum.Text = dt.Rows.Count + "票  " + DialogCommon.Sum(dt, sumColumn).ToString("0.00");
         }

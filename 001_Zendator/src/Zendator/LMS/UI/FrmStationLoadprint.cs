@@ -50,9 +50,9 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("Carriage", "运费");
             winGridView1.AddColumnAlias("Commision", "代收款");
             winGridView1.PrintTitle = "出库清单（" + TRUCKNUM + "）";
-            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTable(DialogCommon.Sql(
+            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTableByValues(
                 "select a.platcode,a.lineName,a.EAddress,a.SubCity,a.BillCode,a.BillID,a.FreightName,a.Pack,a.FreightNum,b.Weight,b.[Bulk] Bulk,a.SName,a.EName,a.Payment,a.Carriage,a.Commision"
-                + " from V_StationTruck_FGS a left join TF_FreightBill b on a.BillPkid=b.ID where a.TruckNum={0} order by a.platcode,a.lineName,a.endstation,a.BillCode", TRUCKNUM));
+                + " from V_StationTruck_FGS a left join TF_FreightBill b on a.BillPkid=b.ID where a.TruckNum=@p0 order by a.platcode,a.lineName,a.endstation,a.BillCode", TRUCKNUM);
             winGridView1.DataSource = dt;
             lblTotal.Text = dt.Rows.Count + "票/" + DialogCommon.Sum(dt, "FreightNum").ToString("0") + "件";
             lblWeightBulk.Text = DialogCommon.Sum(dt, "Weight").ToString("0.##") + "KG/" + DialogCommon.Sum(dt, "Bulk").ToString("0.###") + "M3";

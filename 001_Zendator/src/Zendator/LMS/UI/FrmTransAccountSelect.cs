@@ -32,16 +32,17 @@ namespace Zendator.LMS.UI
 
         private void BindData()
         {
-            string where = DialogCommon.Sql("TransBillStation={0} and TransDate>={1} and TransDate<{2}", LoginUserInfo.StationID, txtDate1.DateTime.Date, txtDate2.DateTime.Date.AddDays(1));
+            string where = "TransBillStation=@p0 and TransDate>=@p1 and TransDate<@p2";
             string code = txtCode.Text.Trim();
             if (code != "")
             {
-                where += DialogCommon.Sql(" and (TransBillCode={0} or BankCardName={0})", code);
+                where += " and (TransBillCode=@p3 or BankCardName=@p3)";
             }
-            DataTable dt = CallerFactory<ITransAcountNoCardService>.Instance.SqlTable(
+            DataTable dt = CallerFactory<ITransAcountNoCardService>.Instance.SqlTableByValues(
                 "select ID,TransBillCode 收据号,BankCardName 户名,IDCard 身份证号,BankType 开户银行,BankCardNo 银行卡号,SumBill 票数,SumCommision 货款,SumPutOut 发放金额,"
                 + "case BillState when '0' then '未审核' when '1' then '已审核' when '2' then '已下载' when '3' then '回签成功' when '4' then '回签失败' when '5' then '已作废' when '6' then '待处理' when '7' then '手工发款' when '8' then '待手工发款' else BillState end 状态,"
-                + "BillState,TransPerson 转账人,TransDate 转账日期 from TFin_TransAcountNoCard where " + where + " order by TransDate desc");
+                + "BillState,TransPerson 转账人,TransDate 转账日期 from TFin_TransAcountNoCard where " + where + " order by TransDate desc",
+                LoginUserInfo.StationID, txtDate1.DateTime.Date, txtDate2.DateTime.Date.AddDays(1), code);
             gridControl1.DataSource = dt;
             if (gridView1.Columns["ID"] != null)
             {

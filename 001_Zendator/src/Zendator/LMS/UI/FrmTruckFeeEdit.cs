@@ -55,9 +55,9 @@ namespace Zendator.LMS.UI
             }
             string memo = "车费由" + fee + "改为" + truckFee.ToString("0.##") + (minus > 0 ? "，扣减" + minus.ToString("0.##") : "") + "：" + txtMemo.Text.Trim()
                 + "(" + LoginUserInfo.FullName + ")";
-            int count = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(DialogCommon.Sql(
-                "update TF_HQTruck set TruckFee={0},FactMinusTruckFee={1},Remark=isnull(Remark,'')+{2} where TruckNum={3} and isnull(TruckFeeIsPutout,'0')<>'2'",
-                truckFee, minus, memo, trucknum), null);
+            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
+                "update TF_HQTruck set TruckFee=@p0,FactMinusTruckFee=@p1,Remark=isnull(Remark,'')+@p2 where TruckNum=@p3 and isnull(TruckFeeIsPutout,'0')<>'2'",
+                truckFee, minus, memo, trucknum);
             if (count > 0)
             {
                 DialogResult = DialogResult.OK;

@@ -37,9 +37,9 @@ namespace Zendator.LMS.UI
                 MessageDxUtil.ShowTips("请选择记录！");
                 return;
             }
-            int count = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(DialogCommon.Sql(
-                "update TF_HQTruck set TruckFeeIsPutout='2',PutOutPerson={0},PutOutDate=getdate(),PutOutMemo={1} where ID in (" + idList + ") and TruckFeeIsPutout='1'",
-                LoginUserInfo.FullName, txtMemo.Text.Trim()), null);
+            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
+                "update TF_HQTruck set TruckFeeIsPutout='2',PutOutPerson=@p0,PutOutDate=getdate(),PutOutMemo=@p1 where ID in (" + idList + ") and TruckFeeIsPutout='1'",
+                LoginUserInfo.FullName, txtMemo.Text.Trim());
             if (count > 0)
             {
                 DialogResult = DialogResult.OK;

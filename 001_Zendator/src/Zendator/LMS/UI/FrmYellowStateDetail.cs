@@ -61,11 +61,11 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("BankName", "开户行");
             winGridView1.AddColumnAlias("AccountName", "户名");
             winGridView1.PrintTitle = Text;
-            DataTable dt = CallerFactory<ISCardDownloadDetailService>.Instance.SqlTable(DialogCommon.Sql(
+            DataTable dt = CallerFactory<ISCardDownloadDetailService>.Instance.SqlTableByValues(
                 "select a.DownDate,a.DownBillCode,b.BillID,b.BillCode,b.SCardNum,b.SName,a.OldCommision,a.TCommison,a.TPoundage,a.DownPerson,a.BankName,a.AccountName"
                 + " from TFin_SCardDownloadDetail a left join TF_FreightBill b on a.BillPkid=b.ID"
-                + " where a.StartStation={0} and a.DownDate>={1} and a.DownDate<{2} and isnull(a.HPState,'')='N' order by a.DownDate",
-                station, from.Date, to.Date.AddDays(1)));
+                + " where a.StartStation=@p0 and a.DownDate>=@p1 and a.DownDate<@p2 and isnull(a.HPState,'')='N' order by a.DownDate",
+                station, from.Date, to.Date.AddDays(1));
             winGridView1.DataSource = dt;
             lblSum.Text = dt.Rows.Count + "单  " + DialogCommon.Sum(dt, "OldCommision").ToString("0.00");
         }

@@ -49,11 +49,11 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("Commision", "代收款");
             winGridView1.AddColumnAlias("Memo", "备注");
             winGridView1.PrintTitle = Text;
-            DataTable dt = CallerFactory<IFreightBillService>.Instance.SqlTable(DialogCommon.Sql(
+            DataTable dt = CallerFactory<IFreightBillService>.Instance.SqlTableByValues(
                 "select a.S_YSDate,b.BillID,b.BillCode,b.SendDate,d.StationName EAddress,b.SName,b.EName,b.FreightName,b.FreightNum,b.Payment,b.Carriage,b.Commision,b.Memo"
                 + " from TFin_Preallocationdata a left join TF_FreightBill b on a.BillID=b.BillID left join TM_CityList d on b.EndStation=d.StationID"
-                + " where a.StartStation={0} and a.S_YSDate>={1} and a.S_YSDate<{2} and b.State={3} and a.Carriage<-500 and a.RedWordType='ZFDY' order by a.S_YSDate",
-                Station, date1.Date, date2.Date.AddDays(1), FreightState.GetDescription(FreightState.States.Invalid)));
+                + " where a.StartStation=@p0 and a.S_YSDate>=@p1 and a.S_YSDate<@p2 and b.State=@p3 and a.Carriage<-500 and a.RedWordType='ZFDY' order by a.S_YSDate",
+                Station, date1.Date, date2.Date.AddDays(1), FreightState.GetDescription(FreightState.States.Invalid));
             winGridView1.DataSource = dt;
             lblSum.Text = dt.Rows.Count + "票  " + DialogCommon.Sum(dt, "Carriage").ToString("0.00");
         }
