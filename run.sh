@@ -18,6 +18,19 @@ fi
 
 bash db/start.sh
 
+# the online payment gateway stand-in (stubs/EPayGateway; appSettings EPayURL points here): start it unless it is up
+if ! (exec 3<>/dev/tcp/127.0.0.1/17000) 2>/dev/null; then
+  nohup mono "$(dirname "$EXE")/EPayGateway.exe" http://127.0.0.1:17000/ > /tmp/epaygateway.log 2>&1 &
+fi
+# the police registration service stand-in (stubs/PoliceService; the svrPoliceInterface client endpoint points here)
+if ! (exec 3<>/dev/tcp/127.0.0.1/17100) 2>/dev/null; then
+  nohup mono "$(dirname "$EXE")/PoliceService.exe" http://127.0.0.1:17100/ > /tmp/policeservice.log 2>&1 &
+fi
+# the SMS / WeChat notice service stand-in (stubs/NoticeService; appSettings SmsURL and WeChatURL point here)
+if ! (exec 3<>/dev/tcp/127.0.0.1/17200) 2>/dev/null; then
+  nohup mono "$(dirname "$EXE")/NoticeService.exe" http://127.0.0.1:17200/ > /tmp/noticeservice.log 2>&1 &
+fi
+
 export MONO_IOMAP=all
 cd "$(dirname "$EXE")"
 if [ -z "$DISPLAY" ]; then

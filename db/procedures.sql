@@ -700,6 +700,7 @@ BEGIN
                CASE WHEN f.Payment = '代扣' THEN IFNULL(f.Carriage,0) ELSE 0 END AS DKCarriage,
                CASE WHEN f.Payment = '代扣' THEN IFNULL(f.SHFValue,0) ELSE 0 END AS SHFValue,
                CASE WHEN f.Payment = '代扣' THEN IFNULL(f.BFValue,0) ELSE 0 END AS BFValue,
+               CASE WHEN f.Payment = '代扣' THEN IFNULL(f.CXPSFee,0) ELSE 0 END AS CXPSFee,
                ROUND(LEAST(IF(IFNULL(m.PoundageLimit,0) > 0, m.PoundageLimit, 99999999),
                      GREATEST(CAST(IFNULL(NULLIF(BaseCommision,''),'0') AS DECIMAL(18,4)),
                               IFNULL(f.Commision,0) * zp_Rate(IF(s.provinceID = HNProvinceid,
@@ -765,7 +766,7 @@ BEGIN
                ROUND(GREATEST(CAST(IFNULL(NULLIF(BaseCommision,''),'0') AS DECIMAL(18,4)),
                      IFNULL(f.Commision,0) * zp_Rate(IF(s.provinceID = HNProvinceid, StationCardSN, StationCardSW))), 2) AS Poundage,
                IF(IFNULL(s.PStationID,'') <> '', 1, 0) AS IsThird,
-               dd.TagDate, f.Memo, s.SType, f.StartStation, f.State, f.EndStation, k.TakeDate, k.CommisionState, k.TransState,
+               dd.TagDate, f.Memo, s.SType, f.StartStation, f.State, f.EndStation, k.TakeDate, k.CommisionState, k.TransState, f.TransType,
                f.LostState, f.CommisionFreezeState, f.SCardNum, '' AS IDCard, '' AS AccountName, '' AS BankName, '' AS BankCard,
                '' AS TransBillID, '' AS TransBillCode
         FROM TF_FreightBill f
@@ -852,9 +853,12 @@ END$$
 
 -- ---------------------------------------------------------------------------------------------
 -- sp_SearchPHZ* (FrmWDYFPStat / FrmWDYFPStatNew): allocation (Type 'FC', 分成) or profit (Type 'CB',
--- 利润) summary of the valid TFin_PreAllocationData rows of the bills sent in the period, one row per
--- kind of freight (RType) plus a total row.  The station shares are split by the kind and state of
--- the station (分理处 SType 0 / 分公司 1 / 开发部 3, 停业 = IsValid '0'); the insurance is split by the
+-- 利润) summary of the valid TFin_PreAllocationData rows, one row per RType as the screens show it and the
+-- voucher export (FrmWDYFPExportType: RType=2 accrual, RType=3 settlement) selects it: 1 期初 (sent before the
+-- period, not allocated before it), 2 本期增减 (sent in the period), 3 本期结算 (allocated in the period:
+-- IfAllocation '1', FP_Date), 4 计算得期末 (1 + 2 - 3), 5 统计得期末 (sent by the end, not allocated by then).
+-- The station shares are split by the kind and state of the station (分理处 SType 0 / 分公司 1 / 开发部 3,
+-- 停业 = IsValid '0'); the insurance is split by the
 -- pair's ratio row (TFin_CorpRatio up to 2021, TFin_CorpRatio2022 from 2022).  In CB the company
 -- share keeps the handling fees charged less the handling actually paid, and the station shares
 -- pay their own loading/delivery.  zp_SearchPHZ holds the shared code.
@@ -866,8 +870,10 @@ BEGIN
   DECLARE d2 date DEFAULT CAST(date2 AS date);
   DROP TEMPORARY TABLE IF EXISTS tmp_phz;
   CREATE TEMPORARY TABLE tmp_phz AS
-  SELECT CASE IFNULL(p.FreightType,'') WHEN 'SNZD' THEN '省内直达' WHEN 'SNZZ' THEN '省内中转' WHEN 'SWZD' THEN '省外直达'
-              WHEN 'SWZZ' THEN '省外中转' WHEN '' THEN '其他' ELSE p.FreightType END AS RType,
+  SELECT CASE WHEN p.SendDate < d1 AND NOT (IFNULL(p.IfAllocation,'') = '1' AND IFNULL(p.FP_Date,'1900-01-01') > '1900-01-02' AND p.FP_Date < d1) THEN 1 ELSE 0 END AS InOpen,
+         CASE WHEN p.SendDate >= d1 THEN 1 ELSE 0 END AS InAdd,
+         CASE WHEN IFNULL(p.IfAllocation,'') = '1' AND IFNULL(p.FP_Date,'1900-01-01') >= d1 AND p.FP_Date < DATE_ADD(d2, INTERVAL 1 DAY) THEN 1 ELSE 0 END AS InSettle,
+         CASE WHEN NOT (IFNULL(p.IfAllocation,'') = '1' AND IFNULL(p.FP_Date,'1900-01-01') > '1900-01-02' AND p.FP_Date < DATE_ADD(d2, INTERVAL 1 DAY)) THEN 1 ELSE 0 END AS InClose,
          IFNULL(p.Carriage,0) AS YF, IFNULL(p.BFValue,0) AS BF, IFNULL(p.PSFee,0) AS PSFee, IFNULL(p.XXFValue,0) AS XXF,
          IFNULL(p.ZBXXFValue,0) AS XXFZB, IFNULL(p.HYXXFValue,0) AS XXFHY, IFNULL(p.TaxValue,0) AS SJ,
          CASE WHEN p.Payment <> '提付' THEN IFNULL(p.SHFValue,0) ELSE 0 END AS FFSHF, IFNULL(p.YKUnloadFee,0) AS YKUnloadFee,
@@ -887,37 +893,41 @@ BEGIN
   LEFT JOIN TM_CityList t ON t.StationID = p.TakeStation
   LEFT JOIN TFin_CorpRatio r1 ON r1.StartStation = p.StartStation AND r1.EndStation = p.EndStation
   LEFT JOIN TFin_CorpRatio2022 r2 ON r2.StartStation = p.StartStation AND r2.EndStation = p.EndStation
-  WHERE p.IsValid = '1' AND p.SendDate >= d1 AND p.SendDate < DATE_ADD(d2, INTERVAL 1 DAY)
+  WHERE p.IsValid = '1' AND p.SendDate < DATE_ADD(d2, INTERVAL 1 DAY)
     AND (IFNULL(dataType,'') = '' OR (dataType = 'L' AND p.FCInHQDate IS NOT NULL) OR (dataType = 'F' AND p.FCInHQDate IS NULL));
 
-  SELECT IFNULL(RType,'合计') AS RType, YF, GLF, BF, PSFee, XXF, XXFZB, XXFHY, SJ, FFSHF, YKUnloadFee, BalanceCarriage,
+  SELECT RType, YF, GLF, BF, PSFee, XXF, XXFZB, XXFHY, SJ, FFSHF, YKUnloadFee, BalanceCarriage,
          SFee, EFee, CorpFee, FLCFee, FGSFee, KFFee, UnloadFee, TransferFee, LoadFee, TSBF, TEBF, TCorpBF1, TCorpBF2,
          FLCBF, FGSBF, KFBF, FUnloadFee, FLoadFee, FYKUnloadFee, TYFLCFee, TYFGSFee, TYKFFee,
          CorpFeeTHFLC, CorpFeeTHFGS, CorpFeeTHFLC + CorpFeeTHFGS AS CorpFeeTH, NoInHQCarriage
   FROM (
-    SELECT RType, SUM(YF) AS YF, SUM(GLF) AS GLF, SUM(BF) AS BF, SUM(PSFee) AS PSFee, SUM(XXF) AS XXF, SUM(XXFZB) AS XXFZB,
-      SUM(XXFHY) AS XXFHY, SUM(SJ) AS SJ, SUM(FFSHF) AS FFSHF, SUM(YKUnloadFee) AS YKUnloadFee, SUM(BalanceCarriage) AS BalanceCarriage,
-      SUM(SFee - IF(Type = 'CB', LoadFee, 0)) AS SFee,
-      SUM(EFee - IF(Type = 'CB', PSFee + YKUnloadFee, 0)) AS EFee,
-      SUM(CorpFee + IF(Type = 'CB', LoadFee + UnloadFee + TransferFee - FLoadFee - FUnloadFee - GLF, 0)) AS CorpFee,
-      SUM(IF(SST = 0 AND SValid = '1', SFee, 0) + IF(EST = 0 AND EValid = '1', EFee, 0)) AS FLCFee,
-      SUM(IF(SST = 1 AND SValid = '1', SFee, 0) + IF(EST = 1 AND EValid = '1', EFee, 0)) AS FGSFee,
-      SUM(IF(SST = 3 AND SValid = '1', SFee, 0) + IF(EST = 3 AND EValid = '1', EFee, 0)) AS KFFee,
-      SUM(UnloadFee) AS UnloadFee, SUM(TransferFee) AS TransferFee, SUM(LoadFee) AS LoadFee,
-      SUM(ROUND(BF * RS, 2)) AS TSBF, SUM(ROUND(BF * RE, 2)) AS TEBF, SUM(ROUND(BF * RC1, 2)) AS TCorpBF1, SUM(ROUND(BF * RC2, 2)) AS TCorpBF2,
-      SUM(IF(SST = 0, ROUND(BF * RS, 2), 0) + IF(EST = 0, ROUND(BF * RE, 2), 0)) AS FLCBF,
-      SUM(IF(SST = 1, ROUND(BF * RS, 2), 0) + IF(EST = 1, ROUND(BF * RE, 2), 0)) AS FGSBF,
-      SUM(IF(SST = 3, ROUND(BF * RS, 2), 0) + IF(EST = 3, ROUND(BF * RE, 2), 0)) AS KFBF,
-      SUM(FUnloadFee) AS FUnloadFee, SUM(FLoadFee) AS FLoadFee, SUM(FYKUnloadFee) AS FYKUnloadFee,
-      SUM(IF(SST = 0 AND SValid <> '1', SFee, 0) + IF(EST = 0 AND EValid <> '1', EFee, 0)) AS TYFLCFee,
-      SUM(IF(SST = 1 AND SValid <> '1', SFee, 0) + IF(EST = 1 AND EValid <> '1', EFee, 0)) AS TYFGSFee,
-      SUM(IF(SST = 3 AND SValid <> '1', SFee, 0) + IF(EST = 3 AND EValid <> '1', EFee, 0)) AS TYKFFee,
-      SUM(IF(TST = -1 AND EST = 0, EFee, 0)) AS CorpFeeTHFLC,
-      SUM(IF(TST = -1 AND EST = 1, EFee, 0)) AS CorpFeeTHFGS,
-      SUM(NoInHQCarriage) AS NoInHQCarriage
-    FROM tmp_phz
-    GROUP BY RType WITH ROLLUP
-  ) g;
+    SELECT RType, SUM(W * (YF)) AS YF, SUM(W * (GLF)) AS GLF, SUM(W * (BF)) AS BF, SUM(W * (PSFee)) AS PSFee, SUM(W * (XXF)) AS XXF, SUM(W * (XXFZB)) AS XXFZB,
+      SUM(W * (XXFHY)) AS XXFHY, SUM(W * (SJ)) AS SJ, SUM(W * (FFSHF)) AS FFSHF, SUM(W * (YKUnloadFee)) AS YKUnloadFee, SUM(W * (BalanceCarriage)) AS BalanceCarriage,
+      SUM(W * (SFee - IF(Type = 'CB', LoadFee, 0))) AS SFee,
+      SUM(W * (EFee - IF(Type = 'CB', PSFee + YKUnloadFee, 0))) AS EFee,
+      SUM(W * (CorpFee + IF(Type = 'CB', LoadFee + UnloadFee + TransferFee - FLoadFee - FUnloadFee - GLF, 0))) AS CorpFee,
+      SUM(W * (IF(SST = 0 AND SValid = '1', SFee, 0) + IF(EST = 0 AND EValid = '1', EFee, 0))) AS FLCFee,
+      SUM(W * (IF(SST = 1 AND SValid = '1', SFee, 0) + IF(EST = 1 AND EValid = '1', EFee, 0))) AS FGSFee,
+      SUM(W * (IF(SST = 3 AND SValid = '1', SFee, 0) + IF(EST = 3 AND EValid = '1', EFee, 0))) AS KFFee,
+      SUM(W * (UnloadFee)) AS UnloadFee, SUM(W * (TransferFee)) AS TransferFee, SUM(W * (LoadFee)) AS LoadFee,
+      SUM(W * (ROUND(BF * RS, 2))) AS TSBF, SUM(W * (ROUND(BF * RE, 2))) AS TEBF, SUM(W * (ROUND(BF * RC1, 2))) AS TCorpBF1, SUM(W * (ROUND(BF * RC2, 2))) AS TCorpBF2,
+      SUM(W * (IF(SST = 0, ROUND(BF * RS, 2), 0) + IF(EST = 0, ROUND(BF * RE, 2), 0))) AS FLCBF,
+      SUM(W * (IF(SST = 1, ROUND(BF * RS, 2), 0) + IF(EST = 1, ROUND(BF * RE, 2), 0))) AS FGSBF,
+      SUM(W * (IF(SST = 3, ROUND(BF * RS, 2), 0) + IF(EST = 3, ROUND(BF * RE, 2), 0))) AS KFBF,
+      SUM(W * (FUnloadFee)) AS FUnloadFee, SUM(W * (FLoadFee)) AS FLoadFee, SUM(W * (FYKUnloadFee)) AS FYKUnloadFee,
+      SUM(W * (IF(SST = 0 AND SValid <> '1', SFee, 0) + IF(EST = 0 AND EValid <> '1', EFee, 0))) AS TYFLCFee,
+      SUM(W * (IF(SST = 1 AND SValid <> '1', SFee, 0) + IF(EST = 1 AND EValid <> '1', EFee, 0))) AS TYFGSFee,
+      SUM(W * (IF(SST = 3 AND SValid <> '1', SFee, 0) + IF(EST = 3 AND EValid <> '1', EFee, 0))) AS TYKFFee,
+      SUM(W * (IF(TST = -1 AND EST = 0, EFee, 0))) AS CorpFeeTHFLC,
+      SUM(W * (IF(TST = -1 AND EST = 1, EFee, 0))) AS CorpFeeTHFGS,
+      SUM(W * (NoInHQCarriage)) AS NoInHQCarriage
+    FROM (SELECT r.rt AS RType, CASE r.rt WHEN 4 THEN t.InOpen + t.InAdd - t.InSettle ELSE 1 END AS W, t.*
+          FROM tmp_phz t JOIN (SELECT 1 AS rt UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5) r
+            ON (r.rt = 1 AND t.InOpen = 1) OR (r.rt = 2 AND t.InAdd = 1) OR (r.rt = 3 AND t.InSettle = 1)
+            OR (r.rt = 4 AND t.InOpen + t.InAdd + t.InSettle > 0) OR (r.rt = 5 AND t.InClose = 1)) x
+    GROUP BY RType
+  ) g
+  ORDER BY RType;
   DROP TEMPORARY TABLE IF EXISTS tmp_phz;
 END$$
 

@@ -1656,7 +1656,7 @@ CREATE TABLE `TF_FreightReturnApply` (
   `StartStation` varchar(100) DEFAULT NULL,
   `EndStation` varchar(100) DEFAULT NULL,
   `ApplyPerson` varchar(100) DEFAULT NULL,
-  `ApplyDate` datetime DEFAULT NULL,
+  `ApplyDate` datetime DEFAULT CURRENT_TIMESTAMP,
   `ApplyReason` text DEFAULT NULL,
   `DealPerson` varchar(100) DEFAULT NULL,
   `DealDate` datetime DEFAULT NULL,
@@ -1761,6 +1761,8 @@ CREATE TABLE `TF_FreightTransfer` (
   `ExpectOutHQDate` datetime DEFAULT NULL,
   `SendToSecDate` datetime DEFAULT NULL,
   `ReachSecDate` datetime DEFAULT NULL,
+  -- who scanned the goods at sorting (next to SortingDate: the stock screens name both unqualified beside TF_HQStock / TF_HQSortingStock)
+  `SortingScanner` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1789,8 +1791,6 @@ CREATE TABLE `TF_HQSortingStock` (
   `ID` int NOT NULL AUTO_INCREMENT,
   `StationID` varchar(100) DEFAULT NULL,
   `BillPkid` int DEFAULT NULL,
-  `SortingDate` datetime DEFAULT NULL,
-  `SortingScanner` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -1852,9 +1852,9 @@ CREATE TABLE `TF_HQTruck` (
   `OperName` varchar(200) DEFAULT NULL,
   `OperDate` datetime DEFAULT CURRENT_TIMESTAMP,
   `IsSend` varchar(100) DEFAULT NULL,
-  `IsFinishLoad` varchar(100) DEFAULT NULL,
+  `IsFinishLoad` varchar(100) DEFAULT '0',  -- a truck run is open until loading is finished (HQRemainder inserts it without the column)
   `WorkgroupID` varchar(100) DEFAULT NULL,
-  `IsSign` varchar(100) DEFAULT NULL,
+  `IsSign` varchar(100) DEFAULT '0',
   `Signer` varchar(100) DEFAULT NULL,
   `SignDate` datetime DEFAULT NULL,
   `IsBalance` varchar(100) DEFAULT NULL,
@@ -1912,6 +1912,15 @@ CREATE TABLE `TF_HQTruck` (
   `PutOutPerson` varchar(100) DEFAULT NULL,
   `PutOutDate` datetime DEFAULT NULL,
   `PutOutMemo` text DEFAULT NULL,
+  -- read by FrmArriveCarList (到货 list of hub trucks): the truck's in-province carriage, out-of-province loading fee,
+  -- arrival-station fee, sub-station profit and transfer cost, the line type and whether it left from the second hub
+  `SNSumCarriage` decimal(18,2) DEFAULT NULL,
+  `SWSumLoadFee` decimal(18,2) DEFAULT NULL,
+  `LoadLineType` varchar(100) DEFAULT NULL,
+  `SumEFee` decimal(18,2) DEFAULT NULL,
+  `SumDHPProfit` decimal(18,2) DEFAULT NULL,
+  `SumZZCostValue` decimal(18,2) DEFAULT NULL,
+  `IsSendFromSec` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -2575,7 +2584,7 @@ CREATE TABLE `TFin_ClaimCostDownload` (
   `DownPerson` varchar(100) DEFAULT NULL,
   `DownDate` datetime DEFAULT NULL,
   `BankType` varchar(200) DEFAULT NULL,
-  `IsSigned` varchar(100) DEFAULT NULL,
+  `IsSigned` varchar(100) DEFAULT '0',
   `Signer` varchar(100) DEFAULT NULL,
   `SignDate` datetime DEFAULT NULL,
   `SumBill` int DEFAULT NULL,
@@ -3365,6 +3374,9 @@ CREATE TABLE `TFin_SCardDown` (
   `MemberName` varchar(200) DEFAULT NULL,
   `BankCard` varchar(100) DEFAULT NULL,
   `BankName` varchar(200) DEFAULT NULL,
+  `SType` varchar(100) DEFAULT NULL,
+  `PutCommsionType` varchar(100) DEFAULT NULL,
+  `ScardDownFirst` varchar(100) DEFAULT NULL,
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -5393,7 +5405,7 @@ CREATE TABLE `WM_ReportAnnualCostDetail` (
 -- ---------------------------------------------------------------------------------------------
 
 -- A bill (its long-standing columns, the ones the bill backup copies) with its station names, take/COD state
--- and HQ out date.
+-- and HQ out date. Not HQMFeeValue: FrmPreAllocationData selects it unqualified next to TFin_PreAllocationData's.
 CREATE OR REPLACE VIEW `V_FreightInfo` AS
 SELECT
        a.ID, a.BillID, a.BillCode, a.ExtBillID, a.SendDate, a.StartStation, a.EndStation, a.SubCity, a.TransType,
@@ -5405,8 +5417,9 @@ SELECT
        a.CommisionFreezeState, a.LostState, a.PutCommsionType, a.WhiteAuditState, a.FinanceMemo, a.FreightType,
        a.CarriageTotal, a.IsBTWF, a.BackState, a.SignedNum, a.BalanceDate, a.BalancePerson, a.RawSHFValue,
        a.Reviewed, a.MemberComCancel, a.IsHCTH, a.CheckCarriage, a.TelInMemo, a.TFSHF, a.XXFZB, a.ZZCostValue,
-       a.HQMFeeValue, a.FP_Type, a.IsSpecialGoods, a.SHRAddress, a.CXPSFee, a.SpecialGoodsType, a.HDBalanceDate,
-       s.StationName AS SAddress, e.StationName AS EAddress, s.SType AS SType, s.MinTakeDays AS MinTakeDays,
+       a.FP_Type, a.IsSpecialGoods, a.SHRAddress, a.CXPSFee, a.SpecialGoodsType, a.HDBalanceDate,
+       a.BackSFee, a.IsQuickSend, a.OutSideFee, a.PSFee,
+       s.StationName AS SAddress, e.StationName AS EAddress, s.SType AS SType, e.SType AS EType, s.MinTakeDays AS MinTakeDays,
        s.IsCommisionPut AS IsCommisionPut, k.TakeDate AS TakeDate, k.CommisionState AS CommisionState,
        k.CommisionHXDate AS CommisionHXDate, r.HQOutDate AS HQOutDate
 FROM TF_FreightBill a
@@ -5428,7 +5441,7 @@ SELECT
        a.CarriageTotal, a.IsBTWF, a.BackState, a.SignedNum, a.BalanceDate, a.BalancePerson, a.RawSHFValue,
        a.Reviewed, a.MemberComCancel, a.IsHCTH, a.CheckCarriage, a.TelInMemo, a.TFSHF, a.XXFZB, a.ZZCostValue,
        a.HQMFeeValue, a.FP_Type, a.IsSpecialGoods, a.SHRAddress, a.CXPSFee, a.SWXXF, a.SWXXFPay, a.BackSFee,
-       a.SpecialGoodsType,
+       a.SpecialGoodsType, a.IsThreePassPlus, a.IsBreakablePlus,
        s.StationName AS SAddress,
        CASE WHEN IFNULL(s.AreaCode,'') <> '' THEN CONCAT(s.AreaCode,'-',IFNULL(s.Tel,'')) ELSE s.Tel END AS STel,
        e.StationName AS EAddress,
@@ -5452,7 +5465,8 @@ SELECT a.ID, a.BillID, a.Payment, a.Carriage, a.Commision, a.BalanceCarriage, a.
 FROM TF_FreightBill a
 LEFT JOIN TM_CityList e ON a.EndStation = e.StationID;
 
--- Third-party transfer (中转) detail per bill.
+-- Third-party transfer (中转) detail per bill. QSTime_R = arrival at the end station (the transfer screens
+-- send bills that arrived before TM_SysConfig NewFeeBackBeginDate to the old screens, later ones to the new).
 CREATE OR REPLACE VIEW `V_ThirdFreightDetail` AS
 SELECT a.ID, a.BillID, a.BillCode, a.State, a.SendDate AS Senddate, a.StartStation, a.EndStation, a.SubCity AS SubCityName,
        a.SName, a.SPhone AS Sphone, a.EName, a.EPhone AS Ephone, a.FreightName, a.Pack, a.Weight, a.Bulk, a.FreightNum,
@@ -5461,8 +5475,8 @@ SELECT a.ID, a.BillID, a.BillCode, a.State, a.SendDate AS Senddate, a.StartStati
        a.DeliverType, a.BalanceWeight, a.SpecialGoodsType, a.SWXXFPay, a.SWXXF, a.FreightValue, a.RelationBillID,
        s.StationName AS SAddress, e.StationName AS StationName, s.AreaCode AS AreaCode, s.Tel AS StartTel, s.Phone AS StartPhone,
        t.EnterpriseName, t.CompanyCode, t.CompanyBillId, t.ZZPayment, t.ZZCarriage, t.ZZDeliver, t.ISZZBackTicket, t.ZZCommision,
-       t.ZZPhone, t.ZZStationAddr, t.ZZMemo, t.TranDate, t.OperName, t.ReasonType, t.Reason, t.TranDate AS QSTime_R,
-       r.StationInDate, r.ExpectOutHQDate AS ExpectOutDate, k.TakeDate, k.Recorder,
+       t.ZZPhone, t.ZZStationAddr, t.ZZMemo, t.TranDate, t.OperName, t.ReasonType, t.Reason, r.StationInDate AS QSTime_R,
+       r.StationInDate, r.ExpectOutHQDate AS ExpectOutDate, k.TakeDate, k.TakeStation, k.Recorder,
        (SELECT p.TransferFee FROM TFin_PreAllocationData p WHERE p.BillPkid = a.ID AND p.IsValid = '1' LIMIT 1) AS TransferFee,
        (SELECT SUM(x.TakeMoney) FROM TFin_ThirdAllocation x WHERE x.MpkID = a.ID AND x.IsValid = 1) AS TakeMoney,
        (SELECT SUM(x.TransferMoney) FROM TFin_ThirdAllocation x WHERE x.MpkID = a.ID AND x.IsValid = 1) AS TransferMoney,

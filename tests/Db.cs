@@ -11,6 +11,9 @@ namespace Zendator.Tests
     internal static class Db
     {
         private const string Cs = "Server=127.0.0.1;Port=3316;Database=zendator;User ID=zendator;Password=zendator;ConvertZeroDateTime=true";
+
+        // keeps the App.config settings readable after code under test first uses System.Web (see gc.KeepAppConfig)
+        static Db() { MELNEMEX.WareHouseMis.UI.Portal.gc.KeepAppConfig(); }
         private static int seq;
 
         /// <summary>An id unique to this run: prefix + 6 digits of the clock + a counter.</summary>

@@ -284,7 +284,7 @@ namespace Zendator.Tests
             Assert.Equal("2001-06-01", dt.Rows[0]["ReportDate"]);
         }
 
-        // FrmWDYFPStat / FrmWDYFPStatNew: the allocation (FC) and profit (CB) summary by kind of freight, five versions
+        // FrmWDYFPStat / FrmWDYFPStatNew: the allocation (FC) and profit (CB) summary by RType (opening/added/settled/closing), five versions
         [Fact]
         public void SearchPHZ_SummarisesTheAllocationOfThePeriod()
         {
@@ -299,8 +299,9 @@ namespace Zendator.Tests
             {
                 DataTable fc = service.SqlTable("exec [" + proc + "] '2001-07-01','2001-07-01','','','FC'");
                 DataTable cb = service.SqlTable("exec [" + proc + "] '2001-07-01','2001-07-01','','','CB'");
-                Assert.Equal(new object[] { "省内直达", "合计" }, fc.Rows.Cast<DataRow>().Select(r => r["RType"]).ToArray());
-                Assert.Equal(new[] { 100m, 30m, 60m, proc == "sp_SearchPHZ" ? 4m : 5m }, new[] { "YF", "FLCFee", "FGSFee", "TSBF" }.Select(c => Dec(fc.Rows[1], c)).ToArray());
+                // one row per RType: 2 本期增减 (sent in the period), 4 计算得期末, 5 统计得期末 (not allocated yet)
+                Assert.Equal(new[] { 2, 4, 5 }, fc.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RType"])).ToArray());
+                Assert.Equal(new[] { 100m, 30m, 60m, proc == "sp_SearchPHZ" ? 4m : 5m }, new[] { "YF", "FLCFee", "FGSFee", "TSBF" }.Select(c => Dec(fc.Rows[0], c)).ToArray());
                 Assert.Equal(25m, Dec(cb.Rows[0], "SFee"));
             }
         }

@@ -1,6 +1,7 @@
 // Stand-in for the Lodop print control (COM class ReadOrPrint.LodopX): keeps the positioned texts and
 // rectangles a print job adds and prints them through System.Drawing.Printing (PRINT/PRINTB to the chosen
-// or default printer, PREVIEW in a preview window). Positions and sizes are Lodop pixels (1/96 inch), page
+// or default printer, PREVIEW in a preview window; with no printer installed PRINT/PRINTB write the job's texts
+// to a text file in the temp folder). Positions and sizes are Lodop pixels (1/96 inch), page
 // sizes tenths of a millimetre. HTML items print their text without the markup; the design background
 // image is not printed (as in Lodop). Only the members the code uses.
 using System;
@@ -116,6 +117,15 @@ namespace ReadOrPrint
 
         bool Print()
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {   // no printer on this machine (as PrintDGV does): the job's texts go to a text file in the temp folder
+                var sb = new System.Text.StringBuilder(taskName + Environment.NewLine);
+                foreach (Item item in items)
+                    if (!item.IsRect) sb.AppendLine(item.Top + "," + item.Left + "\t" + item.Text);
+                string name = string.Join("_", (taskName.Length == 0 ? "Lodop" : taskName).Split(System.IO.Path.GetInvalidFileNameChars()));
+                System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt"), sb.ToString());
+                return true;
+            }
             using (PrintDocument doc = CreateDocument())
             {
                 doc.Print();

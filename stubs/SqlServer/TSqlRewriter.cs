@@ -251,7 +251,19 @@ namespace SqlServer.StandIn
             InLimit(l);
             FullJoin(l);
             Star(l);
+            SelectAlias(l);
+            UnionOrder(l);
             if (top) Statements(l, schema);
+        }
+
+        /// <summary>select … union select … order by a.ID → order by ID (MariaDB takes no table name in the ORDER BY of a UNION).</summary>
+        static void UnionOrder(List<Tok> l)
+        {
+            int u = l.FindLastIndex(t => Is(t, "union"));
+            int o = u < 0 ? -1 : l.FindIndex(u, t => Is(t, "order"));
+            if (o < 0 || !Is(At(l, Next(l, o)), "by")) return;
+            for (int i = Next(l, o); i < l.Count && !IsOp(l[i], ";"); i++)
+                if (IsName(l[i]) && IsOp(At(l, i + 1), ".") && IsName(At(l, i + 2))) l.RemoveRange(i, 2);
         }
 
         /// <summary>dbo., with(nolock), @@identity, functions.</summary>
@@ -420,18 +432,32 @@ namespace SqlServer.StandIn
             }
         }
 
-        /// <summary>'' compared with (or assigned to) a date column means 1900-01-01, as SQL Server reads it.</summary>
+        /// <summary>'' compared with (or assigned to) a date column means 1900-01-01, as SQL Server reads it; a date written
+        /// the way DateTime.ToString() writes it (e.g. '12/15/2026 01:08:10', which SQL Server reads) becomes 'yyyy-MM-dd HH:mm:ss'.</summary>
         static void EmptyDates(List<Tok> l, DbSchema schema)
         {
             for (int i = 0; i < l.Count; i++)
             {
-                if (l[i].K != K.Str || l[i].T != "''") continue;
+                string date = DateText(l[i]);
+                if (date == null) continue;
                 int p = Prev(l, i), n = Next(l, i);
-                bool date = false;
-                if (At(l, p) is Tok op && op.K == K.Op && IsCompare(op.T)) date = DateBefore(l, Prev(l, p), schema);
-                if (!date && At(l, n) is Tok op2 && op2.K == K.Op && IsCompare(op2.T)) date = DateAfter(l, Next(l, n), schema);
-                if (date) l[i] = new Tok(K.Str, "'1900-01-01'");
+                bool isDate = false;
+                if (At(l, p) is Tok op && op.K == K.Op && IsCompare(op.T)) isDate = DateBefore(l, Prev(l, p), schema);
+                if (!isDate && At(l, n) is Tok op2 && op2.K == K.Op && IsCompare(op2.T)) isDate = DateAfter(l, Next(l, n), schema);
+                if (isDate) l[i] = new Tok(K.Str, date);
             }
+        }
+        /// <summary>The date a string literal means when it stands for a date ('' → '1900-01-01', '12/15/2026 01:08:10' →
+        /// 'yyyy-MM-dd HH:mm:ss.fff'); null for other literals and for dates MariaDB reads as they are.</summary>
+        static string DateText(Tok t)
+        {
+            if (t.K != K.Str || t.T.Length < 2) return null;
+            string text = t.T.Substring(1, t.T.Length - 2);
+            if (text == "") return "'1900-01-01'";
+            DateTime parsed;
+            if (text.Contains("'") || !text.Contains("/") || System.Text.RegularExpressions.Regex.IsMatch(text, @"^\s*\d{4}[-/.]?\d") ||
+                !(DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out parsed) || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed))) return null;
+            return "'" + parsed.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
         }
         static bool IsCompare(string op) { return op == "=" || op == "<>" || op == "!=" || op == ">" || op == "<" || op == ">=" || op == "<=" || op == "!<" || op == "!>"; }
         static bool DateBefore(List<Tok> l, int e, DbSchema schema)
@@ -603,6 +629,28 @@ namespace SqlServer.StandIn
             }
         }
 
+        /// <summary>select name = expr, … → select expr as name, … (T-SQL's alias form in a select list).</summary>
+        static void SelectAlias(List<Tok> l)
+        {
+            int s = Next(l, -1);
+            if (!Is(At(l, s), "select")) return;
+            int end = l.FindIndex(s, t => Is(t, "from") || Is(t, "into") || Is(t, "union"));
+            if (end < 0) end = l.Count;
+            var items = new List<int> { s + 1 };
+            for (int i = s + 1; i < end; i++) if (IsOp(l[i], ",")) items.Add(i + 1);
+            for (int k = items.Count - 1; k >= 0; k--)
+            {
+                int n = Next(l, items[k] - 1), itemEnd = k + 1 < items.Count ? items[k + 1] - 1 : end;
+                if (Is(At(l, n), "distinct")) n = Next(l, n);
+                int eq = Next(l, n);
+                if (eq >= itemEnd || !IsName(At(l, n)) || !IsOp(At(l, eq), "=")) continue;
+                Tok name = l[n];
+                var expr = l.GetRange(eq + 1, itemEnd - eq - 1);
+                l.RemoveRange(n, itemEnd - n);
+                l.InsertRange(n, expr.Concat(new[] { Raw(" as "), name, Raw(" ") }));
+            }
+        }
+
         // ---------------------------------------------------------------- statements
         static void Statements(List<Tok> l, DbSchema schema)
         {
@@ -742,10 +790,16 @@ namespace SqlServer.StandIn
                 for (int i = 0; i < names.Count && i < values.Count; i++)
                 {
                     string c = ColumnOf(names[i]);
-                    if (c != null && IsEmptyStr(values[i]) && cols.Any(x => x.Item3 == false && x.Item2 == 'd' && string.Equals(x.Item1, c, StringComparison.OrdinalIgnoreCase)))
-                        values[i][0].T = "'1900-01-01'";
+                    if (c != null && values[i].Count == 1 && DateText(values[i][0]) != null && cols.Any(x => x.Item3 == false && x.Item2 == 'd' && string.Equals(x.Item1, c, StringComparison.OrdinalIgnoreCase)))
+                        values[i][0].T = DateText(values[i][0]);
                 }
                 return null;
+            }
+            if (Is(next, "values") && At(st, Next(st, k)) is Tok all && all.K == K.Grp)
+            {   // values for every column but the identity, in table order: a date string into a date column as above
+                var plain = cols.Where(c => !c.Item3).ToList(); var values = Args(all.Kids);
+                for (int i = 0; i < plain.Count && i < values.Count; i++)
+                    if (plain[i].Item2 == 'd' && values[i].Count == 1 && DateText(values[i][0]) != null) values[i][0].T = DateText(values[i][0]);
             }
             if (!(Is(next, "select") || Is(next, "values") || next != null && next.K == K.Grp) || !cols.Any(c => c.Item3)) return null;
             // no column list into a table with an identity column: SQL Server skips the identity

@@ -20,7 +20,7 @@ namespace Zendator.LMS.DALSQL
             get { return new EPay_Record(); }
         }
 
-        string CCB_IFaceURL = "http://203.0.113.1:17000/ashx/epay/IEPayPost.ashx";
+        string CCB_IFaceURL = System.Configuration.ConfigurationManager.AppSettings["EPayURL"];
 
         string CORP = "cx";
 

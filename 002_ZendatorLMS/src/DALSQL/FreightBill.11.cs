@@ -29,6 +29,7 @@ namespace Zendator.LMS.DALSQL
             obj.EName = (obj.EName ?? "").Trim();
             obj.EPhone = (obj.EPhone ?? "").Trim();
             obj.SCardNum = obj.SCardNum ?? "";
+            int callerID = obj.ID; // the caller's ID stays as it was (as across the service): 离线上传 marks its cache row by it
             DbTransaction tran = CreateTransaction();
             try
             {
@@ -187,6 +188,7 @@ namespace Zendator.LMS.DALSQL
             finally
             {
                 tran.Dispose();
+                obj.ID = callerID;
             }
         }
 

@@ -75,12 +75,12 @@ namespace Zendator.LMS.DALSQL
                 {
                     string payment = dt.Rows[0]["Payment"].ToString();
                     //调度、开单、装车、发运、到站、签收 可以修改
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
-                        && state != FreightState.GetDescription(FreightState.States.JZ))
+                        && state != FreightState.GetDescription(FreightState.States.JZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -139,14 +139,14 @@ namespace Zendator.LMS.DALSQL
                     string oldcarriage = Convert.ToDecimal(dt.Rows[0]["Carriage"].ToString()).ToString("f2");
                     decimal balanceCarriage = dt.Rows[0]["BalanceCarriage"].ToString().ToDecimal(); //-多转直需要减去中转应收
 
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                       && state != FreightState.GetDescription(FreightState.States.WDPZ)
                       && state != FreightState.GetDescription(FreightState.States.YT)
                       && state != FreightState.GetDescription(FreightState.States.PS)
                       && state != FreightState.GetDescription(FreightState.States.YF)
                       && state != FreightState.GetDescription(FreightState.States.JZ)
                          && state != FreightState.GetDescription(FreightState.States.YCK)
-                       && state != FreightState.GetDescription(FreightState.States.YZZ))
+                       && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -244,13 +244,13 @@ namespace Zendator.LMS.DALSQL
                     string oldCommission = Convert.ToDecimal(dt.Rows[0]["Commision"].ToString()).ToString("f0");
                     if (dict.ContainsKey("@SWDDZ"))
                     {
-                        if (state != FreightState.GetDescription(FreightState.States.DY)
+                        if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
                         && state != FreightState.GetDescription(FreightState.States.JZ)
-                        && state != FreightState.GetDescription(FreightState.States.FJPZ))
+                        && state != FreightState.GetDescription(FreightState.States.FJPZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                         {
                             if (state == FreightState.GetDescription(FreightState.States.YT))
                             {
@@ -291,7 +291,7 @@ namespace Zendator.LMS.DALSQL
                     }
                     else
                     {
-                        if (state != FreightState.GetDescription(FreightState.States.DY)
+                        if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
@@ -299,7 +299,7 @@ namespace Zendator.LMS.DALSQL
                         && state != FreightState.GetDescription(FreightState.States.JZ)
                            && state != FreightState.GetDescription(FreightState.States.YCK)
                         && state != FreightState.GetDescription(FreightState.States.FJPZ)
-                        && state != FreightState.GetDescription(FreightState.States.YZZ))
+                        && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                         {
                             throw new Exception("当前货物状态不允许修改代收款");
                         }
@@ -684,13 +684,13 @@ namespace Zendator.LMS.DALSQL
                 else if (type == "4")//送货费
                 {
                     string oldshfValue = Convert.ToDecimal(dt.Rows[0]["SHFvalue"].ToString()).ToString("f0");
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
                         && state != FreightState.GetDescription(FreightState.States.JZ)
-                        && state != FreightState.GetDescription(FreightState.States.YZZ))
+                        && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -740,13 +740,13 @@ namespace Zendator.LMS.DALSQL
                 else if (type == "5")//到达站
                 {
                     string oldEndStation = dt.Rows[0]["SubCity"].ToString();
-                    if (state != FreightState.GetDescription(FreightState.States.FJPZ)
+                    if (!(state != FreightState.GetDescription(FreightState.States.FJPZ)
                        && state != FreightState.GetDescription(FreightState.States.FWDDZ)
                       && state != FreightState.GetDescription(FreightState.States.ZDDZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
-                        && state != FreightState.GetDescription(FreightState.States.JZ))
+                        && state != FreightState.GetDescription(FreightState.States.JZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -1032,13 +1032,13 @@ namespace Zendator.LMS.DALSQL
                 else if (type == "10")//提付送货费
                 {
                     string oldtfSHF = Convert.ToDecimal(dt.Rows[0]["TFSHF"].ToString()).ToString("f0");
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
                         && state != FreightState.GetDescription(FreightState.States.JZ)
-                        && state != FreightState.GetDescription(FreightState.States.YZZ))
+                        && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -1064,13 +1064,13 @@ namespace Zendator.LMS.DALSQL
                 else if (type == "11")//省外运费
                 {
                     string oldoutsideFee = dt.Rows[0]["OutSideFee"].ToString();
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.YCCL)
                         && state != FreightState.GetDescription(FreightState.States.ZF)
                         && state != FreightState.GetDescription(FreightState.States.YF)
-                        && state != FreightState.GetDescription(FreightState.States.JZ))
+                        && state != FreightState.GetDescription(FreightState.States.JZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -1103,14 +1103,14 @@ namespace Zendator.LMS.DALSQL
                     string oldbacksFee = Convert.ToDecimal(dt.Rows[0]["BackSFee"].ToString()).ToString("f2");
                     decimal balanceCarriage = dt.Rows[0]["BalanceCarriage"].ToString().ToDecimal();//需要结转给中转的应收运费
                     //已配载，开单,已装车，发运，进站，签收 之前，已扫描返 可以修改
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
                         && state != FreightState.GetDescription(FreightState.States.JZ)
                       && state != FreightState.GetDescription(FreightState.States.YCK)
-                       && state != FreightState.GetDescription(FreightState.States.YZZ))
+                       && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }
@@ -1150,14 +1150,14 @@ namespace Zendator.LMS.DALSQL
                 else if (type == "15")
                 {
                     string oldpsFee = Convert.ToDecimal(dt.Rows[0]["PSFee"].ToString()).ToString("f0");
-                    if (state != FreightState.GetDescription(FreightState.States.DY)
+                    if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                           && state != FreightState.GetDescription(FreightState.States.YT)
                         && state != FreightState.GetDescription(FreightState.States.PS)
                         && state != FreightState.GetDescription(FreightState.States.YF)
                         && state != FreightState.GetDescription(FreightState.States.JZ)
                         && state != FreightState.GetDescription(FreightState.States.YCK)
-                        && state != FreightState.GetDescription(FreightState.States.YZZ))
+                        && state != FreightState.GetDescription(FreightState.States.YZZ)))  // 这些状态下不能修改（与费用修改界面的提示一致）
                     {
                         throw new Exception("");
                     }

@@ -64,7 +64,9 @@ namespace Zendator.LMS.DALSQL
             // state text that the data layer writes to TF_FreightBill.State (the texts above, plus
             // "发往"/"在" + station name), so comparisons and SQL filters built from them match
             // stored rows. Names with no stored counterpart keep their own text.
-            [Description("在到达站")]
+            // FrmTakeFreight refuses a pickup of a bill in this state ("到达未提"), while it picks up the bills 在到达站:
+            // no stored state has this text
+            [Description("到达未提")]
             ARRIVE = 22,
             [Description("异常处理")]
             Abnormal = 23,
@@ -82,7 +84,9 @@ namespace Zendator.LMS.DALSQL
             ArriveGoods = 29,
             [Description("在到达站")]
             Arrived = 30,
-            [Description("发往到达站")]
+            // FrmFreightBackCenter (返总/沉淀库): goods sent back to the centre are 返总出库 (the state JJSQ takes back),
+            // signed in they are 在沉淀库 (what QRQS writes), written off 返总销账 (what FZXZ writes)
+            [Description("返总出库")]
             Back = 31,
             [Description("在沉淀库")]
             BackMallIf = 32,
@@ -100,9 +104,9 @@ namespace Zendator.LMS.DALSQL
             Balancing = 38,
             [Description("取消发货")]
             CF = 39,
-            [Description("在到达站")]
+            [Description("在沉淀库")]
             CKHSign = 40,
-            [Description("派送中")]
+            [Description("返总销账")]
             CKHWrite = 41,
             [Description("取消发货")]
             Cancel = 42,

@@ -59,7 +59,7 @@ namespace Zendator.LMS.DALSQL
 
         private  static string comName = "YOUR_SMS_ACCOUNT";
         private  static string comPwd = md5("YOUR_SMS_PASSWORD");
-        private  static string smsurl = "http://203.0.113.10/sdk/";
+        private  static string smsurl = System.Configuration.ConfigurationManager.AppSettings["SmsURL"];
 
         /// <summary>
         /// Runs once, when the type is first used. If no active SMSPrice row exists, the price

@@ -25,7 +25,7 @@ namespace Zendator.LMS.DALSQL
         /// Every Push method sends a GET to this handler, with the cmd parameter selecting the
         /// notice type.
         /// </summary>
-        private string URL = "http://wx.example/ashx/weixin/PushMessage.ashx";
+        private string URL = System.Configuration.ConfigurationManager.AppSettings["WeChatURL"];
         public string PushTakeInform(string OpenID, string billid,string EAddress,string Money, string TakeAddress, string EaddressPhone, string WXInformMemo)
         {
             string result = "";

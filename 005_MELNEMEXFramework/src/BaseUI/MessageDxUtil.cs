@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace MELNEMEX.Framework.BaseUI
@@ -8,11 +9,34 @@ namespace MELNEMEX.Framework.BaseUI
     public static class MessageDxUtil
     {
         /// <summary>
+        /// MessageBox.Show; the box is disposed when answered. Mono's box keeps the active form as its owner and is never
+        /// disposed: the garbage collector's thread would then lay out that owner and GDI+ fails there, ending the program.
+        /// </summary>
+        private static DialogResult Show(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            try
+            {
+                return MessageBox.Show(message, caption, buttons, icon);
+            }
+            finally
+            {
+                // the box answered is closed but still among its owner's owned forms
+                foreach (Form owner in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    foreach (Form box in owner.OwnedForms.Where(f => f.GetType().Name == "MessageBoxForm" && !f.Visible && !f.IsDisposed).ToList())
+                    {
+                        box.Dispose();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// 显示提示信息
         /// </summary>
         public static DialogResult ShowTips(string message)
         {
-            return MessageBox.Show(message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return Show(message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -20,7 +44,7 @@ namespace MELNEMEX.Framework.BaseUI
         /// </summary>
         public static DialogResult ShowWarning(string message)
         {
-            return MessageBox.Show(message, "警告信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return Show(message, "警告信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -28,7 +52,7 @@ namespace MELNEMEX.Framework.BaseUI
         /// </summary>
         public static DialogResult ShowError(string message)
         {
-            return MessageBox.Show(message, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return Show(message, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -36,7 +60,7 @@ namespace MELNEMEX.Framework.BaseUI
         /// </summary>
         public static DialogResult ShowYesNoAndTips(string message)
         {
-            return MessageBox.Show(message, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+            return Show(message, "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -44,7 +68,7 @@ namespace MELNEMEX.Framework.BaseUI
         /// </summary>
         public static DialogResult ShowYesNoAndWarning(string message)
         {
-            return MessageBox.Show(message, "警告信息", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+            return Show(message, "警告信息", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
         }
     }
 }

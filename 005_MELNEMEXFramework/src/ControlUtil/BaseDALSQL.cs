@@ -226,9 +226,16 @@ namespace MELNEMEX.Framework.ControlUtil
             return ExecuteNonQuery(SqlCommand(sql), trans);
         }
 
+        /// <summary>
+        /// 表格（WinGridView）按大写字段名显示 SqlTable 一类方法的结果（窗体按 "STATE" 取列）；FindBySQLString、分页查询的结果保持查询中的写法
+        /// </summary>
+        public const string UpperFieldNames = "UpperFieldNames";
+
         public DataTable SqlTable(string sql, DbTransaction trans = null)
         {
-            return ExecuteTable(SqlCommand(sql), trans);
+            DataTable dt = ExecuteTable(SqlCommand(sql), trans);
+            dt.ExtendedProperties[UpperFieldNames] = true;
+            return dt;
         }
 
         /// <summary>
@@ -290,6 +297,7 @@ namespace MELNEMEX.Framework.ControlUtil
             DbCommand cmd = SqlCommand("");
             foreach (DictionaryEntry e in ht)
             {
+                if (e.Value == null) continue; // a value not set leaves the column to its default (OperTime, AddTime ...)
                 string name = e.Key.ToString();
                 cols.Add(Column(name));
                 pars.Add("@" + name.Trim('[', ']'));
@@ -460,7 +468,9 @@ namespace MELNEMEX.Framework.ControlUtil
         public DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending, DbTransaction trans = null)
         {
             string order = string.IsNullOrWhiteSpace(sortField) ? "" : OrderBy(sortField) + (isDescending ? " desc" : " asc");
-            return SqlTable(sql + Where(condition) + order, trans);
+            DataTable dt = SqlTable(sql + Where(condition) + order, trans);
+            dt.ExtendedProperties.Remove(UpperFieldNames);
+            return dt;
         }
 
         public DataTable GetSpecialFieldsData(string fields, string condition, DbTransaction trans = null)
@@ -538,6 +548,7 @@ namespace MELNEMEX.Framework.ControlUtil
             if (string.IsNullOrWhiteSpace(fields) || fields.Trim() == "*") fields = from.Trim() + ".*";
             DataTable dt = SqlTable(PageSql(fields, from, condition, info, sortField, isDescending), trans);
             if (dt.Columns.Contains(RowNumberColumn)) dt.Columns.Remove(RowNumberColumn);
+            dt.ExtendedProperties.Remove(UpperFieldNames);
             return dt;
         }
 

@@ -29,6 +29,7 @@ namespace MELNEMEX.Pager.WinControl
         private readonly GridView view;
         private GridColumn column;
         private bool checkingAll;
+        private bool raising;
 
         /// <summary>
         /// 勾选变化
@@ -139,9 +140,19 @@ namespace MELNEMEX.Pager.WinControl
 
         private void View_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            if (column != null && e.Column == column && !checkingAll && SelectionChanged != null)
+            // a handler of SelectionChanged that writes the check column again (e.g. the same value back) is not
+            // told about its own write: without this it would call itself without end
+            if (column != null && e.Column == column && !checkingAll && !raising && SelectionChanged != null)
             {
-                SelectionChanged(this, EventArgs.Empty);
+                raising = true;
+                try
+                {
+                    SelectionChanged(this, EventArgs.Empty);
+                }
+                finally
+                {
+                    raising = false;
+                }
             }
         }
 

@@ -107,8 +107,22 @@ namespace MELNEMEX.Pager.WinControl
                 {
                     selection.DetachColumn();
                 }
+                UpperColumnNames(value as DataTable ?? (value as DataView)?.Table);
                 dataSource = value;
                 gridControl1.DataSource = value;
+            }
+        }
+
+        /// <summary>
+        /// 表格的字段名为大写：窗体按大写字段名取列和格式化显示（e.Column.FieldName == "STATE"、Columns["DeclareMoney".ToUpper()]）
+        /// </summary>
+        private static void UpperColumnNames(DataTable table)
+        {
+            if (table == null || !table.ExtendedProperties.ContainsKey("UpperFieldNames")) return; // 只有 SqlTable 一类方法的结果（BaseDALSQL.UpperFieldNames）
+            foreach (DataColumn column in table.Columns)
+            {
+                string upper = column.ColumnName.ToUpperInvariant();
+                if (upper != column.ColumnName && table.Columns[upper] == column) column.ColumnName = upper;
             }
         }
 

@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors
         public BaseEdit()
         {
             SetStyle(ControlStyles.Selectable, false);
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             TabStop = false;
             properties = EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName) ?? CreateRepositoryItem();
             properties.SetOwner(this);
@@ -163,7 +164,13 @@ namespace DevExpress.XtraEditors
             settingText = true;
             try
             {
-                if (textBox.Text == text) OnEditorTextChanged(true);
+                if (textBox.Text == text)
+                {
+                    // same text, but the value may still change (null -> ""): that is a text change too
+                    object old = EditValue;
+                    OnEditorTextChanged(true);
+                    if (!EditValuesEqual(old, EditValue)) OnTextChanged(EventArgs.Empty);
+                }
                 else textBox.Text = text;
             }
             finally { settingText = false; }
@@ -174,7 +181,7 @@ namespace DevExpress.XtraEditors
         public override Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value; if (textBox != null) textBox.BackColor = value; }
+            set { base.BackColor = value; if (textBox != null) textBox.BackColor = value.A < 255 ? SystemColors.Control : value; }
         }
         protected virtual void OnEditorKeyDown(KeyEventArgs e) { }
         /// <summary>Focus left the text box: editors that parse text commit it here.</summary>

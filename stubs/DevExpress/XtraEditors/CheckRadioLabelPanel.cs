@@ -265,6 +265,14 @@ namespace DevExpress.XtraEditors
         }
         public AppearanceObject Appearance { get; private set; }
         public IStyleController StyleController { get; set; }
+        /// <summary>Mono's button draws no text when the line (CJK fallback font) is taller than its inner area: draw it here then.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (string.IsNullOrEmpty(Text) || TextRenderer.MeasureText(Text, Font).Height <= ClientSize.Height - 8) return;
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
+        }
         public string ToolTip
         {
             get { return toolTip; }

@@ -120,7 +120,18 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
             int at = string.IsNullOrEmpty(match) ? -1 : cell.ViewInfo.MatchedStringUseContains
                 ? text.IndexOf(match, StringComparison.CurrentCultureIgnoreCase)
                 : (text.StartsWith(match, StringComparison.CurrentCultureIgnoreCase) ? 0 : -1);
-            if (at < 0 || !(pe.FormattedValue is string)) { pe.Paint(pe.ClipBounds, DataGridViewPaintParts.All); return; }
+            if (at < 0 || !(pe.FormattedValue is string))
+            {
+                // a cell font set by the code (RowCellStyle, e.g. Tahoma 11): Mono's cell draws no text when the line (CJK
+                // fallback font) is taller than the cell, so the text is drawn here
+                Font own = pe.CellStyle.Font;
+                if (text == "" || !(pe.FormattedValue is string) || own == null || own.Equals(View.Host.Grid.Font)) { pe.Paint(pe.ClipBounds, DataGridViewPaintParts.All); return; }
+                pe.Paint(pe.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                bool sel = (pe.State & DataGridViewElementStates.Selected) != 0;
+                TextRenderer.DrawText(pe.Graphics, text, own, Rectangle.Inflate(pe.CellBounds, -2, 0), sel ? pe.CellStyle.SelectionForeColor : pe.CellStyle.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
+                return;
+            }
             pe.Paint(pe.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
             Rectangle r = Rectangle.Inflate(pe.CellBounds, -2, 0);
             Font font = pe.CellStyle.Font ?? Control.DefaultFont;

@@ -80,12 +80,9 @@ namespace MELNEMEX.WareHouseMis.UI
 
             try
             {
-                OleDbConnection conn = new OleDbConnection(connectionString);
                 // Jet uses the first sheet row as the column names. The matching below relies on
                 // those header texts.
-                OleDbDataAdapter da = new OleDbDataAdapter(string.Format("select * from [{0}]", strTableName), conn);
-                DataTable data = new DataTable();
-                da.Fill(data);
+                DataTable data = AsposeExcelTools.ExcelToDataTable(this.txtFilePath.Text);
 
                 //创建数据表用于保存excel数据
                 dataPOS.Rows.Clear();

@@ -99,10 +99,7 @@ namespace MELNEMEX.WareHouseMis.UI
 
             try
             {
-                OleDbConnection con = new OleDbConnection(connstring);
-                OleDbDataAdapter oda = new OleDbDataAdapter(string.Format("select * from [{0}]", firstTableName), con);
-                DataTable dt = new DataTable();
-                oda.Fill(dt);
+                DataTable dt = AsposeExcelTools.ExcelToDataTable(this.txtFilePath.Text);
                 dataWY.Rows.Clear();
                 dataWY.Columns.Clear();
                 DataRow myrow;

@@ -93,10 +93,7 @@ namespace MELNEMEX.WareHouseMis.UI
             var table = ExcelHelper.GetExcelFirstTableName(connectionString);
             try
             {
-                OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
-                OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(string.Format("select * from [{0}]", table), oleDbConnection);
-                DataTable dt = new DataTable();
-                oleDbDataAdapter.Fill(dt);
+                DataTable dt = MELNEMEX.Framework.ControlUtil.AsposeExcelTools.ExcelToDataTable(this.txtFilePath.Text);
 
                 // Each load replaces the previous grid contents entirely.
                 dataWY.Rows.Clear();

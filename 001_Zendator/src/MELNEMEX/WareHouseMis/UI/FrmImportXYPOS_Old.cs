@@ -106,10 +106,7 @@ namespace MELNEMEX.WareHouseMis.UI
 
             try
             {
-                OleDbConnection conn = new OleDbConnection(connectString);
-                OleDbDataAdapter conDa = new OleDbDataAdapter(string.Format("select * from [{0}]", tableName), conn);
-                DataTable conDt = new DataTable();
-                conDa.Fill(conDt);
+                DataTable conDt = MELNEMEX.Framework.ControlUtil.AsposeExcelTools.ExcelToDataTable(this.txtFilePath.Text);
 
                 // The table is cleared and rebuilt for each file, and the grid and the save both
                 // read it. A failure partway leaves it partly filled.

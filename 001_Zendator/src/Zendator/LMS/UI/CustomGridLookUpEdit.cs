@@ -54,6 +54,8 @@ namespace Zendator.LMS.UI
         public void BindCarItems(List<CListItem> items, string defaultValue)
         {
             BindItems(items, "车次", defaultValue);
+            // callers list (TruckCode, station name) and read the truck code back as the value (TruckCard = EditValue)
+            this.Properties.ValueMember = "车次";
         }
 
         /// <summary>

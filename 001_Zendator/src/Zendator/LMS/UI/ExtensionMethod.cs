@@ -86,6 +86,11 @@ namespace Zendator.LMS.UI
             {
                 edit.EditValue = defaultValue;
             }
+            else if (type == DataSourceType.CListItem && (addAllItem || (items ?? new CListItem[0]).Any(i => i != null && i.Value == "")))
+            {
+                // 没给默认值时选中值为空的“全部/所有”项：FrmEPay_RecordRefund、FrmJSDStationReport、FrmYSYDPHReport 等随后直接读 EditValue.ToString()
+                edit.EditValue = "";
+            }
         }
 
         /// <summary>

@@ -42,7 +42,8 @@ namespace Zendator.LMS.UI
                 txtMemo.Text = "";
                 lblBankName.Text = BankName;
                 lblTakeDate.Text = TakeDate;
-                lblBillCount.Text = BillCount;
+                // 下载笔数 = 交来的明细行数（调用方的 BillCount 是它的下载次数 downcount，不是笔数）
+                lblBillCount.Text = DtDown == null ? "0" : DtDown.Rows.Count.ToString();
                 lblSumClaimCost.Text = info.SumClaimCost.ToString("0.00");
                 gridControl1.DataSource = DtDown;
             }
@@ -55,14 +56,14 @@ namespace Zendator.LMS.UI
                 MessageDxUtil.ShowTips("没有数据不能下载");
                 return;
             }
-            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + BillCount + "笔赔付款吗？") != DialogResult.Yes)
+            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + lblBillCount.Text + "笔赔付款吗？") != DialogResult.Yes)
             {
                 return;
             }
             Dictionary<string, string> dict = new Dictionary<string, string>();
             dict.Add("@Type", "0");
             dict.Add("@SQL", SQL);
-            dict.Add("@RowsCount", BillCount);
+            dict.Add("@RowsCount", lblBillCount.Text);
             dict.Add("@User", LoginUserInfo.FullName);
             dict.Add("@StationId", LoginUserInfo.StationID);
             dict.Add("@Memo", txtMemo.Text.Trim());

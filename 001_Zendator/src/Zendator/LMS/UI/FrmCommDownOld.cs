@@ -301,7 +301,7 @@ namespace Zendator.LMS.UI
                 scardnum = txtMemberId.Text;
                 downcount = this.txtBillCount.Text.ToInt32();
                 searchsql = "select top " + this.txtBillCount.Text.ToInt32() + " billpkid,BillID,StartStation,SAddress,EAddress,case when EAddress=SubCity then '' else SubCity end SubCity,SendDate,"
-                + "TakeDate,SName,SPhone,Payment,Carriage,SHFValue,Commision,Poundage,Poundage SumPoundage,StationPoundage,CenterPoundage,isnull(PutCommision,0) PutCommision,SCardNum,MemberName,BankCard,BankName,isnull(ThirdPoundage,0) ThirdPoundage from TFin_SCardDown where " + sql;
+                + "TakeDate,SName,SPhone,Payment,Carriage,SHFValue,Commision,Poundage,Poundage SumPoundage,StationPoundage,CenterPoundage,isnull(PutCommision,0) PutCommision,SCardNum,MemberName,BankCard,BankName,isnull(ThirdPoundage,0) ThirdPoundage,PLimit,MinusPoundage from TFin_SCardDown where " + sql; // the download (CreateCommisionDown) writes PLimit and MinusPoundage of each row
             }
             else
             {

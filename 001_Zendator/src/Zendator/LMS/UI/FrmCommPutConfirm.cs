@@ -612,6 +612,7 @@ namespace Zendator.LMS.UI
             this.MinimizeBox = false;
             this.FormBorderStyle = FormBorderStyle.FixedSingle; 
             txtBillCount.Text = dtBindOld.Rows.Count.ToString();
+            GetStateTotal(dtBind); // the constructor's InitDictItem runs before the caller sets dtBind
             // In Net mode the third-party poundage row is hidden. Each later label and box moves
             // up about 33 px to fill the gap.
             if (Type == "Net")

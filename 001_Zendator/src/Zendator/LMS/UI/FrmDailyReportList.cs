@@ -162,7 +162,8 @@ namespace Zendator.LMS.UI
             string stationID, reportDate, dataType;
             if (GetFocusedCell(out stationID, out reportDate, out dataType))
             {
-                ShowDialog(new FrmEveryDayReportDetail(stationID, reportDate, dataType));
+                // FrmEveryDayReportDetail compares the data type with the lower-case column names
+                ShowDialog(new FrmEveryDayReportDetail(stationID, reportDate, dataType.ToLower()));
             }
         }
 
@@ -223,19 +224,27 @@ namespace Zendator.LMS.UI
             get { return txtEndDate.DateTime.ToString("yyyy-MM-dd"); }
         }
 
+        /// <summary>
+        /// 查询的日期范围“开始~结束”（凭证窗体的 strDatePart：返赔付等按此范围另查记账）
+        /// </summary>
+        private string VoucherDatePart
+        {
+            get { return txtBeginDate.DateTime.ToString("yyyy-MM-dd") + "~" + VoucherDate; }
+        }
+
         private void btnExportType_Click(object sender, EventArgs e)
         {
-            ShowDialog(new FrmSelExportType(VoucherDate, GetVoucherTable()));
+            ShowDialog(new FrmSelExportType(VoucherDate, GetVoucherTable()) { strDatePart = VoucherDatePart });
         }
 
         private void btnExportTypeYD_Click(object sender, EventArgs e)
         {
-            ShowDialog(new FrmSelExportTypeForYD(VoucherDate, GetVoucherTable()));
+            ShowDialog(new FrmSelExportTypeForYD(VoucherDate, GetVoucherTable()) { strDatePart = VoucherDatePart });
         }
 
         private void btnExportTypeNew_Click(object sender, EventArgs e)
         {
-            ShowDialog(new FrmSelExportTypeNew(VoucherDate, GetVoucherTable()));
+            ShowDialog(new FrmSelExportTypeNew(VoucherDate, GetVoucherTable()) { strDatePart = VoucherDatePart });
         }
 
         private void btnKFPZ_Click(object sender, EventArgs e)

@@ -63,7 +63,7 @@ namespace Zendator.LMS.UI
             lblTakeDate.Text = TakeDate;
             lblDownType.Text = DownType + (string.IsNullOrEmpty(PutCommsionType) ? "" : "/" + PutCommsionType);
             lblPutObject.Text = PutObject + (string.IsNullOrEmpty(MemberId) ? "" : "(" + MemberId + ")");
-            lblBillCount.Text = BillCount;
+            lblBillCount.Text = DtDown == null ? "0" : DtDown.Rows.Count.ToString(); // BillCount is the caller's per-download maximum
             lblSumCommision.Text = info.SumCommision.ToString("0.00");
             lblSumPoundage.Text = info.SumPoundage.ToString("0.00") + (string.IsNullOrEmpty(SumThirdPoundage) ? "" : "(下沉" + SumThirdPoundage + ")");
             lblSumDKCarriage.Text = info.SumDKCarriage.ToString("0.00");
@@ -78,7 +78,7 @@ namespace Zendator.LMS.UI
                 MessageDxUtil.ShowTips("没有数据不能下载");
                 return;
             }
-            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + BillCount + "票货款吗？") != DialogResult.Yes)
+            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + DtDown.Rows.Count + "票货款吗？") != DialogResult.Yes)
             {
                 return;
             }
@@ -86,7 +86,7 @@ namespace Zendator.LMS.UI
             dict.Add("@Type", "0");
             dict.Add("@DownType", DownType);
             dict.Add("@SQL", SQL);
-            dict.Add("@RowsCount", BillCount);
+            dict.Add("@RowsCount", DtDown.Rows.Count.ToString()); // the service checks the rows it reads again against this
             dict.Add("@User", LoginUserInfo.FullName);
             dict.Add("@StationId", LoginUserInfo.StationID);
             dict.Add("@Memo", txtMemo.Text.Trim());

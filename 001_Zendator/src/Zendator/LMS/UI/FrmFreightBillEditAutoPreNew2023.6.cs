@@ -157,6 +157,9 @@ namespace Zendator.LMS.UI
                     }
                 }
                 endstationid = txtEndStation_New.EditValue.ToString();
+                // 到达网点的议价设定与起运站到它的线路价格（已审核），保存时据此判断能否议价
+                swyjInfo = CallerFactory<ISWYJSetService>.Instance.FindSingle("EStation='" + EscapeSqlValue(endstationid) + "' and Status='1'");
+                routeinfo = CallerFactory<IRouteHQPriceService>.Instance.FindSingle("SStation='" + EscapeSqlValue(labStartStationID.Text) + "' and EStation='" + EscapeSqlValue(endstationid) + "' and Status='1'");
             }
         }
 

@@ -11,6 +11,24 @@ namespace Zendator.LMS.UI
     /// </summary>
     public partial class FrmFreightBillEditAutoPreNew2023 : BaseEditFormMY
     {
+        private void txtSubCity_New_OnEditValueChanged(object sender, EventArgs e)
+        {
+            // The chosen receiving station is the destination the bill is priced to.
+            if (txtSubCity_New.CustomStationValue != "")
+            {
+                txtEndStation_New.EditValue = txtSubCity_New.CustomStationValue;
+            }
+        }
+
+        private void txtSubCity_New_Leave(object sender, EventArgs e)
+        {
+            // A name typed without picking from the list is resolved here.
+            if (txtSubCity_New.CustomStationValue == "" && txtSubCity_New.Text.Trim() != "")
+            {
+                SetEndStationValue(txtSubCity_New.Text.Trim());
+            }
+        }
+
         /// <summary>
         /// 黑名单对代收款的限制：收货人是黑名单且不代收返回 "1"，发货人是黑名单且不代收或不保价返回 "2"，
         /// 否则返回 "" 并显示“代收款”。

@@ -1705,6 +1705,8 @@ namespace Zendator.LMS.UI
             this.cbDisplay.CheckedChanged += this.cbDisplay_CheckedChanged;
             this.txtISBackTicket.CheckedChanged += this.txtISBackTicket_CheckedChanged;
             this.txtEndStation_New.EditValueChanged += this.txtEndStation_New_EditValueChanged;
+            this.txtSubCity_New.OnEditValueChanged += this.txtSubCity_New_OnEditValueChanged;
+            this.txtSubCity_New.Leave += this.txtSubCity_New_Leave;
             this.txtS_YJ.KeyPress += this.txtS_YJ_KeyPress;
             this.txtE_YJ.KeyPress += this.txtE_YJ_KeyPress;
             this.txtS_YJ.EditValueChanged += this.txtS_YJ_EditValueChanged;

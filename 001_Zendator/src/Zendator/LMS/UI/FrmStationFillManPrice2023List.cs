@@ -84,7 +84,11 @@ namespace Zendator.LMS.UI
             dlg.ID = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("PriceID");
             dlg.OnDataSaved += dlg_OnDataSaved;
             dlg.InitFunction(LoginUserInfo, FunctionDict);
-            dlg.ShowDialog();
+            // the dialog saves with its own button (no OnDataSaved): reload when it returns OK
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                BindData();
+            }
         }
 
         void dlg_OnDataSaved(object sender, EventArgs e)

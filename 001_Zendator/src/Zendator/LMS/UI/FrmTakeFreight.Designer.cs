@@ -378,6 +378,7 @@ namespace Zendator.LMS.UI
             this.Controls.Add(this.txtPaymentType);
             this.winGridView1.Location = new System.Drawing.Point(12, 264);
             this.winGridView1.Name = "winGridView1";
+            this.winGridView1.ShowCheckBox = true;
             this.winGridView1.Size = new System.Drawing.Size(980, 360);
             this.winGridView1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.Controls.Add(this.winGridView1);

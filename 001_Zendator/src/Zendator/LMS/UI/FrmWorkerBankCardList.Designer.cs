@@ -27,6 +27,7 @@ namespace Zendator.LMS.UI
             this.txtWorkerName = new DevExpress.XtraEditors.TextEdit();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
             this.btnEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.btnChangeCard = new DevExpress.XtraEditors.SimpleButton();
             this.winGridViewPager1 = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.SuspendLayout();
             // 
@@ -61,6 +62,15 @@ namespace Zendator.LMS.UI
             this.btnEdit.Text = "修改明细";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             // 
+            // btnChangeCard
+            // 
+            this.btnChangeCard.Location = new System.Drawing.Point(321, 12);
+            this.btnChangeCard.Name = "btnChangeCard";
+            this.btnChangeCard.Size = new System.Drawing.Size(90, 22);
+            this.btnChangeCard.TabIndex = 3;
+            this.btnChangeCard.Text = "修改银行卡号";
+            this.btnChangeCard.Click += new System.EventHandler(this.btnChangeCard_Click);
+            // 
             // winGridViewPager1
             // 
             this.winGridViewPager1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
@@ -78,6 +88,7 @@ namespace Zendator.LMS.UI
             this.ClientSize = new System.Drawing.Size(1004, 680);
             this.Controls.Add(this.winGridViewPager1);
             this.Controls.Add(this.btnEdit);
+            this.Controls.Add(this.btnChangeCard);
             this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.txtWorkerName);
             this.Controls.Add(this.lblWorkerName);
@@ -93,6 +104,7 @@ namespace Zendator.LMS.UI
         private DevExpress.XtraEditors.TextEdit txtWorkerName;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
         private DevExpress.XtraEditors.SimpleButton btnEdit;
+        private DevExpress.XtraEditors.SimpleButton btnChangeCard;
         private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewPager1;
     }
 }

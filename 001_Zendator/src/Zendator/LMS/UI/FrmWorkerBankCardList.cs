@@ -10,7 +10,8 @@ using Zendator.LMS.Facade;
 namespace Zendator.LMS.UI
 {
     /// <summary>
-    /// 装卸工转账银行卡（TFin_WorkerBankCardInfo）：查询并查看修改明细，明细窗体为 FrmWBCEditDetail
+    /// 装卸工转账银行卡（TFin_WorkerBankCardInfo）：查询并查看修改明细，明细窗体为 FrmWBCEditDetail；
+    /// 修改银行卡号用 FrmHandSignMemo（修改转账银行及卡号），原卡记入 TFin_WorkerBankCardInfo_Bak
     /// </summary>
     public partial class FrmWorkerBankCardList : BaseDock
     {
@@ -114,6 +115,35 @@ namespace Zendator.LMS.UI
         private void btnEdit_Click(object sender, EventArgs e)
         {
             winGridViewPager1_OnEditSelected(null, null);
+        }
+
+        /// <summary>
+        /// 修改所选装卸工的转账银行、卡号和户名：原卡信息先记入修改明细
+        /// </summary>
+        private void btnChangeCard_Click(object sender, EventArgs e)
+        {
+            string id = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("ID");
+            if (string.IsNullOrEmpty(id))
+            {
+                return;
+            }
+            FrmHandSignMemo dlg = new FrmHandSignMemo();
+            dlg.strType = "1";
+            dlg.strWorkerID = id;
+            dlg.strBankName = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("BankName");
+            dlg.strAccountID = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("BankCard");
+            dlg.strAccountName = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("CardName");
+            dlg.InitFunction(LoginUserInfo, FunctionDict);
+            if (dlg.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
+            service.SqlExecuteByValues("insert into TFin_WorkerBankCardInfo_Bak(WorkerID,WorkerName,LinkPhone,BankName,CardName,BankCard,Status,OperName,OperTime)"
+                + " select ID,WorkerName,LinkPhone,BankName,CardName,BankCard,Status,OperName,OperTime from TFin_WorkerBankCardInfo where ID=@p0", id);
+            service.SqlExecuteByValues("update TFin_WorkerBankCardInfo set BankName=@p0,BankCard=@p1,CardName=@p2,OperName=@p3,OperTime=getdate() where ID=@p4",
+                dlg.strNewBankName, dlg.strNewCardNo, dlg.strNewAccountName, LoginUserInfo.FullName, id);
+            BindData();
         }
     }
 }

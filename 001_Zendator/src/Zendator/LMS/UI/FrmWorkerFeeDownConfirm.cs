@@ -44,7 +44,7 @@ namespace Zendator.LMS.UI
                 lblBankName.Text = BankName;
                 lblAddTime.Text = AddTime;
                 lblDownType.Text = DownType;
-                lblBillCount.Text = BillCount;
+                lblBillCount.Text = info.SumBill.ToString();
                 lblSumPutOut.Text = info.SumPutOut.ToString("0.00");
                 gridControl1.DataSource = DtDown;
             }
@@ -57,7 +57,7 @@ namespace Zendator.LMS.UI
                 MessageDxUtil.ShowTips("没有数据不能下载");
                 return;
             }
-            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + BillCount + "笔装卸费吗？") != DialogResult.Yes)
+            if (MessageDxUtil.ShowYesNoAndTips("确定下载" + DtDown.Rows.Count + "笔装卸费吗？") != DialogResult.Yes)
             {
                 return;
             }
@@ -65,7 +65,7 @@ namespace Zendator.LMS.UI
             dict.Add("@Type", "0");
             dict.Add("@DownType", DownType);
             dict.Add("@SQL", SQL);
-            dict.Add("@RowsCount", BillCount);
+            dict.Add("@RowsCount", DtDown.Rows.Count.ToString());
             dict.Add("@User", LoginUserInfo.FullName);
             dict.Add("@Memo", txtMemo.Text.Trim());
             btnOK.Enabled = false;

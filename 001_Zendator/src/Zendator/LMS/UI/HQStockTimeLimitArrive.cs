@@ -247,7 +247,7 @@ namespace Zendator.LMS.UI
             {
                 condition = new SearchCondition();
                 condition.AddDateCondition("LDate", this.txtSendDate1, this.txtSendDate2);
-                condition.AddCondition("EndStation", ddlSAddress.CustomStationValue, SqlOperator.Equal);
+                condition.AddCondition("ArriveStation", ddlSAddress.CustomStationValue, SqlOperator.Equal);
                 // The "b." prefix refers to the tm_citylist alias joined on ArriveStation in
                 // BindData. The condition only resolves inside that query's aliases.
                 condition.AddCondition("b.IsOutSide", "1", SqlOperator.Equal);

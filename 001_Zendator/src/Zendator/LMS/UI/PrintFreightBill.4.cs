@@ -38,7 +38,7 @@ namespace Zendator.LMS.UI
             {
                 // A new print control is created for each row, so each slip is sent as its own
                 // print job.
-                ReadOrPrint.LodopX LODOP = (ReadOrPrint.LodopX)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+                ReadOrPrint.LodopX LODOP = new ReadOrPrint.LodopX();
 
                 LODOP.CompanyName = "示例计算机系统服务有限公司";
                 LODOP.License = "YOUR_LODOP_LICENSE";
@@ -132,7 +132,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         public void PrintBillLostTest(int X, int Y)
         {
-            ReadOrPrint.LodopX LODOP = (ReadOrPrint.LodopX)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+            ReadOrPrint.LodopX LODOP = new ReadOrPrint.LodopX();
 
             // The base offsets are -100 top and -50 left. Y moves the print down and X moves it
             // right, so X=10 and Y=20 give a top of -80 and a left of -40.
@@ -215,7 +215,7 @@ namespace Zendator.LMS.UI
                 int.TryParse(RegistryHelper.GetValue("FrmLostSet_Y"), out Y);
             }
             catch { }
-            ReadOrPrint.LodopX LODOP = (ReadOrPrint.LodopX)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+            ReadOrPrint.LodopX LODOP = new ReadOrPrint.LodopX();
 
             LODOP.CompanyName = "示例计算机系统服务有限公司";
             LODOP.License = "YOUR_LODOP_LICENSE";

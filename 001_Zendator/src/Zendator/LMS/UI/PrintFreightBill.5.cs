@@ -112,7 +112,7 @@ namespace Zendator.LMS.UI
         {
             // 打印服务类.
             LodopX lodop =
-                (LodopX)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+                new LodopX();
             lodop.CompanyName = "Example Corp";
             lodop.License = "LODOP_LICENSE_PLACEHOLDER";
             //--------------------------测试纸张，用矩阵,表示(X,Y)坐标

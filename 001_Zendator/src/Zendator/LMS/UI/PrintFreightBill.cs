@@ -29,7 +29,7 @@ namespace Zendator.LMS.UI
                 // Lodop is created through COM by its class id, so the control must be registered
                 // on the machine. If it is not, the CLSID lookup or CreateInstance throws here,
                 // before anything reaches the printer.
-                LodopX pLodop = (LodopX)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+                LodopX pLodop = new LodopX();
 
              
                 //全局设置
@@ -318,7 +318,7 @@ namespace Zendator.LMS.UI
             {
                 // Each branch builds its own Lodop instance, so nothing from a previous test print
                 // carries over.
-                LodopX pLodop = (LodopX)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("2105C259-1E0C-4534-8141-A753534CB4CA")));
+                LodopX pLodop = new LodopX();
 
                 //全局设置
                 //针式A4纸

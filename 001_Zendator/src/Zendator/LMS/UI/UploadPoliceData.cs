@@ -20,9 +20,10 @@ namespace Zendator.LMS.UI
 {
     public class UploadPoliceData
     {
-        string url = "http://www.jdsmjg.cn:9191/jdsmjgapi/api/v2/";
-        string aesKey = "YOUR_AES_KEY_HEX";
-        string qybm = "YOUR_QYBM";
+        // App.config (PoliceApiURL, PoliceAesKey, PoliceQybm) points the filing API at this machine's stand-in
+        string url = System.Configuration.ConfigurationManager.AppSettings["PoliceApiURL"] ?? "http://www.jdsmjg.cn:9191/jdsmjgapi/api/v2/";
+        string aesKey = System.Configuration.ConfigurationManager.AppSettings["PoliceAesKey"] ?? "YOUR_AES_KEY_HEX";
+        string qybm = System.Configuration.ConfigurationManager.AppSettings["PoliceQybm"] ?? "YOUR_QYBM";
         #region 调取接口
         /// <summary>
         /// 上传网点数据

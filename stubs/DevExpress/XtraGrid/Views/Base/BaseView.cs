@@ -302,7 +302,10 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             Dictionary<object, object> store;
             object v;
-            return field != null && item != null && unbound.TryGetValue(field, out store) && store.TryGetValue(KeyOf(item), out v) ? v : null;
+            if (field != null && item != null && unbound.TryGetValue(field, out store) && store.TryGetValue(KeyOf(item), out v)) return v;
+            // an unbound check column (UnboundType Boolean, e.g. the grids' 选择 column) reads false until it is ticked
+            GridColumn c = field == null ? null : Columns.ColumnByFieldName(field);
+            return c != null && c.UnboundType == UnboundColumnType.Boolean ? (object)false : null;
         }
 
         public object GetRowCellValue(int rowHandle, string fieldName) { return GetListValue(GetDataSourceRowIndex(rowHandle), fieldName); }

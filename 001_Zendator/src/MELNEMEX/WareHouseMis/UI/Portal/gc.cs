@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
@@ -77,14 +79,41 @@ namespace MELNEMEX.WareHouseMis.UI.Portal
         /// </summary>
         public static DataTable SelfCityDT { get; set; }
 
+        private static object appConfigSystem;
+
+        /// <summary>
+        /// Mono: System.Web's first HttpUtility call (UploadPoliceData, SmsSendClass) — and the first request an HttpListener
+        /// in this process serves — put System.Web's configuration system in place of the App.config one (AppSettings and
+        /// the database settings then read empty): let that happen now and put the App.config one (kept from the first call)
+        /// back. Nothing to do elsewhere (no such field).
+        /// </summary>
+        public static void KeepAppConfig()
+        {
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            if (configSystem == null) return;
+            object current = configSystem.GetValue(null);
+            if (appConfigSystem == null && current != null && !current.GetType().FullName.StartsWith("System.Web.")) appConfigSystem = current;
+            System.Web.HttpUtility.UrlEncode("a b"); // (an empty string returns before System.Web sets itself up)
+            if (appConfigSystem != null) configSystem.SetValue(null, appConfigSystem);
+        }
+
         /// <summary>
         /// 读取 App.config 中的设置
         /// </summary>
         public static void ReadConfig()
         {
+            KeepAppConfig();
             RemoteURL = ConfigurationManager.AppSettings["RemoteURL"] ?? "";
             FYConnect = ConfigurationManager.AppSettings["FYConnect"] ?? "";
             SystemType = ConfigurationManager.AppSettings["SystemType"] ?? "";
+
+            // 窗体把日期控件的 EditValue.ToString() 直接拼进 SQL（如 convert(varchar(10),FillDate,121) >= '…'），
+            // 原程序所在的中文 Windows 短日期为 yyyy-MM-dd：程序的线程用同样的区域格式
+            CultureInfo culture = (CultureInfo)CultureInfo.GetCultureInfo("zh-CN").Clone();
+            culture.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            culture.DateTimeFormat.LongTimePattern = "HH:mm:ss";
+            CultureInfo.DefaultThreadCurrentCulture = culture;
+            Thread.CurrentThread.CurrentCulture = culture;
         }
 
         /// <summary>
