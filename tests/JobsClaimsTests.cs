@@ -53,7 +53,7 @@ namespace Zendator.Tests
         [Fact]
         public void ClaimReport_SubmitForAudit_ReducesCodThroughBillModifyCost()
         {
-            string bill = Bill("分拣配载", 500);
+            string bill = Bill("在郑州分拣", 500);   // FreightBillModify refuses a COD edit in 待运/分拣配载/已提/派送中…
             Claim(bill, 0, 100, "");
             try
             {

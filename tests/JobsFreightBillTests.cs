@@ -440,6 +440,11 @@ namespace Zendator.Tests
             h.Set(dlg, "txtFreightName", "设备");
             h.Set(dlg, "txtWeight", "120");
             h.Set(dlg, "txtBulk", "0.5");
+            // weight and volume in, the carriage is still open to typing (the form moves there next)
+            var carriage = h.Get<DevExpress.XtraEditors.TextEdit>(dlg, "txtCarriage");
+            Assert.False(h.Ui(() => carriage.Properties.ReadOnly));
+            AssertReachable(h, dlg, "txtFreightNum", "txtFreightName", "txtWeight", "txtBulk", "txtCarriage", "txtCommision", "txtENameAddress",
+                "txtSWXXF", "txtS_YJ", "txtE_YJ", "txtMemo", "txtYJMemo", "txtRelationBillID", "txtISBackTicket", "ckbBTWF");
             h.Set(dlg, "txtCarriage", "300");
             h.Set(dlg, "txtCommision", "0");
             h.Set(dlg, "txtS_YJ", "100"); // 起运站议价 (利润); 到达网点议价 follows from the total
@@ -447,6 +452,35 @@ namespace Zendator.Tests
             Assert.IsType<FrmFreightBillEditAutoPreNew_Confirm2023>(confirm);
             h.Set(confirm, "chkPrintLable", false);
             return confirm;
+        }
+
+        /// <summary>
+        /// The named fields lie inside the form, and no two visible fields cover each other beyond a few pixels of edge
+        /// (fields parked below the form, where the 2023 bill forms keep the ones they do not show, are left aside).
+        /// </summary>
+        private static void AssertReachable(FormHarness h, Form form, params string[] names)
+        {
+            h.Ui(() =>
+            {
+                Func<Control, System.Drawing.Rectangle> bounds = c =>
+                {
+                    var r = c.Bounds;
+                    for (Control p = c.Parent; p != null && p != form; p = p.Parent) r.Offset(p.Left, p.Top);
+                    return r;
+                };
+                Func<Control, bool> field = c => (c is DevExpress.XtraEditors.BaseEdit || c is CheckBox) && c.Visible
+                    && !FormHarness.All(form).Any(a => (a is DevExpress.XtraEditors.BaseEdit) && a != c && a.Contains(c));
+                foreach (string n in names)
+                    Assert.True(form.ClientRectangle.Contains(bounds(FormHarness.Find(form, n))), n + " lies outside the form");
+                var shown = FormHarness.All(form).Where(field).Where(c => form.ClientRectangle.IntersectsWith(bounds(c))).ToList();
+                foreach (var a in shown)
+                    foreach (var b in shown)
+                        if (a != b && !a.Contains(b) && !b.Contains(a))
+                        {
+                            var both = System.Drawing.Rectangle.Intersect(bounds(a), bounds(b)); // a few pixels of edge are no harm
+                            Assert.False(both.Width > 8 && both.Height > 8, a.Name + " " + bounds(a) + " covers " + b.Name + " " + bounds(b));
+                        }
+            });
         }
 
         /// <summary>A negotiated-price bill (议价票) of 101 that has reached the hub.</summary>
@@ -654,6 +688,9 @@ namespace Zendator.Tests
                 Assert.Equal(new object[] { "101", "201", 40m, 3, "提付" }, new object[] { bill["StartStation"], bill["EndStation"], bill["Carriage"], Convert.ToInt32(bill["FreightNum"]), bill["Payment"] });
                 DataRow order = Db.Table("select Status,ExtBillID from T_WX_Order where ID=@p0", id).Rows[0];
                 Assert.Equal(new object[] { 1, bill["BillID"] }, new object[] { Convert.ToInt32(order["Status"]), order["ExtBillID"] });
+                // the list is read again once the bill form has closed, so the entered order no longer shows as new
+                DataRow listed = h.Grid(list).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["OrderNo"]) == orderNo);
+                Assert.Equal(1, Convert.ToInt32(listed["Status"]));
             }
         }
 

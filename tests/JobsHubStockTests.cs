@@ -316,6 +316,8 @@ namespace Zendator.Tests
                 using (var h = new FormHarness())
                 {
                     Form f = h.Open(Ui + "FrmHQRemainderList");
+                    h.Set(f, "txtSendDate1", DateTime.Today.AddDays(-2));   // the bill's send day: the grid shows 20 rows a page
+                    h.Set(f, "txtSendDate2", DateTime.Today.AddDays(-2));
                     h.Click(f, "btnSearch");
                     Assert.Single(h.Grid(f, "winGridViewPager1").Select("BillID='" + b.No + "'"));
                     h.Click(f, "btnPrint");

@@ -74,7 +74,6 @@ namespace Zendator.LMS.DALSQL
                 if (type == "1")//付款方式
                 {
                     string payment = dt.Rows[0]["Payment"].ToString();
-                    //调度、开单、装车、发运、到站、签收 可以修改
                     if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)
@@ -1102,7 +1101,6 @@ namespace Zendator.LMS.DALSQL
                 {
                     string oldbacksFee = Convert.ToDecimal(dt.Rows[0]["BackSFee"].ToString()).ToString("f2");
                     decimal balanceCarriage = dt.Rows[0]["BalanceCarriage"].ToString().ToDecimal();//需要结转给中转的应收运费
-                    //已配载，开单,已装车，发运，进站，签收 之前，已扫描返 可以修改
                     if (!(state != FreightState.GetDescription(FreightState.States.DY)
                         && state != FreightState.GetDescription(FreightState.States.WDPZ)
                         && state != FreightState.GetDescription(FreightState.States.YT)

@@ -324,11 +324,12 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// 运费能否手工修改：重量/体积变动后按价格表计算（不可改），新开单选定起运站后可改
+        /// 运费能否手工修改。本窗体的 SetPrice 不按价格表算运费；货物一栏回车后焦点移到运费框、保存检查“运费不能为空”也把焦点放回运费框，都要人填写，
+        /// 所以这里不把运费框设为只读（设为只读时，先填重量的人再也填不了运费）。
         /// </summary>
         private void SetCarriageValueEnable(bool enable)
         {
-            txtCarriage.Properties.ReadOnly = !enable;
+            txtCarriage.Properties.ReadOnly = false;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -73,16 +73,14 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// 以所选订单打开订单转运单窗体，保存后刷新列表
+        /// 以所选订单打开订单转运单窗体，关闭后刷新列表（开单成功时窗体以 Close() 关闭，DialogResult 不是 OK）
         /// </summary>
         private void ShowEdit(string id)
         {
             FrmLineOrderBillAdd2023 dlg = new FrmLineOrderBillAdd2023("1", "1", id);
             dlg.InitFunction(LoginUserInfo, FunctionDict);
-            if (dlg.ShowDialog() == DialogResult.OK)
-            {
-                BindData();
-            }
+            dlg.ShowDialog();
+            BindData();
         }
 
         void winGridViewPager1_OnEditSelected(object sender, EventArgs e)
