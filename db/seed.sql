@@ -404,8 +404,8 @@ INSERT INTO TFin_SWCorpRatio (StartStation, EndStation, SRatio, ERatio, SCentRat
 
 INSERT INTO TT_Workgroup (HQStationID, GroupCode, Memo, GroupName, GroupType, IsValid, WorkerName, Telphone, LineID, LoadLineID,
   IsDisplayLeftGoods, IsAllowSendCar, IsAllowCloseCar) VALUES
-  ('800', 'G001', '', '装车一组', '装车', '1', '刘组长', '13600000001', '1', '1,2,3,4', '1', '1', '1'),
-  ('800', 'G002', '', '卸车一组', '卸车', '1', '陈组长', '13600000002', '1', '1,2,3,4', '1', '1', '1');
+  ('800', 'G001', '', '装车一组', 'FJ', '1', '刘组长', '13600000001', '1', '1,2,3,4', '1', '1', '1'),
+  ('800', 'G002', '', '卸车一组', 'JD', '1', '陈组长', '13600000002', '1', '1,2,3,4', '1', '1', '1');
 INSERT INTO TT_Workers (GroupCode, WorkerName, IDCard, IsLeader, IsValid, Sex, Telphone, WorderCode, IsSign, IsOnlyGroup, PostWage, AgeWage, OtherBonus, EntryDate, OperDate, OperName) VALUES
   ('G001', '刘组长', '410100198001010011', '1', '1', '男', '13600000001', 'W001', '1', '0', 3000, 100, 0, '2020-01-01', NOW(), 'admin'),
   ('G001', '张工', '410100198501010012', '0', '1', '男', '13600000003', 'W002', '1', '0', 2800, 50, 0, '2021-03-01', NOW(), 'admin'),
@@ -667,7 +667,8 @@ INSERT INTO T_ACL_Menu (ID, PID, Name, Icon, Seq, FunctionId, WinformType, Visib
 (322, 15, '开单员加价表', NULL, 16, NULL, 'Zendator.LMS.UI.FrmStationFillManPrice2023List', 1, 'LMS', 0),
 (323, 15, '员工管理', NULL, 17, NULL, 'Zendator.LMS.UI.FrmEmployeeList', 1, 'LMS', 0),
 (324, 15, '用户网点权限', NULL, 18, NULL, 'Zendator.LMS.UI.FrmUserStationList', 1, 'LMS', 0),
-(325, 15, '公告', NULL, 19, NULL, 'Zendator.LMS.UI.FrmNoticeList', 1, 'LMS', 0);
+(325, 15, '公告', NULL, 19, NULL, 'Zendator.LMS.UI.FrmNoticeList', 1, 'LMS', 0),
+(326, 9, '物资领用', NULL, 27, NULL, 'Zendator.LMS.UI.FrmEditStockBillLy', 1, 'LMS', 0);
 
 -- =============================================================================================
 -- 7. Bills for the query, tracking and hub-stock screens (issues 12 and 13): IDs 1201-1209, BillIDs EQ1201xx / JS1201xx.
@@ -1412,7 +1413,7 @@ INSERT INTO TC_MemberS (OpeningStation, MemberID, MemberName, BankName, OpeningB
   LevelCode, sumPoints, IsBlackList, IsValid, Sex, Company, Tel, Address, MDate, IDCard, PayType, TaxType, BalanceStation, IsBack, IsSMSSend, IsVIP,
   IfDiscount, IsOnline, MemberTakeDays, AllowInform, MustBF, PoundageLimit, LastMOper) VALUES
   ('201', 'M1701', '洛阳牡丹商行', '建行', '洛龙支行', '6217001700000001701', '洛阳牡丹商行', '0', 0, 0, 0, '01', 0, '0', '1', '女', '洛阳牡丹商行',
-   '13717010001', '洛阳市洛龙区', NOW(), '410300198001011701', '发付', '', '201', '0', '1', '0', '0', '0', 3, '1', '0', 0, 'admin');
+   '13717010001', '洛阳市洛龙区', NOW(), '410300198001011705', '发付', '', '201', '0', '1', '0', '0', '0', 3, '1', '0', 0, 'admin');
 INSERT INTO TF_FreightBill (ID, BillID, BillCode, SendDate, StartStation, EndStation, SubCity, TransType, SCardNum, ISBackTicket, ISWaitInform,
   SName, SPhone, EName, EPhone, FreightName, Pack, FreightNum, Weight, Bulk, State, BillType, BillProperty, Carriage, Payment,
   SHFValue, SHFPay, DeliverType, FreightValue, BFValue, Commision, FillName, FillDate, FillStation, IsBTWF, CXPSFee,

@@ -8,8 +8,9 @@ DB="$(cd "$(dirname "$0")" && pwd)"
 DATA="$DB/data"; RUN="$DB/run"
 PORT="${ZENDATOR_DB_PORT:-3316}"
 SOCK="$RUN/mysqld.sock"; PID="$RUN/mysqld.pid"
-# Loose like SQL Server: no strict mode (the SQL Server stand-in escapes the backslashes of T-SQL strings).
-SQL_MODE="NO_ENGINE_SUBSTITUTION"
+# Loose like SQL Server: no strict mode (the SQL Server stand-in escapes the backslashes of T-SQL strings);
+# the SET items of an UPDATE all read the old row, as on SQL Server.
+SQL_MODE="NO_ENGINE_SUBSTITUTION,SIMULTANEOUS_ASSIGNMENT"
 USEROPT=(); [ "$(id -u)" = 0 ] && USEROPT=(--user=root)
 CLIENT=(mariadb --no-defaults --protocol=socket -S "$SOCK" -uroot)
 mkdir -p "$RUN"

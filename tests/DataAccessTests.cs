@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil.Facade;
+using MELNEMEX.Pager.Entity;
 using Xunit;
 using Zendator.LMS.DALSQL;
 using Zendator.LMS.Entity;
@@ -229,6 +231,24 @@ namespace Zendator.Tests
                 Assert.Equal(truck == pda ? 1 : 0, service.SQLExecute("update TF_HQTruck set MAC='',LastUpdateDate=null,Operator='' where TruckNum='" + truck + "' and ISNULL(mac,'')<>'' and CHARINDEX(':',mac,0)=0"));
             }
             Assert.Equal("AA:BB:CC", Db.Value("select MAC from TF_HQTruck where TruckNum=@p0", pc));
+        }
+
+        // New SQL binds its values: a paged list's count and page take the same @p values, and
+        // SearchCondition.BuildConditionByValues numbers its values after the caller's own (@p0 here)
+        [Fact]
+        public void Pager_CountAndPageTakeTheBoundConditionValues()
+        {
+            string a = Station(), b = Station(), c = Station();
+            var values = new List<object> { c };
+            var condition = new SearchCondition();
+            condition.AddCondition("StationID", a + "," + b + "," + c + ",x'y", SqlOperator.In);
+            string where = "StationID<>@p0 and " + condition.BuildConditionByValues(values);
+            Assert.DoesNotContain(a, where);
+            var pager = new PagerInfo { PageSize = 1, CurrentPageIndex = 1 };
+            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableWithPagerFByValues("StationID", "TM_CityList", where, ref pager, "StationID", false, values.ToArray());
+            Assert.Equal(2, pager.RecordCount);
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Contains(dt.Rows[0]["StationID"].ToString(), new[] { a, b });
         }
     }
 }

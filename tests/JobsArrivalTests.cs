@@ -552,6 +552,224 @@ namespace Zendator.Tests
             }
             finally { HubBills.Remove(a); }
         }
+
+        // ------------------------------------------------------------------ dialogs of issue 8: late trucks, undo reasons, drill-downs
+
+        [Fact]
+        public void LateTruck_TheStationReportsTheDelay_TheCentreApprovesIt()
+        {
+            var a = HubBills.Add("发往到达站", end: "501");
+            string truck = Trips.HQ("501", "2", "1", "京A12345", a);
+            DateTime due = DateTime.Today.AddHours(9);
+            try
+            {
+                Db.Exec("update TF_HQTruck set ExpectSignDate_Arrive=@p1 where TruckNum=@p0", truck, due);
+                using (var h = new FormHarness())
+                {
+                    Form list = h.Open(Ui + "FrmArriveTruckList");
+                    h.Set(list, "txtEndStation", "501");
+                    h.Click(list, "btnSearch");
+                    DataTable trucks = h.Grid(list);
+                    h.FocusRow(list, trucks.Rows.IndexOf(trucks.Select("TruckNum='" + truck + "'")[0]));
+                    // 上报延迟到车 (btnDelay) is hidden in the first commit's designer: its handler is run as the button would
+                    Form report = h.Start(() => list.GetType().GetMethod("btnDelay_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(list, new object[] { null, EventArgs.Empty }));
+                    h.Set(report, "txtDelayHours", "6");
+                    h.Click(report, "btnOK");
+                    Assert.Equal("请输入延迟原因", h.Messages.Last());
+                    h.Set(report, "txtDelayApplyContent", "高速封路");
+                    h.Click(report, "btnOK");
+                    Assert.Equal("上报成功！", h.Messages.Last());
+                    Assert.Equal(new object[] { "上报中", 6m }, Db.Table("select DelayStatus, DelayHours from TF_HQTruck where TruckNum=@p0", truck).Rows[0].ItemArray.Select(v => v is string ? v : (object)Convert.ToDecimal(v)));
+
+                    Form arrive = h.Open(Ui + "HQStockTimeLimitArrive");
+                    h.Set(arrive, "ddlSAddress", "501");
+                    h.Click(arrive, "btnSearch");
+                    DataTable rows = h.Grid(arrive);
+                    Form deal = DoubleClickCell(h, arrive, rows.Rows.IndexOf(rows.Select("TruckNum='" + truck + "'")[0]), "延迟");
+                    Assert.StartsWith("高速封路", h.Ui(() => FormHarness.Find(deal, "txtApplyContent").Text));
+                    h.Click(deal, "btnOK");
+                    Assert.Equal("请输入处理意见", h.Messages.Last());
+                    h.Set(deal, "txtAllowDelayRemark", "情况属实");
+                    h.Click(deal, "btnOK");
+                    Assert.Equal("处理成功！", h.Messages.Last());
+                }
+                DataRow t = Db.Table("select DelayStatus, AllowDelayRemark, ExpectSignDate_Arrive from TF_HQTruck where TruckNum=@p0", truck).Rows[0];
+                Assert.Equal("已核准", t["DelayStatus"]);
+                Assert.StartsWith("情况属实", t["AllowDelayRemark"].ToString());
+                Assert.Equal(due.AddHours(6), t["ExpectSignDate_Arrive"]);
+                Assert.Equal(new[] { "申请延迟到车", "同意延迟到车" }, HubBills.Directs(a));
+            }
+            finally
+            {
+                Trips.RemoveHQ(truck);
+                HubBills.Remove(a);
+            }
+        }
+
+        [Fact]
+        public void Delivery_SlipReprintAndUndo_RecordTheReasonAsked()
+        {
+            var a = Arrived("发付", state: "派送中", deliver: "送货");
+            try
+            {
+                using (var h = new FormHarness())
+                using (HubBills.As(h, "ly201"))
+                {
+                    Form take = h.Open(Ui + "FrmTakeFreight");
+                    Search(h, take, "派送中", a);
+                    Form reason = h.Click(take, "btnReprint");          // 您确定要补打单据吗？ answered Yes
+                    Assert.Equal("补打原因", h.Ui(() => reason.Text));
+                    h.Set(reason, "txtMemo", "单据丢失");
+                    h.Click(reason, "btnOK");
+                    Assert.Equal("单据丢失", Db.Value("select Description from TF_FreightEvent where BillID=@p0 and DirectName='单据重打'", a.No));
+
+                    Search(h, take, "派送中", a);
+                    Form why = h.Click(take, "btnCancel");
+                    h.Click(why, "btnOK");
+                    Assert.Equal("请输入原因", h.Messages.Last());
+                    h.Set(why, "txtMemo", "收货人不在家");
+                    h.Click(why, "btnOK");
+                    Assert.Equal("撤销成功！", h.Messages.Last());
+                }
+                Assert.Equal("在到达站", State(a));
+                Assert.Equal("收货人不在家", Db.Value("select Description from TF_FreightDirects where BillID=@p0 and DirectName='派送取消'", a.No));
+            }
+            finally { HubBills.Remove(a); }
+        }
+
+        [Fact]
+        public void TransferOld_UndoTransferAndSameDayUndoPickup_TakeTheReasonAndTheMoneyBack()
+        {
+            using (var b = new TestBills())
+            using (var h = new FormHarness())
+            using (TestBills.As(h, "ly201"))
+            {
+                long moved = b.Transferred(carriage: 80, fee: 20, old: true);
+                long taken = b.Transferred(carriage: 60, fee: 20, old: true);
+                Form f = h.Open(Ui + "FrmThirdTransferFreight");
+                h.Set(f, "txtState", "已中转");
+                h.Set(f, "txtBillID", b.BillID(moved));
+                h.Click(f, "btnSearch");
+                h.CheckRow(f, 0, "winGridView1");
+                Form why = h.Click(f, "btnCancel");                 // 您确定要执行撤销中转操作吗？ answered Yes
+                h.Set(why, "txtMemo", "物流不收");
+                h.Click(why, "btnOK");
+                Assert.Contains("撤销成功！", h.Messages);
+                Assert.Equal("在到达站", Db.Value("select State from TF_FreightBill where ID=@p0", moved));
+                Assert.Equal("物流不收", Db.Value("select Description from TF_FreightDirects where BillID=@p0 and DirectName='中转取消'", b.BillID(moved)));
+
+                h.Set(f, "txtBillID", b.BillID(taken));
+                h.Click(f, "btnSearch");
+                h.CheckRow(f, 0, "winGridView1");
+                Form d = h.Click(f, "btnTake");
+                h.Set(d, "txtTakeName", TestBills.Consignee);
+                h.Set(d, "txtIdCard", "410300199001011234");
+                h.Set(d, "txtPaymentType", "现金");
+                h.Set(d, "txtCash", "40");
+                h.Set(d, "checkBox1", false);
+                h.Click(d, "btnSave");
+                Assert.Equal("已提", Db.Value("select State from TF_FreightBill where ID=@p0", taken));
+                h.Ui(() => d.Close());
+
+                h.Set(f, "txtState", "已提");
+                h.Click(f, "btnSearch");
+                h.CheckRow(f, 0, "winGridView1");
+                Form undo = h.Click(f, "btnCancel");                // 您确定要执行撤销收款操作吗？ answered Yes
+                Assert.Equal("40", h.Ui(() => FormHarness.Find(undo, "txtCash").Text));
+                h.Click(undo, "btnOK");
+                Assert.Equal("请输入撤销原因", h.Messages.Last());
+                h.Set(undo, "txtMemo", "收货人拒付");
+                h.Click(undo, "btnOK");
+                Assert.Contains("撤销成功！", h.Messages);
+                Assert.Equal("在到达站", Db.Value("select State from TF_FreightBill where ID=@p0", taken));   // 201 is not an outside station
+                Assert.Equal(DBNull.Value, Db.Value("select TakeDate from TF_FreightTakeBalance where BillPkid=@p0", taken));
+                Assert.Equal("收货人拒付", Db.Value("select Description from TF_FreightDirects where BillID=@p0 and DirectName='撤销签收'", b.BillID(taken)));
+            }
+        }
+
+        [Fact]
+        public void CodDueDateDelay_RefusesAPastDateAndAnEmptyReason()
+        {
+            using (var b = new TestBills())
+            using (var h = new FormHarness())
+            {
+                long id = b.Add("在到达站", cod: 500);
+                DateTime due = Convert.ToDateTime(Db.Value("select ifnull(ExpectTransTakeDate, '2000-01-01') from TF_FreightTakeBalance where BillPkid=@p0", id));
+                Form f = h.Open(Ui + "FrmStationZZHCQ");
+                h.Set(f, "txtStation", "201");
+                h.Set(f, "txtBillID", b.BillID(id));
+                h.Click(f, "btnSearch");
+                h.CheckRow(f, 0, "winGridView1");
+                Form d = h.Click(f, "btnDelayOut");
+                h.Set(d, "txtDate", DateTime.Today.AddDays(-1));
+                h.Set(d, "txtMemo", "客户外出");
+                h.Click(d, "btnOK");
+                Assert.Equal("应核销日期不能早于今天", h.Messages.Last());
+                h.Set(d, "txtDate", DateTime.Today.AddDays(3));
+                h.Set(d, "txtMemo", "");
+                h.Click(d, "btnOK");
+                Assert.Equal("请输入延期原因", h.Messages.Last());
+                h.Click(d, "btnCancel");
+                Assert.Equal(due, Convert.ToDateTime(Db.Value("select ifnull(ExpectTransTakeDate, '2000-01-01') from TF_FreightTakeBalance where BillPkid=@p0", id)));
+            }
+        }
+
+        [Fact]
+        public void SummaryRows_OpenTheirDetail_PickupPaymentsVoidedBillsAndUnreturnedYellowSlips()
+        {
+            var taken = Arrived("提付", 100);
+            var voided = HubBills.Add("作废", start: "201", end: "101", carriage: 600);
+            var paid = HubBills.Add("已提", start: "201", end: "101", commision: 700);
+            DateTime day = DateTime.Today.AddDays(-3).AddHours(10);
+            try
+            {
+                Db.Exec("update TF_FreightBill set State='已提' where ID=@p0", taken.Id);
+                Db.Exec("update TF_FreightTakeBalance set TakeDate=now(), TakeStation='201', CommisionState='1', Cash=160 where BillPkid=@p0", taken.Id);
+                Db.Exec("insert into TFin_PreAllocationData (BillID, BillPkid, StartStation, EndStation, Carriage, Payment, S_YSDate, RedWordType, IsValid) values (@p0, @p1, '201', '101', -600, '提付', @p2, 'ZFDY', '1')",
+                    voided.No, voided.Id, day);
+                Db.Exec("insert into TFin_SCardDownloadDetail (BillPkid, OldCommision, TCommison, TPoundage, SignState, HPState, DownPerson, DownDate, StartStation, PutStation) values (@p0, 700, 697.9, 2.1, 'Y', 'N', '洛阳分公司经理', @p1, '201', '201')",
+                    paid.Id, day);
+                using (var h = new FormHarness())
+                using (HubBills.As(h, "ly201"))
+                {
+                    Form took = h.Open(Ui + "FrmTakeList");
+                    h.Set(took, "txtSearchType", "汇总");
+                    Dates(h, took, DateTime.Today, DateTime.Today);
+                    h.Click(took, "btnSearch");
+                    DataTable sums = h.Grid(took);
+                    DataRow ours = sums.Select("EndStation='201'")[0];
+                    Form tf = DoubleClickCell(h, took, sums.Rows.IndexOf(ours), "提付");
+                    DataTable tfRows = h.Grid(tf);
+                    Assert.True(Shows(tfRows, taken.No), "提付明细 " + string.Join("|", h.Messages));
+                    Assert.Equal(Convert.ToDecimal(ours["SumTF"]), tfRows.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["Carriage"])));
+                    h.Ui(() => tf.Close());
+
+                    Form zf = h.Open(Ui + "FrmZFList");
+                    Dates(h, zf, day, day);
+                    h.Click(zf, "btnSearch");
+                    DataTable stations = h.Grid(zf);
+                    Form zfd = DoubleClickCell(h, zf, stations.Rows.IndexOf(stations.Select("StartStation='201'")[0]), "作废运费");
+                    DataTable zfRows = h.Grid(zfd);
+                    Assert.True(Shows(zfRows, voided.No), "作废明细 " + string.Join("|", h.Messages));
+                    h.Ui(() => zfd.Close());
+
+                    Form yellow = h.Open(Ui + "FrmYellowState");
+                    Dates(h, yellow, day.Date, day.Date);
+                    h.Click(yellow, "btnSearch");
+                    DataTable slips = h.Grid(yellow);
+                    Form yd = DoubleClickCell(h, yellow, slips.Rows.IndexOf(slips.Select("StartStation='201'")[0]), "未回收金额");
+                    DataRow slip = h.Grid(yd).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["BillID"]) == paid.No);
+                    Assert.Equal(700m, Convert.ToDecimal(slip["OldCommision"]));
+                    h.Ui(() => yd.Close());
+                }
+            }
+            finally
+            {
+                Db.Exec("delete from TFin_SCardDownloadDetail where BillPkid=@p0", paid.Id);
+                HubBills.Remove(taken, voided, paid);
+            }
+        }
     }
 
     /// <summary>The notice service stand-in (stubs/NoticeService), hosted in the test process on the SmsURL of tests/App.config.</summary>

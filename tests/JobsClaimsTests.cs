@@ -51,6 +51,43 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void ClaimReport_BatchLiabilityToALoadingCrew_SplitsTheCostPerWorker()
+        {
+            string bill = Bill("已提", 0);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form list = h.Open(Ui + "FrmClaimsDealNew");
+                    Form r = h.Click(list, "btnSurvey");
+                    h.Set(r, "txtBillId", bill);
+                    h.Click(r, "btnSearch");
+                    h.Set(r, "txtReportPerson", "张发货");
+                    h.Set(r, "txtClaimType", "货损");
+                    h.Set(r, "txtMoney", "100.01");
+                    h.Set(r, "txtGoodsClass", "日用百货");
+                    h.Set(r, "txtReportContent", "装车摔坏");
+                    h.Set(r, "txtResult", "装车一组责任");
+                    h.Set(r, "txtClaimCost", "100.01");
+                    Form w = h.Click(r, "btnBatchInsert");      // 批量添加: FrmWorkersSignSel
+                    h.Set(w, "txtWorkGroup", "G001");
+                    h.Click(w, "btnOK");
+                    Assert.Contains("请选择责任人", h.Messages);
+                    h.Set(w, "chkAll", true);
+                    h.Set(w, "txtDutyCost", "100.01");
+                    h.Click(w, "btnOK");
+                    h.Click(r, "btnAddPay");
+                    Assert.Contains("保存成功", h.Messages);
+                }
+                // 100.01 over two workers: 50.01 each, the last one takes what is left
+                DataTable d = Db.Table("select DutyType,DutyId,DutyName,DutyPerson,DutyPersonName,DutyCost from TC_ClaimsDetail where CliamsId=(select ID from TC_Claims where BillId=@p0) order by DutyPerson", bill);
+                Assert.Equal(new object[] { "装卸班组", "G001", "装车一组", "W001", "刘组长", 50.01m }, d.Rows[0].ItemArray);
+                Assert.Equal(new object[] { "装卸班组", "G001", "装车一组", "W002", "张工", 50.00m }, d.Rows[1].ItemArray);
+            }
+            finally { Cleanup(bill); }
+        }
+
+        [Fact]
         public void ClaimReport_SubmitForAudit_ReducesCodThroughBillModifyCost()
         {
             string bill = Bill("在郑州分拣", 500);   // FreightBillModify refuses a COD edit in 待运/分拣配载/已提/派送中…

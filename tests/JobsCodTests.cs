@@ -445,6 +445,134 @@ namespace Zendator.Tests
             }
         }
 
+        // ------------------------------------------------------------------ dialogs of the finance screens: truck fee, limits, hub cost, adjustments
+
+        [Fact]
+        public void TruckFeeEdit_ChangesTheAuditedFeeAndItsDeduction_NoReasonRefused()
+        {
+            string n = Db.Uid("TF");
+            Db.Exec("insert into TF_HQTruck (TruckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,FeeTotal,TruckFee,FactMinusTruckFee,BalanceType,IsSend,TruckFeeIsPutout,Remark) " +
+                "values (@p0,'800','201',now(),'豫A18003','H6司机',1000,600,0,'回付','2','1','')", n);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmTruckFeePutout");
+                    h.Set(f, "txtPutOut", "1");                  // audited, not paid out: 编辑 works on these
+                    h.Click(f, "btnSearch");
+                    h.CheckRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "TruckNum", n), "winGridView1");
+                    Form d = h.Click(f, "btnEdit");
+                    h.Set(d, "txtTruckFee", "650");
+                    h.Set(d, "txtMinusFee", "80");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("请输入修改原因", h.Messages.Last());
+                    h.Set(d, "txtMemo", "加收高速费");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("操作成功！", h.Messages.Last());
+                    Assert.Equal(570m, Convert.ToDecimal(h.Grid(f, "winGridView1").Rows[TestBills.Row(h.Grid(f, "winGridView1"), "TruckNum", n)]["FactTruckFee"]));
+                }
+                DataRow r = Db.Table("select TruckFee,FactMinusTruckFee,Remark from TF_HQTruck where TruckNum=@p0", n).Rows[0];
+                Assert.Equal(new object[] { 650m, 80m }, new[] { r[0], r[1] });
+                Assert.Contains("加收高速费", r[2].ToString());
+            }
+            finally { Db.Exec("delete from TF_HQTruck where TruckNum=@p0", n); }
+        }
+
+        [Fact]
+        public void CloseMoney_ChangesTheStationsLimitsAndLogsIt_NegativeLimitRefused()
+        {
+            DataRow old = Db.Table("select * from TM_CityList where StationID='301'").Rows[0];
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmUpperLimitCityList");
+                    h.Set(f, "txtSType", "");
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, TestBills.Row(h.Grid(f), "StationID", "301"));
+                    Form d = h.Click(f, "btnChgCloseMoney");
+                    Assert.Equal("20000", h.Ui(() => FormHarness.Find(d, "txtCloseMoney").Text));
+                    h.Set(d, "txtCloseMoney", "-1");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("请输入正确的关闭代收限额", h.Messages.Last());
+                    h.Set(d, "txtCloseMoney", "30000");
+                    h.Set(d, "txtCloseAddBillMoney", "60000");
+                    h.Click(d, "btnOK");
+                    Assert.Equal(30000m, Convert.ToDecimal(h.Grid(f).Rows[TestBills.Row(h.Grid(f), "StationID", "301")]["CloseMoney"]));
+                }
+                Assert.Equal(new object[] { 30000m, 60000m }, Db.Table("select CloseMoney,CloseAddBillMoney from TM_CityList where StationID='301'").Rows[0].ItemArray);
+                Assert.Equal("关闭代收限额由20000改为30000，关闭开单限额由50000改为60000",
+                    Db.Value("select OperDescription from TM_CityListOperRecord where OpStation='301' and OpType='修改限额' order by id desc limit 1"));
+            }
+            finally
+            {
+                Restore("TM_CityList", old);
+                Db.Exec("delete from TM_CityListOperRecord where OpStation='301' and OpType='修改限额'");
+            }
+        }
+
+        [Fact]
+        public void HQCost_EditOfASubCitySavesItsOwnCostsUnreviewed()
+        {
+            DataRow old = Db.Table("select * from TM_SubCity where StationID='20102'").Rows[0];
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmHQCost");
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "StationID", "20102"), "winGridView1");
+                    Form d = h.Click(f, "btnEdit");
+                    Assert.Equal("宜阳", h.Ui(() => FormHarness.Find(d, "lblStation").Text));
+                    h.Set(d, "txtHQMFee", "6.5");
+                    h.Set(d, "txtHQStartPrice", "12");
+                    h.Set(d, "txtHQLoadFeeKG", "-0.1");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("请输入正确的数值", h.Messages.Last());
+                    h.Set(d, "txtHQLoadFeeKG", "0.02");
+                    h.Click(d, "btnOK");
+                }
+                DataRow r = Db.Table("select HQMFee_Sub,HQStartPrice_Sub,HQLoadFeeKG_Sub,cast(HQCostAuditState_Sub as char),AddOper_Sub from TM_SubCity where StationID='20102'").Rows[0];
+                Assert.Equal(new object[] { 6.5m, 12m, 0.02m, "0", "系统管理员" }, new[] { Convert.ToDecimal(r[0]), Convert.ToDecimal(r[1]), Convert.ToDecimal(r[2]), r[3], r[4] });
+            }
+            finally { Restore("TM_SubCity", old); }
+        }
+
+        [Fact]
+        public void TransferAccount_EditChangesTheUnreviewedAdjustment_ReviewedOnlyViewed()
+        {
+            string mark = Db.Uid("H6T");
+            long id = Db.Exec("insert into TFin_TransferAccount (StationID,CostFee,Remark,OperName,OperDate,State,TransferAccountReport,TransferAccountType) values ('101',80,@p0,'系统管理员',now(),'0','1','0')", mark);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmTransferAccount");
+                    h.Click(f, "btnSearch");
+                    Form d = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");   // 编辑 is hidden: double-click edits
+                    Assert.Equal(new[] { "80", mark }, h.Ui(() => new[] { FormHarness.Find(d, "txtCostFee").Text, FormHarness.Find(d, "txtRemark").Text }));
+                    h.Set(d, "txtTransferAccountType", "1");
+                    h.Set(d, "txtCostFee", "95");
+                    h.Click(d, "btnOK");
+                    Assert.Equal(new object[] { 95m, "1", "0" }, Db.Table("select CostFee,TransferAccountType,State from TFin_TransferAccount where ID=@p0", id).Rows[0].ItemArray);
+
+                    Db.Exec("update TFin_TransferAccount set State='1',Auditer='系统管理员',AuditDate=now() where ID=@p0", id);
+                    h.Click(f, "btnSearch");
+                    Form view = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");
+                    Assert.False(h.Ui(() => FormHarness.Find(view, "btnOK").Enabled));   // double-click: a reviewed one is only shown
+                }
+            }
+            finally { Db.Exec("delete from TFin_TransferAccount where ID=@p0", id); }
+        }
+
+        /// <summary>Puts a row back as it was (every column, by ID).</summary>
+        private static void Restore(string table, DataRow old)
+        {
+            var cols = old.Table.Columns.Cast<DataColumn>().Where(c => c.ColumnName != "ID").ToList();
+            Db.Exec("update " + table + " set " + string.Join(",", cols.Select((c, i) => "`" + c.ColumnName + "`=@p" + i)) + " where ID=@p" + cols.Count,
+                cols.Select(c => old[c]).Concat(new[] { old["ID"] }).ToArray());
+        }
+
         /// <summary>A transfer receipt (收据) of 201 for a no-card bill's COD 700, submitted and not audited (BillState 0); returns its ID.</summary>
         private static long Receipt(TestBills b, out string code)
         {

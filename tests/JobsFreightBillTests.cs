@@ -375,6 +375,82 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void ActivateMember_FromBillEntry_EnablesTheCard_UnknownCardsRefused()
+        {
+            string card = Db.Uid("VIP"), tel = "137" + Db.Uid("").PadLeft(8, '0').Substring(0, 8);
+            Db.Exec("insert into TC_MemberS (OpeningStation, MemberID, MemberName, Tel, IsValid, IsBlackList, LevelCode) values ('101', @p0, '待激活会员', @p1, '0', '0', '01')", card, tel);
+            try
+            {
+                using (var h = new FormHarness())
+                using (new AsUser(h, "zz101"))
+                {
+                    Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
+                    Form dlg = h.Click(list, "btnAddAuto");
+                    Form act = h.Click(dlg, "btnActiveMember");
+                    Assert.IsType<FrmActiveMember>(act);
+                    Action enter = () => h.Ui(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(FormHarness.Find(act, "txtCardNum"), new object[] { new KeyEventArgs(Keys.Return) }));
+                    h.Set(act, "txtCardNum", "NOSUCHCARD");
+                    enter();
+                    Assert.Contains("会员卡不存在！", h.Messages);
+                    Assert.False(h.Get<Control>(act, "btnOK").Enabled);
+                    h.Set(act, "txtCardNum", tel);   // found by phone too
+                    enter();
+                    Assert.Equal(new[] { "待激活会员", "郑州二七分理处", "未启用" }, new[] { h.Get<Control>(act, "lblMemberName").Text, h.Get<Control>(act, "lblOpeningStation").Text, h.Get<Control>(act, "lblState").Text });
+                    h.Click(act, "btnOK");
+                    Assert.Contains("会员卡激活成功！", h.Messages);
+                    Assert.Equal(DialogResult.OK, h.Ui(() => act.DialogResult));
+                    Close(h, dlg);
+                }
+                Assert.Equal(new object[] { "1", "二七分理处开单员" }, Db.Table("select IsValid, LastMOper from TC_MemberS where MemberID=@p0", card).Rows[0].ItemArray);
+            }
+            finally { Db.Exec("delete from TC_MemberS where MemberID=@p0", card); }
+        }
+
+        [Fact]
+        public void MemberStations_PickedInTheStationDialog_AreSavedWithTheMember_FastestNeedsAStation()
+        {
+            string card = Db.Uid("VIP"), tel = "136" + Db.Uid("").PadLeft(8, '0').Substring(0, 8);
+            Db.Exec("insert into TC_MemberS (OpeningStation, MemberID, MemberName, Tel, IDCard, TransType, IsValid, IsBlackList, LevelCode, IfDiscount, DiscountType, DiscountStationIDs, IsSupportFastest, SupportFastestStationIDs, PayType, PoundageLimit)" +
+                " values ('101', @p0, '网点会员', @p1, '410100199001010036', '2', '1', '0', '01', '0', '0', '', '0', '', '', 0)", card, tel);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form list = h.Open("Zendator.LMS.UI.FrmMemberSList");
+                    h.Set(list, "txtMemberID", card);
+                    h.Click(list, "btnSearch");
+                    h.FocusRow(list, 0);
+                    Form edit = h.Click(list, "btnEdit");
+                    // ticks the stations whose name holds the text, as a user does after typing it into the filter
+                    Action<Form, string> tick = (d, name) =>
+                    {
+                        h.Set(d, "txtFilter", name);
+                        h.Ui(() => FormHarness.All(FormHarness.Find(d, "clbStation")).OfType<CheckedListBox>().Single().SetItemChecked(0, true));
+                    };
+                    Form sel = h.Click(edit, "btnSelStation");
+                    Assert.IsType<FrmSelStation>(sel);
+                    tick(sel, "洛阳分公司");
+                    tick(sel, "北京朝阳");
+                    h.Click(sel, "btnOK");
+                    Assert.Equal("501,201", h.Get<Control>(edit, "lblStationIDs").Text);   // in the dialog's order (by type, then name)
+
+                    h.Set(edit, "txtIsSupportFastest", true);
+                    h.Click(edit, "btnOK");
+                    Assert.Contains("请选择可发重点单品网点!", h.Messages);
+                    sel = h.Click(edit, "btnSelSupportFastestStationIDs");
+                    tick(sel, "洛阳分公司");
+                    h.Click(sel, "btnOK");
+                    Assert.Equal("洛阳分公司", h.Get<Control>(edit, "txtSupportFastestStationIDs").Text);
+                    h.Click(edit, "btnOK");
+                }
+                DataRow m = Db.Table("select DiscountStationIDs, IsSupportFastest, SupportFastestStationIDs from TC_MemberS where MemberID=@p0", card).Rows[0];
+                Assert.Equal(new object[] { "501,201", "1", "201" }, m.ItemArray);
+            }
+            finally { Db.Exec("delete from TC_MemberS where MemberID=@p0", card); }
+        }
+
+        [Fact]
         public void SenderPicker_OffersTheSendersOfThePhone_PickedOneFillsTheBill()
         {
             string phone = "139" + Db.Uid("").PadLeft(8, '0').Substring(0, 8), first = Db.Uid("发甲"), second = Db.Uid("发乙");
@@ -661,6 +737,97 @@ namespace Zendator.Tests
                 Assert.Contains("修改成功！", h.Messages);
                 Assert.Equal("1", Convert.ToString(Db.Value("select IsBreakablePlus from TF_FreightBill where BillID=@p0", billId)));
             }
+        }
+
+        /// <summary>Deletes the bills a test entered and what the screens wrote for them.</summary>
+        private static void RemoveBills(IEnumerable<string> billIds)
+        {
+            foreach (string billId in billIds)
+                HubBills.Remove(new HubBills.Bill { No = billId, Id = Convert.ToInt32(Db.Value("select ID from TF_FreightBill where BillID=@p0", billId)) });
+        }
+
+        [Fact]
+        public void ModifyWeightAndDestination_ChangeTheBill_AnUnchangedWeightIsRefused()
+        {
+            var bills = new List<string>();
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    string billId = HubBill(h, "300", "501"); // a cost bill (out of the province), 80 kg, 0.4 m³
+                    bills.Add(billId);
+                    Form list = ModifyList(h, billId);
+                    Form dlg = h.Click(list, "btnweight");
+                    Assert.IsType<FrmBillModifyWeight>(dlg);
+                    h.Set(dlg, "txtRemark", "复磅");
+                    h.Click(dlg, "btnOK");
+                    Assert.Contains("重量体积没有变化", h.Messages);
+                    h.Set(dlg, "txtNewWeight", "95");
+                    h.Click(dlg, "btnOK");
+                    DataRow w = Db.Table("select Weight, Bulk from TF_FreightBill where BillID=@p0", billId).Rows[0];
+                    Assert.Equal(new object[] { 95m, 0.4m }, new object[] { Convert.ToDecimal(w["Weight"]), Convert.ToDecimal(w["Bulk"]) });
+                    Assert.Equal("重量修改", Db.Value("select DirectName from TF_FreightEvent where BillID=@p0 order by ID desc limit 1", billId));
+
+                    string local = HubBill(h);
+                    bills.Add(local);
+                    h.Ui(() => list.Close());
+                    list = ModifyList(h, local);
+                    dlg = h.Click(list, "btnEaddress");
+                    Assert.IsType<FrmBillModifyeAddress>(dlg);
+                    string to = h.Ui(() => Convert.ToString(((DataTable)((DevExpress.XtraEditors.LookUpEdit)FormHarness.Find(dlg, "txtEndStationNew")).Properties.DataSource).Rows[0]["StationID"]));
+                    h.Set(dlg, "txtEndStationNew", to);
+                    h.Set(dlg, "txtRemark", "客户改到邻近网点提货");
+                    h.Click(dlg, "btnOK");
+                    Assert.Equal(to, Db.Value("select EndStation from TF_FreightBill where BillID=@p0", local));
+                    Assert.Equal("到达站修改", Db.Value("select DirectName from TF_FreightEvent where BillID=@p0 order by ID desc limit 1", local));
+                }
+            }
+            finally { RemoveBills(bills); }
+        }
+
+        [Fact]
+        public void ModifyConsigneePhoneAndCard_WriteTheNewValues_TheCardCanOnlyBeRemoved()
+        {
+            var bills = new List<string>();
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    string billId = HubBill(h);
+                    bills.Add(billId);
+                    Db.Exec("update TF_FreightBill set SCardNum='VIP0001' where BillID=@p0", billId);
+                    Form list = ModifyList(h, billId);
+                    Form dlg = h.Click(list, "btnEName");
+                    Assert.IsType<FromBillModifyCotent>(dlg);
+                    h.Set(dlg, "txtRemark", "收货人更正");
+                    h.Click(dlg, "btnOK");
+                    Assert.Contains("修改内容不能为空", h.Messages);
+                    h.Set(dlg, "txtNewValue", "更正收货人");
+                    h.Click(dlg, "btnOK");
+
+                    h.Set(list, "txtBillID", billId);   // the list clears the number after a change
+                    h.Click(list, "btnSearch");
+                    h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
+                    dlg = h.Click(list, "btnPhone");
+                    h.Set(dlg, "txtNewValue", "13800000099");
+                    h.Set(dlg, "txtRemark", "电话更正");
+                    h.Click(dlg, "btnOK");
+
+                    h.Set(list, "txtBillID", billId);
+                    h.Click(list, "btnSearch");
+                    h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
+                    dlg = h.Click(list, "btnSCard");
+                    Assert.True(h.Ui(() => ((DevExpress.XtraEditors.TextEdit)FormHarness.Find(dlg, "txtNewValue")).Properties.ReadOnly));
+                    h.Set(dlg, "txtRemark", "非会员发货");
+                    h.Click(dlg, "btnOK");
+
+                    DataRow b = Db.Table("select EName, EPhone, SCardNum from TF_FreightBill where BillID=@p0", billId).Rows[0];
+                    Assert.Equal(new object[] { "更正收货人", "13800000099", "" }, b.ItemArray);
+                    Assert.Equal(new[] { "收货人修改", "收货人电话修改", "会员卡号修改" },
+                        Db.Table("select DirectName from TF_FreightEvent where BillID=@p0 and DirectName like '%修改' order by ID", billId).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray());
+                }
+            }
+            finally { RemoveBills(bills); }
         }
 
         [Fact]

@@ -167,6 +167,45 @@ namespace Zendator.Tests
             finally { HubBills.Remove(b); }
         }
 
+        // ------------------------------------------------------------------ return to the centre (返总): refusal of the goods
+
+        [Fact]
+        public void ReturnToCentre_RefuseSignBringsTheBillBackToItsStation_ReasonRequired()
+        {
+            var b = HubBills.Add("返总出库", start: "101", end: "201");
+            try
+            {
+                Db.Exec("insert into TF_FreightBackCenter (BillPkid, BackDate, BackOperator, State) values (@p0, now(), '洛阳分公司经理', '0')", b.Id);
+                Db.Exec("insert into TF_FreightReturnApply (BillPkId, StartStation, EndStation, ApplyPerson, ApplyDate, ApplyReason, DealState) values (@p0, '101', '201', '洛阳分公司经理', now(), '无人提货', '1')", b.Id);
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmFreightBackCenter");
+                    h.Set(f, "txtState", "0");
+                    h.Click(f, "btnSearch");
+                    HubBills.Tick(h, f, "winGridView1", b.No, "BILLID");
+                    Form d = h.Click(f, "btnJJQS");
+                    Assert.IsType<Zendator.LMS.UI.FrmBillModifyState>(d);
+                    Assert.Equal(b.No, h.Get<Control>(d, "txtBillID").Text);   // handed the bill's key, shows its number
+                    h.Click(d, "btnOK");
+                    Assert.Equal("请输入原因", h.Messages.Last());
+                    h.Set(d, "txtMemo", "货物破损，拒收");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("处理成功", h.Messages.Last());
+                    Assert.Empty(h.Grid(f, "winGridView1").Select("BILLID='" + b.No + "'"));
+                }
+                Assert.Equal("在到达站", Db.Value("select State from TF_FreightBill where ID=@p0", b.Id));
+                Assert.Equal(0L, Db.Value("select count(*) from TF_FreightBackCenter where BillPkid=@p0", b.Id));
+                Assert.Equal(0L, Db.Value("select count(*) from TF_FreightReturnApply where BillPkId=@p0", b.Id));
+                Assert.Equal("拒绝签收", Db.Value("select DirectName from TF_FreightDirects where BillID=@p0 order by ID desc limit 1", b.No));
+            }
+            finally
+            {
+                Db.Exec("delete from TF_FreightBackCenter where BillPkid=@p0", b.Id);
+                Db.Exec("delete from TF_FreightReturnApply where BillPkId=@p0", b.Id);
+                HubBills.Remove(b);
+            }
+        }
+
         // ------------------------------------------------------------------ undo hub inbound (撤销入库)
 
         [Fact]

@@ -135,6 +135,75 @@ namespace Zendator.Tests
             finally { Trips.RemoveHQ(open); }
         }
 
+        /// <summary>Loading a hub trip passes through its dialogs: 单据备注 (FrmHqLoadAddMemo) writes the trip's remark, 提前入库
+        /// (FrmInRoomPre) stocks in a bill still on its way and hangs it on the trip, and 出库 (FrmHqLoadConfirmCK) takes the
+        /// loading crew from 装车班组 (FrmHashSelect) into the loading-fee records of a station loaded by the hub's crew (LoadTruckType 0).</summary>
+        [Fact]
+        public void HubOutbound_TripRemark_PreStockIn_AndLoadingCrew()
+        {
+            var a = HubBills.Add("发往郑州分拣", end: "202", truck: "N");
+            string trip = Trips.HQ("202", "0", "0", "豫A12345");
+            string group = Db.Uid("H2G"), memo = "易碎轻放" + group;
+            long model = Db.Exec("insert into TF_HQRemarklModel (StationID, MemoType, Memo) values ('800', '装车', @p0)", memo);
+            long g = Db.Exec("insert into TT_Workgroup (HQStationID, GroupCode, GroupName, GroupType, IsValid) values ('800', @p0, @p1, 'FJ', '1')", group, "分拣" + group);
+            Db.Exec("insert into TT_Workers (GroupCode, WorkerName, WorderCode, IsValid) values (@p0, '赵一', @p1, '1'), (@p0, '钱二', @p2, '1')", group, group + "A", group + "B");
+            Db.Exec("update TF_StationTruck set UnloadType='0' where TruckNum=@p0", a.Truck);
+            object loadType = Db.Value("select LoadTruckType from TM_CityList where StationID='202'");
+            try
+            {
+                Db.Exec("update TM_CityList set LoadTruckType='0' where StationID='202'");
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmHqLoad");
+                    Station(h, f, "txtEaddress", "202");
+                    Assert.Equal(trip, h.Ui(() => FormHarness.Find(f, "txtTruckNum").Text));
+
+                    Form memoDlg = h.Click(f, "btnMemo");
+                    h.Set(memoDlg, "txtRemark", "走高速");
+                    h.Set(memoDlg, "txtModel", memo);
+                    h.Click(memoDlg, "btnOK");
+                    Assert.Equal("走高速," + memo, Db.Value("select Remark from TF_HQTruck where TruckNum=@p0", trip));
+
+                    h.Ui(() => FormHarness.Find(f, "btnInRoom").Visible = true);   // the first commit hides 提前入库
+                    Form pre = h.Click(f, "btnInRoom");
+                    h.Click(pre, "btnOK");
+                    Assert.Equal("请选择要入库的运单", h.Messages.Last());
+                    HubBills.Tick(h, pre, "winGridView1", a.No, "BillId");
+                    h.Click(pre, "btnOK");
+                    Assert.Contains("提前入库成功！", h.Messages);
+                    Assert.Equal("分拣配载", State(a));
+                    Assert.Equal("T", Db.Value("select ReciveState from TF_StationTruckDetail where BillPkid=@p0", a.Id));
+                    Assert.Equal(1L, Db.Value("select count(*) from TF_HQTruckDetail d join TF_HQTruck t on t.ID=d.Mpkid where t.TruckNum=@p0 and d.BillPkid=@p1", trip, a.Id));
+
+                    HubBills.Tick(h, f, "winGridView1", a.No, "BillId");
+                    Form ck = h.Click(f, "btnConfirm");
+                    Form crew = h.Click(ck, "btnWorkGroup");
+                    h.Click(crew, "btnOK");
+                    Assert.Equal("请选择班组", h.Messages.Last());
+                    h.Set(crew, "txtWorkGroup", (int)g);
+                    Assert.Equal("2", h.Ui(() => FormHarness.Find(crew, "lblCount").Text));
+                    h.Click(crew, "btnOK");
+                    Assert.Equal("分拣" + group + "(赵一,钱二)", h.Ui(() => FormHarness.Find(ck, "lblWorkGroup").Text));
+                    h.Click(ck, "btnOK");
+                    Assert.Contains("出库成功！", h.Messages);
+                }
+                Assert.Equal("发往到达站", State(a));
+                Assert.Equal("走高速," + memo, Db.Value("select Remark from TF_HQTruck where TruckNum=@p0", trip));   // the outbound save keeps the trip's remark
+                DataRow r = Db.Table("select WorkGroupID, WorkerNames, WorkerCodes, WorkerNum from TFin_DeductLabourCostRecord where FeeType='ZCF' and BillID=@p0", a.No).Rows[0];
+                Assert.Equal(new object[] { g.ToString(), "赵一,钱二", group + "A," + group + "B", 2 }, r.ItemArray.Select(v => v is int || v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+            }
+            finally
+            {
+                Db.Exec("update TM_CityList set LoadTruckType=@p0 where StationID='202'", loadType);
+                Db.Exec("delete from TFin_DeductLabourCostRecord where BillID=@p0", a.No);
+                Db.Exec("delete from TT_Workers where GroupCode=@p0", group);
+                Db.Exec("delete from TT_Workgroup where ID=@p0", g);
+                Db.Exec("delete from TF_HQRemarklModel where ID=@p0", model);
+                Trips.RemoveHQ(trip);
+                HubBills.Remove(a);
+            }
+        }
+
         // ------------------------------------------------------------------ departure audit (出库审核)
 
         [Fact]
@@ -164,6 +233,7 @@ namespace Zendator.Tests
                     Assert.Contains("审核成功！", h.Messages);
                     Assert.Equal("2", Db.Value("select IsSend from TF_HQTruck where TruckNum=@p0", t1));
                     Assert.Equal("系统管理员", Db.Value("select AuditPerson from TF_HQTruck where TruckNum=@p0", t1));
+                    Assert.Equal(100m, Db.Value("select TruckFee from TF_HQTruck where TruckNum=@p0", t1));   // the audit keeps the trip's fee
 
                     h.Set(f, "txtState", "已审核");
                     h.Set(f, "txtCarCode", null);
@@ -192,6 +262,62 @@ namespace Zendator.Tests
             {
                 Trips.RemoveHQ(t1, t2);
                 HubBills.Remove(a, b);
+            }
+        }
+
+        /// <summary>The trip sheets opened from the lists: a hub trip's 出库单 (FrmHqLoadPrint, double-click in 出库审核), a station
+        /// trip's view (FrmStationLoadView, double-click on a sent trip in 网点装车) and its 出库清单 (FrmStationLoadprint, 打印出库单);
+        /// each lists the trip's bills and prints them (no printer here: PrintDGV writes them to a text file).</summary>
+        [Fact]
+        public void TripSheets_ShowAndPrintTheBillsOnTheTrip()
+        {
+            var a = HubBills.Add("发往到达站", end: "202");
+            var s = HubBills.Add("发往郑州分拣", start: "301", end: "202", truck: "N");
+            string trip = Trips.HQ("202", "1", "1", "豫A12345", a);
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmHqLoadConfirm");
+                    Station(h, f, "txtEaddress", "202");
+                    h.Set(f, "txtCarCode", null);
+                    h.Click(f, "btnSearch");
+                    Form sheet = HubBills.DoubleClickRow(h, f, "winGridView1", "TruckNum", trip);
+                    Assert.Equal("FrmHqLoadPrint", sheet.GetType().Name);
+                    Assert.Equal("总部装车明细(未审核)", h.Ui(() => sheet.Text));
+                    Assert.Equal(new[] { a.No }, h.Grid(sheet, "winGridView1").Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()));
+                    Assert.Equal("2件/1票", h.Ui(() => FormHarness.Find(sheet, "lblTotal").Text));
+                    h.Click(sheet, "btnPrint");
+                    Assert.True(HubBills.Printed(start, a.No), string.Join("|", h.Messages));
+                    h.Ui(() => sheet.Close());
+
+                    Form list = h.Open(Ui + "FrmStationLoadTruck");
+                    h.Set(list, "txtSaddress", "301");
+                    h.Set(list, "txtSendDate1", DateTime.Today.AddDays(-2));
+                    h.Click(list, "btnSearch");
+                    Form view = HubBills.DoubleClickRow(h, list, "winGridView1", "TruckNum", s.Truck);
+                    Assert.Equal("FrmStationLoadView", view.GetType().Name);
+                    Assert.Equal("已发车", h.Ui(() => FormHarness.Find(view, "lblState").Text));
+                    Assert.Equal(new[] { s.No }, h.Grid(view, "winGridView1").Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()));
+                    h.Click(view, "btnPrint");
+                    Assert.True(HubBills.Printed(start, s.No), string.Join("|", h.Messages));
+                    h.Ui(() => view.Close());
+
+                    DataTable trips = h.Grid(list);
+                    h.FocusRow(list, trips.Rows.IndexOf(trips.Select("TruckNum='" + s.Truck + "'")[0]));
+                    Form outList = h.Click(list, "btnPrintLable");
+                    Assert.Equal("FrmStationLoadprint", outList.GetType().Name);
+                    Assert.Equal(new[] { s.No }, h.Grid(outList, "winGridView1").Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()));
+                    Assert.Equal("1票/2件", h.Ui(() => FormHarness.Find(outList, "lblTotal").Text));
+                    h.Click(outList, "btnPrint");
+                    Assert.True(HubBills.Printed(start, s.No), string.Join("|", h.Messages));
+                }
+            }
+            finally
+            {
+                Trips.RemoveHQ(trip);
+                HubBills.Remove(a, s);
             }
         }
 
@@ -310,7 +436,9 @@ namespace Zendator.Tests
         public void FullTruckDispatch_SendsTheBillsStraightToTheirStation()
         {
             var a = Waiting("102", "202", filler: "金水分理处开单员");
-            string truck = null;
+            string truck = null, group = Db.Uid("H2J");
+            long g = Db.Exec("insert into TT_Workgroup (HQStationID, GroupCode, GroupName, GroupType, IsValid) values ('800', @p0, @p1, 'JD', '1')", group, "机动" + group);
+            Db.Exec("insert into TT_Workers (GroupCode, WorkerName, WorderCode, IsValid) values (@p0, '孙三', @p1, '1')", group, group + "A");
             try
             {
                 using (var h = new FormHarness())
@@ -320,6 +448,9 @@ namespace Zendator.Tests
                     h.Click(bills, "btnSearch");
                     HubBills.Tick(h, bills, "winGridView1", a.No);
                     Form start = h.Click(bills, "btnAllSend");
+                    Form crew = h.Click(start, "btnWorkGroupSelect");   // FrmHashSelect: the hub's 机动 (JD) crews
+                    h.Set(crew, "txtWorkGroup", (int)g);
+                    h.Click(crew, "btnOK");
                     h.Set(start, "txtCarCode", "豫A12345");
                     h.Set(start, "txtCarCost", "80");
                     h.Click(start, "btnSave");
@@ -327,7 +458,7 @@ namespace Zendator.Tests
                 }
                 Assert.Equal("发往到达站", State(a));
                 truck = Convert.ToString(Db.Value("select t.TruckNum from TF_StationTruck t join TF_StationTruckDetail d on d.mpkid=t.ID where d.BillPkid=@p0", a.Id));
-                Assert.Equal("2", Db.Value("select IsSend from TF_StationTruck where TruckNum=@p0", truck));
+                Assert.Equal(new object[] { "2", g.ToString(), "孙三", group + "A" }, Db.Table("select IsSend, WorkgroupID, WorkersName, WorkerCode from TF_StationTruck where TruckNum=@p0", truck).Rows[0].ItemArray);
                 Assert.Equal("202", Db.Value("select h.ArriveStation from TF_HQTruck h join TF_HQTruckDetail d on d.mpkid=h.ID where d.BillPkid=@p0", a.Id));
             }
             finally
@@ -335,6 +466,8 @@ namespace Zendator.Tests
                 Trips.RemoveHQ(Convert.ToString(Db.Value("select h.TruckNum from TF_HQTruck h join TF_HQTruckDetail d on d.mpkid=h.ID where d.BillPkid=@p0", a.Id)));
                 Trips.RemoveStation(truck);
                 HubBills.Remove(a);
+                Db.Exec("delete from TT_Workers where GroupCode=@p0", group);
+                Db.Exec("delete from TT_Workgroup where ID=@p0", g);
             }
         }
 

@@ -327,6 +327,11 @@ namespace Zendator.Tests
 
                     h.Click(f, "btnSearch");
                     Assert.Equal(1, h.Grid(f).Rows.Count);
+                    h.FocusRow(f, 0);
+                    d = h.Click(f, "btnUpd");
+                    h.Set(d, "txtDiscountRatio", "0.85");
+                    h.Click(d, "btnOK");
+                    Assert.Equal(0.85m, Db.Value("select DiscountRatio from TFin_StationPriceDiscountSet"));
                     h.CheckRow(f, 0);
                     h.Click(f, "btnAudit");
                     Assert.Equal("1", Db.Value("select AuditState from TFin_StationPriceDiscountSet"));
@@ -563,6 +568,86 @@ namespace Zendator.Tests
                 {
                     Db.Exec("delete from TSTD_StandardSet where StandardMonth like '2030-%'");
                 }
+            }
+        }
+
+        [Fact]
+        public void FreightReturnApply_RejectWantsAMemo_RecordsTheDecisionAndTheEvent_DecidedRequestIsLocked()
+        {
+            var b = HubBills.Add("已返总", end: "101", start: "201");
+            Db.Exec("insert into TF_FreightReturnApply (BillPkId, StartStation, EndStation, ApplyPerson, ApplyDate, ApplyReason, DealState) values (@p0, '201', '101', '洛阳分公司-洛阳分公司经理', now(), '收货人拒收', '0')", b.Id);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmFreightReturnApplyList");
+                    h.Set(f, "txtBillID", b.No);
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, 0);
+                    Form d = h.Click(f, "btnEdit");
+                    Assert.Equal("收货人拒收", h.Ui(() => FormHarness.Find(d, "txtApplyReason").Text));
+                    h.Click(d, "btnAddMemo");
+                    Assert.Equal("备注信息不能为空！", h.Messages.Last());
+                    h.Set(d, "rgDeal", "-1");
+                    h.Set(d, "txtMemo", "货物已修复");
+                    h.Click(d, "btnAddMemo");
+                    Assert.False(h.Ui(() => d.Visible));
+                    DataRow apply = Db.Table("select DealState, DealResult from TF_FreightReturnApply where BillPkId=@p0", b.Id).Rows[0];
+                    Assert.Equal("2", apply["DealState"]);
+                    Assert.StartsWith("货物已修复(系统管理员)(" + DateTime.Today.ToString("yyyy-MM-dd") + ")", apply["DealResult"].ToString());
+                    Assert.Equal(new object[] { "驳回申请", "货物已修复" }, Db.Table("select DirectName, Description from TF_FreightEvent where BillID=@p0", b.No).Rows.Cast<DataRow>().Single().ItemArray);
+
+                    h.Set(f, "txtDealState", "");
+                    h.Click(f, "btnSearch");
+                    Assert.Equal("驳回", h.Grid(f).Rows.Cast<DataRow>().Single()["DealState"]);
+                    h.FocusRow(f, 0);
+                    d = h.Click(f, "btnEdit");
+                    Assert.False(h.Ui(() => FormHarness.Find(d, "btnAddMemo").Enabled));
+                }
+            }
+            finally
+            {
+                Db.Exec("delete from TF_FreightReturnApply where BillPkId=@p0", b.Id);
+                HubBills.Remove(b);
+            }
+        }
+
+        [Fact]
+        public void MemberS_EditAddsTheMembersSenders_SenderWantsAPhone()
+        {
+            string id = Db.Uid("M");
+            Db.Exec("insert into TC_MemberS (OpeningStation, MemberID, MemberName, BankName, OpeningBank, BankCard, CardName, TransType, LevelCode, IsBlackList, IsValid, Sex, Company, Tel," +
+                " Address, MDate, IDCard, PayType, BalanceStation, IsBack, IsSMSSend, IsVIP, IfDiscount, IsOnline, MemberTakeDays, AllowInform, MustBF, PoundageLimit)" +
+                " select OpeningStation, @p0, MemberName, BankName, OpeningBank, BankCard, CardName, TransType, LevelCode, IsBlackList, IsValid, Sex, Company, Tel, Address, MDate, '410100199001010036'," +
+                " PayType, BalanceStation, IsBack, IsSMSSend, IsVIP, IfDiscount, IsOnline, MemberTakeDays, AllowInform, MustBF, PoundageLimit from TC_MemberS where MemberID='M1701'", id);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmMemberSList");
+                    h.Set(f, "txtMemberID", id);
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, 0);
+                    Form d = h.Click(f, "btnEdit");
+                    Assert.Equal(id, h.Ui(() => FormHarness.Find(d, "txtMemberID").Text));
+                    h.Set(d, "txtfhr", "牡丹王经理");
+                    h.Click(d, "btnCreate");
+                    Assert.Equal("请输入发货人电话", h.Messages.Last());
+                    h.Set(d, "txtdh", "13700001111");
+                    h.Click(d, "btnCreate");
+                    h.Set(d, "txtfhr", "牡丹李会计");
+                    h.Set(d, "txtdh", "13700002222");
+                    h.Click(d, "btnCreate");
+                    h.Click(d, "btnOK");
+                    Assert.False(h.Ui(() => d.Visible), string.Join(" | ", h.Messages));
+                }
+                Assert.Equal(new[] { "牡丹李会计 13700002222", "牡丹王经理 13700001111" },
+                    Db.Table("select concat(SendName, ' ', SendPhone) from TC_MemberSName where MemberID=@p0 order by SendName", id).Rows.Cast<DataRow>().Select(r => r[0].ToString()).OrderBy(x => x, StringComparer.Ordinal).ToArray());
+            }
+            finally
+            {
+                Db.Exec("delete from TC_MemberSName where MemberID=@p0", id);
+                Db.Exec("delete from TC_MemberS where MemberID=@p0", id);
             }
         }
 

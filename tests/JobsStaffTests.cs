@@ -42,7 +42,7 @@ namespace Zendator.Tests
                     h.Set(d, "txtMemberID", "M0001");
                     h.Set(d, "txtMemberName", "测试会员");
                     h.Set(d, "txtIDCard", "410100199001010031");
-                    h.Set(d, "txtTel", "139" + id.Substring(1, 8));
+                    h.Set(d, "txtTel", ("139" + id.Substring(1) + "00000000").Substring(0, 11));
                     h.Set(d, "txtBankName", "中国工商银行");
                     h.Set(d, "txtBankCard", "6222000000009999");
                     h.Set(d, "txtCardName", "测试会员");
@@ -761,6 +761,160 @@ namespace Zendator.Tests
                 {
                     Db.Exec("delete from TF_FreightScanningDetail where scid=@p0", scan);
                     Db.Exec("delete from TF_FreightScanning where id=@p0", scan);
+                }
+            }
+        }
+
+        // ---------------------------------------------------------------- dialogs of the staff screens: truck memo, ticket reversal, requisition, trucks
+
+        [Fact]
+        public void TruckInfo_NewFromTheEditDialogBelongsToTheLoginStation_TakenPlateRefused()
+        {
+            string code = Db.Uid("豫H");
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form f = h.Open(Ui + "FrmCarRunState");
+                    Form d = h.DoubleClickRow(f, RowOf(h.Grid(f, "winGridViewPager1"), "TruckCode='豫C23456'"), "winGridViewPager1");
+                    h.Click(d, "btnAdd");                           // 新增: a new truck instead of the one shown
+                    h.Set(d, "txtTruckCode", "豫C23456");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("指定的【车牌号】已经存在，不能重复添加，请修改", h.Messages.Last());
+                    h.Set(d, "txtTruckCode", code);
+                    h.Set(d, "txtTruckType", "支线");
+                    h.Set(d, "txtLoad", "5");
+                    h.Set(d, "txtOwner", "测试司机");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("保存成功", h.Messages.Last());
+                    DataRow t = Db.Table("select StationID, HQStationID, TruckType, `Load`, Owner, TruckState from TT_TruckInfo where TruckCode=@p0", code).Rows[0];
+                    Assert.Equal(new object[] { "900", "800", "支线", 5m, "测试司机", "正常" }, new[] { t[0], t[1], t[2], Convert.ToDecimal(t[3]), t[4], t[5] });
+                    Assert.Equal(1, Convert.ToInt32(Db.Value("select count(*) from TT_TruckInfo where TruckCode='豫C23456'")));
+                }
+                finally
+                {
+                    Db.Exec("delete from TT_TruckInfo where TruckCode=@p0", code);
+                }
+            }
+        }
+
+        [Fact]
+        public void DriverSalary_MemoIsSavedOnTheStationTruck()
+        {
+            string truck = Db.Uid("ZX");
+            AddStationTruck(truck);
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form f = h.Open(Ui + "FrmDriverSalary");
+                    h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
+                    h.Set(f, "txtDate2", DateTime.Today);
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    Form d = h.Click(f, "btnAddmemo");
+                    Assert.Equal(truck, h.Ui(() => FormHarness.Find(d, "lblTruckNum").Text));
+                    h.Set(d, "txtRemark", "司机晚到两小时");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("保存成功", h.Messages.Last());
+                    Assert.Equal("司机晚到两小时", Db.Value("select Remark from TF_StationTruck where TruckNum=@p0", truck));
+                    Assert.Equal("司机晚到两小时", h.Grid(f).Select("TruckNum='" + truck + "'")[0]["Remark"]);
+                }
+                finally
+                {
+                    Db.Exec("delete from TF_StationTruck where TruckNum=@p0", truck);
+                }
+            }
+        }
+
+        [Fact]
+        public void Ticket_ReversalMarksTheReviewedTicket_NoReasonRefused_ReversedTicketRefused()
+        {
+            string reason = Db.Uid("测试冲正");
+            Db.Exec("insert into TFin_Ticket (TicketNo, Status, TicketType, TicketItem, StationID, StationName, TicketMoney, Reason, AddOper, AddTime, AuditOper, AuditTime)" +
+                " values (@p0, '1', '罚款', '服务投诉', '102', '郑州金水分理处', 30, @p0, '系统管理员', now(), '系统管理员', now())", reason);
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form f = h.Open(Ui + "FrmTicket");
+                    h.Set(f, "txtStatus", "1");
+                    h.Set(f, "txtSchType", "录入时间");
+                    h.Click(f, "btnSearch");
+                    h.CheckRow(f, RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
+                    Form d = h.Click(f, "btnRemove");
+                    Assert.Equal("1", h.Ui(() => FormHarness.Find(d, "lblCount").Text));
+                    h.Click(d, "btnOK");
+                    Assert.Equal("请输入冲正原因", h.Messages.Last());
+                    h.Set(d, "txtMemo", "重复处罚");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("冲正成功1条", h.Messages.Last());
+                    DataRow t = Db.Table("select RemoveStatus, RemoveOper, Reason from TFin_Ticket where TicketNo=@p0", reason).Rows[0];
+                    Assert.Equal(new object[] { "已冲正", "系统管理员", reason + "[冲正:重复处罚]" }, t.ItemArray);
+
+                    h.CheckRow(f, RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
+                    Assert.Null(h.Click(f, "btnRemove"));
+                    Assert.Equal("部分记录已冲正，请重新选择!", h.Messages.Last());
+                }
+                finally
+                {
+                    Db.Exec("delete from TFin_Ticket where TicketNo=@p0", reason);
+                }
+            }
+        }
+
+        [Fact]
+        public void StockBillLy_RequisitionOfABatchSplitOverTwoBranches_LocksTheBatch_OverAvailableAndUnevenSplitRefused()
+        {
+            string hand = Db.Uid("LY");
+            long batch = Db.Exec("insert into TO_GoodsBatchItem (GoodsID, BatchNo, Amount, RKPrice, LockAmount) select ID, @p0, 10, 100, 2 from TO_GoodsItem where GoodsName='打印纸'", hand);
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form d = h.Open(Ui + "FrmEditStockBillLy");
+                    h.Set(d, "txtHandNo", hand);
+                    h.Set(d, "txtUseDeptType", "分公司");
+
+                    Form item = h.Click(d, "btnInsert");
+                    h.Set(item, "txtGoods", Db.Value("select ID from TO_GoodsItem where GoodsName='打印纸'"));
+                    h.FocusRow(item, RowOf(h.Grid(item, "gridControl1"), "ID=" + batch), "gridControl1");
+                    h.Set(item, "txtNum", "9");
+                    h.Click(item, "btnOK");
+                    Assert.Equal("领用数量不能大于可用数量8", h.Messages.Last());
+                    h.Set(item, "txtNum", "3");
+                    h.Click(item, "btnOK");
+                    Assert.Equal("360", h.Ui(() => Convert.ToDecimal(FormHarness.Find(d, "txtSumMoney").Text).ToString("0.##")));
+
+                    Form split = h.Click(d, "btnSelect");
+                    DataTable units = h.Grid(split, "gridControl1");
+                    Action<string, decimal> share = (station, money) => h.Ui(() =>
+                    {
+                        var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)FormHarness.Find(split, "gridControl1")).MainView;
+                        int row = RowOf(units, "编码='" + station + "'");
+                        view.SetRowCellValue(row, "选择", true);
+                        view.SetRowCellValue(row, "分摊金额", money);
+                    });
+                    share("201", 200m);
+                    share("202", 100m);
+                    h.Click(split, "btnOK");
+                    Assert.Equal("网点分摊金额和总金额不相等", h.Messages.Last());
+                    share("202", 160m);
+                    h.Click(split, "btnOK");
+                    Assert.Equal("202,201", h.Ui(() => FormHarness.Find(d, "lblStationIDs").Text));   // listed by name
+                    h.Click(d, "btnOK");
+
+                    DataRow bill = Db.Table("select ID, UseDeptType, UseDeptCode, UserDeptName, UserDeptMoney, SumMoney, SumCostMoney, AuditState from TO_StockBill where HandNo=@p0", hand).Rows[0];
+                    Assert.Equal(new object[] { "网点", "202,201", "开封分公司,洛阳分公司", "160,200", 360m, 300m, "0" }, bill.ItemArray.Skip(1).ToArray());
+                    DataRow line = Db.Table("select Amount, CKPrice, RKPrice, BatchNo from TO_StockBillDetail where StockBillID=@p0 and BatchID=@p1", bill["ID"], batch).Rows[0];
+                    Assert.Equal(new object[] { 3, 120m, 100m, hand }, new[] { Convert.ToInt32(line[0]), Convert.ToDecimal(line[1]), Convert.ToDecimal(line[2]), line[3] });
+                    Assert.Equal(5, Convert.ToInt32(Db.Value("select LockAmount from TO_GoodsBatchItem where ID=@p0", batch)));
+                }
+                finally
+                {
+                    Db.Exec("delete d from TO_StockBillDetail d join TO_StockBill b on b.ID=d.StockBillID where b.HandNo=@p0", hand);
+                    Db.Exec("delete from TO_StockBill where HandNo=@p0", hand);
+                    Db.Exec("delete from TO_GoodsBatchItem where ID=@p0", batch);
                 }
             }
         }

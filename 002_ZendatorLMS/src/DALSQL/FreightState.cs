@@ -214,7 +214,8 @@ namespace Zendator.LMS.DALSQL
             SSIfOut = 93,
             [Description("已送转")]
             SYSConsignmenting = 94,
-            [Description("已送转")]
+            // FrmThirdTransferFreight (中转管理): the picked-up transfers ("只能已中转和已提货物才能做原返", undo of the 已提 list)
+            [Description("已提")]
             SYSTakeStock = 95,
             [Description("已中转")]
             SYSTransferStock = 96,

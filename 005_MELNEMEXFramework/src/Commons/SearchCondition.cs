@@ -44,13 +44,26 @@ namespace MELNEMEX.Framework.Commons
         /// </summary>
         public string BuildConditionSql()
         {
+            return "Where " + Join(null);
+        }
+
+        /// <summary>
+        /// 同上，但不带 "Where"，值不写入文本：每个值写成参数 @pN（N 接着 values 中已有的个数），值依次加入 values
+        /// </summary>
+        public string BuildConditionByValues(List<object> values)
+        {
+            return Join(values);
+        }
+
+        private string Join(List<object> values)
+        {
             var parts = new List<string>();
             var groups = new Dictionary<string, List<string>>();
             foreach (Item item in items)
             {
                 string text = item.Value == null ? "" : Convert.ToString(item.Value);
                 if (item.ExcludeIfEmpty && text.Trim() == "") continue;
-                string one = Build(item.Field, text, item.Operator);
+                string one = Build(item.Field, text, item.Operator, values);
                 if (string.IsNullOrEmpty(item.GroupName))
                 {
                     parts.Add(one);
@@ -65,7 +78,7 @@ namespace MELNEMEX.Framework.Commons
                     groups[item.GroupName].Add(one);
                 }
             }
-            var sb = new StringBuilder("Where (1=1)");
+            var sb = new StringBuilder("(1=1)");
             foreach (string p in parts)
             {
                 string one = p.StartsWith("\u0001") ? "(" + string.Join(" OR ", groups[p.Substring(1)]) + ")" : p;
@@ -74,59 +87,63 @@ namespace MELNEMEX.Framework.Commons
             return sb.ToString();
         }
 
-        private static string Quote(string value)
+        /// <summary>
+        /// 值写成带引号的常量；有 values 时写成参数 @pN 并把值加入 values
+        /// </summary>
+        private static string Quote(string value, List<object> values)
         {
-            return "'" + value.Replace("'", "''") + "'";
+            if (values == null) return "'" + value.Replace("'", "''") + "'";
+            values.Add(value);
+            return "@p" + (values.Count - 1);
         }
 
-        private static string LikeText(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
-        private static string Build(string field, string value, SqlOperator op)
+        private static string Build(string field, string value, SqlOperator op, List<object> values)
         {
             switch (op)
             {
                 case SqlOperator.NotEqual:
                 case SqlOperator.NoEqual:
-                    return field + " <> " + Quote(value);
+                    return field + " <> " + Quote(value, values);
                 case SqlOperator.Like:
                 case SqlOperator.LikeAll:
                 case SqlOperator.LikeFull:
                 case SqlOperator.Contains:
                 case SqlOperator.Contain:
-                    return field + " LIKE '%" + LikeText(value) + "%'";
+                    return field + " LIKE " + Quote("%" + value + "%", values);
                 case SqlOperator.LikeStartAt:
                 case SqlOperator.BeginWith:
                 case SqlOperator.LikeRight:
-                    return field + " LIKE '" + LikeText(value) + "%'";
+                    return field + " LIKE " + Quote(value + "%", values);
                 case SqlOperator.LeftLike:
-                    return field + " LIKE '%" + LikeText(value) + "'";
+                    return field + " LIKE " + Quote("%" + value, values);
                 case SqlOperator.MoreThan:
                 case SqlOperator.GreaterThan:
                 case SqlOperator.Greater:
-                    return field + " > " + Quote(value);
+                    return field + " > " + Quote(value, values);
                 case SqlOperator.MoreThanOrEqual:
-                    return field + " >= " + Quote(value);
+                    return field + " >= " + Quote(value, values);
                 case SqlOperator.LessThan:
-                    return field + " < " + Quote(value);
+                    return field + " < " + Quote(value, values);
                 case SqlOperator.LessThanOrEqual:
-                    return field + " <= " + Quote(value);
+                    return field + " <= " + Quote(value, values);
                 case SqlOperator.In:
                 case SqlOperator.IN:
-                    // 值可写成 "a,b,c" 或 "('a','b')"；已带括号的原样使用
+                    // 值可写成 "a,b,c" 或 "('a','b')"；已带括号的原样使用（以参数传值时逐个取出）
                     string v = value.Trim();
-                    if (v.StartsWith("(")) return field + " IN " + v;
+                    if (v.StartsWith("("))
+                    {
+                        if (values == null) return field + " IN " + v;
+                        v = v.Trim('(', ')');
+                    }
                     var list = new List<string>();
                     foreach (string s in v.Split(','))
                     {
                         string t = s.Trim().Trim('\'');
-                        if (t != "") list.Add(Quote(t));
+                        if (t != "") list.Add(Quote(t, values));
                     }
                     return list.Count == 0 ? "(1=0)" : field + " IN (" + string.Join(",", list) + ")";
                 default:
-                    return field + " = " + Quote(value);
+                    return field + " = " + Quote(value, values);
             }
         }
     }

@@ -50,13 +50,17 @@ namespace MELNEMEX.Framework.ControlUtil
         public virtual T FindByID(object key) { return baseDal.FindByID(key); }
         public virtual T FindSingle(string condition) { return baseDal.FindSingle(condition); }
         public virtual T FindSingle2(string condition, string orderBy) { return baseDal.FindSingle(condition, orderBy); }
+        public virtual T FindSingleByValues(string condition, object[] values) { return baseDal.FindSingleByValues(condition, values); }
         public virtual List<T> Find(string condition) { return baseDal.Find(condition); }
         public virtual List<T> Find2(string condition, string orderBy) { return baseDal.Find(condition, orderBy); }
+        public virtual List<T> FindByValues(string condition, object[] values) { return baseDal.FindByValues(condition, values); }
         public virtual List<T> GetAll() { return baseDal.GetAll(); }
         public virtual List<T> FindWithPager(string condition, ref PagerInfo info) { return baseDal.FindWithPager(condition, ref info); }
         public virtual DataTable FindToDataTable(string condition) { return baseDal.FindToDataTable(condition); }
+        public virtual DataTable FindToDataTableByValues(string condition, object[] values) { return baseDal.FindToDataTableByValues(condition, values); }
         public virtual DataTable FindToDataTableWithPager(string condition, ref PagerInfo info) { return baseDal.FindToDataTableWithPager(condition, ref info); }
         public virtual DataTable FindToDataTableWithPagerF(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending = true) { return baseDal.FindToDataTableWithPagerF(fields, from, condition, ref info, sortField, isDescending); }
+        public virtual DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, object[] values) { return baseDal.FindToDataTableWithPagerFByValues(fields, from, condition, ref info, sortField, isDescending, values); }
         public virtual DataTable FindByView(string viewName, string condition) { return baseDal.FindByView(viewName, condition); }
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return baseDal.FindByView2(viewName, condition, sortField, isDescending); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return baseDal.FindBySQLString(sql, condition, sortField, isDescending); }

@@ -422,6 +422,14 @@ namespace MELNEMEX.Framework.ControlUtil
             return ExecuteList(SqlCommand("select top 1 * from " + tableName + Where(condition) + OrderBy(orderBy)), trans).FirstOrDefault();
         }
 
+        /// <summary>
+        /// 带参数的条件：values 依次绑定为 @p0、@p1…（FindByValues、FindToDataTableByValues、FindToDataTableWithPagerFByValues 同）
+        /// </summary>
+        public T FindSingleByValues(string condition, object[] values, DbTransaction trans = null)
+        {
+            return ExecuteList(SqlCommand("select top 1 * from " + tableName + Where(condition), values), trans).FirstOrDefault();
+        }
+
         public T FindFirst(DbTransaction trans = null)
         {
             return FindSingle(null, Column(primaryKey) + " asc", trans);
@@ -442,6 +450,11 @@ namespace MELNEMEX.Framework.ControlUtil
             return ExecuteList(SqlCommand("select * from " + tableName + Where(condition) + OrderBy(orderBy)), trans);
         }
 
+        public List<T> FindByValues(string condition, object[] values, DbTransaction trans = null)
+        {
+            return ExecuteList(SqlCommand("select * from " + tableName + Where(condition), values), trans);
+        }
+
         public List<T> GetAll(DbTransaction trans = null)
         {
             return Find(null, Column(sortField) + (isDescending ? " desc" : " asc"), trans);
@@ -450,6 +463,13 @@ namespace MELNEMEX.Framework.ControlUtil
         public DataTable FindToDataTable(string condition, DbTransaction trans = null)
         {
             return SqlTable("select * from " + tableName + Where(condition), trans);
+        }
+
+        public DataTable FindToDataTableByValues(string condition, object[] values, DbTransaction trans = null)
+        {
+            DataTable dt = SqlTableByValues("select * from " + tableName + Where(condition), values, trans);
+            dt.ExtendedProperties[UpperFieldNames] = true;
+            return dt;
         }
 
         public DataTable FindByView(string viewName, string condition, DbTransaction trans = null)
@@ -523,15 +543,15 @@ namespace MELNEMEX.Framework.ControlUtil
                 + " order by " + RowNumberColumn;
         }
 
-        private int PageCount(string from, string condition, DbTransaction trans)
+        private int PageCount(string from, string condition, object[] values, DbTransaction trans)
         {
-            return Convert.ToInt32(ExecuteScalar(SqlCommand("select count(*) from " + from + Where(condition)), trans));
+            return Convert.ToInt32(ExecuteScalar(SqlCommand("select count(*) from " + from + Where(condition), values), trans));
         }
 
         public List<T> FindWithPager(string condition, ref PagerInfo info, DbTransaction trans = null)
         {
             if (info == null) info = new PagerInfo();
-            info.RecordCount = PageCount(tableName, condition, trans);
+            info.RecordCount = PageCount(tableName, condition, new object[0], trans);
             return ExecuteList(SqlCommand(PageSql(tableName + ".*", tableName, condition, info, sortField, isDescending)), trans);
         }
 
@@ -542,13 +562,17 @@ namespace MELNEMEX.Framework.ControlUtil
 
         public DataTable FindToDataTableWithPagerF(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending = true, DbTransaction trans = null)
         {
+            return FindToDataTableWithPagerFByValues(fields, from, condition, ref info, sortField, isDescending, new object[0], trans);
+        }
+
+        public DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, object[] values, DbTransaction trans = null)
+        {
             if (info == null) info = new PagerInfo();
-            info.RecordCount = PageCount(from, condition, trans);
+            info.RecordCount = PageCount(from, condition, values, trans);
             // MariaDB 不接受 "表达式, *"，单独的 * 写成 表名.*
             if (string.IsNullOrWhiteSpace(fields) || fields.Trim() == "*") fields = from.Trim() + ".*";
-            DataTable dt = SqlTable(PageSql(fields, from, condition, info, sortField, isDescending), trans);
+            DataTable dt = SqlTableByValues(PageSql(fields, from, condition, info, sortField, isDescending), values, trans);
             if (dt.Columns.Contains(RowNumberColumn)) dt.Columns.Remove(RowNumberColumn);
-            dt.ExtendedProperties.Remove(UpperFieldNames);
             return dt;
         }
 

@@ -31,16 +31,20 @@ namespace MELNEMEX.Framework.ControlUtil
         T FindByID(object key, DbTransaction trans = null);
         T FindSingle(string condition, DbTransaction trans = null);
         T FindSingle(string condition, string orderBy, DbTransaction trans = null);
+        T FindSingleByValues(string condition, object[] values, DbTransaction trans = null);
         T FindFirst(DbTransaction trans = null);
         T FindLast(DbTransaction trans = null);
         List<T> Find(string condition, DbTransaction trans = null);
         List<T> Find(string condition, string orderBy, DbTransaction trans = null);
+        List<T> FindByValues(string condition, object[] values, DbTransaction trans = null);
         List<T> GetAll(DbTransaction trans = null);
         List<T> FindWithPager(string condition, ref PagerInfo info, DbTransaction trans = null);
 
         DataTable FindToDataTable(string condition, DbTransaction trans = null);
+        DataTable FindToDataTableByValues(string condition, object[] values, DbTransaction trans = null);
         DataTable FindToDataTableWithPager(string condition, ref PagerInfo info, DbTransaction trans = null);
         DataTable FindToDataTableWithPagerF(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending = true, DbTransaction trans = null);
+        DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, object[] values, DbTransaction trans = null);
         DataTable FindByView(string viewName, string condition, DbTransaction trans = null);
         DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true, DbTransaction trans = null);
         DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending, DbTransaction trans = null);

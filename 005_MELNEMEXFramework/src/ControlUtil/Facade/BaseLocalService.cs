@@ -28,12 +28,16 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         public virtual T FindByID(object key) { return baseBLL.FindByID(key); }
         public virtual T FindSingle(string condition) { return baseBLL.FindSingle(condition); }
         public virtual T FindSingle2(string condition, string orderBy) { return baseBLL.FindSingle2(condition, orderBy); }
+        public virtual T FindSingleByValues(string condition, params object[] values) { return baseBLL.FindSingleByValues(condition, values); }
         public virtual List<T> Find(string condition) { return baseBLL.Find(condition); }
         public virtual List<T> Find2(string condition, string orderBy) { return baseBLL.Find2(condition, orderBy); }
+        public virtual List<T> FindByValues(string condition, params object[] values) { return baseBLL.FindByValues(condition, values); }
         public virtual List<T> FindWithPager(string condition, ref PagerInfo info) { return baseBLL.FindWithPager(condition, ref info); }
         public virtual DataTable FindToDataTable(string condition) { return baseBLL.FindToDataTable(condition); }
+        public virtual DataTable FindToDataTableByValues(string condition, params object[] values) { return baseBLL.FindToDataTableByValues(condition, values); }
         public virtual DataTable FindToDataTableWithPager(string condition, ref PagerInfo info) { return baseBLL.FindToDataTableWithPager(condition, ref info); }
         public virtual DataTable FindToDataTableWithPagerF(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending = true) { return baseBLL.FindToDataTableWithPagerF(fields, from, condition, ref info, sortField, isDescending); }
+        public virtual DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, params object[] values) { return baseBLL.FindToDataTableWithPagerFByValues(fields, from, condition, ref info, sortField, isDescending, values); }
         public virtual DataTable FindByView(string viewName, string condition) { return baseBLL.FindByView(viewName, condition); }
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return baseBLL.FindByView2(viewName, condition, sortField, isDescending); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return baseBLL.FindBySQLString(sql, condition, sortField, isDescending); }

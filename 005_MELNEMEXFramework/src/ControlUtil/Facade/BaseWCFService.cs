@@ -43,9 +43,12 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         public virtual T FindByID(object key) { return Call(c => c.FindByID(key)); }
         public virtual T FindSingle(string condition) { return Call(c => c.FindSingle(condition)); }
         public virtual T FindSingle2(string condition, string orderBy) { return Call(c => c.FindSingle2(condition, orderBy)); }
+        public virtual T FindSingleByValues(string condition, params object[] values) { return Call(c => c.FindSingleByValues(condition, values)); }
         public virtual List<T> Find(string condition) { return Call(c => c.Find(condition)); }
         public virtual List<T> Find2(string condition, string orderBy) { return Call(c => c.Find2(condition, orderBy)); }
+        public virtual List<T> FindByValues(string condition, params object[] values) { return Call(c => c.FindByValues(condition, values)); }
         public virtual DataTable FindToDataTable(string condition) { return Call(c => c.FindToDataTable(condition)); }
+        public virtual DataTable FindToDataTableByValues(string condition, params object[] values) { return Call(c => c.FindToDataTableByValues(condition, values)); }
         public virtual DataTable FindByView(string viewName, string condition) { return Call(c => c.FindByView(viewName, condition)); }
         public virtual DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true) { return Call(c => c.FindByView2(viewName, condition, sortField, isDescending)); }
         public virtual DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending) { return Call(c => c.FindBySQLString(sql, condition, sortField, isDescending)); }
@@ -86,6 +89,14 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         {
             PagerInfo pager = info;
             DataTable result = Call(c => c.FindToDataTableWithPagerF(fields, from, condition, ref pager, sortField, isDescending));
+            info = pager;
+            return result;
+        }
+
+        public virtual DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, params object[] values)
+        {
+            PagerInfo pager = info;
+            DataTable result = Call(c => c.FindToDataTableWithPagerFByValues(fields, from, condition, ref pager, sortField, isDescending, values));
             info = pager;
             return result;
         }

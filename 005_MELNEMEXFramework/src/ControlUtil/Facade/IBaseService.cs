@@ -25,12 +25,17 @@ namespace MELNEMEX.Framework.ControlUtil.Facade
         [OperationContract] T FindByID(object key);
         [OperationContract] T FindSingle(string condition);
         [OperationContract] T FindSingle2(string condition, string orderBy);
+        /// <summary>带参数的条件：values 依次绑定为 @p0、@p1…（FindByValues、FindToDataTableByValues、FindToDataTableWithPagerFByValues 同）</summary>
+        [OperationContract] T FindSingleByValues(string condition, params object[] values);
         [OperationContract] List<T> Find(string condition);
         [OperationContract] List<T> Find2(string condition, string orderBy);
+        [OperationContract] List<T> FindByValues(string condition, params object[] values);
         [OperationContract] List<T> FindWithPager(string condition, ref PagerInfo info);
         [OperationContract] DataTable FindToDataTable(string condition);
+        [OperationContract] DataTable FindToDataTableByValues(string condition, params object[] values);
         [OperationContract] DataTable FindToDataTableWithPager(string condition, ref PagerInfo info);
         [OperationContract] DataTable FindToDataTableWithPagerF(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending = true);
+        [OperationContract] DataTable FindToDataTableWithPagerFByValues(string fields, string from, string condition, ref PagerInfo info, string sortField, bool isDescending, params object[] values);
         [OperationContract] DataTable FindByView(string viewName, string condition);
         [OperationContract] DataTable FindByView2(string viewName, string condition, string sortField, bool isDescending = true);
         [OperationContract] DataTable FindBySQLString(string sql, string condition, string sortField, bool isDescending);

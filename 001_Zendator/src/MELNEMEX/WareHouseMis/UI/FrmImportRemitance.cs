@@ -51,7 +51,7 @@ namespace MELNEMEX.WareHouseMis.UI
         /// <summary>启用的配置值（没有时为 0）</summary>
         protected static decimal Ratio(string conName)
         {
-            DataTable dt = CallerFactory<ISysConfigService>.Instance.FindToDataTable("ConName='" + conName + "' and IsUse='1'");
+            DataTable dt = CallerFactory<ISysConfigService>.Instance.FindToDataTableByValues("ConName=@p0 and IsUse='1'", conName);
             return dt.Rows.Count > 0 ? dt.Rows[0]["ConValue"].ToString().ToDecimal(0) : 0;
         }
 

@@ -45,7 +45,7 @@ namespace MELNEMEX.WareHouseMis.UI
             {
                 row["失败原因"] = "";
                 string name = Cell(row, "中转站名称");
-                SubCityInfo info = name == "" ? null : CallerFactory<ISubCityService>.Instance.FindSingle("SubCityName='" + name.Replace("'", "''") + "'");
+                SubCityInfo info = name == "" ? null : CallerFactory<ISubCityService>.Instance.FindSingleByValues("SubCityName=@p0", name);
                 if (info == null)
                 {
                     row["失败原因"] = "中转站不存在";

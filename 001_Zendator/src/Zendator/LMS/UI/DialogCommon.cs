@@ -11,23 +11,10 @@ using Zendator.LMS.Facade;
 namespace Zendator.LMS.UI
 {
     /// <summary>
-    /// 对话框共用的小工具：按字段取值的查询条件（值由SearchCondition转义）、操作人全称、网点名称
+    /// 对话框共用的小工具：编号列表、操作人全称、网点名称
     /// </summary>
     internal static class DialogCommon
     {
-        /// <summary>
-        /// 由“字段, 值, 字段, 值…”组成 a='x' AND b='y' 条件（不带Where）
-        /// </summary>
-        public static string Where(params object[] fieldValues)
-        {
-            SearchCondition condition = new SearchCondition();
-            for (int i = 0; i + 1 < fieldValues.Length; i += 2)
-            {
-                condition.AddCondition((string)fieldValues[i], fieldValues[i + 1], SqlOperator.Equal);
-            }
-            return condition.BuildConditionSql().Replace("Where", "");
-        }
-
         /// <summary>
         /// 逗号分隔的整数编号（如 "12,15"）；有非整数时返回空串
         /// </summary>
@@ -47,6 +34,20 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
+        /// 编号列表（同 IdList）写成参数 "@pN,@pN+1…"（N 接着 values 中已有的个数），编号依次加入 values；无有效编号时返回空串
+        /// </summary>
+        public static string IdParameters(string ids, List<object> values)
+        {
+            List<string> names = new List<string>();
+            foreach (string id in IdList(ids).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                names.Add("@p" + values.Count);
+                values.Add(int.Parse(id));
+            }
+            return string.Join(",", names);
+        }
+
+        /// <summary>
         /// 流程记录中的操作人：公司-部门-网点-姓名
         /// </summary>
         public static string OperFullName(LoginUserInfo user)
@@ -63,7 +64,7 @@ namespace Zendator.LMS.UI
             {
                 return "";
             }
-            CityListInfo info = CallerFactory<ICityListService>.Instance.FindSingle(Where("StationID", stationId));
+            CityListInfo info = CallerFactory<ICityListService>.Instance.FindSingleByValues("StationID=@p0", stationId);
             return info == null ? stationId : info.StationName;
         }
 
@@ -104,7 +105,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         public static void BindStations(LookUpEdit edit)
         {
-            Bind(edit, CallerFactory<ICityListService>.Instance.FindToDataTable(Where("IsValid", "1")), "StationName", "StationID");
+            Bind(edit, CallerFactory<ICityListService>.Instance.FindToDataTable("IsValid='1'"), "StationName", "StationID");
         }
 
         /// <summary>

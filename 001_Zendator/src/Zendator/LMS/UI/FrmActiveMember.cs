@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -49,7 +50,8 @@ namespace Zendator.LMS.UI
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("MemberID", cardNum, SqlOperator.Equal, false, "card");
             condition.AddCondition("Tel", cardNum, SqlOperator.Equal, false, "card");
-            member = CallerFactory<IMemberSService>.Instance.FindSingle(condition.BuildConditionSql().Replace("Where", ""));
+            List<object> values = new List<object>();
+            member = CallerFactory<IMemberSService>.Instance.FindSingleByValues(condition.BuildConditionByValues(values), values.ToArray());
             if (member == null)
             {
                 MessageDxUtil.ShowTips("会员卡不存在！");
@@ -58,7 +60,7 @@ namespace Zendator.LMS.UI
             }
             lblMemberName.Text = member.MemberName;
             lblTel.Text = member.Tel;
-            lblOpeningStation.Text = member.OpeningStation;
+            lblOpeningStation.Text = DialogCommon.StationName(member.OpeningStation);
             if (member.IsBlackList == "1")
             {
                 lblState.Text = "黑名单";

@@ -40,7 +40,7 @@ namespace Zendator.LMS.UI
                 txtMemo.Focus();
                 return;
             }
-            ClaimsInfo claim = CallerFactory<IClaimsService>.Instance.FindSingle(DialogCommon.Where("ClaimId", claimid));
+            ClaimsInfo claim = CallerFactory<IClaimsService>.Instance.FindSingleByValues("ClaimId=@p0", claimid);
             if (claim == null)
             {
                 MessageDxUtil.ShowTips("理赔单不存在");

@@ -26,7 +26,7 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             lblTruckNum.Text = TruckNum;
-            truck = CallerFactory<IStationTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", TruckNum));
+            truck = CallerFactory<IStationTruckService>.Instance.FindSingleByValues("TruckNum=@p0", TruckNum);
             if (truck != null)
             {
                 txtRemark.Text = truck.Remark;

@@ -29,7 +29,7 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             lblTruckNum.Text = truckNum;
-            HQTruckInfo truck = CallerFactory<IHQTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", truckNum));
+            HQTruckInfo truck = CallerFactory<IHQTruckService>.Instance.FindSingleByValues("TruckNum=@p0", truckNum);
             if (truck != null)
             {
                 lblArriveInfo.Text = truck.TruckCard + " " + truck.Driver + " 发车：" + truck.LDate.ToString("yyyy-MM-dd HH:mm");

@@ -42,6 +42,18 @@ namespace Zendator.LMS.UI
             lblCarriage.Text = DialogCommon.Sum(arriverdt, "Carriage").ToString("0.00");
             lblCommision.Text = DialogCommon.Sum(arriverdt, "Commision").ToString("0.00");
             gridControl1.DataSource = arriverdt;
+            // 只显示运单信息（运单主键、车次编号、分拣中心等内部编号不显示）
+            string[] captions = { "BillId", "票号", "SName", "发货人", "Saddress", "起运站", "Eaddress", "到达站", "Ephone", "收货电话",
+                "ReceiveAmount", "件数", "Payment", "付款方式", "Carriage", "运费", "Commision", "代收款", "Deliver", "送货费" };
+            foreach (DevExpress.XtraGrid.Columns.GridColumn col in gridView1.Columns)
+            {
+                int i = Array.IndexOf(captions, col.FieldName);
+                col.Visible = i >= 0 && i % 2 == 0;
+                if (col.Visible)
+                {
+                    col.Caption = captions[i + 1];
+                }
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)

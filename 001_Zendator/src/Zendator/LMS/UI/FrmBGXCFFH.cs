@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -24,12 +25,13 @@ namespace Zendator.LMS.UI
             MaximizeBox = false;
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            string ids = DialogCommon.IdList(IDS);
+            List<object> values = new List<object>();
+            string ids = DialogCommon.IdParameters(IDS, values);
             if (ids == "")
             {
                 return;
             }
-            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTable("select count(*) TruckCount,isnull(sum(BGXCF),0) SumBGXCF from TF_StationTruck where ID in (" + ids + ") and BGXCFPutDate is null");
+            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTableByValues("select count(*) TruckCount,isnull(sum(BGXCF),0) SumBGXCF from TF_StationTruck where ID in (" + ids + ") and BGXCFPutDate is null", values.ToArray());
             lblCount.Text = dt.Rows[0]["TruckCount"].ToString();
             lblSum.Text = dt.Rows[0]["SumBGXCF"].ToString();
             txtPutOper.Text = LoginUserInfo.FullName;
@@ -37,7 +39,8 @@ namespace Zendator.LMS.UI
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string ids = DialogCommon.IdList(IDS);
+            List<object> values = new List<object> { txtPutOper.Text.Trim() };
+            string ids = DialogCommon.IdParameters(IDS, values);
             if (ids == "")
             {
                 MessageDxUtil.ShowTips("没有选择记录，不能进行操作");
@@ -54,7 +57,7 @@ namespace Zendator.LMS.UI
                 return;
             }
             int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
-                "update TF_StationTruck set BGXCFPutDate=getdate(),BGXCFPutOper=@p0 where BGXCFPutDate is null and ID in (" + ids + ")", txtPutOper.Text.Trim());
+                "update TF_StationTruck set BGXCFPutDate=getdate(),BGXCFPutOper=@p0 where BGXCFPutDate is null and ID in (" + ids + ")", values.ToArray());
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("发放成功" + count + "车次");

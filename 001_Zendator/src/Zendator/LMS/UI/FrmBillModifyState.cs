@@ -27,7 +27,9 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             Text = operation == "jjqs" ? "拒绝签收" : "取消发货";
-            txtBillID.Text = billid;
+            // 拒绝签收时 billid 为运单主键：显示票号
+            FreightBillInfo bill = operation == "jjqs" ? DialogCommon.Bill(billid) : null;
+            txtBillID.Text = bill != null ? bill.BillID : billid;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

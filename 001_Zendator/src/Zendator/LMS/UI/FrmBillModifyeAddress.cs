@@ -48,14 +48,15 @@ namespace Zendator.LMS.UI
             txtSenddate.Text = bill.SendDate.ToString("yyyy-MM-dd");
             txtSubCity.Text = bill.SubCity;
 
-            CityListInfo end = CallerFactory<ICityListService>.Instance.FindSingle(DialogCommon.Where("StationID", bill.EndStation));
+            CityListInfo end = CallerFactory<ICityListService>.Instance.FindSingleByValues("StationID=@p0", bill.EndStation);
             if (end != null && (changeBillProperty == "0" || changeBillProperty == "1" || changeBillProperty == "2"))
             {
                 SearchCondition condition = new SearchCondition();
                 condition.AddCondition("SType", end.SType, SqlOperator.Equal);
                 condition.AddCondition("StationID", bill.EndStation, SqlOperator.NotEqual);
                 condition.AddCondition("IsValid", "1", SqlOperator.Equal);
-                DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTable(condition.BuildConditionSql().Replace("Where", ""));
+                List<object> values = new List<object>();
+                DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableByValues(condition.BuildConditionByValues(values), values.ToArray());
                 txtEndStationNew.Properties.DataSource = dt;
                 txtEndStationNew.Properties.DisplayMember = "StationName";
                 txtEndStationNew.Properties.ValueMember = "StationID";

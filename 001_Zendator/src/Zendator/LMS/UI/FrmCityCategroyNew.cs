@@ -92,7 +92,7 @@ namespace Zendator.LMS.UI
             bool ok;
             if (current == null)
             {
-                if (CallerFactory<ICityCategroyNewService>.Instance.IsExistRecord(DialogCommon.Where("StationID", info.StationID, "Code", info.Code)))
+                if (CallerFactory<ICityCategroyNewService>.Instance.FindSingleByValues("StationID=@p0 and Code=@p1", info.StationID, info.Code) != null)
                 {
                     MessageDxUtil.ShowTips("指定的【科目编码】已经存在，不能重复添加，请修改");
                     return;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -36,11 +37,11 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.StationID", txtStationID.CustomStationValue, SqlOperator.Equal, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.StationID,a.StationName,a.FinCode,a.POSCode,a.CostFPType,a.BankName,a.FeeCard,a.FeeName,a.TimeLimitFirst,a.TimeLimitSecond,a.TimeLimitReach,a.TimeLimitTake,a.TimeLimitTrans,case when a.IsValid='1' then '正常' else '停业' end IsValid";
@@ -64,7 +65,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("TimeLimitTrans", "中转时效");
             winGridViewPager1.AddColumnAlias("IsValid", "状态");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.StationID", false);
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.StationID", false, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -108,7 +111,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<ICityListService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<ICityListService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void btnSearch_Click(object sender, EventArgs e)

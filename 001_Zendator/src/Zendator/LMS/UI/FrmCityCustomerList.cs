@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -36,13 +37,13 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.StationId", LoginUserInfo.StationID, SqlOperator.Equal);
             condition.AddCondition("a.CustomerCode", txtCustomerCode.Text.Trim(), SqlOperator.Like, true);
             condition.AddCondition("a.CustomerName", txtCustomerName.Text.Trim(), SqlOperator.Like, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.CustomerCode,a.CustomerName,b.StationName";
@@ -55,7 +56,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("CustomerName", "公司名称");
             winGridViewPager1.AddColumnAlias("StationName", "网点");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<ICityCustomerService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<ICityCustomerService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", true, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -118,7 +121,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<ICityCustomerService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<ICityCustomerService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -35,11 +36,11 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.Name", txtName.Text.Trim(), SqlOperator.Like, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.Code,a.Name,a.PCode,b.Name PName,case when a.IsFixed='1' then '是' else '' end IsFixed,case when a.IsValid='1' then '有效' else '停用' end IsValid,a.Remark";
@@ -55,7 +56,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("IsValid", "状态");
             winGridViewPager1.AddColumnAlias("Remark", "备注");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<ICostCategroyService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.Code", false);
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<ICostCategroyService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.Code", false, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -104,7 +107,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<ICostCategroyService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<ICostCategroyService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

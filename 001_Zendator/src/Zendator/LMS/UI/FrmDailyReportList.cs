@@ -75,12 +75,12 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）：日期范围、网点
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddDateCondition("a.ReportDate", txtBeginDate, txtEndDate);
             condition.AddCondition("a.StationID", txtStationID.CustomStationValue, SqlOperator.Equal, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private string Columns
@@ -106,7 +106,9 @@ namespace Zendator.LMS.UI
                 winGridViewPager1.AddColumnAlias(pair.Key, pair.Value);
             }
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ReportDate", false);
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ReportDate", false, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = txtReportType.Text;
@@ -215,8 +217,9 @@ namespace Zendator.LMS.UI
             {
                 sql += ",sum(isnull(a.KFH" + fee + ",0)+isnull(a.KDH" + fee + ",0)) K" + fee;
             }
-            sql += " from TFin_DailyReport a left join TM_CityList b on a.StationID=b.StationID where " + condition.BuildConditionSql().Replace("Where", "") + " group by a.StationID";
-            return CallerFactory<ICityListService>.Instance.SqlTable(sql);
+            List<object> values = new List<object>();
+            sql += " from TFin_DailyReport a left join TM_CityList b on a.StationID=b.StationID where " + condition.BuildConditionByValues(values) + " group by a.StationID";
+            return CallerFactory<ICityListService>.Instance.SqlTableByValues(sql, values.ToArray());
         }
 
         private string VoucherDate
@@ -269,7 +272,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<ICityListService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<ICityListService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void btnSearch_Click(object sender, EventArgs e)

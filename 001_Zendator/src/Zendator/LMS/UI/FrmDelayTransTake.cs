@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -50,7 +51,8 @@ namespace Zendator.LMS.UI
                 return;
             }
             ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
-            int count = service.SqlExecuteByValues("update TF_FreightTakeBalance set ExpectTransTakeDate=@p0 where BillPkid in (" + ids + ")", txtDate.DateTime.Date);
+            List<object> values = new List<object> { txtDate.DateTime.Date };
+            int count = service.SqlExecuteByValues("update TF_FreightTakeBalance set ExpectTransTakeDate=@p0 where BillPkid in (" + DialogCommon.IdParameters(ids, values) + ")", values.ToArray());
             if (count <= 0)
             {
                 MessageDxUtil.ShowTips("延期失败！");

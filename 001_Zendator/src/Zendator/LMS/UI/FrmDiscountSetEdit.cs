@@ -76,7 +76,7 @@ namespace Zendator.LMS.UI
             }
             if (Convert.ToString(txtObjType.EditValue) == "2")
             {
-                MemberSInfo member = CallerFactory<IMemberSService>.Instance.FindSingle(DialogCommon.Where("MemberID", id));
+                MemberSInfo member = CallerFactory<IMemberSService>.Instance.FindSingleByValues("MemberID=@p0", id);
                 lblObjName.Text = member == null ? "会员不存在" : member.MemberName;
             }
             else if (Convert.ToString(txtObjType.EditValue) == "1")

@@ -37,7 +37,7 @@ namespace Zendator.LMS.UI
         private void LoadBill()
         {
             string billId = txtBillID.Text.Trim().Split('-')[0];
-            bill = billId == "" ? null : CallerFactory<IFreightBillService>.Instance.FindSingle(DialogCommon.Where("BillID", billId));
+            bill = billId == "" ? null : CallerFactory<IFreightBillService>.Instance.FindSingleByValues("BillID=@p0", billId);
             txtSaddress.Text = txtEaddress.Text = txtSName.Text = txtState.Text = txtFreightName.Text = txtSendDate.Text = "";
             if (bill == null)
             {
@@ -73,7 +73,7 @@ namespace Zendator.LMS.UI
                 txtApplyReason.Focus();
                 return false;
             }
-            if (CallerFactory<IFreightBackApplyService>.Instance.IsExistRecord(DialogCommon.Where("BillPkId", bill.ID, "DealState", "0")))
+            if (CallerFactory<IFreightBackApplyService>.Instance.FindSingleByValues("BillPkId=@p0 and DealState='0'", bill.ID) != null)
             {
                 MessageDxUtil.ShowTips("该票已有未处理的退货申请！");
                 return false;

@@ -57,7 +57,7 @@ namespace Zendator.LMS.UI
         private void BindCodes()
         {
             string station = Convert.ToString(txtStationID.EditValue);
-            DataTable dt = CallerFactory<ICityCategroyNewService>.Instance.FindToDataTable(DialogCommon.Where("StationID", station, "IsValid", "1"));
+            DataTable dt = CallerFactory<ICityCategroyNewService>.Instance.FindToDataTableByValues("StationID=@p0 and IsValid='1'", station);
             DialogCommon.Bind(txtCode, dt, "Name", "Code");
             txtCode.EditValue = null;
         }

@@ -171,7 +171,7 @@ namespace Zendator.LMS.UI
             if (this.txtProvinceID.EditValue != null)
             {
                 // The city list is rebound to the cities of the chosen province (as in FrmEditCityCredit).
-                DataTable dt = CallerFactory<IAreaService>.Instance.FindToDataTable("Father='" + SqlEscape(this.txtProvinceID.EditValue.ToString()) + "'");
+                DataTable dt = CallerFactory<IAreaService>.Instance.FindToDataTableByValues("Father=@p0", this.txtProvinceID.EditValue.ToString());
                 txtArea.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dt, "city", "cityID", "");
             }
         }
@@ -329,7 +329,7 @@ namespace Zendator.LMS.UI
             CityListInfo info = tempInfo;
             SetInfo(info);
             // The station ID is the key of every related table, so it must be new.
-            if (CallerFactory<ICityListService>.Instance.IsExistRecord("StationID='" + SqlEscape(info.StationID) + "'"))
+            if (CallerFactory<ICityListService>.Instance.FindSingleByValues("StationID=@p0", info.StationID) != null)
             {
                 MessageDxUtil.ShowTips("指定的【网点编码】已经存在!");
                 txtStationID.Focus();
@@ -366,7 +366,7 @@ namespace Zendator.LMS.UI
             {
                 // EditCityList replaces the station's payment rows with the list given, so the stored
                 // ones are handed back unchanged (they are kept in FrmEditCityCredit).
-                List<CityPaymentInfo> list = CallerFactory<ICityPaymentService>.Instance.Find("StationID='" + SqlEscape(info.StationID) + "'");
+                List<CityPaymentInfo> list = CallerFactory<ICityPaymentService>.Instance.FindByValues("StationID=@p0", info.StationID);
                 string result = CallerFactory<ICityListService>.Instance.EditCityList(info, list, LoginUserInfo.FullName, GetSynInfo(info, "U"));
                 if (result == "OK")
                 {

@@ -26,7 +26,7 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
             lblClaimId.Text = claimid;
-            claim = CallerFactory<IClaimsService>.Instance.FindSingle(DialogCommon.Where("ClaimId", claimid));
+            claim = CallerFactory<IClaimsService>.Instance.FindSingleByValues("ClaimId=@p0", claimid);
             if (claim == null)
             {
                 btnOK.Enabled = false;

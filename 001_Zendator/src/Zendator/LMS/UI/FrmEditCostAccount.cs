@@ -37,11 +37,11 @@ namespace Zendator.LMS.UI
                 depts.Add(new CListItem(row["Name"].ToString(), row["HandNo"].ToString()));
             }
             stations = new List<CListItem>();
-            foreach (CityListInfo city in CallerFactory<ICityListService>.Instance.Find(DialogCommon.Where("IsDisplay", "1")))
+            foreach (CityListInfo city in CallerFactory<ICityListService>.Instance.Find("IsDisplay='1'"))
             {
                 stations.Add(new CListItem(city.StationName, city.StationID));
             }
-            DialogCommon.Bind(txtCode, CallerFactory<ICostCategroyService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1")), "Name", "Code");
+            DialogCommon.Bind(txtCode, CallerFactory<ICostCategroyService>.Instance.FindToDataTable("IsValid='1'"), "Name", "Code");
             DialogCommon.Bind(txtKMCode, CallerFactory<ICityCategroyService>.Instance.FindToDataTable("IsValid='1' and StationID in ('900','901')"), "Name", "Code");
             txtFeeType.EditValue = "0";
             txtDeptType.EditValue = "网点";

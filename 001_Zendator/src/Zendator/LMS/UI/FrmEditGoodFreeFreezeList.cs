@@ -52,7 +52,8 @@ namespace Zendator.LMS.UI
             }
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("BillID", string.Join(",", billIds), SqlOperator.In);
-            List<FreightBillInfo> bills = CallerFactory<IFreightBillService>.Instance.Find(condition.BuildConditionSql().Replace("Where", ""));
+            List<object> values = new List<object>();
+            List<FreightBillInfo> bills = CallerFactory<IFreightBillService>.Instance.FindByValues(condition.BuildConditionByValues(values), values.ToArray());
             List<string> ids = new List<string>();
             foreach (FreightBillInfo bill in bills)
             {

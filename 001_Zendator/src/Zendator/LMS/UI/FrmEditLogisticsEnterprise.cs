@@ -83,7 +83,7 @@ namespace Zendator.LMS.UI
             SetInfo(info);
             info.BelongStationID = LoginUserInfo.StationID;
             info.BelongHQ = LoginUserInfo.BelongHQ;
-            if (CallerFactory<ILogisticsEnterpriseService>.Instance.IsExistRecord(DialogCommon.Where("BelongStationID", info.BelongStationID, "EnterpriseCode", info.EnterpriseCode)))
+            if (CallerFactory<ILogisticsEnterpriseService>.Instance.FindSingleByValues("BelongStationID=@p0 and EnterpriseCode=@p1", info.BelongStationID, info.EnterpriseCode) != null)
             {
                 MessageDxUtil.ShowTips("指定的【公司编码】已经存在，不能重复添加，请修改");
                 return false;

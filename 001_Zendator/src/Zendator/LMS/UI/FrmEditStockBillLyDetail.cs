@@ -34,7 +34,7 @@ namespace Zendator.LMS.UI
             MaximizeBox = false;
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            goods = CallerFactory<IGoodsItemService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1"));
+            goods = CallerFactory<IGoodsItemService>.Instance.FindToDataTable("IsValid='1'");
             DialogCommon.Bind(txtGoods, goods, "GoodsName", "ID");
             if (itemid != "")
             {
@@ -75,10 +75,8 @@ namespace Zendator.LMS.UI
                 return;
             }
             txtPrice.Text = item["CKPrice"].ToString();
-            SearchCondition condition = new SearchCondition();
-            condition.AddCondition("GoodsID", item["ID"].ToString(), SqlOperator.Equal);
-            DataTable batches = CallerFactory<IGoodsBatchItemService>.Instance.SqlTable("select ID,BatchNo 批次号,Amount 入库数量,isnull(LockAmount,0) 锁定数量,Amount-isnull(LockAmount,0) 可用数量,RKPrice 入库单价 from TO_GoodsBatchItem where "
-                + condition.BuildConditionSql().Replace("Where", "") + " order by ID");
+            DataTable batches = CallerFactory<IGoodsBatchItemService>.Instance.SqlTableByValues("select ID,BatchNo 批次号,Amount 入库数量,isnull(LockAmount,0) 锁定数量,Amount-isnull(LockAmount,0) 可用数量,RKPrice 入库单价 from TO_GoodsBatchItem where GoodsID=@p0 order by ID",
+                item["ID"].ToString());
             gridControl1.DataSource = batches;
         }
 

@@ -89,7 +89,7 @@ namespace Zendator.LMS.UI
             info.StationID = txtStationID.Text.Trim();
             info.SubCityName = txtSubCityName.Text.Trim();
             info.BelongStationID = Convert.ToString(txtBelongStationID.EditValue);
-            CityListInfo belong = CallerFactory<ICityListService>.Instance.FindSingle(DialogCommon.Where("StationID", info.BelongStationID));
+            CityListInfo belong = CallerFactory<ICityListService>.Instance.FindSingleByValues("StationID=@p0", info.BelongStationID);
             if (belong != null)
             {
                 info.BelongHQ = belong.BelongHQ;

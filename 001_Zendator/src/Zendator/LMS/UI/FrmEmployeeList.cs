@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -42,13 +43,13 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.ClassID", txtClassID.EditValue, SqlOperator.Equal, true, "class");
             condition.AddCondition("a.TopClass", txtClassID.EditValue, SqlOperator.Equal, true, "class");
             condition.AddCondition("a.EmployeeName", txtEmployeeName.Text.Trim(), SqlOperator.Like, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,c.Name ClassName,a.EmployeeName,a.Sex,a.Telphone,a.IDCard,a.BelongOU,a.JobDuty,a.EntryDate,a.LeaveDate,a.Status";
@@ -68,7 +69,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("LeaveDate", "离职日期");
             winGridViewPager1.AddColumnAlias("Status", "状态");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<IEmployeeService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<IEmployeeService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", true, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -132,7 +135,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<IEmployeeService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<IEmployeeService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

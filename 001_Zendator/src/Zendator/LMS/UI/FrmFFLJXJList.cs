@@ -42,13 +42,13 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）：本网点发货、发货日期、开单员、交账状态
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.StartStation", LoginUserInfo.StationID, SqlOperator.Equal);
             condition.AddDateCondition("a.SendDate", txtBeginDate, txtEndDate);
             condition.AddCondition("b.FillName", txtFillName.Text.Trim(), SqlOperator.Equal, true);
-            string sql = condition.BuildConditionSql().Replace("Where", "");
+            string sql = condition.BuildConditionByValues(values);
             sql += txtJZState.EditValue != null && txtJZState.EditValue.ToString() == "1" ? " and a.FFLJZDate is not null" : " and a.FFLJZDate is null";
             return sql;
         }
@@ -71,7 +71,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("SWXXF", "回扣");
             winGridViewPager1.AddColumnAlias("FFLJZDate", "交账时间");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<IPreAllocationDataService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<IPreAllocationDataService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", true, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -122,7 +124,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<IPreAllocationDataService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<IPreAllocationDataService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

@@ -241,8 +241,7 @@ namespace Zendator.LMS.UI
             }
             else if (isInside == "1" && txtSubCity_New.Text != txtEndStation_New.Text)
             {
-                string condition = "BelongStationID='" + EscapeSqlValue(txtEndStation_New.EditValue.ToString()) + "' and SubCityName='" + EscapeSqlValue(txtSubCity_New.Text) + "'";
-                SubCityInfo subCity = CallerFactory<ISubCityService>.Instance.FindSingle(condition);
+                SubCityInfo subCity = CallerFactory<ISubCityService>.Instance.FindSingleByValues("BelongStationID=@p0 and SubCityName=@p1", txtEndStation_New.EditValue.ToString(), txtSubCity_New.Text);
                 if (subCity != null)
                 {
                     decimal cxpsFee = Math.Ceiling(txtCarriage.Text.ToDecimal(0) * subCity.CXPSRatio);
@@ -256,8 +255,7 @@ namespace Zendator.LMS.UI
             else if (isInside != "1" && txtSubCity_New.Text != txtEndStation_New.Text && labEndStationIsOutside.Text == "0")
             {
                 decimal costFee = txtCostFee.Text.Replace("成本价", "").Trim(':').Trim().ToDecimal(0);
-                string condition = "BelongStationID='" + EscapeSqlValue(txtEndStation_New.EditValue.ToString()) + "' and SubCityName='" + EscapeSqlValue(txtSubCity_New.Text) + "'";
-                SubCityInfo subCity = CallerFactory<ISubCityService>.Instance.FindSingle(condition);
+                SubCityInfo subCity = CallerFactory<ISubCityService>.Instance.FindSingleByValues("BelongStationID=@p0 and SubCityName=@p1", txtEndStation_New.EditValue.ToString(), txtSubCity_New.Text);
                 if (subCity != null)
                 {
                     decimal cxpsFee = Math.Ceiling(costFee * 1.5m * subCity.CXPSRatio);
@@ -854,7 +852,7 @@ namespace Zendator.LMS.UI
             }
             if (orderNo == OrderID)
                 return true;
-            DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select WXO_OrderNo from TW_WXOrder where WXO_OrderNo='" + EscapeSqlValue(orderNo) + "' and WXO_State=''");
+            DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTableByValues("select WXO_OrderNo from TW_WXOrder where WXO_OrderNo=@p0 and WXO_State=''", orderNo);
             if (dt.Rows.Count == 0)
             {
                 OrderID = "";

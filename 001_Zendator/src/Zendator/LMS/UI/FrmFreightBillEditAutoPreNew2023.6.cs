@@ -158,8 +158,8 @@ namespace Zendator.LMS.UI
                 }
                 endstationid = txtEndStation_New.EditValue.ToString();
                 // 到达网点的议价设定与起运站到它的线路价格（已审核），保存时据此判断能否议价
-                swyjInfo = CallerFactory<ISWYJSetService>.Instance.FindSingle("EStation='" + EscapeSqlValue(endstationid) + "' and Status='1'");
-                routeinfo = CallerFactory<IRouteHQPriceService>.Instance.FindSingle("SStation='" + EscapeSqlValue(labStartStationID.Text) + "' and EStation='" + EscapeSqlValue(endstationid) + "' and Status='1'");
+                swyjInfo = CallerFactory<ISWYJSetService>.Instance.FindSingleByValues("EStation=@p0 and Status='1'", endstationid);
+                routeinfo = CallerFactory<IRouteHQPriceService>.Instance.FindSingleByValues("SStation=@p0 and EStation=@p1 and Status='1'", labStartStationID.Text, endstationid);
             }
         }
 

@@ -79,9 +79,9 @@ namespace Zendator.LMS.UI
                     txtYjCode.Focus();
                     return;
                 }
-                string where = DialogCommon.Where("EndStation", endStation, "PreCode", yjCode)
+                string where = "EndStation=@p0 and PreCode=@p1"
                     + " and Status='0' and isnull(FreightBillID,'')='' and CONVERT(varchar(10),CreateTime,121)=CONVERT(varchar(10),getdate(),121)";
-                DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select top 1 ID from TF_PreCode where " + where + " order by ID");
+                DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTableByValues("select top 1 ID from TF_PreCode where " + where + " order by ID", endStation, yjCode);
                 if (dt.Rows.Count == 0)
                 {
                     MessageDxUtil.ShowTips("议价码不存在、已使用或不是当天的议价码！");
@@ -89,7 +89,7 @@ namespace Zendator.LMS.UI
                     return;
                 }
                 int codeId = dt.Rows[0]["ID"].ToString().ToInt32(0);
-                if (CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update TF_PreCode set Status='1' where ID=" + codeId + " and Status='0'", null) <= 0)
+                if (CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues("update TF_PreCode set Status='1' where ID=@p0 and Status='0'", codeId) <= 0)
                 {
                     MessageDxUtil.ShowTips("议价码已被使用！");
                     return;

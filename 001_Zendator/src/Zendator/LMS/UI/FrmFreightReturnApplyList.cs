@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -39,13 +40,13 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddDateCondition("a.ApplyDate", txtBeginDate, txtEndDate);
             condition.AddCondition("b.BillID", txtBillID.Text.Trim(), SqlOperator.Equal, true);
             condition.AddCondition("isnull(a.DealState,'0')", txtDealState.EditValue, SqlOperator.Equal, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.BillPkId,b.BillID,c.StationName StartStationName,d.StationName EndStationName,a.ApplyPerson,a.ApplyDate,a.ApplyReason,case a.DealState when '1' then '同意' when '2' then '驳回' else '未处理' end DealState,a.DealPerson,a.DealDate,a.DealResult";
@@ -65,7 +66,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("DealDate", "处理日期");
             winGridViewPager1.AddColumnAlias("DealResult", "处理结果");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<IFreightReturnApplyService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<IFreightReturnApplyService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", true, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -108,7 +111,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<IFreightReturnApplyService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<IFreightReturnApplyService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

@@ -37,7 +37,8 @@ namespace Zendator.LMS.UI
             condition.AddCondition("IsValid", "1", SqlOperator.Equal);
             condition.AddCondition("GroupType", GroupType, SqlOperator.Equal, true);
             condition.AddCondition("HQStationID", LoginUserInfo.BelongHQ, SqlOperator.Equal, true);
-            groups = CallerFactory<IWorkgroupService>.Instance.FindToDataTable(condition.BuildConditionSql().Replace("Where", ""));
+            List<object> values = new List<object>();
+            groups = CallerFactory<IWorkgroupService>.Instance.FindToDataTableByValues(condition.BuildConditionByValues(values), values.ToArray());
             txtWorkGroup.Properties.DataSource = groups;
             txtWorkGroup.Properties.DisplayMember = "GroupName";
             txtWorkGroup.Properties.ValueMember = "ID";
@@ -56,7 +57,7 @@ namespace Zendator.LMS.UI
                 lblCount.Text = "0";
                 return;
             }
-            DataTable workers = CallerFactory<IWorkersService>.Instance.FindToDataTable(DialogCommon.Where("GroupCode", group["GroupCode"].ToString(), "IsValid", "1"));
+            DataTable workers = CallerFactory<IWorkersService>.Instance.FindToDataTableByValues("GroupCode=@p0 and IsValid='1'", group["GroupCode"].ToString());
             clbWorkers.BeginUpdate();
             foreach (DataRow row in workers.Rows)
             {

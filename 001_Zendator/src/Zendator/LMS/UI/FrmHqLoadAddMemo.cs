@@ -29,12 +29,12 @@ namespace Zendator.LMS.UI
             FormBorderStyle = FormBorderStyle.FixedSingle;
             lblTruckNum.Text = TruckNum;
             lblEndStation.Text = endstation;
-            truck = CallerFactory<IHQTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", TruckNum));
+            truck = CallerFactory<IHQTruckService>.Instance.FindSingleByValues("TruckNum=@p0", TruckNum);
             if (truck != null)
             {
                 txtRemark.Text = truck.Remark;
             }
-            DataTable models = CallerFactory<IHQRemarklModelService>.Instance.FindToDataTable(DialogCommon.Where("StationID", LoginUserInfo.BelongHQ));
+            DataTable models = CallerFactory<IHQRemarklModelService>.Instance.FindToDataTableByValues("StationID=@p0", LoginUserInfo.BelongHQ);
             txtModel.Properties.DataSource = models;
             txtModel.Properties.DisplayMember = "Memo";
             txtModel.Properties.ValueMember = "Memo";

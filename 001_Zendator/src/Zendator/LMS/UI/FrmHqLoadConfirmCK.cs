@@ -41,7 +41,7 @@ namespace Zendator.LMS.UI
             lblTruckNum.Text = objInfo.TruckNum;
             lblTruckCard.Text = objInfo.TruckCard;
             lblDriver.Text = objInfo.Driver + " " + objInfo.DriverPhone;
-            CityListInfo arrive = CallerFactory<ICityListService>.Instance.FindSingle(DialogCommon.Where("StationID", objInfo.ArriveStation));
+            CityListInfo arrive = CallerFactory<ICityListService>.Instance.FindSingleByValues("StationID=@p0", objInfo.ArriveStation);
             lblArriveStation.Text = arrive == null ? objInfo.ArriveStation : arrive.StationName;
             loadType = arrive == null ? "" : arrive.LoadTruckType;
             lblLoadType.Text = loadType;
@@ -52,6 +52,12 @@ namespace Zendator.LMS.UI
             lblLoadFee.Text = DialogCommon.Sum(ckdt, "LoadFee").ToString("0.00");
             txtTruckFee.Text = objInfo.TruckFee.ToString("0.##");
             txtBalanceType.Text = string.IsNullOrEmpty(objInfo.BalanceType) ? "到付" : objInfo.BalanceType;
+            if (string.IsNullOrEmpty(objInfo.Remark) && objInfo.ID > 0)
+            {
+                // the opener does not hand in the trip's remark (单据备注): start from the stored one, the save writes it back
+                HQTruckInfo trip = CallerFactory<IHQTruckService>.Instance.FindByID(objInfo.ID);
+                objInfo.Remark = trip == null ? "" : trip.Remark;
+            }
             txtRemark.Text = objInfo.Remark;
             txtTruckFee.Focus();
         }

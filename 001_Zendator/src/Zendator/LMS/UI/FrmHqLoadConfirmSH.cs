@@ -60,7 +60,8 @@ namespace Zendator.LMS.UI
             lblBulk.Text = DialogCommon.Sum(dt, "SumBulk").ToString("0.###");
             lblCarriage.Text = (dt.Columns.Contains("SumCarriage") ? DialogCommon.Sum(dt, "SumCarriage") : DialogCommon.Sum(dt, "FeeTotal")).ToString("0.00");
             lblSingCarriage.Text = SingCarriage.ToString("0.00");
-            txtCarCost.Text = carcost.ToString("0.##");
+            // the opener hands in the fee only when its list shows one trip; else start from the fees the trips carry (the save keeps their total)
+            txtCarCost.Text = (carcost == 0 ? DialogCommon.Sum(dt, "TruckFee") : carcost).ToString("0.##");
             txtCarType.Text = cartype == "" && dt.Rows.Count > 0 && dt.Columns.Contains("BalanceType") ? dt.Rows[0]["BalanceType"].ToString() : cartype;
         }
 
@@ -99,12 +100,13 @@ namespace Zendator.LMS.UI
             }
             // 车费记在第一个车次上，其余车次为0，合计即为本车车费
             string first = ids[0];
-            string idList = string.Join(",", ids);
             string remark = txtRemark.Text.Trim();
+            List<object> values = new List<object> { LoginUserInfo.FullName, stations, string.Join(",", truckNums), txtCarType.Text.Trim(), truckFee, remark, first.ToInt32(0) };
+            string idList = DialogCommon.IdParameters(string.Join(",", ids), values);
             ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
-            int count = service.SqlExecuteByValues("update TF_HQTruck set IsSend='2',AuditDate=getdate(),AuditPerson=@p0,StationNames=@p1,TruckNums=@p2,BalanceType=@p3,TruckFee=(case when ID=" + first + " then @p4 else 0 end)"
+            int count = service.SqlExecuteByValues("update TF_HQTruck set IsSend='2',AuditDate=getdate(),AuditPerson=@p0,StationNames=@p1,TruckNums=@p2,BalanceType=@p3,TruckFee=(case when ID=@p6 then @p4 else 0 end)"
                 + (remark == "" ? "" : ",Remark=isnull(Remark,'')+@p5") + " where ID in (" + idList + ") and IsSend<>'2'",
-                LoginUserInfo.FullName, stations, string.Join(",", truckNums), txtCarType.Text.Trim(), truckFee, remark);
+                values.ToArray());
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("审核成功！");

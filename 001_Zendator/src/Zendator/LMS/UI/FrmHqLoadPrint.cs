@@ -28,7 +28,7 @@ namespace Zendator.LMS.UI
             MinimizeBox = false;
             lblState.Text = State;
             Text = "总部装车明细" + (string.IsNullOrEmpty(State) ? "" : "(" + State + ")");
-            HQTruckInfo truck = CallerFactory<IHQTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", Trucknum));
+            HQTruckInfo truck = CallerFactory<IHQTruckService>.Instance.FindSingleByValues("TruckNum=@p0", Trucknum);
             lblTruckNum.Text = Trucknum;
             if (truck != null)
             {

@@ -80,11 +80,13 @@ namespace Zendator.LMS.UI
                 ICommonFunctionService service = CallerFactory<ICommonFunctionService>.Instance;
                 if (unloadIds != "")
                 {
-                    service.SqlExecuteByValues("update TF_StationTruck set LingKuanRen=@p0 where ID in (" + unloadIds + ")", txtLingKuanRen.Text.Trim());
+                    List<object> values = new List<object> { txtLingKuanRen.Text.Trim() };
+                    service.SqlExecuteByValues("update TF_StationTruck set LingKuanRen=@p0 where ID in (" + DialogCommon.IdParameters(unloadIds, values) + ")", values.ToArray());
                 }
                 if (loadIds != "")
                 {
-                    service.SqlExecuteByValues("update TF_HQTruck set LingKuanRen=@p0 where ID in (" + loadIds + ")", txtLingKuanRen.Text.Trim());
+                    List<object> values = new List<object> { txtLingKuanRen.Text.Trim() };
+                    service.SqlExecuteByValues("update TF_HQTruck set LingKuanRen=@p0 where ID in (" + DialogCommon.IdParameters(loadIds, values) + ")", values.ToArray());
                 }
             }
             MessageDxUtil.ShowTips("操作成功！");

@@ -32,7 +32,7 @@ namespace Zendator.LMS.UI
             lblClaimId.Text = claimId;
             lblBillID.Text = billId;
             lblClaimCost.Text = claimCost;
-            ClaimsInfo claim = CallerFactory<IClaimsService>.Instance.FindSingle(DialogCommon.Where("ClaimId", claimId));
+            ClaimsInfo claim = CallerFactory<IClaimsService>.Instance.FindSingleByValues("ClaimId=@p0", claimId);
             if (claim != null)
             {
                 txtPayeePerson.Text = claim.PayeePerson;

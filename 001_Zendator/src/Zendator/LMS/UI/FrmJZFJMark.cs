@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -40,11 +41,12 @@ namespace Zendator.LMS.UI
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("b.TruckNum", trucknum, SqlOperator.In);
             condition.AddCondition("c.BillID", IDS, SqlOperator.In);
+            List<object> values = new List<object> { LoginUserInfo.FullName, txtWorker.Text.Trim() };
             string sql = "insert into TF_TmpHQInStock(BillID,TruckNum,MarkDate,MarkOper,Worker) select distinct c.BillID,b.TruckNum,getdate(),@p0,@p1"
                 + " from TF_StationTruckDetail a inner join TF_StationTruck b on a.mpkid=b.ID inner join TF_FreightBill c on a.billpkid=c.ID"
-                + " where " + condition.BuildConditionSql().Replace("Where", "")
+                + " where " + condition.BuildConditionByValues(values)
                 + " and not exists (select 1 from TF_TmpHQInStock d where d.TruckNum=b.TruckNum and d.BillID=c.BillID)";
-            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(sql, LoginUserInfo.FullName, txtWorker.Text.Trim());
+            int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(sql, values.ToArray());
             if (count > 0)
             {
                 MessageDxUtil.ShowTips("标识成功" + count + "票");

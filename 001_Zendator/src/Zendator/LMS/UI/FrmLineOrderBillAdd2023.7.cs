@@ -600,7 +600,7 @@ namespace Zendator.LMS.UI
             }
             if (orderNo == OrderID)
                 return true;
-            DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select WXO_OrderNo from TW_WXOrder where WXO_OrderNo='" + EscapeSqlValue(orderNo) + "' and WXO_State=''");
+            DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTableByValues("select WXO_OrderNo from TW_WXOrder where WXO_OrderNo=@p0 and WXO_State=''", orderNo);
             if (dt.Rows.Count == 0)
             {
                 OrderID = "";

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -38,14 +39,14 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("a.MemberID", txtMemberID.Text.Trim(), SqlOperator.Like, true);
             condition.AddCondition("a.MemberName", txtMemberName.Text.Trim(), SqlOperator.Like, true);
             condition.AddCondition("a.Tel", txtTel.Text.Trim(), SqlOperator.Like, true);
             condition.AddCondition("a.OpeningStation", txtOpeningStation.CustomStationValue, SqlOperator.Equal, true);
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.MemberID,a.MemberName,a.Company,a.Tel,b.StationName OpeningStationName,a.BankName,a.CardName,a.BankCard,case when a.IsValid='1' then '有效' else '停用' end IsValid,case when a.IsBlackList='1' then '是' else '' end IsBlackList,case when a.IsVIP='1' then '是' else '' end IsVIP,a.MDate";
@@ -67,7 +68,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("IsVIP", "VIP");
             winGridViewPager1.AddColumnAlias("MDate", "开户日期");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<IMemberSService>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID");
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<IMemberSService>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", true, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -116,7 +119,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<IMemberSService>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<IMemberSService>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

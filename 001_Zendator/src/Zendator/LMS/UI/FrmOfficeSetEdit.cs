@@ -22,7 +22,7 @@ namespace Zendator.LMS.UI
 
         public override void DisplayData()
         {
-            DialogCommon.Bind(txtType, CallerFactory<ICostCategroyService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1")), "Name", "Code");
+            DialogCommon.Bind(txtType, CallerFactory<ICostCategroyService>.Instance.FindToDataTable("IsValid='1'"), "Name", "Code");
             DialogCommon.Bind(txtObject, new[] { new CListItem("所有", ""), new CListItem("分理处", "0"), new CListItem("分公司", "1"), new CListItem("落货开发", "3") });
             txtObject.EditValue = "";
             txtStartTime.DateTime = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);

@@ -41,7 +41,7 @@ namespace Zendator.LMS.UI
             FormBorderStyle = FormBorderStyle.FixedSingle;
             if (!string.IsNullOrEmpty(memberid))
             {
-                MemberSInfo member = CallerFactory<IMemberSService>.Instance.FindSingle(DialogCommon.Where("MemberID", memberid));
+                MemberSInfo member = CallerFactory<IMemberSService>.Instance.FindSingleByValues("MemberID=@p0", memberid);
                 if (member != null)
                 {
                     string ids = type == "1" ? member.SupportFastestStationIDs : member.DiscountStationIDs;
@@ -54,7 +54,7 @@ namespace Zendator.LMS.UI
                     }
                 }
             }
-            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1"));
+            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTable("IsValid='1'");
             foreach (DataRow row in dt.Select("", "SType,StationName"))
             {
                 stations.Add(new CListItem(row["StationName"].ToString(), row["StationID"].ToString()));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -41,12 +42,25 @@ namespace Zendator.LMS.UI
             lblCount.Text = count;
             lblCarriage.Text = carriage;
             gridControl1.DataSource = dtDetail;
+            // the opener's loading list: show its columns under the opener's captions, hide the rest (OrderID …)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView1.Columns)
+            {
+                string caption;
+                column.Visible = Captions.TryGetValue(column.FieldName, out caption);
+                column.Caption = caption ?? column.Caption;
+            }
             trucks = CallerFactory<ITruckInfoService>.Instance.FindToDataTable("1=1");
             txtTruckCard.Properties.DataSource = trucks;
             txtTruckCard.Properties.DisplayMember = "TruckCode";
             txtTruckCard.Properties.ValueMember = "TruckCode";
             txtBalanceType.Text = "到付";
         }
+
+        private static readonly Dictionary<string, string> Captions = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "TransType", "类别" }, { "BillCode", "货号" }, { "BillID", "票号" }, { "SName", "发货人" }, { "FreightName", "货名" },
+            { "FreightNum", "件数" }, { "PlatCode", "货区" }, { "LineName", "线路" }, { "Eaddress", "到达站" }, { "Carriage", "运费" }
+        };
 
         private void txtTruckCard_EditValueChanged(object sender, EventArgs e)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -37,14 +38,14 @@ namespace Zendator.LMS.UI
         /// <summary>
         /// 查询条件（不含 Where）
         /// </summary>
-        private string GetConditionSql()
+        private string GetConditionSql(List<object> values)
         {
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("isnull(a.Deleted,0)", "0", SqlOperator.Equal);
             condition.AddCondition("a.StationID", txtStationID.CustomStationValue, SqlOperator.Equal, true);
             condition.AddCondition("a.Name", txtName.Text.Trim(), SqlOperator.Like, true, "name");
             condition.AddCondition("a.FullName", txtName.Text.Trim(), SqlOperator.Like, true, "name");
-            return condition.BuildConditionSql().Replace("Where", "");
+            return condition.BuildConditionByValues(values);
         }
 
         private const string Fields = "a.ID,a.Name,a.FullName,c.StationName,c.SType,p.ID PriceID,p.AccountType,p.StartPrice,p.FreightNumPrice,case when p.IsPriceLimit='1' then '是' else '' end IsPriceLimit,case when p.IsEnableCost='1' then '是' else '' end IsEnableCost,p.OperName,p.OperDate";
@@ -64,7 +65,9 @@ namespace Zendator.LMS.UI
             winGridViewPager1.AddColumnAlias("OperName", "操作人");
             winGridViewPager1.AddColumnAlias("OperDate", "操作时间");
             PagerInfo pagerInfo = winGridViewPager1.PagerInfo;
-            DataTable dt = CallerFactory<IStationFillManPrice2023Service>.Instance.FindToDataTableWithPagerF(Fields, From, GetConditionSql(), ref pagerInfo, "a.ID", false);
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            DataTable dt = CallerFactory<IStationFillManPrice2023Service>.Instance.FindToDataTableWithPagerFByValues(Fields, From, condition, ref pagerInfo, "a.ID", false, values.ToArray());
             winGridViewPager1.PagerInfo.RecordCount = pagerInfo.RecordCount;
             winGridViewPager1.DataSource = dt;
             winGridViewPager1.PrintTitle = Text;
@@ -117,7 +120,9 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            winGridViewPager1.AllToExport = CallerFactory<IStationFillManPrice2023Service>.Instance.SqlTable("select " + Fields + " from " + From + " where " + GetConditionSql());
+            List<object> values = new List<object>();
+            string condition = GetConditionSql(values);
+            winGridViewPager1.AllToExport = CallerFactory<IStationFillManPrice2023Service>.Instance.SqlTableByValues("select " + Fields + " from " + From + " where " + condition, values.ToArray());
         }
 
         private void SearchControl_KeyUp(object sender, KeyEventArgs e)

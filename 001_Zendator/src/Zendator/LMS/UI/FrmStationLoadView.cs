@@ -30,7 +30,7 @@ namespace Zendator.LMS.UI
             StationTruckInfo truck = truckInfo;
             if (!string.IsNullOrEmpty(truckInfo.TruckNum))
             {
-                truck = CallerFactory<IStationTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", truckInfo.TruckNum)) ?? truckInfo;
+                truck = CallerFactory<IStationTruckService>.Instance.FindSingleByValues("TruckNum=@p0", truckInfo.TruckNum) ?? truckInfo;
             }
             else if (truckInfo.ID > 0)
             {
@@ -65,7 +65,7 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("Deliver", "送货费");
             winGridView1.AddColumnAlias("BFValue", "保价费");
             winGridView1.PrintTitle = "网点装车清单（" + truck.TruckNum + "）";
-            DataTable dt = CallerFactory<IStationTruckService>.Instance.FindByView2("V_StationTruck_FGS", DialogCommon.Where("TruckNum", truck.TruckNum ?? ""), "BillCode", false);
+            DataTable dt = CallerFactory<IStationTruckService>.Instance.SqlTableByValues("select * from V_StationTruck_FGS where TruckNum=@p0 order by BillCode asc", truck.TruckNum ?? "");
             winGridView1.DataSource = dt;
             lblTotal.Text = DialogCommon.Sum(dt, "FreightNum").ToString("0") + "件/" + dt.Rows.Count + "票";
             lblFeeTotal.Text = DialogCommon.Sum(dt, "Carriage").ToString("0.00");

@@ -24,7 +24,7 @@ namespace Zendator.LMS.UI
         private void FrmStationLoadprint_Load(object sender, EventArgs e)
         {
             MinimizeBox = false;
-            StationTruckInfo truck = CallerFactory<IStationTruckService>.Instance.FindSingle(DialogCommon.Where("TruckNum", TRUCKNUM));
+            StationTruckInfo truck = CallerFactory<IStationTruckService>.Instance.FindSingleByValues("TruckNum=@p0", TRUCKNUM);
             lblTruckNum.Text = TRUCKNUM;
             if (truck != null)
             {

@@ -49,7 +49,7 @@ namespace Zendator.LMS.UI
             dt.Columns.Add("名称", typeof(string));
             dt.Columns.Add("分摊金额", typeof(decimal));
             string type = stype == "0" || stype == "1" ? stype : "3";
-            DataTable stations = CallerFactory<ICityListService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1", "SType", type));
+            DataTable stations = CallerFactory<ICityListService>.Instance.FindToDataTableByValues("IsValid='1' and SType=@p0", type);
             foreach (DataRow row in stations.Select("", "StationName"))
             {
                 string id = row["StationID"].ToString();

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -32,13 +33,17 @@ namespace Zendator.LMS.UI
             FormBorderStyle = FormBorderStyle.FixedSingle;
             FreightBillInfo bill = DialogCommon.Bill(billpkid);
             lblBillID.Text = bill == null ? "" : bill.BillID;
-            FreightTakeBalanceInfo take = CallerFactory<IFreightTakeBalanceService>.Instance.FindSingle(DialogCommon.Where("BillPkid", billpkid.ToInt32(0)));
-            if (take != null)
+            // the entity's reader leaves out the money columns: they are read here
+            DataTable take = CallerFactory<IFreightTakeBalanceService>.Instance.SqlTableByValues(
+                "select TakeDate,Cash,CustomPOS,CompanyPOS,PaymentType from TF_FreightTakeBalance where BillPkid=@p0", billpkid.ToInt32(0));
+            if (take.Rows.Count > 0)
             {
-                lblTakeDate.Text = take.TakeDate.HasValue ? take.TakeDate.Value.ToString("yyyy-MM-dd HH:mm") : "";
-                txtCash.Text = take.Cash.ToString("0.##");
-                txtMoney.Text = (take.CustomPOS + take.CompanyPOS).ToString("0.##");
-                txtPayType.Text = string.IsNullOrEmpty(take.PayTye) || take.PayTye == "现金" ? "刷卡" : take.PayTye;
+                DataRow row = take.Rows[0];
+                lblTakeDate.Text = row["TakeDate"] == DBNull.Value ? "" : Convert.ToDateTime(row["TakeDate"]).ToString("yyyy-MM-dd HH:mm");
+                txtCash.Text = row["Cash"].ToString().ToDecimal(0).ToString("0.##");
+                txtMoney.Text = (row["CustomPOS"].ToString().ToDecimal(0) + row["CompanyPOS"].ToString().ToDecimal(0)).ToString("0.##");
+                string payType = row["PaymentType"].ToString();
+                txtPayType.Text = payType == "" || payType == "现金" ? "刷卡" : payType;
             }
         }
 

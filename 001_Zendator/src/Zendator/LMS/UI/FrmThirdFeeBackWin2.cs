@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -36,12 +37,13 @@ namespace Zendator.LMS.UI
             decimal sumDSMoney = 0, sumDZMoney = 0, sumZZSHF = 0, sumTFBF = 0;
             foreach (string[] part in new[] { new[] { "TFin_ThirdFeeBackNew", ids }, new[] { "TFin_ThirdFeeBackNew", fcids }, new[] { "TFin_ThirdFeeBackNew_CZ", czids } })
             {
-                string idList = DialogCommon.IdList(part[1]);
+                List<object> values = new List<object>();
+                string idList = DialogCommon.IdParameters(part[1], values);
                 if (idList == "")
                 {
                     continue;
                 }
-                DataTable dt = CallerFactory<IThirdFeeBackNewService>.Instance.SqlTable("select DSMoney,DZMoney,ZZSHF,TFBF from " + part[0] + " where ID in (" + idList + ") and YFBackState='1'");
+                DataTable dt = CallerFactory<IThirdFeeBackNewService>.Instance.SqlTableByValues("select DSMoney,DZMoney,ZZSHF,TFBF from " + part[0] + " where ID in (" + idList + ") and YFBackState='1'", values.ToArray());
                 count += dt.Rows.Count;
                 sumDSMoney += DialogCommon.Sum(dt, "DSMoney");
                 sumDZMoney += DialogCommon.Sum(dt, "DZMoney");

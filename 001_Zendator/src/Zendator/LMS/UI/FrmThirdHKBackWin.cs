@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
@@ -38,12 +39,13 @@ namespace Zendator.LMS.UI
             decimal sum = 0;
             foreach (string[] part in new[] { new[] { "TFin_ThirdFeeBack", ids }, new[] { "TFin_ThirdFeeBack_CZ", czids } })
             {
-                string idList = DialogCommon.IdList(part[1]);
+                List<object> values = new List<object>();
+                string idList = DialogCommon.IdParameters(part[1], values);
                 if (idList == "")
                 {
                     continue;
                 }
-                DataTable dt = CallerFactory<IThirdFeeBackService>.Instance.SqlTable("select DSCommision from " + part[0] + " where ID in (" + idList + ") and HKBackState='1'");
+                DataTable dt = CallerFactory<IThirdFeeBackService>.Instance.SqlTableByValues("select DSCommision from " + part[0] + " where ID in (" + idList + ") and HKBackState='1'", values.ToArray());
                 count += dt.Rows.Count;
                 sum += DialogCommon.Sum(dt, "DSCommision");
             }

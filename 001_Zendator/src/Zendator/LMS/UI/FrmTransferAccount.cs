@@ -563,7 +563,7 @@ namespace Zendator.LMS.UI
                 string id = dataRow["ID"].ToString();
                 string state = dataRow["State"].ToString();
 
-                string code = dataRow["Code"].ToString();
+                string code = dataRow.Table.Columns.Contains("Code") ? dataRow["Code"].ToString() : ""; // the list's query has no Code column
                 if (code == "003")
                 {
                     return;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil.Facade;
@@ -31,7 +32,8 @@ namespace Zendator.LMS.UI
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string idList = DialogCommon.IdList(ids);
+            List<object> values = new List<object> { LoginUserInfo.FullName, txtMemo.Text.Trim() };
+            string idList = DialogCommon.IdParameters(ids, values);
             if (idList == "")
             {
                 MessageDxUtil.ShowTips("请选择记录！");
@@ -39,7 +41,7 @@ namespace Zendator.LMS.UI
             }
             int count = CallerFactory<ICommonFunctionService>.Instance.SqlExecuteByValues(
                 "update TF_HQTruck set TruckFeeIsPutout='2',PutOutPerson=@p0,PutOutDate=getdate(),PutOutMemo=@p1 where ID in (" + idList + ") and TruckFeeIsPutout='1'",
-                LoginUserInfo.FullName, txtMemo.Text.Trim());
+                values.ToArray());
             if (count > 0)
             {
                 DialogResult = DialogResult.OK;

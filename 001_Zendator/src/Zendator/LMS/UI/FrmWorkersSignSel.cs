@@ -31,7 +31,7 @@ namespace Zendator.LMS.UI
             MaximizeBox = false;
             MinimizeBox = false;
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            groups = CallerFactory<IWorkgroupService>.Instance.FindToDataTable(DialogCommon.Where("IsValid", "1"));
+            groups = CallerFactory<IWorkgroupService>.Instance.FindToDataTable("IsValid='1'");
             DialogCommon.Bind(txtWorkGroup, groups, "GroupName", "GroupCode");
         }
 
@@ -43,7 +43,7 @@ namespace Zendator.LMS.UI
             {
                 return;
             }
-            DataTable workers = CallerFactory<IWorkersService>.Instance.FindToDataTable(DialogCommon.Where("GroupCode", groupCode));
+            DataTable workers = CallerFactory<IWorkersService>.Instance.FindToDataTableByValues("GroupCode=@p0", groupCode);
             clbWorkers.BeginUpdate();
             foreach (DataRow row in workers.Rows)
             {

@@ -199,7 +199,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem1.Name = "layoutControlItem1";
             this.layoutControlItem1.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem1.Text = "票号";
-            this.layoutControlItem1.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem1.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem2
             // 
@@ -209,7 +209,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem2.Name = "layoutControlItem2";
             this.layoutControlItem2.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem2.Text = "货号";
-            this.layoutControlItem2.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem2.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem3
             // 
@@ -219,7 +219,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem3.Name = "layoutControlItem3";
             this.layoutControlItem3.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem3.Text = "起运站";
-            this.layoutControlItem3.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem3.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem4
             // 
@@ -229,7 +229,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem4.Name = "layoutControlItem4";
             this.layoutControlItem4.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem4.Text = "到达站";
-            this.layoutControlItem4.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem4.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem5
             // 
@@ -239,7 +239,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem5.Name = "layoutControlItem5";
             this.layoutControlItem5.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem5.Text = "货物状态";
-            this.layoutControlItem5.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem5.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem6
             // 
@@ -249,7 +249,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem6.Name = "layoutControlItem6";
             this.layoutControlItem6.Size = new System.Drawing.Size(250, 26);
             this.layoutControlItem6.Text = "开票日期";
-            this.layoutControlItem6.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem6.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem7
             // 
@@ -259,7 +259,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem7.Name = "layoutControlItem7";
             this.layoutControlItem7.Size = new System.Drawing.Size(500, 26);
             this.layoutControlItem7.Text = "原内容";
-            this.layoutControlItem7.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem7.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem8
             // 
@@ -269,7 +269,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem8.Name = "layoutControlItem8";
             this.layoutControlItem8.Size = new System.Drawing.Size(500, 26);
             this.layoutControlItem8.Text = "新内容";
-            this.layoutControlItem8.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem8.TextSize = new System.Drawing.Size(64, 14);
             // 
             // layoutControlItem9
             // 
@@ -279,7 +279,7 @@ namespace Zendator.LMS.UI
             this.layoutControlItem9.Name = "layoutControlItem9";
             this.layoutControlItem9.Size = new System.Drawing.Size(500, 70);
             this.layoutControlItem9.Text = "备注";
-            this.layoutControlItem9.TextSize = new System.Drawing.Size(48, 14);
+            this.layoutControlItem9.TextSize = new System.Drawing.Size(64, 14);
             // 
             // btnOK
             // 

@@ -35,7 +35,8 @@ namespace Zendator.LMS.UI
             SearchCondition condition = new SearchCondition();
             condition.AddCondition("AreaName", area, SqlOperator.LikeStartAt);
             condition.AddCondition("IsValid", "1", SqlOperator.Equal);
-            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTable(condition.BuildConditionSql().Replace("Where", ""));
+            List<object> values = new List<object>();
+            DataTable dt = CallerFactory<ICityListService>.Instance.FindToDataTableByValues(condition.BuildConditionByValues(values), values.ToArray());
             foreach (DataRow row in dt.Rows)
             {
                 string name = row["StationName"].ToString();

@@ -62,7 +62,7 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.Control
             value = (value ?? "").Trim();
             if (value == "" || !Regex.IsMatch(fieldName, @"^\w+$"))
                 return;
-            FreightBillInfo info = CallerFactory<IFreightBillService>.Instance.FindSingle(fieldName + "='" + value.Replace("'", "''") + "'");
+            FreightBillInfo info = CallerFactory<IFreightBillService>.Instance.FindSingleByValues(fieldName + "=@p0", value);
             if (info == null)
                 return;
             ID = info.ID.ToString();

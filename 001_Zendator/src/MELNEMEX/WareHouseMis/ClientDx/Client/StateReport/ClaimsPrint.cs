@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 
@@ -19,8 +20,10 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
 
         protected override void LoadReport()
         {
+            List<object> values = new List<object>();
+            string ids = IdParameters(claimids, values);
             ShowReport("理赔赔付单" + (copy == "1" ? "（第二联）" : "（第一联）") + type, "ClaimsPrint.rpt",
-                CallerFactory<IClaimsService>.Instance.FindToDataTable("ClaimId in (" + QuoteIdList(claimids) + ")"));
+                CallerFactory<IClaimsService>.Instance.FindToDataTableByValues("ClaimId in (" + ids + ")", values.ToArray()));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
@@ -14,18 +15,20 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
 
         protected override void LoadReport()
         {
+            List<object> values = new List<object>();
+            string ids = IdParameters(putPkId, values);
             if (type == "2")
             {
-                DataTable dt = CallerFactory<IWorkerDownDetailService>.Instance.SqlTable(
+                DataTable dt = CallerFactory<IWorkerDownDetailService>.Instance.SqlTableByValues(
                     "select b.Account,b.AccountName,c.DownBillCode,c.Banktype,b.FactMoney,a.TruckNum,a.FeeType from TFin_WorkerDownDetail b "
                     + "left join TFin_WorkerFeeDown c on c.Id=b.DownBillCode left join TFin_WorkerFeeRecord a on b.WorkerFeeRID=a.ID "
-                    + "where c.DownBillCode=" + QuoteIdList(putPkId));
+                    + "where c.DownBillCode=" + ids, values.ToArray());
                 ShowReport("装卸费发放单", "WorkerFeePutPrint.rpt", dt);
             }
             else
             {
                 ShowReport("代收货款发放单", "CommPutPrint.rpt",
-                    CallerFactory<IFreightBillService>.Instance.FindToDataTable("ID in (" + QuoteIdList(putPkId) + ")"));
+                    CallerFactory<IFreightBillService>.Instance.FindToDataTableByValues("ID in (" + ids + ")", values.ToArray()));
             }
         }
     }

@@ -12,9 +12,8 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
 
         protected override void LoadReport()
         {
-            string truckNum = (TruckNum ?? "").Replace("'", "''");
             ShowReport("总部车次装车清单打印", "HQTruckPrint.rpt",
-                CallerFactory<IArrangeService>.Instance.FindByView2("V_HQTruckPrint", "TruckNum='" + truckNum + "'", "billcode", false));
+                CallerFactory<IArrangeService>.Instance.SqlTableByValues("select * from V_HQTruckPrint where TruckNum=@p0 order by billcode asc", TruckNum ?? ""));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 
@@ -15,8 +16,10 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
 
         protected override void LoadReport()
         {
+            List<object> values = new List<object>();
+            string ids = IdParameters(jsdID, values);
             ShowReport("网点结算单 " + Station + " " + SDate + " ~ " + EDate, "JSDStation.rpt",
-                CallerFactory<ICommonFunctionService>.Instance.SqlTable("select a.*,b.StationName from TFin_JSDStationReport a left join TM_CityList b on a.StationID=b.StationID where a.ID in (" + QuoteIdList(jsdID) + ")"));
+                CallerFactory<ICommonFunctionService>.Instance.SqlTableByValues("select a.*,b.StationName from TFin_JSDStationReport a left join TM_CityList b on a.StationID=b.StationID where a.ID in (" + ids + ")", values.ToArray()));
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using Zendator.LMS.Facade;
 
@@ -12,8 +13,10 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
 
         protected override void LoadReport()
         {
+            List<object> values = new List<object>();
+            string ids = IdParameters(oilcardID, values);
             ShowReport("油卡加油清单", "OilCardPrint.rpt",
-                CallerFactory<IOilCardDetailService>.Instance.FindToDataTable("ID in (" + QuoteIdList(oilcardID) + ")"));
+                CallerFactory<IOilCardDetailService>.Instance.FindToDataTableByValues("ID in (" + ids + ")", values.ToArray()));
         }
     }
 }

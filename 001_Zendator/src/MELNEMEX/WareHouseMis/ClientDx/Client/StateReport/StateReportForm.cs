@@ -53,20 +53,22 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
         }
 
         /// <summary>
-        /// 逗号分隔的编号 → 加引号的 SQL 列表（引号加倍，空项略去），如 "12,a'b" → "'12','a''b'"
+        /// 逗号分隔的编号 → 参数列表 "@pN,@pN+1…"（N 接着 values 中已有的个数，空项略去），编号依次加入 values；
+        /// 没有编号时为 "''"（不匹配任何记录）
         /// </summary>
-        protected static string QuoteIdList(string ids)
+        protected static string IdParameters(string ids, List<object> values)
         {
-            List<string> items = new List<string>();
+            List<string> names = new List<string>();
             foreach (string part in (ids ?? "").Split(','))
             {
                 string id = part.Trim().Trim('\'');
                 if (id.Length > 0)
                 {
-                    items.Add("'" + id.Replace("'", "''") + "'");
+                    names.Add("@p" + values.Count);
+                    values.Add(id);
                 }
             }
-            return items.Count == 0 ? "''" : string.Join(",", items.ToArray());
+            return names.Count == 0 ? "''" : string.Join(",", names.ToArray());
         }
     }
 }
