@@ -817,10 +817,10 @@ INSERT INTO TO_StockBillDetail (OperateType, StockBillID, GoodsID, Amount, RKPri
 INSERT INTO TT_TruckRepair (TruckCode, StationID, RepairType, RepairDate, Fee, Manager, Remark, Recorder, RecordDate, Auditer, AuditDate, UseDeptCode) VALUES
   ('豫A18001', '900', '保养', NOW(), 250, '', '例行保养', '系统管理员', NOW(), '系统管理员', NOW(), '0010002004');
 -- bills written at the head office today with their pre-allocation (开单员交账, 运费预分配表, 预分配表, 网点预分配汇总); IDs 1801-1803
-INSERT INTO TF_FreightBill (ID, BillID, BillCode, SendDate, StartStation, EndStation, FillName, Payment, Carriage, State, Weight, Bulk, FillDate, FillStation) VALUES
-  (1801, 'ZB180101', '', NOW(), '900', '101', '系统管理员', '发付', 100, '待运', 10, 0.1, NOW(), '900'),
-  (1802, 'ZB180102', '', NOW(), '900', '201', '系统管理员', '发付', 200, '待运', 20, 0.2, NOW(), '900'),
-  (1803, 'ZB180103', '', NOW(), '900', '501', '系统管理员', '提付', 300, '待运', 30, 0.3, NOW(), '900');
+INSERT INTO TF_FreightBill (ID, BillID, BillCode, SendDate, StartStation, EndStation, FillName, Payment, Carriage, State, Weight, Bulk, FillDate, FillStation, Commision, BFValue, SHFValue) VALUES
+  (1801, 'ZB180101', '', NOW(), '900', '101', '系统管理员', '发付', 100, '待运', 10, 0.1, NOW(), '900', 0, 0, 0),
+  (1802, 'ZB180102', '', NOW(), '900', '201', '系统管理员', '发付', 200, '待运', 20, 0.2, NOW(), '900', 0, 0, 0),
+  (1803, 'ZB180103', '', NOW(), '900', '501', '系统管理员', '提付', 300, '待运', 30, 0.3, NOW(), '900', 0, 0, 0);
 INSERT INTO TFin_PreAllocationData (BillID, BillPkid, SendDate, StartStation, EndStation, Carriage, Payment, SHFValue, BFValue, XXFValue, TaxValue,
   BalanceCarriage, SFee, EFee, CorpFee, LoadFee, UnloadFee, PSFee, CXPSFee, SWXXF, IsValid, IfAllocation, FP_Date, S_YSDate, FreightType) VALUES
   ('ZB180101', 1801, NOW(), '900', '101', 100, '发付', 20, 5, 3, 2, 90, 30, 40, 10, 4, 6, 0, 10, 15, '1', '0', '1900-01-01', NOW(), 'SNZD'),
@@ -1077,7 +1077,7 @@ INSERT INTO T_ACL_User_Role (User_ID, Role_ID) VALUES (1401, 1);
 --    there and is already in the sorting centre, its loading sheet is made afterwards (补录).
 CREATE TEMPORARY TABLE tmp_city14 AS SELECT * FROM TM_CityList WHERE StationID = '101';
 UPDATE tmp_city14 SET ID = 0, StationID = '371092', StationName = '总部', FinCode = 'F371092', Principal = '总部票单', ShortNo = 'ZP',
-  Spell = 'ZB', AddressShort = '总部', Address = '郑州市二七区示例路1号';
+  Spell = 'ZB', AddressShort = '总部', Address = '郑州市二七区示例路1号', BankCard = NULL, POSCode = NULL, FeeCard = NULL;
 INSERT INTO TM_CityList SELECT * FROM tmp_city14;
 DROP TEMPORARY TABLE tmp_city14;
 INSERT INTO TF_FreightBill (ID, BillID, BillCode, SendDate, StartStation, EndStation, SubCity, TransType, SName, SPhone, EName, EPhone,

@@ -302,7 +302,6 @@ namespace Zendator.Tests
                 h.Set(f, "txtStation", "102");
                 h.Click(f, "btnSearch");
                 Assert.Equal(6, Convert.ToInt32(h.Grid(f).Rows.Cast<DataRow>().Single()["SReceiveAmount"]));
-                h.Set(f, "txtStation", "");                 // the export filters StartStation by the picker's text (the station name)
                 Form save = h.Click(f, "btnExport");       // the bills sent in the period
                 h.Answers.Enqueue(DialogResult.No);
                 h.ChooseFile(save, file);
@@ -365,7 +364,7 @@ namespace Zendator.Tests
             {
                 Form f = h.Open(Ui + "FrmWarnBillSearch");
                 h.Set(f, "txtWarnType", "作废票单");
-                h.Set(f, "txtsdate", Day.AddDays(-1));
+                h.Set(f, "txtsdate", Day);           // the first day of the range counts
                 h.Set(f, "txtedate", Day.AddDays(1));
                 h.Set(f, "txtSearchType", "汇总查询");
                 h.Set(f, "txtStype", "0");

@@ -231,7 +231,7 @@ namespace Zendator.LMS.UI
                 codition = new SearchCondition();
                 codition.AddCondition("BillID", txtBelong.Text.Trim(), SqlOperator.Equal);
                 codition.AddDateCondition("SendDate", txtSendDate1, txtSendDate2);
-                codition.AddCondition("StartStation", txtStation.Text.Trim(), SqlOperator.Equal);
+                codition.AddCondition("StartStation", txtStation.CustomStationValue, SqlOperator.Equal);
 
             }
 

@@ -247,8 +247,8 @@ namespace Zendator.LMS.UI
             }
             // An empty date on either side drops the date filter entirely, so both ends must be
             // set for any range to apply.
-            string sBeginDate = txtsdate.EditValue != null ? txtsdate.EditValue.ToString() : "";
-            string sEndDate = txtedate.EditValue != null ? txtedate.EditValue.ToString() : "";
+            string sBeginDate = txtsdate.EditValue != null ? txtsdate.Text.Trim() : "";
+            string sEndDate = txtedate.EditValue != null ? txtedate.Text.Trim() : "";
 
             string sql = "";
             if (txtWarnType.EditValue.ToString() == "作废票单")

@@ -296,6 +296,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
         }
 
+        // rows grow with the grid's font as DevExpress rows do: Mono's text cell draws nothing when a line (CJK fallback
+        // glyphs are taller, e.g. Tahoma 11: 20 px) is higher than the cell less 2-4 px
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            RowTemplate.Height = Math.Max(22, TextRenderer.MeasureText("中", Font).Height + 4);
+        }
+
         internal int[] SelectedRowHandles()
         {
             List<int> rows = new List<int>();
