@@ -99,7 +99,11 @@ namespace MELNEMEX.Framework.BaseUI
         {
             foreach (Control control in parent.Controls)
             {
-                if (control is TextEdit)
+                if (control is LookUpEditBase)
+                {
+                    // 下拉选择保留当前选项：各窗体的 EditValueChanged 按有值处理
+                }
+                else if (control is TextEdit)
                 {
                     ClearControlValue(control);
                 }
