@@ -99,9 +99,9 @@ namespace MELNEMEX.Framework.BaseUI
         {
             foreach (Control control in parent.Controls)
             {
-                if (control is LookUpEditBase)
+                if (control is LookUpEditBase || !control.Enabled)
                 {
-                    // 下拉选择保留当前选项：各窗体的 EditValueChanged 按有值处理
+                    // 下拉选择保留当前选项（各窗体的 EditValueChanged 按有值处理），不可编辑的字段（由其他输入带出）保留原值
                 }
                 else if (control is TextEdit)
                 {
@@ -139,6 +139,11 @@ namespace MELNEMEX.Framework.BaseUI
 
         protected override void InitOnLoad()
         {
+            // 新增只在修改已有记录时提供（新建时界面本就为空）
+            if (string.IsNullOrEmpty(ID))
+            {
+                btnAdd.Visible = false;
+            }
             DisplayData();
             base.InitOnLoad();
         }

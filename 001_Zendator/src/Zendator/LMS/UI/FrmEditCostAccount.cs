@@ -66,7 +66,7 @@ namespace Zendator.LMS.UI
                 btnOK.Enabled = false;
                 Text = "费用记账（已复核）";
             }
-            btnAdd.Visible = Type != "Upd";
+            btnAdd.Visible = false;
         }
 
         private void txtDeptType_EditValueChanged(object sender, EventArgs e)

@@ -49,7 +49,7 @@ namespace Zendator.LMS.UI
                 btnOK.Enabled = false;
                 Text = "调账（已审核）";
             }
-            btnAdd.Visible = Type != "Upd";
+            btnAdd.Visible = false;
         }
 
         public override bool CheckInput()
