@@ -267,6 +267,32 @@ namespace Zendator.Tests
             });
         }
 
+        /// <summary>Logs in as another seeded user (password admin); disposing logs admin in again.</summary>
+        public IDisposable As(string user)
+        {
+            Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser(user, "admin")));
+            return new Relogin { H = this };
+        }
+
+        private class Relogin : IDisposable
+        {
+            public FormHarness H;
+            public void Dispose() { H.Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser("admin", "admin"))); }
+        }
+
+        /// <summary>The index of the first grid row that the filter selects.</summary>
+        public static int RowOf(DataTable grid, string filter)
+        {
+            return grid.Rows.IndexOf(grid.Select(filter)[0]);
+        }
+
+        /// <summary>The index of the grid row whose column has the value.</summary>
+        public static int Row(DataTable grid, string column, object value)
+        {
+            for (int i = 0; i < grid.Rows.Count; i++) if (Convert.ToString(grid.Rows[i][column]) == Convert.ToString(value)) return i;
+            throw new Exception("no row " + value + " in the grid");
+        }
+
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control c in root.Controls) { yield return c; foreach (Control d in All(c)) yield return d; }

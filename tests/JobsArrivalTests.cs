@@ -59,7 +59,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form list = h.Open(Ui + "FrmArriveTruckList");
                     h.Click(list, "btnSearch");
@@ -101,7 +101,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form list = h.Open(Ui + "FrmArriveTruckList");
                     h.Click(list, "btnSearch");
@@ -135,7 +135,7 @@ namespace Zendator.Tests
             {
                 Notice.Start();
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form take = h.Open(Ui + "FrmTakeFreight");
                     Search(h, take, "在到达站", a);
@@ -184,7 +184,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form take = h.Open(Ui + "FrmTakeFreight");
                     Search(h, take, "在到达站", a);
@@ -209,7 +209,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form take = h.Open(Ui + "FrmTakeFreight");
                     Search(h, take, "在到达站", a);
@@ -254,7 +254,7 @@ namespace Zendator.Tests
             {
                 EPay.Start();
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form take = h.Open(Ui + "FrmTakeFreight");
                     Search(h, take, "在到达站", a);
@@ -306,7 +306,7 @@ namespace Zendator.Tests
                     " values (@p0, now(), '洛阳分公司经理', '201', '撤销签收', '收货人拒收', '系统', '1')", undone.No);
                 Db.Exec("update TF_FreightTransfer set HQOutDate=date_sub(now(), interval 12 day), StationInDate=date_sub(now(), interval 11 day) where BillPkid=@p0", overdue.Id);
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form took = h.Open(Ui + "FrmTakeList");
                     h.Set(took, "txtSearchType", "明细");
@@ -352,7 +352,7 @@ namespace Zendator.Tests
                 Db.Exec("update TF_FreightTransfer set StationInDate=date_add(curdate(), interval 1 hour) where BillPkid=@p0", a.Id);
                 using (var h = new FormHarness())
                 {
-                    using (HubBills.As(h, "ly201"))
+                    using (h.As("ly201"))
                     {
                         Form report = h.Open(Ui + "FrmArriveReport");
                         Dates(h, report, DateTime.Today, DateTime.Today.AddDays(1));
@@ -423,7 +423,7 @@ namespace Zendator.Tests
             {
                 using (var h = new FormHarness())
                 {
-                    using (HubBills.As(h, "ly201"))
+                    using (h.As("ly201"))
                     {
                         Form list = h.Open(Ui + "FrmBackApplyConfirm");
                         Form apply = h.Click(list, "btnApply");
@@ -614,7 +614,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form take = h.Open(Ui + "FrmTakeFreight");
                     Search(h, take, "派送中", a);
@@ -643,7 +643,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long moved = b.Transferred(carriage: 80, fee: 20, old: true);
                 long taken = b.Transferred(carriage: 60, fee: 20, old: true);
@@ -731,7 +731,7 @@ namespace Zendator.Tests
                 Db.Exec("insert into TFin_SCardDownloadDetail (BillPkid, OldCommision, TCommison, TPoundage, SignState, HPState, DownPerson, DownDate, StartStation, PutStation) values (@p0, 700, 697.9, 2.1, 'Y', 'N', '洛阳分公司经理', @p1, '201', '201')",
                     paid.Id, day);
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form took = h.Open(Ui + "FrmTakeList");
                     h.Set(took, "txtSearchType", "汇总");

@@ -55,7 +55,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "zz101"))   // station role: no FrmFreightBillSearch/SearchIDCard
+                using (h.As("zz101"))   // station role: no FrmFreightBillSearch/SearchIDCard
                 {
                     Form f = h.Open(Ui + "FrmFreightBillSearch");
                     h.Set(f, "txtBillID", b.No);
@@ -279,7 +279,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "zz101"))   // the start station 101 may mark urgent and cancel
+                using (h.As("zz101"))   // the start station 101 may mark urgent and cancel
                 {
                     Form d = ShowDirects(h, new Zendator.LMS.UI.FrmFreightBillDirects { billid = b.No });
                     h.Click(d, "btnQuick");
@@ -304,7 +304,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "fj01"))   // a sorting-centre user, as when FrmHqLoad opens it in mode "free"
+                using (h.As("fj01"))   // a sorting-centre user, as when FrmHqLoad opens it in mode "free"
                 {
                     Form a = ShowDirects(h, new Zendator.LMS.UI.FrmFreightBillDirects { billid = away.No, pkid = away.Id, station = "洛阳分公司", type = "free" });
                     h.Set(a, "txtMemo", "外包装破损");
@@ -335,7 +335,7 @@ namespace Zendator.Tests
                 Db.Exec("update TF_FreightBill set CommisionFreezeState='1' where ID=@p0", b.Id);
                 Db.Exec("insert into TF_CommisionFreezeList (BillPkid, FreezeDate, FreezeUnit, FreezeOper, FreezeMemo, State) values (@p0, now(), '总部客服中心', '客服专员', '收货人投诉', '1')", b.Id);
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "fj01"))
+                using (h.As("fj01"))
                 {
                     Form d = ShowDirects(h, new Zendator.LMS.UI.FrmFreightBillDirects { billid = b.No, pkid = b.Id, type = "commision" });
                     h.Set(d, "txtMemo", "投诉已处理");

@@ -534,7 +534,7 @@ namespace Zendator.Tests
                     Form f = h.Open(Ui + "FrmClaimStat");
                     h.Set(f, "txtDate1", DateTime.Today.AddDays(-7));
                     h.Click(f, "btnSearch");
-                    int row = Row(h.Grid(f), "CLAIMTYPE", mark);
+                    int row = FormHarness.Row(h.Grid(f), "CLAIMTYPE", mark);
                     Assert.Equal(90m, h.Grid(f).Rows[row]["WD"]);
                     Form detail = DoubleClickCell(h, f, row, "WD");
                     Assert.Equal(bill, h.Grid(detail).Rows.Cast<DataRow>().Single()["BILLID"]);
@@ -547,7 +547,7 @@ namespace Zendator.Tests
                     h.Set(f, "txtStatType", "区域负责人考核");
                     h.Click(f, "btnSearch");
                     DataTable t = h.Grid(f);
-                    row = Row(t, "REGIONFZR", mark);
+                    row = FormHarness.Row(t, "REGIONFZR", mark);
                     Assert.Equal(new[] { 0, 2, 1 }, new[] { "CURMONTH", "LASTCOUNT", "LASTWCL" }.Select(c => Convert.ToInt32(t.Rows[row][c])).ToArray());
                     Form kh = DoubleClickCell(h, f, row, "LASTWCL");
                     Assert.Equal(open, h.Grid(kh).Rows.Cast<DataRow>().Single()["BILLID"]);
@@ -596,12 +596,6 @@ namespace Zendator.Tests
         private static string Directs(string bill)
         {
             return string.Join(",", Db.Table("select DirectName from TF_FreightClaimDirects where BillID=@p0 order by ID", bill).Rows.Cast<DataRow>().Select(r => r[0]));
-        }
-
-        private static int Row(DataTable t, string column, string value)
-        {
-            for (int i = 0; i < t.Rows.Count; i++) if (t.Rows[i][column].ToString() == value) return i;
-            throw new Exception(value + " not in the grid");
         }
 
         /// <summary>Double-clicks the cell of the given field (pointer on it), as FormHarness.DoubleClickRow does for a row.</summary>

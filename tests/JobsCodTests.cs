@@ -23,7 +23,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long a = Taken(b, "提付", 60, 1000);
                 long c = Taken(b, "代扣", 50, 800);
@@ -31,8 +31,8 @@ namespace Zendator.Tests
                 h.Set(f, "dateEdit1", DateTime.Today.AddDays(-10));
                 h.Click(f, "btnSearch");
                 DataTable g = h.Grid(f, "winGridView1");
-                h.CheckRow(f, TestBills.Row(g, "BillID", b.BillID(a)), "winGridView1");
-                h.CheckRow(f, TestBills.Row(g, "BillID", b.BillID(c)), "winGridView1");
+                h.CheckRow(f, FormHarness.Row(g, "BillID", b.BillID(a)), "winGridView1");
+                h.CheckRow(f, FormHarness.Row(g, "BillID", b.BillID(c)), "winGridView1");
                 Form d = h.Click(f, "btnPut");
                 // COD 1800, poundage 3‰ (3 + 2.4), the 代扣 bill's carriage 50 kept back: 1800 - 50 - 5.4 = 1744.6
                 Assert.Equal(new[] { "1800", "50", "1745" }, new[] { "txtSumCommision", "txtSumDK", "txtFactCommision" }.Select(n => h.Ui(() => FormHarness.Find(d, n).Text)).ToArray());
@@ -48,7 +48,7 @@ namespace Zendator.Tests
         public void StationPayout_BranchOfficesHaveNoPayout()
         {
             using (var h = new FormHarness())
-            using (TestBills.As(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form f = h.Open(Ui + "FrmCommisionPut");
                 Assert.Contains("分理处没有发放货款功能！", h.Messages);
@@ -61,7 +61,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = Paid(b, DateTime.Now.AddDays(-1));
                 Form f = h.Open(Ui + "FrmCommisionPut");
@@ -69,7 +69,7 @@ namespace Zendator.Tests
                 h.Set(f, "txtTagState", "未标记");
                 h.Set(f, "dateEdit1", DateTime.Today.AddDays(-10));
                 h.Click(f, "btnSearch");
-                h.CheckRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
+                h.CheckRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
                 Form d = h.Click(f, "btnTag");
                 h.Click(d, "btnConfirm");
                 Assert.NotEqual(DBNull.Value, Db.Value("select TagDate from TFin_SCardDownloadDetail where BillPkid=@p0", id));
@@ -186,7 +186,7 @@ namespace Zendator.Tests
                 Db.Exec("update TF_FreightTakeBalance set CommisionState='2' where BillPkid=@p0", id);
                 Form f = h.Open(Ui + "FrmCommSignCard");
                 h.Click(f, "btnSearch");
-                Form d = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "DownBillCode", code), "winGridView1");
+                Form d = h.DoubleClickRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "DownBillCode", code), "winGridView1");
                 Assert.Equal("1196.40", h.Ui(() => FormHarness.Find(d, "lblSumPutOut").Text));
                 Form confirm = h.Click(d, "btnConfirm");
                 h.Click(confirm, "btnConfirm");
@@ -205,7 +205,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 Form f = h.Open(Ui + "FrmCommisionNoPut");
                 h.Click(f, "btnSearch");
@@ -223,14 +223,14 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = b.Add("已提", "发付", 150, start: "101", end: "201", subCity: "洛阳分公司");
                 Db.Exec("update TF_FreightBill set SHFValue=20 where ID=@p0", id);
                 Db.Exec("update TF_FreightTakeBalance set TakeDate=date_sub(now(), interval 1 day),TakeStation='201' where BillPkid=@p0", id);
                 Form f = h.Open(Ui + "FrmDHSHFPut");
                 h.Click(f, "btnSearch");
-                h.CheckRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
+                h.CheckRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
                 h.Click(f, "btnPut");
                 Assert.Contains("送货费收支确认成功", h.Messages);
                 Assert.Equal("1", Db.Value("select SHFIsPutout from TF_FreightBill where ID=@p0", id));
@@ -245,7 +245,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = Taken(b, "提付", 60, 1000);
                 Form f = h.Open(Ui + "FrmTransAccountNoCardEdit");
@@ -267,7 +267,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = Taken(b, "提付", 60, 1000);
                 long dk = Taken(b, "代扣", 50, 800);
@@ -292,7 +292,7 @@ namespace Zendator.Tests
                 long receipt = Receipt(b, out code);
                 Form f = h.Open(Ui + "FrmTransBillSign");
                 h.Click(f, "btnSearch");
-                Form d = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "TransBillCode", code), "winGridView1");
+                Form d = h.DoubleClickRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "TransBillCode", code), "winGridView1");
                 Form confirm = h.Click(d, "btnSignOK");
                 h.Click(confirm, "btnSave");
                 DataRow r = Db.Table("select BillState,Signer from TFin_TransAcountNoCard where ID=@p0", receipt).Rows[0];
@@ -311,7 +311,7 @@ namespace Zendator.Tests
                 string newCode = Db.Uid("9");
                 Form f = h.Open(Ui + "FrmTransBillSign");
                 h.Click(f, "btnSearch");
-                TestBills.ClickRow(h, f, "winGridView1", TestBills.Row(h.Grid(f, "winGridView1"), "TransBillCode", code));
+                TestBills.ClickRow(h, f, "winGridView1", FormHarness.Row(h.Grid(f, "winGridView1"), "TransBillCode", code));
                 Form d = h.Click(f, "btnModifyBill");
                 h.Set(d, "txtNewTransBill", newCode);
                 h.Set(d, "txtMemo", "收据号写错");
@@ -346,7 +346,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = Paid(b, DateTime.Now.AddDays(-1));
                 Form f = h.Open(Ui + "FrmWithholdingList");
@@ -362,7 +362,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 DateTime day = DateTime.Today.AddDays(-2).AddHours(10);
                 Form f = h.Open(Ui + "FrmYellowState");
@@ -381,7 +381,7 @@ namespace Zendator.Tests
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
-            using (TestBills.As(h, "ly201"))
+            using (h.As("ly201"))
             {
                 long id = Taken(b, "提付", 60, 0);
                 Db.Exec("update TF_FreightBill set XXFValue=10,XXFIsPutout='0' where ID=@p0", id);
@@ -436,7 +436,7 @@ namespace Zendator.Tests
                 h.Set(f, "rdType", "欠返");
                 h.Set(f, "txtSAddress", "201");
                 h.Click(f, "btnSearch");
-                h.CheckRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
+                h.CheckRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
                 Form d = h.Click(f, "btnPut");
                 Assert.Equal("30.00", h.Ui(() => FormHarness.Find(d, "lblSumSWXXF").Text));
                 h.Click(d, "btnOK");
@@ -460,7 +460,7 @@ namespace Zendator.Tests
                     Form f = h.Open(Ui + "FrmTruckFeePutout");
                     h.Set(f, "txtPutOut", "1");                  // audited, not paid out: 编辑 works on these
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "TruckNum", n), "winGridView1");
+                    h.CheckRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "TruckNum", n), "winGridView1");
                     Form d = h.Click(f, "btnEdit");
                     h.Set(d, "txtTruckFee", "650");
                     h.Set(d, "txtMinusFee", "80");
@@ -469,7 +469,7 @@ namespace Zendator.Tests
                     h.Set(d, "txtMemo", "加收高速费");
                     h.Click(d, "btnOK");
                     Assert.Equal("操作成功！", h.Messages.Last());
-                    Assert.Equal(570m, Convert.ToDecimal(h.Grid(f, "winGridView1").Rows[TestBills.Row(h.Grid(f, "winGridView1"), "TruckNum", n)]["FactTruckFee"]));
+                    Assert.Equal(570m, Convert.ToDecimal(h.Grid(f, "winGridView1").Rows[FormHarness.Row(h.Grid(f, "winGridView1"), "TruckNum", n)]["FactTruckFee"]));
                 }
                 DataRow r = Db.Table("select TruckFee,FactMinusTruckFee,Remark from TF_HQTruck where TruckNum=@p0", n).Rows[0];
                 Assert.Equal(new object[] { 650m, 80m }, new[] { r[0], r[1] });
@@ -489,7 +489,7 @@ namespace Zendator.Tests
                     Form f = h.Open(Ui + "FrmUpperLimitCityList");
                     h.Set(f, "txtSType", "");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, TestBills.Row(h.Grid(f), "StationID", "301"));
+                    h.FocusRow(f, FormHarness.Row(h.Grid(f), "StationID", "301"));
                     Form d = h.Click(f, "btnChgCloseMoney");
                     Assert.Equal("20000", h.Ui(() => FormHarness.Find(d, "txtCloseMoney").Text));
                     h.Set(d, "txtCloseMoney", "-1");
@@ -498,7 +498,7 @@ namespace Zendator.Tests
                     h.Set(d, "txtCloseMoney", "30000");
                     h.Set(d, "txtCloseAddBillMoney", "60000");
                     h.Click(d, "btnOK");
-                    Assert.Equal(30000m, Convert.ToDecimal(h.Grid(f).Rows[TestBills.Row(h.Grid(f), "StationID", "301")]["CloseMoney"]));
+                    Assert.Equal(30000m, Convert.ToDecimal(h.Grid(f).Rows[FormHarness.Row(h.Grid(f), "StationID", "301")]["CloseMoney"]));
                 }
                 Assert.Equal(new object[] { 30000m, 60000m }, Db.Table("select CloseMoney,CloseAddBillMoney from TM_CityList where StationID='301'").Rows[0].ItemArray);
                 Assert.Equal("关闭代收限额由20000改为30000，关闭开单限额由50000改为60000",
@@ -521,7 +521,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmHQCost");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "StationID", "20102"), "winGridView1");
+                    h.FocusRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "StationID", "20102"), "winGridView1");
                     Form d = h.Click(f, "btnEdit");
                     Assert.Equal("宜阳", h.Ui(() => FormHarness.Find(d, "lblStation").Text));
                     h.Set(d, "txtHQMFee", "6.5");
@@ -549,7 +549,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmTransferAccount");
                     h.Click(f, "btnSearch");
-                    Form d = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");   // 编辑 is hidden: double-click edits
+                    Form d = h.DoubleClickRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");   // 编辑 is hidden: double-click edits
                     Assert.Equal(new[] { "80", mark }, h.Ui(() => new[] { FormHarness.Find(d, "txtCostFee").Text, FormHarness.Find(d, "txtRemark").Text }));
                     h.Set(d, "txtTransferAccountType", "1");
                     h.Set(d, "txtCostFee", "95");
@@ -558,7 +558,7 @@ namespace Zendator.Tests
 
                     Db.Exec("update TFin_TransferAccount set State='1',Auditer='系统管理员',AuditDate=now() where ID=@p0", id);
                     h.Click(f, "btnSearch");
-                    Form view = h.DoubleClickRow(f, TestBills.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");
+                    Form view = h.DoubleClickRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "ID", id), "winGridView1");
                     Assert.False(h.Ui(() => FormHarness.Find(view, "btnOK").Enabled));   // double-click: a reviewed one is only shown
                 }
             }

@@ -33,7 +33,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "kf01"))   // the add button is off for work-group users such as admin
+                using (h.As("kf01"))   // the add button is off for work-group users such as admin
                 {
                     Form f = h.Open(Ui + "FrmGoodFreeCancel");
                     Form add = h.Click(f, "brnFreeze");
@@ -72,7 +72,7 @@ namespace Zendator.Tests
                     Form admin = h.Open(Ui + "FrmGoodFreeCancel");
                     Assert.False(h.Get<Control>(admin, "brnFreeze").Enabled);
                     h.Ui(() => admin.Close());
-                    using (HubBills.As(h, "kf01"))
+                    using (h.As("kf01"))
                     {
                         Form f = h.Open(Ui + "FrmGoodFreeCancel");
                         Form add = h.Click(f, "brnFreeze");
@@ -242,7 +242,7 @@ namespace Zendator.Tests
             {
                 DateTime due = (DateTime)Db.Value("select ExpectOutHQDate from TF_FreightTransfer where BillPkid=@p0", b.Id);
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "kf01"))   // delay outbound is for centre users without a work group
+                using (h.As("kf01"))   // delay outbound is for centre users without a work group
                 {
                     Form f = h.Open(Ui + "HQStockTimeLimitSec");
                     h.Ui(() => ((Zendator.LMS.UI.UserStation)FormHarness.Find(f, "ddlSAddress")).CustomStationValue = "201");
@@ -280,7 +280,7 @@ namespace Zendator.Tests
                     h.Ui(() => admin.Close());
                 }
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "kf01"))
+                using (h.As("kf01"))
                 {
                     Form f = h.Open(Ui + "HQStockTimeLimitSec");
                     h.Ui(() => ((Zendator.LMS.UI.UserStation)FormHarness.Find(f, "ddlSAddress")).CustomStationValue = "201");
@@ -375,7 +375,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))   // the arrival station 201 confirms
+                using (h.As("ly201"))   // the arrival station 201 confirms
                 {
                     Form f = h.Open(Ui + "FrmHQRemainderListDh");
                     h.Set(f, "cheState", "在分拣中心");
@@ -698,19 +698,6 @@ namespace Zendator.Tests
         public static string[] Directs(Bill b)
         {
             return Db.Table("select DirectName from TF_FreightDirects where BillID=@p0 order by ID", b.No).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
-        }
-
-        /// <summary>Logs in as another seeded user (password admin); disposing logs admin in again.</summary>
-        public static IDisposable As(FormHarness h, string user)
-        {
-            h.Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser(user, "admin")));
-            return new Relogin { H = h };
-        }
-
-        private class Relogin : IDisposable
-        {
-            public FormHarness H;
-            public void Dispose() { H.Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser("admin", "admin"))); }
         }
 
         /// <summary>Ticks the check-box column of the grid rows whose column (BillID) has the value.</summary>

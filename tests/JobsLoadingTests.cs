@@ -405,7 +405,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "ly201"))
+                using (h.As("ly201"))
                 {
                     Form bills = h.Open(Ui + "FrmFreightBill");
                     h.Click(bills, "btnSearch");
@@ -442,7 +442,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (HubBills.As(h, "js102"))
+                using (h.As("js102"))
                 {
                     Form bills = h.Open(Ui + "FrmFreightBill");
                     h.Click(bills, "btnSearch");

@@ -20,11 +20,6 @@ namespace Zendator.Tests
         private readonly List<long> bills = new List<long>();
         private readonly List<long> stationTrucks = new List<long>();
 
-        private static int RowOf(DataTable grid, string filter)
-        {
-            return grid.Rows.IndexOf(grid.Select(filter)[0]);
-        }
-
         /// <summary>A bill sent on Day at 10:00 (its transfer row arrives the same day at 18:00).</summary>
         private long AddBill(string start, string end, string payment, decimal carriage, string state = "在到达站", decimal shf = 0, decimal bf = 0,
             decimal commision = 0, decimal xxf = 0, int num = 2, string billType = "1", string fillName = "二七分理处开单员")
@@ -332,7 +327,7 @@ namespace Zendator.Tests
                 h.Set(f, "txtSendDate1", Day);
                 h.Set(f, "txtSendDate2", Day);
                 h.Click(f, "btnSearch");
-                int row = RowOf(h.Grid(f), "StationID='102'");
+                int row = FormHarness.RowOf(h.Grid(f), "StationID='102'");
                 DataRow r = h.Grid(f).Rows[row];
                 Assert.Equal(new object[] { 30m, 40m, 0m, 50m, 0m }, new object[] { r["DYCarriage"], r["ZTZCarriage"], r["FJZCarriage"], r["ZFJCarriage"], r["FJPZCarriage"] });
 
@@ -369,7 +364,7 @@ namespace Zendator.Tests
                 h.Set(f, "txtSearchType", "汇总查询");
                 h.Set(f, "txtStype", "0");
                 h.Click(f, "btnSearch");
-                int row = RowOf(h.Grid(f), "StartStation='郑州金水分理处'");
+                int row = FormHarness.RowOf(h.Grid(f), "StartStation='郑州金水分理处'");
                 DataRow r = h.Grid(f).Rows[row];
                 Assert.Equal(new object[] { 1, 600m }, new object[] { Convert.ToInt32(r["BillCount"]), r["Carriage"] });
                 Form d = h.DoubleClickRow(f, row);

@@ -13,11 +13,6 @@ namespace Zendator.Tests
     {
         private const string Ui = "Zendator.LMS.UI.";
 
-        private static int RowOf(DataTable grid, string filter)
-        {
-            return grid.Rows.IndexOf(grid.Select(filter)[0]);
-        }
-
         [Fact]
         public void CityList_OpensFromMenu_LaidOut_SearchShowsTheOpenStations()
         {
@@ -50,18 +45,18 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmUpperLimitCityList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     h.Click(f, "btnClose");
                     Assert.Equal("0", Db.Value("select IsDHDS from TM_CityList where StationID='102'"));
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     h.Click(f, "btnClose");
                     Assert.Equal("请选择正常未关闭的网点", h.Messages.Last());
 
                     h.Click(f, "btnOpen");
                     Assert.Equal("1", Db.Value("select IsDHDS from TM_CityList where StationID='102'"));
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     Form log = h.Click(f, "btnOpLog");
                     Assert.Equal(new[] { "关闭代收", "解锁代收" }, h.Grid(log).Rows.Cast<DataRow>().Select(r => r["OpType"].ToString()).OrderBy(t => t != "关闭代收").ToArray());
                 }
@@ -114,7 +109,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmUpperLimitCityList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     Form d = h.Click(f, "btnCloseIsBackBill");
                     h.Set(d, "chkNoBackStation", false);
                     var back = h.Get<Zendator.LMS.UI.UserStation>(d, "userBackToStation");
@@ -127,7 +122,7 @@ namespace Zendator.Tests
                     Assert.Equal(new object[] { "1", "101" }, city.ItemArray);
                     Assert.Equal(1L, Convert.ToInt64(Db.Value("select count(*) from TM_CityListOperRecord where OpStation='102' and OpType='关闭到货'")));
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     h.Click(f, "btnOpenIsBackBill");
                     Assert.Equal("0", Db.Value("select IsBackBill from TM_CityList where StationID='102'"));
                 }
@@ -150,7 +145,7 @@ namespace Zendator.Tests
                     Form f = h.Open(Ui + "FrmUpperLimitCityList");
                     h.Set(f, "txtSType", "");
                     h.Click(f, "btnSearch");
-                    Form d = h.DoubleClickRow(f, RowOf(h.Grid(f), "StationID='202'"));
+                    Form d = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "StationID='202'"));
                     Assert.Equal("202", h.Ui(() => FormHarness.Find(d, "txtStationID").Text));
                     h.Set(d, "txtPrincipal", "测试经理");
                     h.Set(d, "txtPDAPassWord", "");
@@ -190,7 +185,7 @@ namespace Zendator.Tests
                     Form f = h.Open(Ui + "FrmUpperLimitCityList");
                     h.Set(f, "txtSType", "");
                     h.Click(f, "btnSearch");
-                    Form d = h.DoubleClickRow(f, RowOf(h.Grid(f), "StationID='202'"));
+                    Form d = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "StationID='202'"));
                     h.Set(d, "txtIsPoliceReg", true);
                     h.Click(d, "btnSynSite");
                     Assert.Equal("注册成功!", h.Messages.Last());
@@ -219,7 +214,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmCityCreditList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     Form d = h.Click(f, "btnEdit");
                     Assert.Equal("102", h.Ui(() => FormHarness.Find(d, "txtStationID").Text));
                     h.Set(d, "txtFinCode", "F101");
@@ -250,7 +245,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmCityCreditList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "StationID='102'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     Form d = h.Click(f, "btnTimeLimit");
                     h.Set(d, "txtTimeLimitReach", "60");
                     h.Set(d, "txtTimeLimitTake", "9");
@@ -401,7 +396,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmStationFillManPrice2023List");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "Name='zz101'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Name='zz101'"));
                     Form d = h.Click(f, "btnEdit");
                     Assert.Equal("二七分理处开单员", h.Ui(() => FormHarness.Find(d, "txtUserID").Text));
                     h.Set(d, "txtStartPrice", "6");
@@ -411,7 +406,7 @@ namespace Zendator.Tests
                     DataRow sheet = Db.Table("select UserID, AccountType, StartPrice, WeightPrice_100, BulkPrice_1 from TFin_StationFillManPrice2023 where UserID='zz101'").Rows.Cast<DataRow>().Single();
                     Assert.Equal(new object[] { "zz101", "0", 6, "0.12", "25" }, sheet.ItemArray);
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "Name='zz101'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Name='zz101'"));
                     d = h.Click(f, "btnEdit");
                     Assert.Equal("6", h.Ui(() => FormHarness.Find(d, "txtStartPrice").Text));
                     h.Set(d, "txtStartPrice", "8");
@@ -477,7 +472,7 @@ namespace Zendator.Tests
 
                     h.Click(f, "btnSearch");
                     DataTable grid = h.Grid(f);
-                    h.FocusRow(f, RowOf(grid, "StationID='20109'"));
+                    h.FocusRow(f, FormHarness.RowOf(grid, "StationID='20109'"));
                     d = h.Click(f, "btnEdit");
                     h.Set(d, "txtTipInfo", "只收小件");
                     h.Click(d, "btnOK");
@@ -674,7 +669,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmUserStationList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "Name='zz101'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Name='zz101'"));
                     Form d = h.Click(f, "btnEdit");
                     TickStations(h, d);
                     h.Click(d, "btnSave");
@@ -685,7 +680,7 @@ namespace Zendator.Tests
                     Assert.Equal(new object[] { "101,102", "网点管理部" }, Db.Table("select StationList, UserDept from TM_UserPower where UserAccount='zz101'").Rows.Cast<DataRow>().Single().ItemArray);
                     Assert.Equal("101,102", h.Grid(f).Select("Name='zz101'")[0]["StationList"]);
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "Name='zz101'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Name='zz101'"));
                     d = h.Click(f, "btnEdit");
                     TickStations(h, d, "102");
                     h.Click(d, "btnSave");
@@ -707,7 +702,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmUserStationList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "Name='ly201'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Name='ly201'"));
                     Form d = h.Click(f, "btnOutside");
                     h.Set(d, "cbxIsOutSideReport", false); // 只显示第二场地发车 off: every station is listed
                     TickStations(h, d, "201", "202");

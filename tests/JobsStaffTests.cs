@@ -17,11 +17,6 @@ namespace Zendator.Tests
         private const string Ui = "Zendator.LMS.UI.";
         private const string ValidIdCard = "410100199001010036";
 
-        private static int RowOf(DataTable grid, string filter)
-        {
-            return grid.Rows.IndexOf(grid.Select(filter)[0]);
-        }
-
         private static string Today(int days = 0)
         {
             return DateTime.Today.AddDays(days).ToString("yyyy-MM-dd");
@@ -190,7 +185,7 @@ namespace Zendator.Tests
                 try
                 {
                     Form f = h.Open(Ui + "FrmWorkgroupList");
-                    h.FocusRow(f, RowOf(h.Grid(f), "GroupCode='G002'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "GroupCode='G002'"));
                     Form d = h.Click(f, "btnEdit");
                     h.Set(d, "cheIsValid", false);
                     h.Click(d, "btnOK");
@@ -233,7 +228,7 @@ namespace Zendator.Tests
                     h.Set(f, "txtType", "卸车费");
                     h.Set(f, "txtTruckNum", truck);   // 未领款: the scanned/typed truck joins the list
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Form d = h.Click(f, "btnPut");
                     h.Set(d, "txtLingKuanRen", "陈组长");
                     h.Click(d, "btnOK");
@@ -246,7 +241,7 @@ namespace Zendator.Tests
 
                     h.Set(f, "txtLingKuanState", "1");
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Assert.Null(h.Click(f, "btnPut"));
                     Assert.Equal("车次号" + truck + "已领款，不能进行操作", h.Messages.Last());
                 }
@@ -272,14 +267,14 @@ namespace Zendator.Tests
                     h.Set(f, "txtLDate2", DateTime.Today.AddDays(1));
                     h.Set(f, "txtLingKuanState", "");
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, RowOf(h.Grid(f), "PayBillCode='" + code + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "PayBillCode='" + code + "'"));
                     Form d = h.Click(f, "btnAudit");
                     h.Set(d, "txtFHRen", "复核员");
                     h.Click(d, "btnOK");
                     Assert.Equal("复核成功！", h.Messages.Last());
                     Assert.Equal(new object[] { "1", "复核员" }, Db.Table("select Status, FuHeRen from tfin_LoadFeePayBill where PayBillCode=@p0", code).Rows[0].ItemArray);
 
-                    h.CheckRow(f, RowOf(h.Grid(f), "PayBillCode='" + code + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "PayBillCode='" + code + "'"));
                     Assert.Null(h.Click(f, "btnAudit"));
                     Assert.Equal("付款单" + code + "不能进行复核操作", h.Messages.Last());
                 }
@@ -305,7 +300,7 @@ namespace Zendator.Tests
                     h.Click(f, "btnSearch");
                     h.Click(f, "btnAudit");
                     Assert.Equal("没有选择记录，不能进行操作", h.Messages.Last());
-                    h.CheckRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Form d = h.Click(f, "btnAudit");
                     Assert.Equal(new[] { "1", "35.00" }, h.Ui(() => new[] { FormHarness.Find(d, "lblCount").Text, FormHarness.Find(d, "lblSum").Text }));
                     h.Click(d, "btnOK");
@@ -333,13 +328,13 @@ namespace Zendator.Tests
                     h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
                     h.Set(f, "txtDate2", DateTime.Today);
                     h.Click(f, "btnSearch");
-                    int row = RowOf(h.Grid(f), "TruckNum='" + truck + "'");
+                    int row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Rows[row]["DriverRoyalty"]));   // not audited: no commission yet
                     h.FocusRow(f, row);
                     h.Click(f, "btnAudit");
                     Assert.Equal("审核成功！", h.Messages.Last());
                     Assert.Equal(new object[] { "1", "系统管理员" }, Db.Table("select DriverFeeState, DriverFeeAuditer from TF_StationTruck where TruckNum=@p0", truck).Rows[0].ItemArray);
-                    row = RowOf(h.Grid(f), "TruckNum='" + truck + "'");
+                    row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(16m, Convert.ToDecimal(h.Grid(f).Rows[row]["DriverRoyalty"]));
 
                     h.FocusRow(f, row);
@@ -367,7 +362,7 @@ namespace Zendator.Tests
                     h.Set(f, "txtDate1", DateTime.Today.AddDays(-1));
                     h.Set(f, "txtDate2", DateTime.Today.AddDays(1));
                     h.Click(f, "btnSearch");
-                    int row = RowOf(h.Grid(f), "TruckNum='" + truck + "'");
+                    int row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Rows[row]["FactFee"]));   // counted once audited
                     h.FocusRow(f, row);
                     h.Click(f, "btnAudit");
@@ -408,7 +403,7 @@ namespace Zendator.Tests
 
                     h.Set(f, "txtWorkgroupID", "G001");
                     h.Click(f, "btnSearch");
-                    Form d = h.DoubleClickRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    Form d = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Assert.Equal(new[] { "EQ120101", "EQ200101" }, h.Grid(d).Rows.Cast<DataRow>().Select(x => x["BillID"].ToString()).OrderBy(x => x).ToArray());
                 }
                 finally
@@ -483,7 +478,7 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmWorkerFeeDownList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "DownBillCode='" + code + "'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "DownBillCode='" + code + "'"));
                     Form d = h.Click(f, "btnEdit");
                     Assert.Equal(truck, h.Grid(d).Rows[0]["TruckNum"]);
                     Form confirm = h.Click(d, "btnConfirm");
@@ -491,7 +486,7 @@ namespace Zendator.Tests
                     Assert.Equal("装卸费发放成功！", h.Messages.Last());
                     Assert.Equal(new object[] { "1", 1, 30m }, Db.Table("select IsSigned, PassBill, PassPutOut from TFin_WorkerFeeDown where ID=@p0", down).Rows[0].ItemArray);
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "DownBillCode='" + code + "'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "DownBillCode='" + code + "'"));
                     Assert.Equal("已回签", h.Grid(f).Select("DownBillCode='" + code + "'")[0]["IsSignedName"]);
                     Form view = h.Click(f, "btnView");
                     DataRow r = h.Grid(view).Rows[0];
@@ -609,7 +604,7 @@ namespace Zendator.Tests
                     Assert.Equal(200m, Db.Value("select OilCardBalance from TT_OilCard where OilCard=@p0", card));
                     Assert.Equal(-150m, Db.Value("select Cost from TT_OilCardDetail where OilCard=@p0 and State=1 and Cost<0", card));
 
-                    h.FocusRow(f, RowOf(h.Grid(f), "Cost=150"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "Cost=150"));
                     edit = h.Click(f, "btnEdit");
                     h.Click(edit, "btnCZ");
                     Assert.Equal("该记录已冲正", h.Messages.Last());
@@ -631,7 +626,7 @@ namespace Zendator.Tests
                 try
                 {
                     Form f = h.Open(Ui + "FrmOilType");
-                    h.FocusRow(f, RowOf(h.Grid(f), "OilType='0#柴油'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "OilType='0#柴油'"));
                     Form d = h.Click(f, "btnUpd");
                     h.Set(d, "txtPrice", "");
                     h.Click(d, "btnOK");
@@ -675,20 +670,20 @@ namespace Zendator.Tests
                     h.Set(f, "txtStatus", "0");
                     h.Set(f, "txtSchType", "录入时间");
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, RowOf(h.Grid(f), "Reason='" + reason + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "Reason='" + reason + "'"));
                     h.Click(f, "btnAudit");
                     Assert.Equal("1", Db.Value("select Status from TFin_Ticket where Reason=@p0", reason));
 
                     h.Set(f, "txtStatus", "1");
                     h.Click(f, "btnSearch");
-                    Form edit = h.DoubleClickRow(f, RowOf(h.Grid(f), "Reason='" + reason + "'"));
+                    Form edit = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "Reason='" + reason + "'"));
                     h.Set(edit, "txtMemo", "已整改");
                     h.Click(edit, "btnComplain");
                     Assert.Equal("申诉成功", h.Messages.Last());
                     Assert.Equal("已申诉", Db.Value("select ComplainStatus from TFin_Ticket where Reason=@p0", reason));
 
                     Db.Exec("update TFin_Ticket set ComplainStatus=NULL, AuditTime=now() - interval 5 day where Reason=@p0", reason);
-                    edit = h.DoubleClickRow(f, RowOf(h.Grid(f), "Reason='" + reason + "'"));
+                    edit = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "Reason='" + reason + "'"));
                     h.Set(edit, "txtMemo", "已整改");
                     h.Click(edit, "btnComplain");
                     Assert.Equal("已过申诉期", h.Messages.Last());
@@ -741,11 +736,11 @@ namespace Zendator.Tests
                 {
                     Form f = h.Open(Ui + "FrmFreightScanningList");
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "ID=" + scan));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "ID=" + scan));
                     Form d = h.Click(f, "btnEdit");
                     DataTable grid = h.Grid(d, "winGridView1");
-                    int bill2 = RowOf(grid, "BillID='EQ120101'");
-                    h.CheckRow(d, RowOf(grid, "BillID='JS120103'"), "winGridView1");
+                    int bill2 = FormHarness.RowOf(grid, "BillID='EQ120101'");
+                    h.CheckRow(d, FormHarness.RowOf(grid, "BillID='JS120103'"), "winGridView1");
                     h.Set(d, "txtMoney", "50");
                     h.Click(d, "btnEdit");
                     Assert.Equal("第" + (bill2 + 1) + "行必须填写备注", h.Messages.Last());
@@ -776,7 +771,7 @@ namespace Zendator.Tests
                 try
                 {
                     Form f = h.Open(Ui + "FrmCarRunState");
-                    Form d = h.DoubleClickRow(f, RowOf(h.Grid(f, "winGridViewPager1"), "TruckCode='豫C23456'"), "winGridViewPager1");
+                    Form d = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f, "winGridViewPager1"), "TruckCode='豫C23456'"), "winGridViewPager1");
                     h.Click(d, "btnAdd");                           // 新增: a new truck instead of the one shown
                     h.Set(d, "txtTruckCode", "豫C23456");
                     h.Click(d, "btnOK");
@@ -811,7 +806,7 @@ namespace Zendator.Tests
                     h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
                     h.Set(f, "txtDate2", DateTime.Today);
                     h.Click(f, "btnSearch");
-                    h.FocusRow(f, RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Form d = h.Click(f, "btnAddmemo");
                     Assert.Equal(truck, h.Ui(() => FormHarness.Find(d, "lblTruckNum").Text));
                     h.Set(d, "txtRemark", "司机晚到两小时");
@@ -841,7 +836,7 @@ namespace Zendator.Tests
                     h.Set(f, "txtStatus", "1");
                     h.Set(f, "txtSchType", "录入时间");
                     h.Click(f, "btnSearch");
-                    h.CheckRow(f, RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
                     Form d = h.Click(f, "btnRemove");
                     Assert.Equal("1", h.Ui(() => FormHarness.Find(d, "lblCount").Text));
                     h.Click(d, "btnOK");
@@ -852,7 +847,7 @@ namespace Zendator.Tests
                     DataRow t = Db.Table("select RemoveStatus, RemoveOper, Reason from TFin_Ticket where TicketNo=@p0", reason).Rows[0];
                     Assert.Equal(new object[] { "已冲正", "系统管理员", reason + "[冲正:重复处罚]" }, t.ItemArray);
 
-                    h.CheckRow(f, RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
+                    h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
                     Assert.Null(h.Click(f, "btnRemove"));
                     Assert.Equal("部分记录已冲正，请重新选择!", h.Messages.Last());
                 }
@@ -878,7 +873,7 @@ namespace Zendator.Tests
 
                     Form item = h.Click(d, "btnInsert");
                     h.Set(item, "txtGoods", Db.Value("select ID from TO_GoodsItem where GoodsName='打印纸'"));
-                    h.FocusRow(item, RowOf(h.Grid(item, "gridControl1"), "ID=" + batch), "gridControl1");
+                    h.FocusRow(item, FormHarness.RowOf(h.Grid(item, "gridControl1"), "ID=" + batch), "gridControl1");
                     h.Set(item, "txtNum", "9");
                     h.Click(item, "btnOK");
                     Assert.Equal("领用数量不能大于可用数量8", h.Messages.Last());
@@ -891,7 +886,7 @@ namespace Zendator.Tests
                     Action<string, decimal> share = (station, money) => h.Ui(() =>
                     {
                         var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)FormHarness.Find(split, "gridControl1")).MainView;
-                        int row = RowOf(units, "编码='" + station + "'");
+                        int row = FormHarness.RowOf(units, "编码='" + station + "'");
                         view.SetRowCellValue(row, "选择", true);
                         view.SetRowCellValue(row, "分摊金额", money);
                     });

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -127,6 +128,32 @@ namespace Zendator.LMS.UI
                 }
             }
             return sum;
+        }
+
+        /// <summary>
+        /// 只允许数字、一个小数点和退格
+        /// </summary>
+        public static void DecimalKeyPress(string text, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.' && text.IndexOf(".") != -1)
+            {
+                e.Handled = true;
+            }
+            if ((e.KeyChar > 57 || e.KeyChar < 48) && e.KeyChar != 46 && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 只允许数字和退格
+        /// </summary>
+        public static void IntKeyPress(KeyPressEventArgs e)
+        {
+            if ((e.KeyChar > 57 || e.KeyChar < 48) && e.KeyChar != 8)
+            {
+                e.Handled = true;
+            }
         }
     }
 }

@@ -391,40 +391,14 @@ namespace Zendator.LMS.UI
         #endregion
 
         #region 录入框
-        /// <summary>
-        /// 只允许数字、一个小数点和退格
-        /// </summary>
-        private static void DecimalKeyPress(string text, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == '.' && text.IndexOf(".") != -1)
-            {
-                e.Handled = true;
-            }
-            if ((e.KeyChar > 57 || e.KeyChar < 48) && e.KeyChar != 46 && e.KeyChar != 8)
-            {
-                e.Handled = true;
-            }
-        }
-
-        /// <summary>
-        /// 只允许数字和退格
-        /// </summary>
-        private static void IntKeyPress(KeyPressEventArgs e)
-        {
-            if ((e.KeyChar > 57 || e.KeyChar < 48) && e.KeyChar != 8)
-            {
-                e.Handled = true;
-            }
-        }
-
         private void txtBackSFee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            DecimalKeyPress(txtBackSFee.Text, e);
+            DialogCommon.DecimalKeyPress(txtBackSFee.Text, e);
         }
 
         private void txtBulk_KeyPress(object sender, KeyPressEventArgs e)
         {
-            DecimalKeyPress(txtBulk.Text, e);
+            DialogCommon.DecimalKeyPress(txtBulk.Text, e);
         }
 
         private void txtBulk_Leave_1(object sender, EventArgs e)
@@ -434,7 +408,7 @@ namespace Zendator.LMS.UI
 
         private void txtWeight_KeyPress(object sender, KeyPressEventArgs e)
         {
-            IntKeyPress(e);
+            DialogCommon.IntKeyPress(e);
         }
 
         private void txtWeight_Leave_1(object sender, EventArgs e)
@@ -444,37 +418,37 @@ namespace Zendator.LMS.UI
 
         private void txtFreightNum_KeyPress(object sender, KeyPressEventArgs e)
         {
-            IntKeyPress(e);
+            DialogCommon.IntKeyPress(e);
         }
 
         private void txtCarriage_KeyPress(object sender, KeyPressEventArgs e)
         {
-            DecimalKeyPress(txtCarriage.Text, e);
+            DialogCommon.DecimalKeyPress(txtCarriage.Text, e);
         }
 
         private void txtCommision_KeyPress(object sender, KeyPressEventArgs e)
         {
-            IntKeyPress(e);
+            DialogCommon.IntKeyPress(e);
         }
 
         private void txtFreightValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            IntKeyPress(e);
+            DialogCommon.IntKeyPress(e);
         }
 
         private void txtSHFValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            DecimalKeyPress(txtSHFValue.Text, e);
+            DialogCommon.DecimalKeyPress(txtSHFValue.Text, e);
         }
 
         private void txtXXFValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            DecimalKeyPress(txtXXFValue.Text, e);
+            DialogCommon.DecimalKeyPress(txtXXFValue.Text, e);
         }
 
         private void txtPrintNum_KeyPress(object sender, KeyPressEventArgs e)
         {
-            IntKeyPress(e);
+            DialogCommon.IntKeyPress(e);
         }
 
         private void txtPrintNum_Leave(object sender, EventArgs e)
