@@ -737,8 +737,8 @@ END$$
 -- ---------------------------------------------------------------------------------------------
 -- p_NOCardAuditStation: COD payout by station for bills without a member card: taken bills with
 -- COD of a start/end station, filtered by payout state ('未发放' = not on a payout yet, '已发放'
--- = on one), bill, sender and send date, with the same poundage split as p_HaveCardAudit
--- (StationCardSN/SW rates).  PutState '1' keeps only bills whose COD is in (CommisionState '1').
+-- = on one), bill, sender and date (the send date; for '已发放' the payout's date), with the same
+-- poundage split as p_HaveCardAudit (StationCardSN/SW rates).  PutState '1' keeps only bills whose COD is in (CommisionState '1').
 -- FrmCommisionPut passes its tag state (未标记/已标记) as the 5th argument (SName).
 -- ---------------------------------------------------------------------------------------------
 DROP PROCEDURE IF EXISTS p_NOCardAuditStation$$
@@ -783,8 +783,8 @@ BEGIN
           AND (IFNULL(BillID,'') = '' OR f.BillID = BillID)
           AND (IFNULL(SName,'') = '' OR (SName = '已标记' AND dd.TagDate IS NOT NULL) OR (SName = '未标记' AND dd.TagDate IS NULL))
           AND (IFNULL(Sphone,'') = '' OR f.SPhone LIKE CONCAT('%',Sphone,'%'))
-          AND (IFNULL(Sdate,'') = '' OR f.SendDate >= CAST(Sdate AS date))
-          AND (IFNULL(Edate,'') = '' OR f.SendDate < DATE_ADD(CAST(Edate AS date), INTERVAL 1 DAY))
+          AND (IFNULL(Sdate,'') = '' OR IF(State = '已发放', dd.DownDate, f.SendDate) >= CAST(Sdate AS date))
+          AND (IFNULL(Edate,'') = '' OR IF(State = '已发放', dd.DownDate, f.SendDate) < DATE_ADD(CAST(Edate AS date), INTERVAL 1 DAY))
         ORDER BY f.SendDate, f.ID
       ) w
     ) x

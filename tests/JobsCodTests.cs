@@ -57,17 +57,16 @@ namespace Zendator.Tests
         }
 
         [Fact]
-        public void StationPayout_TagMarksThePaidBillsYellowSlip()
+        public void StationPayout_TagMarksTheDaysPayouts()
         {
             using (var b = new TestBills())
             using (var h = new FormHarness())
             using (h.As("ly201"))
             {
-                long id = Paid(b, DateTime.Now.AddDays(-1));
+                long id = Paid(b, DateTime.Now);   // sent four days ago, paid today
                 Form f = h.Open(Ui + "FrmCommisionPut");
-                h.Set(f, "txtState", "已发放");
+                h.Set(f, "txtState", "已发放");   // both dates today
                 h.Set(f, "txtTagState", "未标记");
-                h.Set(f, "dateEdit1", DateTime.Today.AddDays(-10));
                 h.Click(f, "btnSearch");
                 h.CheckRow(f, FormHarness.Row(h.Grid(f, "winGridView1"), "BillID", b.BillID(id)), "winGridView1");
                 Form d = h.Click(f, "btnTag");

@@ -36,6 +36,32 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void CityList_DoubleClickEditsAnOwnStation_NotATransferRow()
+        {
+            using (var h = new FormHarness())
+            {
+                DataRow before = Db.Table("select Principal, PDAPassWord from TM_CityList where StationID='202'").Rows[0];
+                try
+                {
+                    Form f = h.Open(Ui + "FrmCityListInfo");
+                    h.Set(f, "txtType", "全部");
+                    h.Click(f, "btnSearch");
+                    Assert.Null(h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "SubCityID='20101'")));
+                    Form d = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "StationID='202' and TType='直达'"));
+                    Assert.Equal("202", h.Ui(() => FormHarness.Find(d, "txtStationID").Text));
+                    h.Set(d, "txtPrincipal", "测试经理");
+                    h.Set(d, "txtPDAPassWord", "2020");
+                    h.Click(d, "btnOK");
+                    Assert.Equal("测试经理", Db.Value("select Principal from TM_CityList where StationID='202'"));
+                }
+                finally
+                {
+                    Db.Exec("update TM_CityList set Principal=@p0, PDAPassWord=@p1 where StationID='202'", before.ItemArray);
+                }
+            }
+        }
+
+        [Fact]
         public void UpperLimit_ClosesAndReopensCod_LogsBoth_LogDialogShowsThem()
         {
             using (var h = new FormHarness())

@@ -410,7 +410,7 @@ namespace Zendator.LMS.UI
                     // Own stations are always "直达" and use their own name as SubCity. An area code
                     // is prefixed when present, e.g. AreaCode "021" and Tel "5555" give
                     // "021-5555". IsDisableTFPay is fixed at '0' and IsAllowBackTicket at '1'.
-                    strC += "select provinceID,AreaName,'' stationtype,StationID,'' SubCityID,'直达' TType,StationName,StationName SubCity,case when isnull(AreaCode,'')!='' then AreaCode+'-'+Tel else Tel end as Tel,case when isnull(AreaCode2,'')!='' then AreaCode2+'-'+Tel2 else Tel2 end as Tel2,Phone,Principal,Address,a.IsValid,IsDHDS,IsBackBill,'0' IsDisableTFPay,'1' IsAllowBackTicket,AllowWaitInform,BackToStation,platcode,LineName from TM_CityList a left join tt_linemain b on a.LineID=b.ID ";
+                    strC += "select provinceID,AreaName,'' stationtype,StationID,'' SubCityID,'直达' TType,StationName,StationName SubCity,case when isnull(AreaCode,'')!='' then AreaCode+'-'+Tel else Tel end as Tel,case when isnull(AreaCode2,'')!='' then AreaCode2+'-'+Tel2 else Tel2 end as Tel2,Phone,Principal,Address,a.IsValid,IsDHDS,IsBackBill,'0' IsDisableTFPay,'1' IsAllowBackTicket,AllowWaitInform,BackToStation,platcode,LineName,a.ID from TM_CityList a left join tt_linemain b on a.LineID=b.ID ";
                 }
 
                 //查询中转网点
@@ -422,7 +422,7 @@ namespace Zendator.LMS.UI
                     // SubCityType '1' means "一转" and anything else means "二转". Transfer rows take
                     // their line through the station they belong to, and have no IsBackBill or
                     // BackToStation.
-                    strC += @"SELECT a.provinceID,a.AreaName,'中转' stationtype,b.StationID,a.StationID SubCityID,case when SubCityType='1' then '一转' else '二转' end TType,StationName,SubCityName SubCity,case when isnull(a.AreaCode,'')!='' then a.AreaCode+'-'+a.Tel else a.Tel end as Tel,'' Tel2,a.Phone,a.Principal,a.Address,a.IsValid,a.IsDHDS,'' IsBackBill,IsDisableTFPay,IsAllowBackTicket,a.AllowWaitInform,'' BackToStation,platcode,LineName from TM_SubCity a LEFT JOIN TM_CityList b ON a.BelongStationID=b.StationID left join tt_linemain c on b.LineID=c.ID";
+                    strC += @"SELECT a.provinceID,a.AreaName,'中转' stationtype,b.StationID,a.StationID SubCityID,case when SubCityType='1' then '一转' else '二转' end TType,StationName,SubCityName SubCity,case when isnull(a.AreaCode,'')!='' then a.AreaCode+'-'+a.Tel else a.Tel end as Tel,'' Tel2,a.Phone,a.Principal,a.Address,a.IsValid,a.IsDHDS,'' IsBackBill,IsDisableTFPay,IsAllowBackTicket,a.AllowWaitInform,'' BackToStation,platcode,LineName,'' ID from TM_SubCity a LEFT JOIN TM_CityList b ON a.BelongStationID=b.StationID left join tt_linemain c on b.LineID=c.ID";
                 }
 
                 // Every filter applies to the alias citylist, so its field names must exist in

@@ -26,7 +26,6 @@ namespace Zendator.LMS.UI
             this.lblTruckCode = new DevExpress.XtraEditors.LabelControl();
             this.txtTruckCode = new DevExpress.XtraEditors.TextEdit();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
-            this.btnAddNew = new DevExpress.XtraEditors.SimpleButton();
             this.btnEdit = new DevExpress.XtraEditors.SimpleButton();
             this.winGridViewPager1 = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.SuspendLayout();
@@ -53,18 +52,9 @@ namespace Zendator.LMS.UI
             this.btnSearch.Text = "查询";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
-            // btnAddNew
-            // 
-            this.btnAddNew.Location = new System.Drawing.Point(261, 12);
-            this.btnAddNew.Name = "btnAddNew";
-            this.btnAddNew.Size = new System.Drawing.Size(69, 22);
-            this.btnAddNew.TabIndex = 2;
-            this.btnAddNew.Text = "新建";
-            this.btnAddNew.Click += new System.EventHandler(this.btnAddNew_Click);
-            // 
             // btnEdit
             // 
-            this.btnEdit.Location = new System.Drawing.Point(336, 12);
+            this.btnEdit.Location = new System.Drawing.Point(261, 12);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(69, 22);
             this.btnEdit.TabIndex = 3;
@@ -88,7 +78,6 @@ namespace Zendator.LMS.UI
             this.ClientSize = new System.Drawing.Size(1004, 680);
             this.Controls.Add(this.winGridViewPager1);
             this.Controls.Add(this.btnEdit);
-            this.Controls.Add(this.btnAddNew);
             this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.txtTruckCode);
             this.Controls.Add(this.lblTruckCode);
@@ -103,7 +92,6 @@ namespace Zendator.LMS.UI
         private DevExpress.XtraEditors.LabelControl lblTruckCode;
         private DevExpress.XtraEditors.TextEdit txtTruckCode;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
-        private DevExpress.XtraEditors.SimpleButton btnAddNew;
         private DevExpress.XtraEditors.SimpleButton btnEdit;
         private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewPager1;
     }

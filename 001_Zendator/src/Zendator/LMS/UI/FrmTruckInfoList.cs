@@ -11,7 +11,7 @@ using Zendator.LMS.Facade;
 namespace Zendator.LMS.UI
 {
     /// <summary>
-    /// 车辆（TT_TruckInfo）证件到期日：查询、新建、编辑，编辑窗体为 FrmEditTruckDate（车辆到期提醒 FrmTruckDateList 只读）
+    /// 车辆（TT_TruckInfo）证件到期日：查询、编辑，编辑窗体为 FrmEditTruckDate（车辆到期提醒 FrmTruckDateList 只读）
     /// </summary>
     public partial class FrmTruckInfoList : BaseDock
     {
@@ -21,7 +21,6 @@ namespace Zendator.LMS.UI
             winGridViewPager1.OnPageChanged += winGridViewPager1_OnPageChanged;
             winGridViewPager1.OnStartExport += winGridViewPager1_OnStartExport;
             winGridViewPager1.OnEditSelected += winGridViewPager1_OnEditSelected;
-            winGridViewPager1.OnAddNew += winGridViewPager1_OnAddNew;
             winGridViewPager1.OnRefresh += winGridViewPager1_OnRefresh;
             winGridViewPager1.ShowLineNumber = true;
             winGridViewPager1.ShowDeleteMenu = false;
@@ -69,7 +68,7 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// 打开车辆到期日编辑窗体（id 为空时新建），保存后刷新列表
+        /// 打开车辆到期日编辑窗体，保存后刷新列表
         /// </summary>
         private void ShowEdit(string id)
         {
@@ -92,11 +91,6 @@ namespace Zendator.LMS.UI
             {
                 ShowEdit(id);
             }
-        }
-
-        void winGridViewPager1_OnAddNew(object sender, EventArgs e)
-        {
-            ShowEdit("");
         }
 
         void winGridViewPager1_OnRefresh(object sender, EventArgs e)
@@ -128,11 +122,6 @@ namespace Zendator.LMS.UI
         {
             winGridViewPager1.PagerInfo.CurrentPageIndex = 1;
             BindData();
-        }
-
-        private void btnAddNew_Click(object sender, EventArgs e)
-        {
-            winGridViewPager1_OnAddNew(null, null);
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
