@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -784,21 +782,22 @@ namespace Zendator.Tests
 
     }
 
-    /// <summary>The payment gateway stand-in (stubs/EPayGateway) on the EPayURL of tests/App.config; SetPaid marks an order paid.</summary>
+    /// <summary>The payment gateway stand-in (stubs/EPayGateway) hosted in the test process on the EPayURL of tests/App.config
+    /// (a port run.sh does not use); SetPaid marks an order paid, as a customer paying.</summary>
     internal static class EPay
     {
-        private static Uri Url { get { return new Uri(System.Configuration.ConfigurationManager.AppSettings["EPayURL"]); } }
+        private static System.Net.HttpListener listener;
 
         public static void Start()
         {
-            try { using (var c = new System.Net.Sockets.TcpClient(Url.Host, Url.Port)) { } }
-            catch (System.Net.Sockets.SocketException) { EPayGateway.Program.Start(Url.GetLeftPart(UriPartial.Authority) + "/"); }
+            lock (typeof(EPay))
+                if (listener == null)
+                    listener = EPayGateway.Program.Start(new Uri(System.Configuration.ConfigurationManager.AppSettings["EPayURL"]).GetLeftPart(UriPartial.Authority) + "/");
         }
 
-        public static void SetPaid(string order)
+        public static void SetPaid(string order, string payMode = "微信")
         {
-            using (var w = new WebClient { Encoding = Encoding.UTF8 })
-                w.UploadString(Url, "{\"cmd\":\"setstatus\",\"orderid\":\"" + order + "\",\"status\":\"1\",\"payMode\":\"微信\"}");
+            EPayGateway.Program.SetStatus(order, "1", payMode);
         }
     }
 }

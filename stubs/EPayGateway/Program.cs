@@ -4,9 +4,10 @@
 //   payquery     → status of the order: -1 unpaid (the default: nobody pays at this stand-in), 1 paid, 4 refunded
 //   refund       → a paid order becomes refunded (4); an unpaid one is refused
 //   refundquery  → status 1 once the order is refunded
-//   setstatus    → (stand-in only, for tests) sets an order's status, e.g. {"cmd":"setstatus","orderid":"…","status":"1","payMode":"微信"}
-// Orders live in memory. Usage: mono EPayGateway.exe [prefix], default prefix http://127.0.0.1:17000/ (run.sh starts it);
-// the tests host it in their own process with Program.Start(prefix).
+// No command marks an order paid: the gateway that run.sh starts answers unpaid for every order. Only a test that hosts
+// the gateway in its own process (Program.Start(prefix), on a port of tests/App.config) sets an order's status, by
+// calling Program.SetStatus. Orders live in memory. Usage: mono EPayGateway.exe [prefix], default prefix
+// http://127.0.0.1:17000/ (run.sh starts it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,6 +64,18 @@ namespace EPayGateway
             return listener;
         }
 
+        /// <summary>Sets a registered order's status (e.g. "1" paid, with the pay mode): for a test hosting the gateway, as a customer paying.</summary>
+        public static void SetStatus(string orderId, string status, string payMode)
+        {
+            lock (orders)
+            {
+                Order order = orders[orderId];
+                order.Status = status;
+                order.PayMode = payMode;
+                if (status == "1") order.TradeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+        }
+
         private static string Get(Dictionary<string, object> request, string key)
         {
             object value;
@@ -80,12 +93,6 @@ namespace EPayGateway
                 case "qrcode":
                     orders[orderId] = new Order { OrderId = orderId, Amount = Get(request, "amount") };
                     answer["qrcode"] = "https://epay.example/qr?orderid=" + orderId + "&amount=" + Get(request, "amount");
-                    return answer;
-                case "setstatus":
-                    if (order == null) return Fail("订单不存在");
-                    order.Status = Get(request, "status");
-                    if (Get(request, "payMode") != "") order.PayMode = Get(request, "payMode");
-                    if (order.Status == "1") order.TradeTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     return answer;
                 case "payquery":
                     if (order == null) return Fail("订单不存在");

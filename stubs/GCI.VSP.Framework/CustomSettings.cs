@@ -1,12 +1,12 @@
 // Stand-in for GCI.VSP.Framework.Settings.CustomSettings: settings kept in an XML file next to the program.
-// The file (or, while it does not exist, the subclass's DefaultXml) holds one element per setting with a
-// <value> child; a setting is found by the attribute that carries its code name and converted to the type
-// its "type" attribute names. Writing a value saves the file. Only the members the code uses.
+// The file holds one element per setting with a <value> child; a setting is found by the attribute that carries
+// its code name and converted to the type its "type" attribute names. Writing a value saves the file. While the
+// file does not exist there are no settings: the subclass's DefaultXml is not read, and Parse decodes nothing (it
+// hands on the text as given). Only the members the code uses.
 using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using System.Text;
 using System.Xml.Linq;
 
 namespace GCI.VSP.Framework.Settings
@@ -21,13 +21,13 @@ namespace GCI.VSP.Framework.Settings
             path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
         }
 
-        /// <summary>The settings XML used while the file does not exist.</summary>
+        /// <summary>The subclass's built-in settings text (not read by this stand-in).</summary>
         protected abstract string DefaultXml { get; }
 
-        /// <summary>Base64 text → the XML it encodes (UTF-8).</summary>
-        protected static string Parse(string base64Xml)
+        /// <summary>Hands on the text as given.</summary>
+        protected static string Parse(string text)
         {
-            return Encoding.UTF8.GetString(Convert.FromBase64String(base64Xml));
+            return text;
         }
 
         public object this[string codeName]
@@ -56,7 +56,7 @@ namespace GCI.VSP.Framework.Settings
         {
             if (document == null)
             {
-                document = File.Exists(path) ? XDocument.Load(path) : XDocument.Parse(DefaultXml);
+                document = File.Exists(path) ? XDocument.Load(path) : new XDocument(new XElement("settings"));
             }
             return document.Descendants().FirstOrDefault(e => e.Element("value") != null && e.Attributes().Any(a => a.Value == codeName));
         }
