@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil.Facade;
-using MELNEMEX.Security.Facade;
-using MELNEMEX.WareHouseMis.UI.Portal;
 using Xunit;
 using Zendator.LMS.UI;
 
@@ -17,17 +15,6 @@ namespace Zendator.Tests
     /// </summary>
     public class JobsFreightBillTests
     {
-        private sealed class AsUser : IDisposable
-        {
-            private readonly FormHarness h;
-            public AsUser(FormHarness h, string name)
-            {
-                this.h = h;
-                h.Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser(name, "admin")));
-            }
-            public void Dispose() { h.Ui(() => gc.Login(CallerFactory<IUserService>.Instance.VerifyUser("admin", "admin"))); }
-        }
-
         /// <summary>Fills the entry dialog with a plain 提付 bill 101 → 201 (洛阳分公司) and saves it.</summary>
         private static void EnterBill(FormHarness h, Form dlg, string eName, string carriage, string num, string end = "201")
         {
@@ -104,7 +91,7 @@ namespace Zendator.Tests
         public void BillEdit_RaisesCarriage_LowerCarriageIsRefused()
         {
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list, "50");
@@ -125,7 +112,7 @@ namespace Zendator.Tests
         public void BillVoid_WithReason_OnlyWaitingBillsMayBeVoided()
         {
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list);
@@ -158,7 +145,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (new AsUser(h, "zz101"))
+                using (h.As("zz101"))
                 {
                     Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                     string billId = NewBill(h, list); // printed once on entry
@@ -189,7 +176,7 @@ namespace Zendator.Tests
         public void LabelReprint_OpensForTheFocusedBill_CountMustBePositive()
         {
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list, "50", "3");
@@ -211,7 +198,7 @@ namespace Zendator.Tests
         public void QuickOutbound_SendsTheTickedBillsToTheHub()
         {
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list);
@@ -235,7 +222,7 @@ namespace Zendator.Tests
         public void WholeTruck_DispatchesBillsOfOneDestination_MixedDestinationsRefused()
         {
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list);
@@ -287,7 +274,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (new AsUser(h, "zz101"))
+                using (h.As("zz101"))
                 {
                     Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                     Form dlg = h.Click(list, "btnVIPImport");
@@ -319,7 +306,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (new AsUser(h, "zz101"))
+                using (h.As("zz101"))
                 {
                     Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                     Form dlg = h.Click(list, "btnVIPImport2");
@@ -354,7 +341,7 @@ namespace Zendator.Tests
             CacheBill(good, eGood, 55m);
             CacheBill(bad, eBad, -5m);
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 h.Click(list, "btnSearchlocal");
@@ -382,7 +369,7 @@ namespace Zendator.Tests
             try
             {
                 using (var h = new FormHarness())
-                using (new AsUser(h, "zz101"))
+                using (h.As("zz101"))
                 {
                     Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                     Form dlg = h.Click(list, "btnAddAuto");
@@ -457,7 +444,7 @@ namespace Zendator.Tests
             foreach (string name in new[] { first, second })
                 Db.Exec("insert into TC_Receiver (EndStation,Reveiver,Tel,ReceiverType,ReceiverID,LastFreightName,LastPack,IsBlackList,IsCommision,IsBFValue,IDNumber,R_payment,R_TransType) values ('101',@p0,@p1,'发货',@p2,'五金','木箱','0','0','0','','','')", name, phone, Db.Uid("R"));
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 Form dlg = h.Click(list, "btnAddAuto");
@@ -482,7 +469,7 @@ namespace Zendator.Tests
         private static string HubBill(FormHarness h, string carriage = "50", string end = "201")
         {
             string billId;
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 billId = NewBill(h, list, carriage, end: end);
@@ -564,7 +551,7 @@ namespace Zendator.Tests
         {
             string eName = Db.Uid("议价收"), code = Db.Uid("YJ");
             Db.Exec("insert into TF_PreCode (EndStation,PreCode,CreateTime,Status,FreightBillID) values ('501',@p0,now(),'0','')", code);
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill"), dlg;
                 Form confirm = NegotiatedBill(h, list, eName, out dlg);
@@ -583,7 +570,7 @@ namespace Zendator.Tests
             string eName = Db.Uid("议价收"), code = Db.Uid("YJ");
             Db.Exec("insert into TF_PreCode (EndStation,PreCode,CreateTime,Status,FreightBillID) values ('501',@p0,now(),'0','')", code);
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill"), dlg;
                 Form confirm = NegotiatedBill(h, list, eName, out dlg);
@@ -837,7 +824,7 @@ namespace Zendator.Tests
             long id = Db.Exec("insert into T_WX_Order (OrderNo,StartStation,EndStation,EndStationName,EndStationIDT,SendUserName,SendUserPhone,ReceiveUserName,ReceiveUserPhone,ReceiveAddress,GoodsName,PackType,GoodsNum,GoodsWeight,GoodsVolume,Payment,FreightValue,BFValue,Commision,ISBackTicket,IsBTWF,CreateTime,Status,Remark,IsDel) " +
                 "values (@p0,'101','201','洛阳分公司','201','周晓明','13900000011',@p1,'13800000011','洛阳市西工区示例路8号','服装','纸箱',3,15,0.1,'提付',0,0,0,'0','0',now(),0,'微信下单',0)", orderNo, eName);
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmWXOrderList");
                 DataTable orders = h.Grid(list);
@@ -897,7 +884,7 @@ namespace Zendator.Tests
         private static string WhiteBill(FormHarness h)
         {
             string billId;
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 billId = NewBill(h, list);
@@ -978,7 +965,7 @@ namespace Zendator.Tests
                     string filed = new UploadPoliceData().UploadSite(station);
                     Assert.StartsWith("true|", filed);
                     Db.Exec("update TM_CityList set PoliceSiteCode=@p0, IsPoliceReg='1' where StationID='101'", filed.Substring(5));
-                    using (new AsUser(h, "zz101"))
+                    using (h.As("zz101"))
                     {
                         Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                         string billId = NewBill(h, list), noContact = NewBill(h, list);
@@ -1003,7 +990,7 @@ namespace Zendator.Tests
         {
             string eName = Db.Uid("收");
             using (var h = new FormHarness())
-            using (new AsUser(h, "zz101"))
+            using (h.As("zz101"))
             {
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 Form dlg = h.Click(list, "btnAddAuto");
