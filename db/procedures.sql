@@ -738,7 +738,8 @@ END$$
 -- p_NOCardAuditStation: COD payout by station for bills without a member card: taken bills with
 -- COD of a start/end station, filtered by payout state ('未发放' = not on a payout yet, '已发放'
 -- = on one), bill, sender and date (the send date; for '已发放' the payout's date), with the same
--- poundage split as p_HaveCardAudit (StationCardSN/SW rates).  PutState '1' keeps only bills whose COD is in (CommisionState '1').
+-- poundage split as p_HaveCardAudit (StationCardSN/SW rates).  PutState '1' keeps only bills whose
+-- COD is in (CommisionState '1').
 -- FrmCommisionPut passes its tag state (未标记/已标记) as the 5th argument (SName).
 -- ---------------------------------------------------------------------------------------------
 DROP PROCEDURE IF EXISTS p_NOCardAuditStation$$

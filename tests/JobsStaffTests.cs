@@ -315,6 +315,16 @@ namespace Zendator.Tests
             }
         }
 
+        /// <summary>Opens 司机提成统计 and lists the last two days' station trucks.</summary>
+        private static Form DriverSalary(FormHarness h)
+        {
+            Form f = h.Open(Ui + "FrmDriverSalary");
+            h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
+            h.Set(f, "txtDate2", DateTime.Today);
+            h.Click(f, "btnSearch");
+            return f;
+        }
+
         [Fact]
         public void DriverSalary_AuditCountsTheCommission_AuditedRunRefused()
         {
@@ -324,10 +334,7 @@ namespace Zendator.Tests
             {
                 try
                 {
-                    Form f = h.Open(Ui + "FrmDriverSalary");
-                    h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
-                    h.Set(f, "txtDate2", DateTime.Today);
-                    h.Click(f, "btnSearch");
+                    Form f = DriverSalary(h);
                     int row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Rows[row]["DriverRoyalty"]));   // not audited: no commission yet
                     h.FocusRow(f, row);
@@ -802,10 +809,7 @@ namespace Zendator.Tests
             {
                 try
                 {
-                    Form f = h.Open(Ui + "FrmDriverSalary");
-                    h.Set(f, "txtDate1", DateTime.Today.AddDays(-2));
-                    h.Set(f, "txtDate2", DateTime.Today);
-                    h.Click(f, "btnSearch");
+                    Form f = DriverSalary(h);
                     h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'"));
                     Form d = h.Click(f, "btnAddmemo");
                     Assert.Equal(truck, h.Ui(() => FormHarness.Find(d, "lblTruckNum").Text));
