@@ -31,13 +31,14 @@ namespace MELNEMEX.Security.Common
                 foreach (Dictionary<string, object> field in rows)
                 {
                     // Columns come only from the first record and are typed by its values; a null
-                    // value gives type object. A later record with a new key fails.
+                    // or numeric value gives type object. A later record with a new key fails.
                     if (dt.Columns.Count == 0)//增加列头
                     {
                         foreach (string title in field.Keys)//遍历数据里所有的字段，增加列头
                         {
                             filed = title;
-                            dt.Columns.Add(filed, field[filed] == null ? typeof(object) : field[filed].GetType());
+                            object first = field[filed];
+                            dt.Columns.Add(filed, first == null || first is int || first is long || first is decimal || first is double ? typeof(object) : first.GetType());
                         }
                     }
 
