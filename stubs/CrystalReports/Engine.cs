@@ -43,6 +43,12 @@ namespace CrystalDecisions.CrystalReports.Engine
             FileName = filename;
         }
 
+        /// <summary>Lets go of the loaded report (the stand-in holds nothing beyond its data).</summary>
+        public virtual void Close()
+        {
+            DataSource = null;
+        }
+
         public virtual void SetDataSource(DataTable dataTable)
         {
             DataSet ds = new DataSet();

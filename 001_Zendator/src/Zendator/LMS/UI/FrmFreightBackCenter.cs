@@ -659,6 +659,7 @@ namespace Zendator.LMS.UI
                 MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.StationTruckPrint dlg = new MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.StationTruckPrint();
                 dlg.BillIDS = billids;
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
         }
     }

@@ -550,12 +550,14 @@ namespace Zendator.LMS.UI
                             MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.StationTruckPrint frm = new MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.StationTruckPrint();
                             frm.TruckNum = truckInfo.TruckNum;
                             frm.ShowDialog();
+                            frm.Dispose();
                         }
                         else
                         {
                             MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.Form1 frm = new MELNEMEX.WareHouseMis.ClientDx.Client.StateReport.Form1();
                             frm.TruckNum = truckInfo.TruckNum;
                             frm.ShowDialog();
+                            frm.Dispose();
                         }
                     }
                     else

@@ -193,6 +193,13 @@ namespace MELNEMEX.WareHouseMis.ClientDx.Client.StateReport
         {
             if (disposing)
             {
+                ReportDocument reportDoc = crystalReportViewer1 != null ? crystalReportViewer1.ReportSource as ReportDocument : null;
+                if (reportDoc != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    reportDoc.Close();
+                    reportDoc.Dispose();
+                }
                 if (components != null)
                 {
                     components.Dispose();
