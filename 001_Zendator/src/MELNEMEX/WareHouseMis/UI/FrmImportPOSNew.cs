@@ -74,7 +74,9 @@ namespace MELNEMEX.WareHouseMis.UI
                 return;
             }
 
-            string connectionString = string.Format(connectionStringFormat, this.txtFilePath.Text);
+            string connectionString = fileExtension.ToLower() == ".xlsx"
+                ? string.Format("Provider = Microsoft.ACE.OLEDB.12.0; Data Source = '{0}';Extended Properties=Excel 12.0 Xml", this.txtFilePath.Text)
+                : string.Format(connectionStringFormat, this.txtFilePath.Text);
             // Only the first sheet of the workbook is read.
             string strTableName = ExcelHelper.GetExcelFirstTableName(connectionString);
 
