@@ -94,6 +94,10 @@ namespace MELNEMEX.WareHouseMis.UI
             }
 
             string connstring = string.Format(connectionStringFormat, txtFilePath.Text);
+            if (exlEXT.ToLower() == ".xlsx")
+            {
+                connstring = string.Format("Provider = Microsoft.ACE.OLEDB.12.0 ; Data Source = '{0}';Extended Properties=\"Excel 12.0 Xml\"", txtFilePath.Text);
+            }
 
             string firstTableName = ExcelHelper.GetExcelFirstTableName(connstring);
 
@@ -662,6 +666,10 @@ namespace MELNEMEX.WareHouseMis.UI
                     MessageDxUtil.ShowTips("部分票据导入失败");
                 }
                 //设置当前对话框可用
+                this.Enabled = true;
+            }
+            else
+            {
                 this.Enabled = true;
             }
 
