@@ -90,6 +90,10 @@ namespace MELNEMEX.WareHouseMis.UI
             }
 
             string connectionString = string.Format(connectionStringFormat, this.txtFilePath.Text);
+            if (extend.ToLower() == ".xlsx")
+            {
+                connectionString = string.Format("Provider = Microsoft.ACE.OLEDB.12.0 ; Data Source = '{0}';Extended Properties=\"Excel 12.0 Xml\"", this.txtFilePath.Text);
+            }
             var table = ExcelHelper.GetExcelFirstTableName(connectionString);
             try
             {
