@@ -88,6 +88,7 @@ namespace MELNEMEX.WareHouseMis.UI
         }
 
         private string connectionStringFormat = "Provider = Microsoft.Jet.OLEDB.4.0; Data Source = '{0}';Extended Properties=Excel 8.0";
+        private string xlsxConnectionStringFormat = "Provider = Microsoft.ACE.OLEDB.12.0; Data Source = '{0}';Extended Properties='Excel 12.0 Xml'";
         private void ViewData()
         {
             //判断excel文件格式是否正确
@@ -100,7 +101,7 @@ namespace MELNEMEX.WareHouseMis.UI
             }
 
             //绑定数据源
-            string connectString = string.Format(connectionStringFormat, this.txtFilePath.Text);
+            string connectString = string.Format(extentionName.ToLower() == ".xlsx" ? xlsxConnectionStringFormat : connectionStringFormat, this.txtFilePath.Text);
             // The first sheet is read; other sheets in the workbook are ignored.
             string tableName = ExcelHelper.GetExcelFirstTableName(connectString);//获取excel文件存储的第一个工作簿的名称；
 
