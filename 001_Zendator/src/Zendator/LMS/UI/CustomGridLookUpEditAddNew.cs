@@ -88,7 +88,7 @@ namespace Zendator.LMS.UI
             {
                 string displayMember = Properties.DisplayMember;
                 string valueMember = Properties.ValueMember;
-                string userKeyDisplayValue = customValue;
+                string userKeyDisplayValue = customValue ?? "";
                 DataTable dt = this.Properties.DataSource as DataTable;
                 if (dt != null && dt.Rows.Count > 0)//如果有值，但是输入的姓名和选中的记录不同样。调整以选中的为准
                 {
