@@ -14,12 +14,12 @@ namespace Zendator.LMS.UI
         /// GENERIC_WRITE = 0x40000000
         private struct OVERLAPPED   
            {   
-             int Internal;   
-             int InternalHigh;   
+             IntPtr Internal;   
+             IntPtr InternalHigh;   
               int       
                 Offset;   
              int OffSetHigh;   
-             int hEvent;   
+             IntPtr hEvent;   
          }   
 
     
