@@ -187,8 +187,8 @@ namespace Zendator.LMS.UI
 
             if (e.Column.FieldName == "IsSign".ToUpper())
             {
-                DataRow dr = dtinfo.Rows[e.ListSourceRowIndex];
-                string issend = dr["IsSend".ToUpper()].ToString();
+                DataRow dr = e.ListSourceRowIndex >= 0 ? dtinfo.Rows[e.ListSourceRowIndex] : null;
+                string issend = dr != null ? dr["IsSend".ToUpper()].ToString() : "";
                 if (e.Value != null)
                 {
                     if (e.Value.ToString() == "0")
@@ -385,8 +385,7 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
 
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
