@@ -223,10 +223,10 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
-            // Export uses the full condition without paging, so every matching bill is exported,
+            // Export runs the grid's query without paging, so every matching bill is exported,
             // not just the current page.
             string sql = GetConditionSql();
-            winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.SqlTable("select " + winGridViewPager1.DisplayColumns + " from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid left join TM_Citylist c on a.EndStation=c.StationID where " + sql + " order by a.ID desc");
         }
 
         /// <summary>
@@ -269,12 +269,21 @@ namespace Zendator.LMS.UI
             {
                 if (txtStation.CustomStationValue != "")
                     sql += " and (StartStation='" + SqlSafe(txtStation.CustomStationValue) + "' or  EndStation='" + SqlSafe(txtStation.CustomStationValue) + "')";
+                string sendRange = "", outRange = "";
                 if (txtSendDate1.Text != "")
-                    sql += " and (SendDate >= '" + SqlSafe(txtSendDate1.Text) + " 00:00:00' or StationOutDate>='" + SqlSafe(txtSendDate1.Text) + " 00:00:00')";
+                {
+                    sendRange += " and SendDate >= '" + SqlSafe(txtSendDate1.Text) + " 00:00:00'";
+                    outRange += " and StationOutDate >= '" + SqlSafe(txtSendDate1.Text) + " 00:00:00'";
+                }
                 // The end date is inclusive. The bound becomes strictly before midnight of the
                 // next day, so picking the 5th as the end keeps rows up to 23:59:59 on the 5th.
                 if (txtSendDate2.Text != "")
-                    sql += " and (SendDate < '" + Convert.ToDateTime(txtSendDate2.Text).AddDays(1) + "' or StationOutDate < '" + Convert.ToDateTime(txtSendDate2.Text).AddDays(1) + "')";
+                {
+                    sendRange += " and SendDate < '" + Convert.ToDateTime(txtSendDate2.Text).AddDays(1) + "'";
+                    outRange += " and StationOutDate < '" + Convert.ToDateTime(txtSendDate2.Text).AddDays(1) + "'";
+                }
+                if (sendRange != "")
+                    sql += " and ((1=1" + sendRange + ") or (1=1" + outRange + "))";
             }
             else if (txtType.Text == "收货")
             {
