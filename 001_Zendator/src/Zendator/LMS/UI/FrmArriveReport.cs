@@ -181,12 +181,9 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            //获得完整的查询条件,用于导出全部数据
-            string theWholeCondition = GetConditionSql();
-
-            // AllToExport receives the raw bill rows that match the condition, not the per-station
-            // totals shown in the grid.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(theWholeCondition);
+            // AllToExport receives the rows shown in the grid, the per-station totals or the
+            // details.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
             
         }
 
@@ -206,19 +203,18 @@ namespace Zendator.LMS.UI
         /// <returns></returns>
         private string GetConditionSql()
         {
-            // This condition is used only by the grid's own export. A condition set through the
-            // advanced search replaces the date and start-station filters. It stays in effect
-            // until btnSearch_Click clears it.
+            // This condition is used by BindData for an advanced search. A condition set through
+            // the advanced search replaces the date and station filters. It stays in effect until
+            // btnSearch_Click clears it.
             SearchCondition sc = this.advanceCondition;
             if (sc == null)
             {
                 sc = new SearchCondition();
                 //条件
-                sc.AddDateCondition("SendDate", txtSendDate1, txtSendDate2);
-                // This filters on StartStation and SendDate, while the report itself filters on
-                // EndStation and StationInDate. The exported rows are therefore chosen by
-                // different fields than the grid rows.
-                sc.AddCondition("StartStation", txtStation.CustomStationValue, SqlOperator.Equal);
+                sc.AddDateCondition("StationInDate", txtSendDate1, txtSendDate2);
+                // This filters on EndStation and StationInDate, the same fields the report itself
+                // filters on.
+                sc.AddCondition("EndStation", txtStation.CustomStationValue, SqlOperator.Equal);
 
             }
             //绑定数据
@@ -276,9 +272,9 @@ namespace Zendator.LMS.UI
                    // record. A bill with two transfer rows therefore has its carriage and fees
                    // summed twice.
                    strSql = strSql + " Commision, SHFValue,BfValue,XXFValue  FROM TF_FreightBill a with(nolock) left join TM_CityList b with(nolock) on a.EndStation=b.StationID left join TF_FreightTransfer c with(nolock) on a.ID=c.BillPkid where (1=1)";
-            // This query is built from the on-screen filters alone. It does not use
-            // GetConditionSql or advanceCondition, so an advanced search still shows rows filtered
-            // only by these controls.
+            // This query is built from the on-screen filters. When an advanced search is set, its
+            // condition from GetConditionSql is added as well, on TF_FreightBill alone (TransType is
+            // also a TM_CityList column).
             if (txtBelong.CustomStationValue != "")
             {
                 strSql = strSql + " and BelongHQ='" + SqlEscape(txtBelong.CustomStationValue) + "'";
@@ -296,16 +292,20 @@ namespace Zendator.LMS.UI
             }
             if (txtSendDate1.Text != "")
             {
-                // The date editors show "yyyy-MM-dd", so the bound compares against midnight. With
-                // an upper bound of "2014-06-26", a bill arriving at 2014-06-26 14:30 is greater
-                // than "2014-06-26 00:00" and is left out of that day.
+                // The date editors show "yyyy-MM-dd", so the bound compares against midnight. The
+                // upper bound is compared against the next midnight, so with an upper bound of
+                // "2014-06-26", a bill arriving at 2014-06-26 14:30 is kept in that day.
                 strSql = strSql + " and StationInDate>='" + SqlEscape(txtSendDate1.Text) + "'";
             }
             if (txtSendDate2.Text != "")
             {
                 // Both bounds are inclusive, and each bound applies only when its editor text is
                 // not empty.
-                strSql = strSql + " and StationInDate<='" + SqlEscape(txtSendDate2.Text) + "'";
+                strSql = strSql + " and StationInDate<DATEADD(day,1,'" + SqlEscape(txtSendDate2.Text) + "')";
+            }
+            if (advanceCondition != null && conditionSql.Trim() != "")
+            {
+                strSql = strSql + " and a.ID in (select ID from TF_FreightBill where " + conditionSql + ")";
             }
             strSql += ") AS tbl GROUP BY  StationId, StationName, SelectDate";
 
@@ -482,9 +482,9 @@ namespace Zendator.LMS.UI
                 //把DtImp对DataTable(dtTemp)进行赋值
                 int i = 1;
                 // The loop counts rows from dbImport but reads from dt. Both refer to the same
-                // table after BindData. If no search has run yet, both are null and this line
-                // throws.
-                for (int i2 = 0; i2 < dbImport.Rows.Count; i2++)
+                // table after BindData. If no search has run yet, both are null and no rows are
+                // copied.
+                for (int i2 = 0; dbImport != null && i2 < dbImport.Rows.Count; i2++)
                 {
                     dr2 = dtTemp.NewRow();
                     // The row number starts at 1, while i2 is the zero-based row index.
