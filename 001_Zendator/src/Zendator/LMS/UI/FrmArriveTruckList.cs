@@ -142,8 +142,8 @@ namespace Zendator.LMS.UI
             #region  设置文本替代字段
             if (e.Column.FieldName == ("IsSign").ToUpper())
             {
-                DataRow row = dt.Rows[e.ListSourceRowIndex];
-                string isSend = row[("IsSend").ToUpper()].ToString();
+                DataRow row = (e.ListSourceRowIndex >= 0 && e.ListSourceRowIndex < dt.Rows.Count) ? dt.Rows[e.ListSourceRowIndex] : null;
+                string isSend = row == null ? "" : row[("IsSend").ToUpper()].ToString();
                 if (e.Value != null)
                 {
                     if (e.Value.ToString() == "0")
@@ -268,9 +268,10 @@ namespace Zendator.LMS.UI
 
             //组织sql
             DataTable ExpTable = CallerFactory<IFreightBillService>.Instance.SqlTable(
-                                    @" select SendDate,BillID,BillCode,StartStation,FreightName,Sname,EName,Payment,Carriage,(select SendDate from tf_freightbill b where b.BillID=tf_freightbill.RelationBillID) ReturnDate,RelationBillID,(select Memo from tf_freightbill c where c.BillID=tf_freightbill.RelationBillID) Memo from tf_freightbill where " +
+                                    "select TruckNum,Eaddress,ArriveStation,ldate,ExpectSignDate_Arrive,SignDate,IsSign,COUNT(1) BillCount,SUM(Weight) SumWeight,SUM([Bulk]) SumBulk,SUM(Carriage) SumCarriage,SUM(Commision) SumCommision,"
+                + "sum(cast(round(EFee,2) as decimal(10,2))) SumEFee,sum(cast(round(PSFee,2) as decimal(10,2))) SumPSFee,BalanceType,TruckFee,TruckCard,Driver,DriverPhone,Remark,IsSend from V_HQTruckPrint where " +
 
-                toSqlWhere + " order by billid desc");
+                toSqlWhere + " group by TruckNum,Eaddress,ArriveStation,ldate,ExpectSignDate_Arrive,SignDate,IsSign,BalanceType,TruckFee,TruckCard,Driver,DriverPhone,Remark,IsSend order by ldate");
 
             winGridView1.AllToExport = ExpTable;
             #endregion
