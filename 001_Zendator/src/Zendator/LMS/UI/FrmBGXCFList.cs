@@ -203,8 +203,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            var condition = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(condition);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         #endregion
 
@@ -366,23 +365,24 @@ Remark,BalanceTruckFee,FeeTotal,IsSend,
 
             if (!string.IsNullOrEmpty(fileName))
             {
-                DataTable tb = DataTableHelper.CreateTable("序号|int,付款单号,应付金额,实付金额,付款人,付款日期,复核人,复核日期,状态,备注,网点名称,总运费,省外运费");
-                for (int i = 0; i < dtinfo.Rows.Count; i++)
+                DataTable tb = DataTableHelper.CreateTable("序号|int,车次编号,发车时间,回签时间,发车网点,到达网点,车牌号,司机,状态,发车备注,回签卸车费,白沟卸车费,发放时间,发放人");
+                for (int i = 0; dtinfo != null && i < dtinfo.Rows.Count; i++)
                 {
                     DataRow rn = tb.NewRow();
                     rn["序号"] = i + 1;
-                    rn["付款单号"] = dtinfo.Rows[i]["PayBillCode"].ToString();
-                    rn["应付金额"] = dtinfo.Rows[i]["LoadFeeMoney"].ToString();
-                    rn["实付金额"] = dtinfo.Rows[i]["FackLoadFeeMoney"].ToString();
-                    rn["付款人"] = dtinfo.Rows[i]["FaKuanRen"].ToString();
-                    rn["付款日期"] = dtinfo.Rows[i]["FaKuanDate"].ToString();
-                    rn["复核人"] = dtinfo.Rows[i]["FuHeRen"].ToString();
-                    rn["复核日期"] = dtinfo.Rows[i]["FuHeDate"].ToString();
-                    rn["状态"] = dtinfo.Rows[i]["Status"].ToString() == "1" ? "已复核" : "未复核";
-                    rn["备注"] = dtinfo.Rows[i]["Memo"].ToString();
-                    rn["网点名称"] = dtinfo.Rows[i]["StationName"].ToString();
-                    rn["总运费"] = dtinfo.Rows[i]["SumCarriage"].ToString();
-                    rn["省外运费"] = dtinfo.Rows[i]["SumSWCarriage"].ToString();
+                    rn["车次编号"] = dtinfo.Rows[i]["TruckNum"].ToString();
+                    rn["发车时间"] = dtinfo.Rows[i]["LDate"].ToString();
+                    rn["回签时间"] = dtinfo.Rows[i]["SignDate"].ToString();
+                    rn["发车网点"] = dtinfo.Rows[i]["StationName"].ToString();
+                    rn["到达网点"] = dtinfo.Rows[i]["ArriveName"].ToString();
+                    rn["车牌号"] = dtinfo.Rows[i]["TruckCard"].ToString();
+                    rn["司机"] = dtinfo.Rows[i]["Driver"].ToString();
+                    rn["状态"] = dtinfo.Rows[i]["Status"].ToString() == "1" ? "已发放" : "未发放";
+                    rn["发车备注"] = dtinfo.Rows[i]["Remark"].ToString();
+                    rn["回签卸车费"] = dtinfo.Rows[i]["FactUnloadFee2"].ToString();
+                    rn["白沟卸车费"] = dtinfo.Rows[i]["BGXCF"].ToString();
+                    rn["发放时间"] = dtinfo.Rows[i]["BGXCFPutDate"].ToString();
+                    rn["发放人"] = dtinfo.Rows[i]["BGXCFPutOper"].ToString();
 
                     tb.Rows.Add(rn);
                 }
