@@ -200,9 +200,9 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string conditionSql = GetConditionSql();
-            // The full export uses only the advanced search condition, not the station, clerk or
-            // date filter that BindData applies.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // The full export uses the rows BindData loaded, with the same station, clerk and
+            // date filter.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
         {

@@ -294,8 +294,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<Zendator.LMS.Facade.IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
        

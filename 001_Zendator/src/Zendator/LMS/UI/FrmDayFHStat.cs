@@ -193,10 +193,8 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionSql = GetConditionSql();
-            // Export takes every bill matching the condition from the service, not the single
-            // summary row shown in the grid.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // Export takes the summary row shown in the grid.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -203,10 +203,8 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            var conditionSql = GetConditionSql();
-            // The grid export receives every freight bill matching the condition, not just the
-            // rows on screen.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // The grid export receives the report rows on screen.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -281,9 +279,9 @@ namespace Zendator.LMS.UI
             string etime = txtSendDate2.Text.Trim();
             // Period is always passed as 0 from this screen.
             int period = 0;
-            // The report rows come from the state report service. Export, grid export and Excel
-            // export instead query freight bills through GetConditionSql, so they follow different
-            // filters from what the grid shows.
+            // The report rows come from the state report service. The Excel export instead
+            // queries freight bills through GetConditionSql, so it follows different filters from
+            // what the grid shows.
             dt = CallerFactory<IStateReportService>.Instance.GetNetGoodState(belong, state, station, stime,etime, period);
                 winGridView1.DataSource = dt;
                 // The empty table is still bound, so the grid clears before the message appears.

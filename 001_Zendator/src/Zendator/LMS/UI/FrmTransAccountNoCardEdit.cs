@@ -355,8 +355,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string condition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>

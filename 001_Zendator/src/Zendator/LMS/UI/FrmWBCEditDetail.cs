@@ -144,8 +144,7 @@ namespace Zendator.LMS.UI {    /// <summary>
 
         private void winGridView1_OnStartExport(object sender, System.EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

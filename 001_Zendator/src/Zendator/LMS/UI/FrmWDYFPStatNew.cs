@@ -293,9 +293,8 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string condition = GetConditionSql();
-            // "Export all" queries freight bills with the advanced condition. It does not use the
-            // procedure results shown in the grids.
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            // "Export all" uses the procedure results shown in the grid.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         void winGridView1_OnPageChanged(object sender, EventArgs e)
         {

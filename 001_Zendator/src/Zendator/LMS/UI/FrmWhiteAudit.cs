@@ -167,8 +167,7 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             //所有结果导出Excel
-            string condition = this.GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         
         //翻页查询事件;
