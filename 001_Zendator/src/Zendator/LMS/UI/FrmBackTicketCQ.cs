@@ -100,10 +100,10 @@ namespace Zendator.LMS.UI
                 }
             }
 
-            // The field names are compared in upper case, so these station columns only match when
-            // the column FieldName is upper case. The code lists every row for each cell and keeps
+            // The field names are compared in upper case on both sides, so these station columns
+            // match whatever the case of the column FieldName. The code lists every row for each cell and keeps
             // the raw ID if none matches. e.Value is used without a null check.
-            if ((e.Column.FieldName == "EndStation".ToUpper()) || (e.Column.FieldName == "StartStation".ToUpper()))
+            if ((e.Column.FieldName.ToUpper() == "EndStation".ToUpper()) || (e.Column.FieldName.ToUpper() == "StartStation".ToUpper()))
             {
                 for (int i = 0; i <= CityListDataTable.Rows.Count - 1; i++)
                 {
@@ -239,11 +239,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            //获得查询条件（用于查询所有数据）
-            string sql = this.GetConditionSql();
-
             //查询当前所有数据
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
 
@@ -482,10 +479,10 @@ namespace Zendator.LMS.UI
 
             if (!string.IsNullOrEmpty(fName))
             {
-                // Export reads dtinfo from the last BindData. Changing the search type without
-                // querying again picks the wrong branch for the data, and the columns it reads
-                // will be missing.
-                if (txtSearchType.Text == "明细查询")
+                // Export reads dtinfo from the last BindData and picks the branch from its
+                // columns, so changing the search type without querying again does not change
+                // which columns it reads.
+                if (!dtinfo.Columns.Contains("billcount"))
                 {
                     DataTable dtInfo = DataTableHelper.CreateTable("序号|int,提货日期,票号,货号,起运站,到达站,会员号,发货人,发货电话,货物名称,备注");
                     int num = 1;
