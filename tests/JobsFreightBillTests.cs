@@ -646,6 +646,17 @@ namespace Zendator.Tests
                 Assert.Equal(65m, Db.Value("select Carriage from TF_FreightBill where BillID=@p0", billId));
                 Assert.Contains("补收运费", Convert.ToString(Db.Value("select Description from TF_FreightEvent where BillID=@p0 order by ID desc limit 1", billId)));
 
+                // a card number with no member row: the freight is changed, without points
+                string carded = HubBill(h, "50");
+                Db.Exec("update TF_FreightBill set SCardNum=@p0 where BillID=@p1", Db.Uid("NOVIP"), carded);
+                h.Ui(() => list.Close());
+                list = ModifyList(h, carded);
+                dlg = h.Click(list, "btnCarriage");
+                h.Set(dlg, "txtChangeCost", "15");
+                h.Set(dlg, "txtRemark", "补收运费");
+                h.Click(dlg, "btnSave");
+                Assert.Equal(65m, Db.Value("select Carriage from TF_FreightBill where BillID=@p0", carded));
+
                 // a bill still waiting at the station (待运) may not have its freight changed here
                 Db.Exec("update TF_FreightBill set State='待运' where BillID=@p0", billId);
                 h.Ui(() => list.Close());

@@ -924,16 +924,19 @@ namespace Zendator.LMS.UI
             dr.OperFullName = LoginUserInfo.CompanyName + '-' + LoginUserInfo.DeptName + "-" + LoginUserInfo.StationName + "-" + LoginUserInfo.FullName;
             dr.OperStation = LoginUserInfo.StationID;
             bool isSavePoint = false;
+            MemberSInfo drMember = null;
             //Type 1:起运站到达站相反 2：运费 3：货款 4：送货费 5：保价费 6：包装费 7： 代收费 8：报价费 9：件数 10：体积 11：省外运费 12：上楼费 13：超长费 14:重量 15:派送费
             if (Type == "2")
             {
                 if (lblScardNum.Text.Trim() != "")//添加会员积分修改
                 {
-                    MemberSInfo drMember = new MemberSInfo();
                     memberPoint.MemberId = lblScardNum.Text.Trim();
                     drMember = CallerFactory<IMemberSService>.Instance.FindSingle2("MemberID='" + SqlText(lblScardNum.Text) + "'", "order by ID desc");
 
-                    memberPoint.LastPoints = drMember.SumPoints;
+                    if (drMember != null)
+                    {
+                        memberPoint.LastPoints = drMember.SumPoints;
+                    }
                     carriage = txtNewCost.Text.Trim().ToDecimal(new decimal(0));
                     PreCarriage = txtOldCost.Text.Trim().ToDecimal(new decimal(0));                                 
                     SysConfigInfo mempointconfig = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='MemberPoints'");
@@ -944,15 +947,17 @@ namespace Zendator.LMS.UI
                     memberPoint.Recorder = LoginUserInfo.FullName;
                     // The member point delta is floor(new/rate) - floor(old/rate). For example,
                     // with rate 10, changing freight from 95 to 112 gives 11 - 9 = +2 points. A
-                    // MemberPoints config of 0 or a missing config leaves pointRate at 0, so the
-                    // division is by zero. drMember is used without a null check.
-                    int olop = Convert.ToInt32(Math.Floor((double)PreCarriage / pointRate));
-                    memberPoint.Points = (Convert.ToInt32(Math.Floor((double)carriage / pointRate))) - (olop);
+                    // MemberPoints config of 0 or a missing config leaves pointRate at 0, and then
+                    // no points are changed.
+                    int olop = pointRate != 0 ? Convert.ToInt32(Math.Floor((double)PreCarriage / pointRate)) : 0;
+                    memberPoint.Points = pointRate != 0 ? (Convert.ToInt32(Math.Floor((double)carriage / pointRate))) - (olop) : 0;
                     memberPoint.Remark = "票据修改运费由:" + PreCarriage + "改为;" + txtNewCost.Text.Trim();
                 }
                 dr.DirectName = "运费修改";
                 dr.Description = "运费由:" + txtOldCost.Text.Trim() + "改为：" + txtNewCost.Text + "," + txtRemark.Text;
-                if (lblScardNum.Text.Trim() != "")
+                // Points change only for a card that has a member row; a bill with any other card
+                // number has its freight changed without points.
+                if (drMember != null)
                 {
                     memberPoint.BillId = txtBillID.Text.Trim();
                     result =
@@ -975,9 +980,9 @@ namespace Zendator.LMS.UI
                 // when all of these hold: the user is not the end station, FP_Type is not "1",
                 // SubCity is non-empty and differs from the end station name, the pre-allocation
                 // E_YSDate is later than its SendDate, and the end station is flagged IsOutSide =
-                // "1". Otherwise the change is applied directly. PADate is dereferenced without a
-                // check, so a bill with no valid pre-allocation row throws here.
-                if (EndStation != LoginUserInfo.StationID && fpType != "1" && address != subcity && subcity != "" && PADate.E_YSDate.ToString().ToDateTime() > PADate.SendDate.ToString().ToDateTime() && IsOutSide == "1")
+                // "1". Otherwise the change is applied directly, including when the bill has no
+                // valid pre-allocation row.
+                if (EndStation != LoginUserInfo.StationID && fpType != "1" && address != subcity && subcity != "" && PADate != null && PADate.E_YSDate.ToString().ToDateTime() > PADate.SendDate.ToString().ToDateTime() && IsOutSide == "1")
                 {
                     // An open "已申请" request blocks a second one. btnSave is re-enabled before
                     // returning so the user can retry later.
@@ -1020,7 +1025,7 @@ namespace Zendator.LMS.UI
                     // An end-station edit carries @SWDDZ only under the same subcity and
                     // pre-allocation date conditions as the request branch, minus the IsOutSide
                     // test.
-                    if (EndStation == LoginUserInfo.StationID && fpType != "1" && address != subcity && subcity != "" && PADate.E_YSDate.ToString().ToDateTime() > PADate.SendDate.ToString().ToDateTime())
+                    if (EndStation == LoginUserInfo.StationID && fpType != "1" && address != subcity && subcity != "" && PADate != null && PADate.E_YSDate.ToString().ToDateTime() > PADate.SendDate.ToString().ToDateTime())
                     {
                         dir.Add("@SWDDZ", "1");
                     }
