@@ -667,6 +667,31 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void ModifyCarriage_TwoBillsFound_TheFocusedNegotiatedBillIsRefused()
+        {
+            using (var h = new FormHarness())
+            {
+                string negotiated = NegotiatedHubBill(h), ordinary = HubBill(h), eName = Db.Uid("同收");
+                Db.Exec("update TF_FreightBill set EName=@p0 where BillID in (@p1, @p2)", eName, negotiated, ordinary); // one receiver, two bills
+                Form list = h.Open("Zendator.LMS.UI.FrmBillModifyList");
+                // 高级查询 has no button in the first commit's designer: its handler is run as the button would; the search is by 收货人
+                Form search = h.Start(() => list.GetType().GetMethod("btnAdvanceSearch_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(list, new object[] { null, EventArgs.Empty }));
+                h.Ui(() =>
+                {
+                    var fields = FormHarness.All(search).OfType<TableLayoutPanel>().First().Controls;
+                    fields[fields.IndexOf(fields.Cast<Control>().First(c => c is Label && c.Text == "收货人")) + 1].Text = eName;
+                });
+                h.Start(() => FormHarness.All(search).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text.StartsWith("查询")).PerformClick());
+                DataTable found = h.Grid(list);
+                Assert.Equal(new object[] { ordinary, negotiated }, found.Rows.Cast<DataRow>().Select(r => r["BillID"]).ToArray());
+                h.FocusRow(list, 1);
+                Assert.Null(h.Click(list, "btnCarriage"));
+                Assert.Contains("议价票不能进行修改", h.Messages);
+            }
+        }
+
+        [Fact]
         public void ModifyPayment_CollectBecomesPrepaid_OnlyCollectBillsQualify()
         {
             using (var h = new FormHarness())

@@ -313,9 +313,7 @@ namespace Zendator.LMS.UI
                 StarStation = dtBillInfo.Rows[0]["StartStation"].ToString();  //起运站
                 EndStation = dtBillInfo.Rows[0]["EndStation"].ToString();   //到达站
                 State = dtBillInfo.Rows[0]["State"].ToString();       //货物状态
-                // IsPreBill is read only here. The edit handlers rely on this value from the last
-                // search, not on a fresh read, so it stays correct only while the grid shows that
-                // same bill.
+                // The edit handlers that check IsPreBill read it again for the focused bill.
                 IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                 this.winGridView1.GridView1.OptionsBehavior.Editable = false;
                 // A branch user may adjust special goods only on bills that start at their own
@@ -416,7 +414,7 @@ namespace Zendator.LMS.UI
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
                 // Each edit handler re-reads the bill by its internal ID, so the checks use
                 // current data, not the grid row.
-                sql = "select State,BillProperty,EndStation,SubCity from tf_freightbill where ID='" + SqlEscape(id) + "'";
+                sql = "select State,BillProperty,EndStation,SubCity,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
                 {
@@ -424,6 +422,7 @@ namespace Zendator.LMS.UI
                     BillProperty = dtBillInfo.Rows[0]["BillProperty"].ToString();   //票据属性
                     string EndStation = dtBillInfo.Rows[0]["EndStation"].ToString();
                     string SubCity = dtBillInfo.Rows[0]["SubCity"].ToString();
+                    IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                     // The destination station itself may not move the bill to another destination.
                     if (EndStation == base.LoginUserInfo.StationID)
                     {
@@ -502,7 +501,7 @@ namespace Zendator.LMS.UI
                 // display of 120.4 and a stored 120.40 both become 120, so cents-only differences
                 // never block the edit.
                 int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
-                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation from tf_freightbill where ID='" + SqlEscape(id) + "'";
+                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
                 {
@@ -513,6 +512,7 @@ namespace Zendator.LMS.UI
                         MessageDxUtil.ShowTips("回单票不能进行修改");
                         return;
                     }
+                    IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                     if (IsPreBill == "1")
                     {
                         MessageDxUtil.ShowTips("议价票不能进行修改");
@@ -745,8 +745,8 @@ namespace Zendator.LMS.UI
                     MessageDxUtil.ShowTips("目的地不能修改收货人!");
                     return;
                 }
-                // State here is the form-level value from the last search or the last edit
-                // handler, not from the row just read, because this query does not assign it.
+                // State is taken from the row just read.
+                State = dtBillInfo.Rows[0]["State"].ToString();       //货物状态
                 if (State == FreightState.GetDescription(FreightState.States.Toaccount)||State==FreightState.GetDescription(FreightState.States.Claimed)||State==FreightState.GetDescription(FreightState.States.OutSide))
                 {
                     MessageDxUtil.ShowTips("已提、派送中的票不能进行修改");
@@ -960,6 +960,7 @@ namespace Zendator.LMS.UI
                     MessageDxUtil.ShowTips("目的地不能修改收货电话!");
                     return;
                 }
+                State = dtBillInfo.Rows[0]["State"].ToString();       //货物状态
                 if (State == FreightState.GetDescription(FreightState.States.Toaccount) || State == FreightState.GetDescription(FreightState.States.Claimed) || State == FreightState.GetDescription(FreightState.States.OutSide))
                 {
                     MessageDxUtil.ShowTips("已提、派送中的票不能进行修改");
@@ -1161,7 +1162,7 @@ namespace Zendator.LMS.UI
             try
             {
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
-                sql = "select Payment,State,BillProperty,EndStation,startstation,isnull(FP_Type,'1') FP_Type,Eaddress,SubCity,SpecialGoodsType from V_FreightInfo where ID='" + SqlEscape(id) + "'";
+                sql = "select Payment,State,BillProperty,EndStation,startstation,isnull(FP_Type,'1') FP_Type,Eaddress,SubCity,SpecialGoodsType,(select IsPreBill from tf_freightbill where ID=V_FreightInfo.ID) IsPreBill from V_FreightInfo where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
                 {
@@ -1170,6 +1171,7 @@ namespace Zendator.LMS.UI
                     BillProperty = dtBillInfo.Rows[0]["BillProperty"].ToString();   //票据属性
                     EndStation = dtBillInfo.Rows[0]["EndStation"].ToString();   //目的地
                     FP_Type = dtBillInfo.Rows[0]["FP_Type"].ToString();
+                    IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                     // FP_Type "1", "5", or null (read as "1") is refused.
                     if (FP_Type == "1" || FP_Type == "5")
                     {
@@ -1236,7 +1238,7 @@ namespace Zendator.LMS.UI
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
                 string Carriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage");
                 int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
-                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation from tf_freightbill where ID='" + SqlEscape(id) + "'";
+                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
                 {
@@ -1248,7 +1250,8 @@ namespace Zendator.LMS.UI
                         return;
                     }
                     // This edit applies only to bargained bills, the reverse of the ordinary
-                    // carriage edit. It again relies on IsPreBill from the last search.
+                    // carriage edit. IsPreBill is read for the bill just queried.
+                    IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                     if (IsPreBill != "1")
                     {
                         MessageDxUtil.ShowTips("非议价票不能进行修改");
@@ -1300,7 +1303,7 @@ namespace Zendator.LMS.UI
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
                 string Carriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage");
                 int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
-                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation from tf_freightbill where ID='" + SqlEscape(id) + "'";
+                sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
                 {
@@ -1311,6 +1314,7 @@ namespace Zendator.LMS.UI
                         MessageDxUtil.ShowTips("回单票不能进行修改");
                         return;
                     }
+                    IsPreBill = dtBillInfo.Rows[0]["IsPreBill"].ToString();
                     if (IsPreBill != "1")
                     {
                         MessageDxUtil.ShowTips("非议价票不能进行修改");
