@@ -362,8 +362,8 @@ namespace Zendator.LMS.UI
                     txtState.Text = dt.Rows[0]["State"].ToString();
                     
                     
-                    OldCarriage = Convert.ToDecimal(dt.Rows[0]["Carriage"].ToString()).ToString("f2").ToDecimal(0);
-                     oldcost = Convert.ToDecimal(dt.Rows[0]["BackSFee"].ToString()).ToString("f2").ToDecimal(0);
+                    OldCarriage = dt.Rows[0]["Carriage"].ToString().ToDecimal(0).ToString("f2").ToDecimal(0);
+                     oldcost = dt.Rows[0]["BackSFee"].ToString().ToDecimal(0).ToString("f2").ToDecimal(0);
                      changecost=txtChangeCost.Text.Trim().ToDecimal(0);
                      newcost = oldcost + changecost;
                     payment = dt.Rows[0]["Payment"].ToString();
