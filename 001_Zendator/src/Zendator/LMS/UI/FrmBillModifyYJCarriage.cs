@@ -297,17 +297,21 @@ namespace Zendator.LMS.UI
                 // PreCarriage keeps the displayed original for the points calculation.
                 this.carriage = txtOldCost.Text.ToDecimal(0) + txtChangeCost.Text.ToDecimal(0);
                 PreCarriage = txtOldCost.Text.Trim().ToDecimal(0);
-                // The hidden card-number label decides the path. With a card number, member points
-                // are adjusted together with the charge. Without one, only the charge is changed.
+                // The hidden card-number label decides the path. With a card number that has a
+                // member row, member points are adjusted together with the charge. Otherwise only
+                // the charge is changed.
+                MemberSInfo sInfo = null;
                 if (lblScardNum.Text.Trim() != "")
                 {
-                    var sInfo = new MemberSInfo();
                     memberPoint.MemberId = lblScardNum.Text.Trim();
 
                     // When several member rows share the card, the newest by ID is taken. Its
                     // SumPoints becomes the prior balance.
                     sInfo = CallerFactory<IMemberSService>.Instance.FindSingle2("MemberID='" + lblScardNum.Text.Replace("'", "''") + "'", "order by ID desc");
-                    memberPoint.LastPoints = sInfo.SumPoints;//上次积分
+                    if (sInfo != null)
+                    {
+                        memberPoint.LastPoints = sInfo.SumPoints;//上次积分
+                    }
                     var pint = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='MemberPoints'");
                     if (pint != null)
                     {
@@ -319,8 +323,8 @@ namespace Zendator.LMS.UI
                     memberPoint.Recorder = this.LoginUserInfo.FullName;
                     // Points change as a difference of whole-unit floors. With rate 10, old 95 and
                     // new 120, the result is floor(12.0) - floor(9.5) = 12 - 9 = 3 points.
-                    var osum = Convert.ToInt32(Math.Floor((double)this.PreCarriage / pointRate));
-                    memberPoint.Points = Convert.ToInt32(Math.Floor((double)this.carriage / pointRate)) - osum;
+                    var osum = pointRate != 0 ? Convert.ToInt32(Math.Floor((double)this.PreCarriage / pointRate)) : 0;
+                    memberPoint.Points = pointRate != 0 ? Convert.ToInt32(Math.Floor((double)this.carriage / pointRate)) - osum : 0;
                     memberPoint.Remark = "议价票据修改运费由:" + PreCarriage.ToString() + "改为;" + carriage;
 
                 }
@@ -331,7 +335,7 @@ namespace Zendator.LMS.UI
                 // remark.
                 entity.Description = "运费由:" + txtOldCost.Text.Trim() + "改为：" + carriage + "," + txtRemark.Text;
                 //修改报价
-                if (lblScardNum.Text.Trim() != "")
+                if (sInfo != null)
                 {
                     memberPoint.BillId = txtBillID.Text.Trim();
 
