@@ -212,8 +212,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            String strCondition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(strCondition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 
         }
         #endregion
@@ -413,7 +412,7 @@ namespace Zendator.LMS.UI
                 DataRow dr;
                 int i = 1;
 
-                for (int j = 0; j < this.dtinfo.Rows.Count; j++)
+                for (int j = 0; this.dtinfo != null && j < this.dtinfo.Rows.Count; j++)
                 {
                     dr = dt.NewRow();
                     dr["序号"] = i++;
@@ -492,7 +491,7 @@ namespace Zendator.LMS.UI
 
             DataRow dr = this.winGridView1.gridView1.GetDataRow(row);
 
-            string truckNum = dr["TruckNum"].ToString();
+            string truckNum = dr.Table.Columns.Contains("TruckNum") ? dr["TruckNum"].ToString() : "";
             if (truckNum != "")
             {
                 if (txtType.Text == "发货")
