@@ -195,13 +195,11 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// The export path of the grid re-queries the freight bills with the current condition
-        /// rather than using the report table.
+        /// The export path of the grid uses the report table shown in the grid.
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -455,7 +453,7 @@ namespace Zendator.LMS.UI
                 int tempIndex = 1;
                 // Rows are copied from the last loaded result, so the file matches what the grid
                 // showed; the query is not run again.
-                for (int i = 0; i < dtSelect.Rows.Count; i++)
+                for (int i = 0; dtSelect != null && i < dtSelect.Rows.Count; i++)
                 {
                     DataRow drTemp = dt.NewRow();
                     drTemp["序号"] = tempIndex++;
