@@ -290,7 +290,7 @@ namespace Zendator.LMS.UI
             // Editing uses the focused row, not the checkboxes; a negative handle means no data
             // row is focused.
             int index = this.winGridView1.gridView1.FocusedRowHandle;
-            if (index < 0)
+            if (index < 0 || SearchType != "明细查询")
                 return;
             DataRow dr = this.winGridView1.gridView1.GetDataRow(index);
             string id = dr["ID"].ToString();
@@ -315,8 +315,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqlWhere = GetConditionSql();
-            winGridView1.AllToExport = CityAccountNewService.Instance.FindToDataTable(sqlWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         string GetConditionSql()
@@ -333,9 +332,9 @@ namespace Zendator.LMS.UI
             {
                 condition = new SearchCondition();
 
-                // The basic filter always uses the logged-in user's station, not the value of
-                // txtStationID.
-                condition.AddCondition("a.StationID", (object)base.LoginUserInfo.StationID, SqlOperator.Equal);
+                // The basic filter uses the station selected in txtStationID; an empty picker keeps
+                // the logged-in user's station.
+                condition.AddCondition("a.StationID", (object)(string.IsNullOrEmpty(this.txtStationID.CustomStationValue) ? base.LoginUserInfo.StationID : this.txtStationID.CustomStationValue), SqlOperator.Equal);
 
                 // Any choice other than entry date filters on audit date.
                 if (this.txtDateType.Text == "录入日期")
