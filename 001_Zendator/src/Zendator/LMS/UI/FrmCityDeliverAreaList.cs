@@ -171,7 +171,7 @@ namespace Zendator.LMS.UI
             }
             else if (e.Column.FieldName == "provinceID")
             {
-                if (dtProvince != null)
+                if (dtProvince != null && e.Value != null)
                 {
                     for (int i = 0; i < dtProvince.Rows.Count; i++)
                     {
@@ -196,7 +196,7 @@ namespace Zendator.LMS.UI
             }
             else if (e.Column.FieldName == "BelongHQ")
             {
-                if (e.Value.ToString() != "")
+                if (e.Value != null && e.Value.ToString() != "")
                 {
                     for (int i = 0; i < CityListDataTable.Rows.Count; i++)
                     {
