@@ -175,6 +175,7 @@ namespace Zendator.LMS.UI
             {
                 // ListSourceRowIndex points into the bound source, so this read depends on dt
                 // still being the table given to the grid in BindData.
+                if (dt == null || e.ListSourceRowIndex < 0 || e.ListSourceRowIndex >= dt.Rows.Count) return;
                 DataRow r = dt.Rows[e.ListSourceRowIndex];
                 string StationName = r["StationName".ToUpper()].ToString();
                 string SubCity = r["SubCity".ToUpper()].ToString();
@@ -316,10 +317,9 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export uses the same conditions but goes through the city list service, not the
-            // union query, so it does not contain the transfer rows built in BindData.
-            string strC = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<ICityListService>.Instance.FindToDataTable(strC);
+            // Export uses the rows of the union query, so it contains the transfer rows built in
+            // BindData.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
 
         }
 
@@ -524,7 +524,7 @@ namespace Zendator.LMS.UI
                 dlg = new FrmAdvanceSearch();
                 dlg.FieldTypeTable = CallerFactory<ICityListService>.Instance.GetFieldTypeList();
                 dlg.ColumnNameAlias = CallerFactory<ICityListService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "StationID,StationName,provinceID,AreaName,SType,Address,Tel,Principal,Phone,DiscountType,DiscountPrice,DiscountRate,Distance,FinCode,CommisionRate,IsWorkgrooupUnload,IsBackBill,IsSupport,IsDHDS,IsDisplay,StationMemo";
+                dlg.DisplayColumns = "StationID,StationName,provinceID,AreaName,Address,Tel,Principal,Phone,IsBackBill,IsDHDS";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
