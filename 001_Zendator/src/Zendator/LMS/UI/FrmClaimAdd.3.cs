@@ -596,7 +596,7 @@ namespace Zendator.LMS.UI
             string Type = txtDutyType.Text;
             if (Type == "装卸班组")
             {
-                string WorderCode = txtDutyPerson.EditValue.ToString();
+                string WorderCode = Convert.ToString(txtDutyPerson.EditValue);
                 if (WorderCode != "")
                 {
                     string sql = "select IsValid from TT_Workers where WorderCode='" + WorderCode.Replace("'", "''") + "'";
@@ -636,7 +636,7 @@ namespace Zendator.LMS.UI
              string Type = txtDutyType.Text;
              if (Type == "分拣中心")
              {
-                 if (txtDutyId.EditValue.ToString() != "")
+                 if (Convert.ToString(txtDutyId.EditValue) != "")
                  {
                      DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select a.Name,FullName from T_ACL_User a left join t_acl_ou b on a.Dept_ID=b.ID where b.HandNo='" + txtDutyId.EditValue.ToString().Replace("'", "''") + "'");
                      BindSouce(txtDutyPerson, dt);
@@ -645,7 +645,7 @@ namespace Zendator.LMS.UI
              }
              else if (Type == "装卸班组")
              {
-                 DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable(" select WorderCode,WorkerName from TT_Workers where GroupCode='" + txtDutyId.EditValue.ToString().Replace("'", "''") + "'");
+                 DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable(" select WorderCode,WorkerName from TT_Workers where GroupCode='" + Convert.ToString(txtDutyId.EditValue).Replace("'", "''") + "'");
                  BindSouce(txtDutyPerson, dt);
                  txtDutyPerson.EditValue = "";
              }
