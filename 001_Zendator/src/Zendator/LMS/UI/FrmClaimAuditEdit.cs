@@ -161,7 +161,7 @@ namespace Zendator.LMS.UI
                 }
             }
             //站点
-            if (e.Column.FieldName == "OperStation")
+            if (e.Column.FieldName == "OperStation" && e.Value != null)
             {
                 // Looks up the display name for the station ID in CityListDataTable. Unlike the
                 // other two grids, this check is an independent if rather than an else-if, so it
@@ -235,7 +235,7 @@ namespace Zendator.LMS.UI
                 }
             }
             //站点
-            else if (e.Column.FieldName == "OperStation")
+            else if (e.Column.FieldName == "OperStation" && e.Value != null)
             {
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
@@ -303,7 +303,7 @@ namespace Zendator.LMS.UI
                 }
             }
             //站点
-            else if (e.Column.FieldName == "OperStation")
+            else if (e.Column.FieldName == "OperStation" && e.Value != null)
             {
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
