@@ -174,13 +174,11 @@ namespace Zendator.LMS.UI
 		}
 
         /// <summary>
-        /// Supplies the grid's built-in export with rows from the freight bill service, using the
-        /// same condition body as the on-screen query.
+        /// Supplies the grid's built-in export with the last bound summary result.
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = this.GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.dtinfo;
         }
 
 		void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -379,7 +377,7 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            if (this.txtSearchType.Text == "报案统计")
+            if (this.dtinfo.Columns.Count > 0 ? this.dtinfo.Columns.Contains("总合计") : this.txtSearchType.Text == "报案统计")
             {
                 string savePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", this.moduleName + DateTime.Now.ToString("yyyy-MM-dd")));
                 if (string.IsNullOrEmpty(savePath))
