@@ -239,7 +239,7 @@ public class FrmClaimCostDown : BaseDock
     {
         //改成导出全部数据
         string strWhere = GetConditionSql();
-        winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strWhere);
+        winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.SqlTable("select IsQuickClaims,b.BillId,ClaimId,SendDate,StartStation,EndStation,ClaimantType,ClaimPlace,ClaimCost,PayBank,PayCardName,PayBankCard,PayeePaper,PayeeMemo,AuditDate,RegionFZR,OverruledTime,ReportContent,OverruledPerson,PayeeTime,b.ID billpkid from TC_Claims a left join TF_FreightBill b on a.BillId=b.BillId where" + strWhere + "  order by paybank");
     }
 
     /// <summary>
