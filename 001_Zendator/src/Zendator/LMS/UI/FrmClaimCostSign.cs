@@ -202,9 +202,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strwhere = GetConditionSql();
-            winGridView1.AllToExport =
-                CallerFactory<IFreightBillService>.Instance.FindToDataTable(strwhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
