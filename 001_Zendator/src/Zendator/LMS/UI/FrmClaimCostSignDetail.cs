@@ -351,8 +351,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string where = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(where);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -595,6 +594,7 @@ namespace Zendator.LMS.UI
                             this.winGridView1.gridView1.SetRowCellValue(i, this.winGridView1.GridView1.Columns[this.winGridView1.GridView1.Columns.Count - 1], false);
                         }
                     }
+                    SelectIndex = 0;
                     if (!isFind)
                     {
                         MessageDxUtil.ShowTips("未找到票据信息");
