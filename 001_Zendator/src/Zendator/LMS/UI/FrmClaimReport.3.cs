@@ -118,8 +118,9 @@ namespace Zendator.LMS.UI
                 txtDutyType.Text = item.DutyType;
                 txtDutyId.EditValue = item.DutyId;
                 txtDutyCost.Text = item.DutyCost.ToString("f2");
-                // The person field is left as it was when the entry has no person, since "" marks
+                // The person field is cleared when the entry has no person, since "" marks
                 // none.
+                txtDutyPerson.EditValue = "";
                 if (item.DutyPerson != "")
                 {
                     txtDutyPerson.EditValue = item.DutyPerson;
