@@ -40,12 +40,12 @@ namespace Zendator.LMS.UI
             else
             {
                 // Quotes in the typed claim id are doubled so the id stays one SQL string literal.
-                // drs[0] below assumes the id exists in dtstate; text that matches no row makes
-                // the indexing throw.
+                // Text that matches no row in dtstate leaves the fields as they are.
                 DataRow[] drs = dtstate.Select("ClaimId='" + cbxClaimId.Text.Replace("'", "''") + "'");
 
                 txtClaimId.Text = cbxClaimId.Text;
-                BindDataEnabled(cbxClaimId.Text, drs[0][1].ToString(), drs[0][3].ToString());
+                if (drs.Length > 0)
+                    BindDataEnabled(cbxClaimId.Text, drs[0][1].ToString(), drs[0][3].ToString());
             }
         }
 
@@ -99,7 +99,7 @@ namespace Zendator.LMS.UI
             txtClaimantType2.Text = "";
             lblName.Text = lblPhone.Text = "";
             txtMemberID.Text = txtPayeePaper.Text = txtPayBank.Text = txtPayBankCard.Text = txtPayCardName.Text = txtPayeeMemo.Text = "";
-            bizAttachmentPic.AttachmentGUID = Guid.NewGuid().ToString();
+            bizAttachmentPic.AttachmentGUID = txtAttachGUID.Text;
             // Uses the same day folder as the goods-damage attachments so both sets of files for
             // one claim sit together.
             bizAttachmentPic.AttachmentDirectory = @"业务附件\" + txtClaimId.Text.Substring(0, 8);
@@ -453,9 +453,9 @@ namespace Zendator.LMS.UI
             string dutyType = txtDutyType.Text;
             if (dutyType == "分拣中心")
             {
-                // An empty unit leaves the person list as it was. A null EditValue would throw
-                // here, as it would in the team branch, which has no empty check.
-                if (txtDutyId.EditValue.ToString() != "")
+                // An empty unit leaves the person list as it was. A null EditValue counts as
+                // empty.
+                if (Convert.ToString(txtDutyId.EditValue) != "")
                 {
                     DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select a.Name,FullName from T_ACL_User a left join t_acl_ou b on a.Dept_ID=b.ID where b.HandNo='" + txtDutyId.EditValue.ToString().Replace("'", "''") + "'");
                     BindSouce(txtDutyPerson, dt);
@@ -466,7 +466,7 @@ namespace Zendator.LMS.UI
             {
                 // Each team change reloads its workers and clears the chosen person so it cannot
                 // stay pointing at another team.
-                DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable(" select WorderCode,WorkerName from TT_Workers where GroupCode='" + txtDutyId.EditValue.ToString().Replace("'", "''") + "'");
+                DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable(" select WorderCode,WorkerName from TT_Workers where GroupCode='" + Convert.ToString(txtDutyId.EditValue).Replace("'", "''") + "'");
                 BindSouce(txtDutyPerson, dt);
                 txtDutyPerson.EditValue = "";
             }

@@ -192,12 +192,11 @@ namespace Zendator.LMS.UI
             this.BindSouce(txtDutyPerson, new System.Data.DataTable());
             if (editbillid == "")
             {
-                // A new report gets three fresh GUIDs: one for each attachment control and one for
-                // txtAttachGUID. They are independent, so files uploaded through bizAttachment1
-                // and bizAttachmentPic are keyed separately from the text field's value.
+                // A new report gets two fresh GUIDs: one for bizAttachment1 and one shared by
+                // bizAttachmentPic and txtAttachGUID, whose value is saved as the claim's AttachGUID.
                 this.bizAttachment1.AttachmentGUID = System.Guid.NewGuid().ToString();
-                bizAttachmentPic.AttachmentGUID = System.Guid.NewGuid().ToString();
                 this.txtAttachGUID.Text = Guid.NewGuid().ToString();
+                bizAttachmentPic.AttachmentGUID = this.txtAttachGUID.Text;
             }
 
             // Bank names come from the dictionary type '银行名称2'.
