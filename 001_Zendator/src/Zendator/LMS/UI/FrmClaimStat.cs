@@ -20,7 +20,7 @@ namespace Zendator.LMS.UI
     public partial class FrmClaimStat : BaseDock
     {
         // 未结案：调查中，或调查结束但未定赔付金额（与考核报表明细的条件相同）
-        private const string Open = "((isnull(DCOverTime,'1900-01-01')<>'1900-01-01' and State='0' and (ClaimCost+ReverseMoney)=0) or (isnull(DCOverTime,'1900-01-01')='1900-01-01' and State='0'))";
+        private const string Open = "((isnull(DCOverTime,'1900-01-01')<>'1900-01-01' and State='0' and (isnull(ClaimCost,0)+isnull(ReverseMoney,0))=0) or (isnull(DCOverTime,'1900-01-01')='1900-01-01' and State='0'))";
 
         public FrmClaimStat()
         {

@@ -212,10 +212,8 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
 
-            // The export builds its rows from the advanced search condition rather than from sql1.
-            // The exported rows therefore need not match the grid.
-            string sql = GetConditionSql(); //通过条件生成SQL      
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql); //查询所有用来导出的数据            
+            // The export uses the rows loaded by sql1, so the exported rows match the grid.
+            winGridView1.AllToExport = dtsouce; //查询所有用来导出的数据            
         }
 
         /// <summary>
@@ -310,11 +308,10 @@ namespace Zendator.LMS.UI
             }
             // CURMONTH takes claims accepted before the first report date and still in state 0:
             // either the survey is finished but nothing is paid (ClaimCost+ReverseMoney is 0), or
-            // the survey is not finished. In SQL Server a NULL in either amount makes the sum
-            // NULL, so such a row fails the first branch.
+            // the survey is not finished. A NULL in either amount is counted as 0 in the sum.
             if (dataType == "CURMONTH")
             {
-                sql1 += " where " + sql2 + " and REGIONFZR='" + EscapeSqlValue(person) + "' and ((ISNULL(DCOVERTIME,'1900-01-01')!='1900-01-01' AND a.STATE='0' AND (CLAIMCOST+REVERSEMONEY)=0) or (ISNULL(DCOVERTIME,'1900-01-01')='1900-01-01' AND a.STATE='0')) ";
+                sql1 += " where " + sql2 + " and REGIONFZR='" + EscapeSqlValue(person) + "' and ((ISNULL(DCOVERTIME,'1900-01-01')!='1900-01-01' AND a.STATE='0' AND (ISNULL(CLAIMCOST,0)+ISNULL(REVERSEMONEY,0))=0) or (ISNULL(DCOVERTIME,'1900-01-01')='1900-01-01' AND a.STATE='0')) ";
             }
             else if (dataType == "LASTCOUNT")
             {
@@ -326,7 +323,7 @@ namespace Zendator.LMS.UI
                 // period, to the same still-open claims that CURMONTH picks. Any other dataType
                 // adds no WHERE at all and loads every claim.
                 sql1 += " where " + sql3 + " and REGIONFZR='" + EscapeSqlValue(person) + "'";
-                sql1 += " and ((ISNULL(DCOVERTIME,'1900-01-01')!='1900-01-01' AND a.STATE='0' AND (CLAIMCOST+REVERSEMONEY)=0) or  (ISNULL(DCOVERTIME,'1900-01-01')='1900-01-01' AND a.STATE='0'))";
+                sql1 += " and ((ISNULL(DCOVERTIME,'1900-01-01')!='1900-01-01' AND a.STATE='0' AND (ISNULL(CLAIMCOST,0)+ISNULL(REVERSEMONEY,0))=0) or  (ISNULL(DCOVERTIME,'1900-01-01')='1900-01-01' AND a.STATE='0'))";
             }
             dtsouce = CallerFactory<IFreightBillService>.Instance.SqlTable(sql1);
             winGridView1.DataSource =dtsouce; 
