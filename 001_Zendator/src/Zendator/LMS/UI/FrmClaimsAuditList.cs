@@ -307,8 +307,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = dtinfo;
         }
 
         #endregion
