@@ -274,8 +274,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             //导出全部数据excel
-            string strSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.FindToDataTable(strSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {
@@ -291,7 +290,7 @@ namespace Zendator.LMS.UI
                 {
                     if (txtState.EditValue.ToString() != "9" && txtState.EditValue.ToString() != "0")
                     {
-                        condition.AddCondition("a.State", txtState.EditValue.ToString(), SqlOperator.Like);
+                        condition.AddCondition("a.State", txtState.EditValue.ToString(), SqlOperator.Equal);
                     }
                     else
                     {
@@ -572,6 +571,14 @@ namespace Zendator.LMS.UI
                     else if (state == "-1")
                     {
                         newRow["状态"] = "销单";
+                    }
+                    else if (state == "-2")
+                    {
+                        newRow["状态"] = "已上报";
+                    }
+                    else if (state == "11")
+                    {
+                        newRow["状态"] = "待转理赔款";
                     }
                     newRow["调查状态"] = dtinfo.Rows[i]["dcstate"].ToString();
                     newRow["理赔单号"] = dtinfo.Rows[i]["ClaimId"].ToString();
