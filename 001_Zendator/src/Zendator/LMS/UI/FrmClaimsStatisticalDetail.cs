@@ -132,8 +132,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
           
-            string strWhere = GetConditionSql();
-            winGridView1.AllToExport=CallerFactory<IClaimsService>.Instance.FindToDataTable(strWhere);
+            winGridView1.AllToExport = dtinfo;
            
         }
         String GetConditionSql()
@@ -171,7 +170,7 @@ namespace Zendator.LMS.UI
             if (strBeginDate != "" && strEndDate != "")
             {
                 strWhere = @"select ClaimId,BillId,ClaimType,DutyType,DutyId,DutyName,DutyCost,DutyPerson,DutyPersonName from TC_Claims a left join TC_ClaimsDetail b on a.ID=b.CliamsId  
-                        where CONVERT(varchar(10),AuditDate,121)>='" + EscapeSql(strBeginDate) + "' and CONVERT(varchar(10),AuditDate,121)<='" + EscapeSql(strEndDate) + "' and State='2' and DutyType='" + EscapeSql(DutyType) + "'  and DutyId='" + EscapeSql(strWorkGroup) + "'";
+                        where CONVERT(varchar(10),AuditDate,121)>='" + EscapeSql(strBeginDate) + "' and CONVERT(varchar(10),AuditDate,121)<='" + EscapeSql(strEndDate) + "' and State='2' and DutyId='" + EscapeSql(strWorkGroup) + "'";
 
             }
             if (DutyType != "合计")
