@@ -256,8 +256,7 @@ namespace Zendator.LMS.UI
         //导出设置
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = DtDown;
         }        
         //分页
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -591,7 +590,7 @@ namespace Zendator.LMS.UI
             {
                 this.btnSearch.Enabled = true;
                 var sql = "select Account as BankCard,AccountName as MemberName,TCommison as FactHitMoney,BillID,c.SCardNum from TFin_SCardDownload a inner join TFin_SCardDownloadDetail b on a.id=b.DownBillcode left join tf_freightbill c with(nolock) on b.billpkid=c.id   where a.DownbillCode='" + this.DownBillCode + "' order by MemberName,BillId asc";
-                DtDown = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
+                var DtDown = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 
                 if (bankname == "建行")
                 {                    
@@ -865,11 +864,11 @@ namespace Zendator.LMS.UI
             //银企直连发放
             if (DtDown != null && DtDown.Rows.Count > 0)
             {
-                if (DtDown.Rows[0]["BankName"].ToString() == "郑州" || DtDown.Rows[0]["BankName"].ToString() == "建行")
+                if (bankname == "郑州" || bankname == "建行")
                 {
                     OpenConfirmWin("yq");
                 }
-                else if (DtDown.Rows[0]["BankName"].ToString() == "兴业")
+                else if (bankname == "兴业")
                 {
                     if (hasLimist)
                     {
@@ -878,7 +877,7 @@ namespace Zendator.LMS.UI
                     }
                     OpenConfirmWin("yq");
                 }
-                else if (DtDown.Rows[0]["BankName"].ToString() == "交行")
+                else if (bankname == "交行")
                 {
                     if (DtDown.Rows.Count > 500)
                     {
