@@ -212,8 +212,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql); //所有的导出数据
+            winGridView1.AllToExport = DtDown; //所有的导出数据
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -230,7 +229,7 @@ namespace Zendator.LMS.UI
                 if (DownType == "YK")
                 {
                     advanceCondition.AddCondition("SType", txtOption.EditValue.ToString(), SqlOperator.Equal);//发放对象
-                    advanceCondition.AddCondition("PutCommsionType", TxtCommisionType.EditValue.ToString(), SqlOperator.Equal);//运费方式
+                    advanceCondition.AddCondition("PutCommsionType", Convert.ToString(TxtCommisionType.EditValue), SqlOperator.Equal);//运费方式
                     advanceCondition.AddCondition("BankName", txtBankName.EditValue.ToString(), SqlOperator.Equal);
                     advanceCondition.AddCondition("SCardNum", this.txtMemberId.Text, SqlOperator.Equal);//会员卡
                     advanceCondition.AddCondition("SAddress", txtStationName.Text.Trim(), SqlOperator.Equal);
@@ -295,7 +294,7 @@ namespace Zendator.LMS.UI
 
 
                 stype = txtOption.EditValue.ToString();
-                CommisionType = TxtCommisionType.EditValue.ToString();
+                CommisionType = Convert.ToString(TxtCommisionType.EditValue);
                 takedate = this.txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd");
                 bankname = txtBankName.EditValue.ToString();
                 scardnum = txtMemberId.Text;
@@ -325,7 +324,7 @@ namespace Zendator.LMS.UI
                 winGridView1.AddColumnAlias("BankName", "银行名称");
                 string sql = GetConditionSql();
                 stype = txtOption.EditValue.ToString();
-                CommisionType = TxtCommisionType.EditValue.ToString();
+                CommisionType = Convert.ToString(TxtCommisionType.EditValue);
                 takedate = System.DateTime.Now.ToString("yyyy-MM-dd");
                 bankname = txtBankName.EditValue.ToString();
                 downcount = this.txtBillCount.Text.ToInt32();
@@ -551,7 +550,7 @@ namespace Zendator.LMS.UI
             {
                 btnSearch.Enabled = true;
                 string sql = "select Account as BankCard,AccountName as MemberName,TCommison as FactHitMoney,BillID,c.SCardNum from TFin_SCardDownload a inner join TFin_SCardDownloadDetail b on a.id=b.DownBillcode left join tf_freightbill c with(nolock) on b.billpkid=c.id   where a.DownbillCode='" + (DownBillCode ?? "").Replace("'", "''") + "' order by MemberName,BillId asc";
-                DtDown = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
+                var DtDown = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (bankname == "建行")
                 {
                     string excelPath = MELNEMEX.Framework.Commons.FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + DownBillCode + "(" + txtBankName.EditValue.ToString() + ")"));
