@@ -182,6 +182,7 @@ namespace Zendator.LMS.UI
             // The bill count comes from dtBindOld while the totals come from dtBind, so the caller
             // must set both before the form is shown.
             txtBillCount.Text = dtBindOld.Rows.Count.ToString();
+            InitDictItem();
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
@@ -193,13 +194,11 @@ namespace Zendator.LMS.UI
             if ((state == "1"))
             {
                 this.DialogResult = DialogResult.OK;
-                this.Close();
 
             }
             else if ((state == "0"))
             {
                 this.DialogResult = DialogResult.Cancel;
-                this.Close();
             }
         }
 
