@@ -291,13 +291,14 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// Export pulls all rows matching the current condition from the freight-bill service, not
-        /// the paged batch rows shown in the grid.
+        /// Export pulls all batch rows matching the current condition, the same query the grid
+        /// shows.
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string sqlWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlWhere);
+            string sql = "select id,DownBillCode,DownBillType,DownPerson,DownDate,PutCommsionType,BankType,IsSigned,Signer,SignDate,AccountDate,SumBill,SumCommision,SumPoundage,SumPutOut,PassBill,PassCommision,PassPoundage,PassStationPoundage,(PassPoundage-PassStationPoundage) CenterPoundage,PassPutOut,BankState,RepeatTimes from TFin_SCardDownload";
+            winGridView1.AllToExport = CallerFactory<ISCardDownloadService>.Instance.FindBySQLString(sql, sqlWhere, "id", true);
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -474,6 +475,8 @@ namespace Zendator.LMS.UI
                 // Names separated by "|" carry a column type; the rest are untyped. Column names
                 // with commas or parentheses must match the row keys below exactly.
                 DataTable dt = DataTableHelper.CreateTable("序号|int,票号,货号,外联单号,发货日期,起运站编号,到达站编号,终到站,运输类别(普运/快运),会员卡,签回单,等通知放货,发货人,发货电话,收货人,收货电话,货名,包装,件数,重量,体积,货物类型(取值3种:空，轻货，重货),备注,货物状态,打印次数,票种:0手工1微机,2移动,相关联票号,票据属性，0正常票，1返程票，2回单票,运费,运费方式,接货费,送货费,送货费方式,保价,保价率,保费,货款,短途费,发票类型(取值3种: 空，普通，增值),税金,制单员,制单日期,内部号,开票公司,开票部门,开票网点");
+                dt.Columns["票种:0手工1微机"].ColumnName = "票种:0手工1微机,2移动";
+                dt.Columns.Remove("2移动");
                 int index = 1;
                 for (int i = 0; i < list.Count; i++)
                 {
