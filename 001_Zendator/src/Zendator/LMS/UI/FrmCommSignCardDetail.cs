@@ -305,9 +305,8 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             //设置需要导出Excel的数据源
-            string sqlWhere = GetConditionSql();
             //导出时显示所有数据
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         #region// 分页事件
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -589,6 +588,7 @@ namespace Zendator.LMS.UI
                             winGridView1.GridView1.MoveBy(i);
                         }
                     }
+                    SelectIndex = 0;
                     if (!flag)
                     {
                         MessageDxUtil.ShowTips("未找到票据信息"); 
