@@ -166,9 +166,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = this.dtDown;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -188,6 +186,10 @@ namespace Zendator.LMS.UI
 
             }
             string whereCondition = condition.BuildConditionSql().Replace("Where", "");
+            if (this.advanceCondition != null)
+            {
+                whereCondition += " AND b.DownBillCode = '" + DownID.Replace("'", "''") + "'";
+            }
             return whereCondition;
         }
 
@@ -222,7 +224,7 @@ namespace Zendator.LMS.UI
             string strConditionSql = GetConditionSql();
             //查询sql
             string sql = "select a.ID,BillID,Saddress,Eaddress,Convert(varchar(10),sendDate,121) as Senddate,"
-                + "Convert(varchar(10),TakeDate,121) as TakeDate,b.SignDate,Convert(varchar(10),b.AccountDate,121) as AccountDate,SName,Sphone,Payment,case payment when '代扣' then (Carriage+ShfValue) else 0 end as DKCarriage,Commision,"
+                + "Convert(varchar(10),TakeDate,121) as TakeDate,b.SignDate,Convert(varchar(10),b.AccountDate,121) as AccountDate,SName,Sphone,Payment,a.Carriage,a.SHFValue,a.BFValue,case payment when '代扣' then (Carriage+ShfValue) else 0 end as DKCarriage,Commision,"
                 + "Tpoundage,(Tpoundage) TSumPoundage,StationPoundage,(Tpoundage-StationPoundage-isnull(TThirdPoundage,0)) centerPoundage,TThirdPoundage,TCommison,"
                 + "c.SumBill,c.SumCommision,c.SumPoundage,"
                 + "c.SumDkCarriage,c.SumPutOut,c.DownBillCode,b.SignState from v_freightInfo a"
