@@ -36,8 +36,7 @@ namespace Zendator.LMS.UI
             InitializeComponent();
             InitDictItem();
             
-            // Export pulls every matching bill from the service instead of only the loaded page
-            // (see winGridView1_OnStartExport).
+            // Export hands over every bill the list shows (see winGridView1_OnStartExport).
             this.winGridView1.OnStartExport += new EventHandler(winGridView1_OnStartExport);
             this.winGridView1.OnRefresh += new EventHandler(winGridView1_OnRefresh);
             winGridView1.AppendedMenu = this.contextMenuStrip1;
@@ -426,10 +425,8 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Builds the filter from the advanced condition if there is one, otherwise from the
-            // on-screen fields.
-            string strCondition = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strCondition);
+            // The rows exported are those the list shows.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -649,13 +646,13 @@ namespace Zendator.LMS.UI
                         dr["Poundage"] = Convert.ToString(dr1["Poundage"].ToString());
                         // A blank TThirdPoundage is sent as "0" in ThirdPoundage, because an empty
                         // string cannot be stored in a decimal column. TThirdPoundage itself is
-                        // copied as it is.
+                        // defaulted the same way.
                         dr["ThirdPoundage"] = Convert.ToString((dr1["TThirdPoundage"].ToString() == "" ? "0" : dr1["TThirdPoundage"].ToString()));
                         dr["StartStation"] = Convert.ToString(dr1["StartStation"].ToString());
                         dr["SHFValue"] = Convert.ToString(dr1["Deliver"].ToString());
                         dr["BFValue"] = Convert.ToString(dr1["Insurance"].ToString());
                         dr["CXPSFee"] = Convert.ToString(dr1["CXPSFee"].ToString());
-                        dr["TThirdPoundage"] = Convert.ToString(dr1["TThirdPoundage"].ToString());
+                        dr["TThirdPoundage"] = Convert.ToString((dr1["TThirdPoundage"].ToString() == "" ? "0" : dr1["TThirdPoundage"].ToString()));
                         dr["SumPoundage"] = Convert.ToString(dr1["SumPoundage"].ToString());
                         dr["StationPoundage"] = Convert.ToString(dr1["StationPoundage"].ToString());
                         dt.Rows.Add(dr);
@@ -887,12 +884,12 @@ namespace Zendator.LMS.UI
                     dr["Commision"] = Convert.ToString(dr1["Commision"].ToString());
                     dr["DKCarriage"] = Convert.ToString(dr1["DKCarriage"].ToString());
                     dr["Poundage"] = Convert.ToString(dr1["Poundage"].ToString());
-                    dr["ThirdPoundage"] = Convert.ToString(dr1["TThirdPoundage"].ToString());
+                    dr["ThirdPoundage"] = Convert.ToString((dr1["TThirdPoundage"].ToString() == "" ? "0" : dr1["TThirdPoundage"].ToString()));
                     dr["FactHitMoney"] = Convert.ToString(dr1["FactHitMoney"].ToString());
                     dr["SHFValue"] = Convert.ToDecimal(dr1["Deliver"].ToString());
                     dr["BFValue"] = Convert.ToDecimal(dr1["Insurance"].ToString());
                     dr["StartStation"] = this.LoginUserInfo.StationID;
-                    dr["TThirdPoundage"] = Convert.ToString(dr1["TThirdPoundage"].ToString());
+                    dr["TThirdPoundage"] = Convert.ToString((dr1["TThirdPoundage"].ToString() == "" ? "0" : dr1["TThirdPoundage"].ToString()));
                     dt.Rows.Add(dr);
                 }
             }
