@@ -234,10 +234,8 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionsql = GetConditionSql();
-            // Gives the grid the full result of the current condition as its export source,
-            // independent of paging.
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionsql);
+            // Gives the grid the report rows it shows as its export source.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -471,7 +469,7 @@ namespace Zendator.LMS.UI
                 int NO = 1;
                 // Copies the rows currently held in dtSelect, one output row per input row,
                 // numbered from 1.
-                for (int i = 0; i < dtSelect.Rows.Count; i++)
+                for (int i = 0; dtSelect != null && i < dtSelect.Rows.Count; i++)
                 {
 
                     drWant = data.NewRow();
