@@ -145,8 +145,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionSql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql); //全部数据业务层获取
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable; //导出与报表相同的数据
         }
 
         private string GetConditionSql()
