@@ -189,6 +189,10 @@ namespace Zendator.LMS.UI
             CListItem[] datashow = new CListItem[2] { new CListItem("部门", "部门"), new CListItem("网点", "网点") };
             txtDeptType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, datashow, null, "", "", "", false, "", true, "网点", null);
             dt_bm = CallerFactory<ICityListService>.Instance.SqlTable("select HandNo,Name from t_acl_ou where Category='部门' and Enabled=1 and Deleted=0");
+            for (int i = 0; i < dt_bm.Rows.Count; i++)
+            {
+                list_ou.Add(new CListItem(dt_bm.Rows[i]["Name"].ToString(), dt_bm.Rows[i]["HandNo"].ToString()));
+            }
             catelist = CallerFactory<ICostCategroyService>.Instance.Find("IsValid='1'");
             List<CityListInfo> citylist1 = CallerFactory<ICityListService>.Instance.Find("IsDisplay='1'");
             for (int i = 0; i < citylist1.Count; i++)
@@ -270,8 +274,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqlcondition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<ICostAccountService>.Instance.FindToDataTable(sqlcondition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, System.EventArgs e)
