@@ -168,8 +168,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();  //获取条件表达式
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = dt;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -403,48 +402,16 @@ where " + sql + ") a order by FeeType,AuditDate";
             String ExcelFileName = FileDialogHelper.SaveExcel(string.Format("{0}.xls", this.moduleName + "(" + txtSearchType.Text + ")-" + DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(ExcelFileName))
             {
-                DataTable infotable = DataTableHelper.CreateTable("序号|int,发车月份,发车网点,到达网点,财务编码,发付,月结,回单付,代扣,发付类合计,提付,储值,运费合计,手核运费,送货费,保费,代收款,省外运费");
-                if (txtSearchType.Text == "汇总查询")
-                {
-                    string newCols = "序号|int,到达站编码,到达站,货台,线路,线路名称" + winGridView1.DisplayColumns.Replace("EndStation,Eaddress,platcode,lineid,linename", "");
-                    infotable = DataTableHelper.CreateTable(newCols);
-                }
-                else if (txtSearchType.Text == "明细查询")
-                {
-                    infotable = DataTableHelper.CreateTable("序号|int,到达站编码,到达站,货台,线路,线路名称,总余运费,总余代收,总余票数,天数,平均余运费,平均余代收,平均余票数");
-                }
+                // The export holds the columns the grid shows for the chosen mode, after 序号.
+                DataTable infotable = DataTableHelper.CreateTable("序号|int," + winGridView1.DisplayColumns);
                 int number = 1;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow newdr = infotable.NewRow();
                     newdr["序号"] = number++;
-                    if (txtSearchType.Text == "汇总查询")
+                    for (int j = 1; j < infotable.Columns.Count; j++)
                     {
-                        newdr["到达站编码"] = dt.Rows[i]["EndStation"].ToString();
-                        newdr["到达站"] = dt.Rows[i]["Eaddress"].ToString();
-                        newdr["货台"] = dt.Rows[i]["platcode"].ToString();
-                        newdr["线路"] = dt.Rows[i]["lineid"].ToString();
-                        newdr["线路名称"] = dt.Rows[i]["linename"].ToString();
-
-                        for (int j = 6; j < infotable.Columns.Count; j++)
-                        {
-                            newdr[j] = dt.Rows[i][infotable.Columns[j].ColumnName].ToString();
-                        }
-                    }
-                    else
-                    {
-                        newdr["到达站编码"] = dt.Rows[i]["EndStation"].ToString();
-                        newdr["到达站"] = dt.Rows[i]["Eaddress"].ToString();
-                        newdr["货台"] = dt.Rows[i]["platcode"].ToString();
-                        newdr["线路"] = dt.Rows[i]["lineid"].ToString();
-                        newdr["线路名称"] = dt.Rows[i]["linename"].ToString();
-                        newdr["总余运费"] = dt.Rows[i]["SumCarriage"].ToString();
-                        newdr["总余代收"] = dt.Rows[i]["SumCommision"].ToString();
-                        newdr["总余票数"] = dt.Rows[i]["SumLeftBill"].ToString();
-                        newdr["天数"] = dt.Rows[i]["interval"].ToString();
-                        newdr["平均余运费"] = dt.Rows[i]["avgCarriage"].ToString();
-                        newdr["平均余代收"] = dt.Rows[i]["avgCommision"].ToString();
-                        newdr["平均余票数"] = dt.Rows[i]["avgLeftBill"].ToString();
+                        newdr[j] = GetExportText(dt.Rows[i], infotable.Columns[j].ColumnName);
                     }
                     infotable.Rows.Add(newdr);
                 }
@@ -470,6 +437,14 @@ where " + sql + ") a order by FeeType,AuditDate";
                     MessageDxUtil.ShowError(err.Message);
                 }
             }
+        }
+
+        /// <summary>
+        /// 取导出单元格文本，列不存在时返回空
+        /// </summary>
+        private static string GetExportText(DataRow row, string columnName)
+        {
+            return row.Table.Columns.Contains(columnName) ? row[columnName].ToString() : "";
         }
 
         private void txtSearchType_SelectedIndexChanged(object sender, EventArgs e)
