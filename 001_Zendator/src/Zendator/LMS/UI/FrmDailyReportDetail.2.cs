@@ -1699,9 +1699,9 @@ namespace Zendator.LMS.UI
 				strSql = "select " + strField + " from TFin_PreAllocationData a left join TF_FreightTakeBalance b on a.BillPkid=b.BillPkid " + " " + " LEFT JOIN TF_FreightBill as c ON a.BillPkid=c.ID left join TF_FreightTransfer d on a.BillPkid=d.BillPkid " + " where convert(varchar(10),FP_Date,121)='" + reportDate + "' and a.EndStation='" + stationID + "' and a.PSFee<>0 and a.Payment<>'提付' ";
 				// Replace renames FP_Date to FCinHQDate in this half's select list. Under UNION
 				// ALL, column names come from the first half, so these dates still show in the
-				// FP_Date column. This half has no station filter and covers only '代扣' and '回单付'
+				// FP_Date column. This half uses the same EndStation filter and covers only '代扣' and '回单付'
 				// bills. UNION ALL does not remove rows that appear in both halves.
-				strSql = strSql + " union all select " + strField.Replace("FP_Date", "FCinHQDate") + " from TFin_PreAllocationData a left join TF_FreightTakeBalance b on a.BillPkid=b.BillPkid " + " " + " LEFT JOIN TF_FreightBill as c ON a.BillPkid=c.ID left join TF_FreightTransfer d on a.BillPkid=d.BillPkid " + " where convert(varchar(10),FCinHQDate,121)='" + reportDate + "' and a.PSFee<>0  and a.Payment in ('代扣','回单付') ";
+				strSql = strSql + " union all select " + strField.Replace("FP_Date", "FCinHQDate") + " from TFin_PreAllocationData a left join TF_FreightTakeBalance b on a.BillPkid=b.BillPkid " + " " + " LEFT JOIN TF_FreightBill as c ON a.BillPkid=c.ID left join TF_FreightTransfer d on a.BillPkid=d.BillPkid " + " where convert(varchar(10),FCinHQDate,121)='" + reportDate + "' and a.EndStation='" + stationID + "' and a.PSFee<>0  and a.Payment in ('代扣','回单付') ";
 				winGridView1.DisplayColumns = strColumns;
 			}
 			// The all-upper-case spelling also matches the BACKCXPSFEE block further down. That
