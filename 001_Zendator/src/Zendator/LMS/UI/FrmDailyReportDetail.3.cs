@@ -38,6 +38,11 @@ namespace Zendator.LMS.UI
                 {
                     // In this branch every row uses the first source row's AuditDate, so dtsouce
                     // must hold at least one row here.
+                    if (dtsouce.Rows.Count == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     DateTime dtm_Time = Convert.ToDateTime(dtsouce.Rows[0]["AuditDate"]);
                     strkmCode = "660214";
                     // This assigns the form field strDFKM, not a local variable, so the value
@@ -335,10 +340,10 @@ namespace Zendator.LMS.UI
                     if (strDFKM == "605101")
                     {
                        
-                        // This loop body runs exactly once, producing a single credit row dated
-                        // from the first source row's AuditDate. The query result therefore needs
-                        // at least one row.
-                        for (int i = 0; i < 1; i++)
+                        // This loop body runs at most once, producing a single credit row dated
+                        // from the first source row's AuditDate. It is skipped when the query
+                        // result has no rows.
+                        for (int i = 0; i < 1 && i < dtsouce.Rows.Count; i++)
                         {
                             DateTime dtm_Time = Convert.ToDateTime(dtsouce.Rows[i]["AuditDate"]);
                             DataRow dr = dtExl.NewRow();
