@@ -595,10 +595,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strSql = GetConditionSql();
-            // Export data is queried again from the service with the same condition string, rather
-            // than taken from the rows shown in the grid.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSql);
+            // Export takes the rows shown in the grid.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()
