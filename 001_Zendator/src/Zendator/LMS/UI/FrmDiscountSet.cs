@@ -239,9 +239,8 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, System.EventArgs e)
         {
-            string conditionSql = GetConditionSql();
 
-            this.winGridView1.AllToExport = CallerFactory<ICostAccountSetService>.Instance.FindToDataTable(conditionSql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, System.EventArgs e)
@@ -430,9 +429,9 @@ namespace Zendator.LMS.UI
             {
 
                 dlg = new FrmAdvanceSearch();
-                dlg.FieldTypeTable = CallerFactory<ICostAccountSetService>.Instance.GetFieldTypeList();
-                dlg.ColumnNameAlias = CallerFactory<ICostAccountSetService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "StationID,Code,CostFee,Remark,OperName,OperDate,State,Auditer,AuditDate";
+                dlg.FieldTypeTable = CallerFactory<IStationPriceDiscountSetService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<IStationPriceDiscountSetService>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "ObjType,ObjID,DiscountStation,DisBeginDate,DisEndDate,DiscountRatio,OperName,OperDate,AuditState,Auditer,AuditDate,Remark";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
@@ -498,7 +497,10 @@ namespace Zendator.LMS.UI
                 {
                     DataRow _dr = this.winGridView1.gridView1.GetDataRow(i);
                     string fullName = _dr["AuditState".ToUpper()].ToString();
-                    iPassCount++;
+                    if (fullName == "0")
+                    {
+                        iPassCount++;
+                    }
                     strIDs += (_dr["ID".ToUpper()].ToString()) + ",";
                 }
             }
