@@ -161,7 +161,7 @@ namespace Zendator.LMS.UI
 					{
 						e.DisplayText = "未审核";
 					}
-					else
+					else if (e.ListSourceRowIndex >= 0)
 					{
 						DataRow dataRow = dtinfo.Rows[e.ListSourceRowIndex];
 						string text = dataRow["DRIVERFEEAUDITER"].ToString();
@@ -283,8 +283,7 @@ namespace Zendator.LMS.UI
 
 		private void winGridView1_OnStartExport(object sender, EventArgs e)
 		{
-			string conditionSql = GetConditionSql();
-			winGridView1.AllToExport = CallerFactory<ITruckInfoService>.Instance.FindToDataTable(conditionSql);
+			winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 		}
 
 		private string GetConditionSql()
