@@ -564,6 +564,11 @@ namespace Zendator.LMS.UI
             string tradeType = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("TradeType");
             string amount = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("FactPayMoney");
             string payState = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("PayState");
+            if (tradeType != "支付" || payState != "交易成功")
+            {
+                MessageDxUtil.ShowWarning("只能对交易成功的支付记录退款");
+                return;
+            }
             // The confirmation shows the actual paid amount (FactPayMoney), and that same amount
             // is sent to EPay_Refund.
             if (MessageDxUtil.ShowYesNoAndWarning("退款后不能撤销，金额" + amount + "元，继续确认?") == DialogResult.Yes)
