@@ -54,8 +54,8 @@ namespace Zendator.LMS.UI
                 info.IfDiscount = this.txtDiscountType.EditValue.ToString() ==  "0" ? "0" : "1";
                 info.DiscountType = this.txtDiscountType.EditValue.ToString();
             }            
-            info.DiscountPrice = Convert.ToDecimal(txtDiscountPrice.Text);
-            info.DiscountRate = Convert.ToDecimal(txtDiscountRate.Text);
+            info.DiscountPrice = txtDiscountPrice.Text.ToDecimal();
+            info.DiscountRate = txtDiscountRate.Text.ToDecimal();
 
             // LineID is 0 when no line is selected.
             if (this.txtline.EditValue != null)
@@ -85,14 +85,14 @@ namespace Zendator.LMS.UI
             info.Property2 = this.txtProperty2.EditValue == null ? "" : this.txtProperty2.EditValue.ToString();
             info.Property3 = this.txtProperty3.EditValue == null ? "" : this.txtProperty3.EditValue.ToString();
             info.Property4 = this.txtProperty4.EditValue == null ? "" : this.txtProperty4.EditValue.ToString();
-            info.CostFPType = this.txtCostFPType.EditValue.ToString();
-            info.SWCostType = this.txtSWCostType.EditValue.ToString();
+            info.CostFPType = this.txtCostFPType.EditValue == null ? "" : this.txtCostFPType.EditValue.ToString();
+            info.SWCostType = this.txtSWCostType.EditValue == null ? "" : this.txtSWCostType.EditValue.ToString();
             info.IsKOfficeCost = this.txtIsKOfficeCost.Checked ? "1" : "0";
             info.KCarriageInsuranceRatio = txtKCarriageInsuranceRatio.Text.ToDecimal();
             info.SupportEndDate = txtSupportEndDate.Text;
             info.Manager = txtManager.Text.Trim();
-            info.DiscountPriceNew = Convert.ToDecimal(txtDiscountPriceNew.Text);
-            info.DiscountRateNew = Convert.ToDecimal(txtDiscountRateNew.Text);
+            info.DiscountPriceNew = txtDiscountPriceNew.Text.ToDecimal();
+            info.DiscountRateNew = txtDiscountRateNew.Text.ToDecimal();
 
 
             info.CurrentLoginUserId = LoginUserInfo.ID.ToString();
