@@ -216,7 +216,7 @@ namespace Zendator.LMS.UI
             CityListInfo entity = CallerFactory<ICityListService>.Instance.FindSingle("StationID='" + SqlEscape(txtStationID.Text) + "'");
             // A person can only be registered under a registered site, so the station needs a
             // police site code first.
-            if (entity.PoliceSiteCode == "")
+            if (entity == null || entity.PoliceSiteCode == "")
             {
                 MessageDxUtil.ShowTips("请先注册网点!");
                 return;
