@@ -455,7 +455,7 @@ namespace Zendator.LMS.UI
             }
             // This check runs whether or not the outlet is valid. It rejects only the exact pair
             // of type "1" with unload mode "3", and it sets no focus.
-            if (txtSType.EditValue.ToString() == "1" && txtIsWorkgrooupUnload.EditValue.ToString() == "3")
+            if (txtSType.EditValue.ToString() == "1" && Convert.ToString(txtIsWorkgrooupUnload.EditValue) == "3")
             {
                 MessageDxUtil.ShowTips("分公司不能设置集中分拣卸车方式!");
                 return false;
