@@ -339,9 +339,8 @@ namespace Zendator.LMS.UI
                         this.txtStationName.Text = model.StationName;
                         this.txtProvinceID.EditValue = model.ProvinceID;
                         this.txtArea.Text = model.AreaName;
-                        // Here the type is assigned as a number, while the editing path above
-                        // passes a string.
-                        this.txtSType.EditValue = model.SType;
+                        // Here the type is assigned as a string, as in the editing path above.
+                        this.txtSType.EditValue = model.SType.ToString();
                         this.txtSType.Enabled = false;
                         this.txtBelongHQ.EditValue = model.BelongHQ;
                         this.txtAddress.Text = model.Address;
