@@ -45,7 +45,7 @@ namespace Zendator.LMS.UI
                 txtSubCode.Focus();
                 Isok = false;
             }
-            else if (txtPCode.EditValue.ToString() == "")
+            else if (txtPCode.EditValue == null || txtPCode.EditValue.ToString() == "")
             {
                 MessageDxUtil.ShowTips("请选择父级节点");
                 txtPCode.Focus();
@@ -94,7 +94,7 @@ namespace Zendator.LMS.UI
                     // Cuts the first PCode.Length characters from the stored code, on the rule
                     // that Code always starts with its parent code. Example: PCode "101", Code
                     // "101002" gives sub-code "002".
-                    txtSubCode.Text = info.Code.Remove(0, info.PCode.Length);
+                    txtSubCode.Text = info.Code.Remove(0, (info.PCode ?? "").Length);
                     txtName.Text = info.Name;
                     txtPCode.EditValue = info.PCode;
                     txtRemark.Text = info.Remark;
