@@ -69,7 +69,7 @@ namespace Zendator.LMS.UI
             for (int i = 0; i < dtPdRatio.Rows.Count; i++)
             {
                 // Each item's value is ChannelCode and its description is PayChannel. The rate
-                // lookup later matches ChannelCode against the group's text.
+                // lookup later matches ChannelCode against the group's EditValue.
                 txtPayChannel.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(dtPdRatio.Rows[i]["ChannelCode"].ToString(), dtPdRatio.Rows[i]["PayChannel"].ToString()));
             }
             // Setting the index raises SelectedIndexChanged, which fills in the rate label for the
@@ -182,7 +182,7 @@ namespace Zendator.LMS.UI
 
         private void txtPayChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataRow[] rows = dtPdRatio.Select("ChannelCode='" + txtPayChannel.Text + "'");
+            DataRow[] rows = dtPdRatio.Select("ChannelCode='" + txtPayChannel.EditValue + "'");
             if (rows.Length == 1)
             {
                 // The rate is stored as a fraction and shown per mille. For example, 0.0055 × 1000
@@ -247,9 +247,9 @@ namespace Zendator.LMS.UI
                 rinfo.BankName = "建行";//银行
                 Dictionary<string, string> pars = new Dictionary<string, string>();
                 pars.Add("@ChannelCode", txtPayChannel.EditValue.ToString());
-                DataRow[] rows = dtPdRatio.Select("ChannelCode='" + txtPayChannel.Text + "'");
+                DataRow[] rows = dtPdRatio.Select("ChannelCode='" + txtPayChannel.EditValue + "'");
                 // rows[0] assumes the selected channel's code is present in dtPdRatio. It is
-                // looked up by the radio group's text, as in txtPayChannel_SelectedIndexChanged.
+                // looked up by the radio group's EditValue, as in txtPayChannel_SelectedIndexChanged.
                 pars.Add("@PosName", rows[0]["PosName"].ToString());//付款方式名称
                 //以JSON格式返回创建结果
                 string result = CallerFactory<IEPay_RecordService>.Instance.CreateEPay_Record(rinfo, null, pars);

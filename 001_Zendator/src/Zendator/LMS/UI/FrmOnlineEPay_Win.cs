@@ -115,7 +115,7 @@ namespace Zendator.LMS.UI
 
         private void txtPayChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataRow[] searchrow = this.dtPdRatio.Select("ChannelCode='" + txtPayChannel.Text + "'");
+            DataRow[] searchrow = this.dtPdRatio.Select("ChannelCode='" + txtPayChannel.EditValue + "'");
             if (searchrow.Length == 1)
             {
                 // Shows the stored rate in per-mille. For example, 0.0060 becomes 6.0000, trimmed
@@ -162,7 +162,7 @@ namespace Zendator.LMS.UI
             querylist.Add("@ChannelCode", txtPayChannel.EditValue.ToString());
             // Assumes the selected channel still has exactly one row. searchrow[0] throws if no
             // row matches.
-            DataRow[] searchrow = this.dtPdRatio.Select("ChannelCode='" + txtPayChannel.Text + "'");
+            DataRow[] searchrow = this.dtPdRatio.Select("ChannelCode='" + txtPayChannel.EditValue + "'");
             querylist.Add("@PosName", searchrow[0]["PosName"].ToString());
 
             string str = CallerFactory<IEPay_RecordService>.Instance.CreateEPay_Record(entity, null, querylist);
