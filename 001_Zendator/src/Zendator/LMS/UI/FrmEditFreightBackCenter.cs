@@ -228,13 +228,23 @@ namespace Zendator.LMS.UI
             // ret starts as true, so if operation is neither "qs" nor "xz", no service call is
             // made and the dialog still shows success and returns OK.
             bool ret = true;
-            if (operation == "qs")
+            try
             {
-                ret = CallerFactory<IFreightBackCenterService>.Instance.QRQS(billpkids, direct, evt, list);
+                if (operation == "qs")
+                {
+                    ret = CallerFactory<IFreightBackCenterService>.Instance.QRQS(billpkids, direct, evt, list);
+                }
+                else if (operation == "xz")
+                {
+                    ret = CallerFactory<IFreightBackCenterService>.Instance.FZXZ(billpkids, direct, evt, list);
+                }
             }
-            else if (operation == "xz")
+            catch (Exception ex)
             {
-                ret = CallerFactory<IFreightBackCenterService>.Instance.FZXZ(billpkids, direct, evt, list);
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ex.Message);
+                this.btnSave.Enabled = true;
+                return;
             }
 
             // The button is re-enabled before the message box, but Close below runs right after
