@@ -490,7 +490,7 @@ namespace Zendator.LMS.UI
                     txtSumLineGoodsName.Text = entity.SumLineGoodsName;
 
                     // An empty stored discount type keeps the "0" default from InitDictItem.
-                    if (entity.DiscountType != "")
+                    if (!string.IsNullOrEmpty(entity.DiscountType))
                         txtDiscountType.EditValue = entity.DiscountType;
                     txtDiscountPrice.Text = entity.DiscountPrice.ToString();
                     txtDiscountRate.Text = entity.DiscountRate.ToString();
@@ -546,7 +546,7 @@ namespace Zendator.LMS.UI
                     lblStationIDs.Text = entity.DiscountStationIDs;
 
                     string strSelStations = "";
-                    if (entity.DiscountStationIDs != "")
+                    if (!string.IsNullOrEmpty(entity.DiscountStationIDs))
                     {
                         // Each comma becomes ',' inside the IN list, so IDs "01,02" become in
                         // ('01','02'). Names are joined in the order the rows come back, not the
