@@ -917,5 +917,36 @@ namespace Zendator.Tests
                 }
             }
         }
+
+        [Fact]
+        public void StockBillLy_BatchWithAnIdAbove32767_IsKeptOnTheLine()
+        {
+            string hand = Db.Uid("LY");
+            Db.Exec("insert into TO_GoodsBatchItem (ID, GoodsID, BatchNo, Amount, RKPrice, LockAmount) select 40000, ID, @p0, 10, 100, 0 from TO_GoodsItem where GoodsName='打印纸'", hand);   // a stock long in use
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form d = h.Open(Ui + "FrmEditStockBillLy");
+                    h.Set(d, "txtHandNo", hand);
+                    h.Set(d, "txtUseDeptType", "分公司");
+                    h.Set(d, "txtUseDeptCode", "201");
+                    Form item = h.Click(d, "btnInsert");
+                    h.Set(item, "txtGoods", Db.Value("select ID from TO_GoodsItem where GoodsName='打印纸'"));
+                    h.FocusRow(item, FormHarness.RowOf(h.Grid(item, "gridControl1"), "ID=40000"), "gridControl1");
+                    h.Set(item, "txtNum", "2");
+                    h.Click(item, "btnOK");
+                    h.Click(d, "btnOK");
+                    Assert.Equal(40000, Convert.ToInt32(Db.Value("select d.BatchID from TO_StockBillDetail d join TO_StockBill b on b.ID=d.StockBillID where b.HandNo=@p0", hand)));
+                    Assert.Equal(2, Convert.ToInt32(Db.Value("select LockAmount from TO_GoodsBatchItem where ID=40000")));
+                }
+                finally
+                {
+                    Db.Exec("delete d from TO_StockBillDetail d join TO_StockBill b on b.ID=d.StockBillID where b.HandNo=@p0", hand);
+                    Db.Exec("delete from TO_StockBill where HandNo=@p0", hand);
+                    Db.Exec("delete from TO_GoodsBatchItem where ID=40000");
+                }
+            }
+        }
     }
 }

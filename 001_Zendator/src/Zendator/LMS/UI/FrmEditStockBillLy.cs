@@ -403,7 +403,7 @@ namespace Zendator.LMS.UI
                         CKPrice = gii.CKPrice,//出库价格
                         BatchNo = lvwDetail.Items[i].SubItems[5].Text.ToString(),//批次号
                         RKPrice = StringExtensionMethod.ToDecimal(lvwDetail.Items[i].SubItems[6].Text.ToString(), 0),//入库价格
-                        BatchID = StringExtensionMethod.ToInt16(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0),//供应商流水号
+                        BatchID = StringExtensionMethod.ToInt32(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0),//供应商流水号
                     };
                     sbdList.Add(sdb);
                 }
@@ -467,7 +467,7 @@ namespace Zendator.LMS.UI
                         CKPrice = gii.CKPrice,//出库价格
                         BatchNo = lvwDetail.Items[i].SubItems[5].Text.ToString(),//批次号
                         RKPrice = StringExtensionMethod.ToDecimal(lvwDetail.Items[i].SubItems[6].Text.ToString(), 0),//入库价格
-                        BatchID = StringExtensionMethod.ToInt16(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0)//供应商流水号
+                        BatchID = StringExtensionMethod.ToInt32(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0)//供应商流水号
                     };
                     sbdList.Add(sdb);
                 }
