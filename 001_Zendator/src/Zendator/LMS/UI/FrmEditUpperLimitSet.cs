@@ -142,10 +142,9 @@ namespace Zendator.LMS.UI
                     CallerFactory<ICommonFunctionService>.Instance.SQLExecute(sql);
 
 
-                    // The stored return branch is taken straight from the picker. When the box is
-                    // ticked the change handler has already emptied the picker, so this writes ""
-                    // and the refusal is kept.
-                    sql = "update TM_CityList set IsBackBill='1',BackToStation='" + SqlQuote(userBackToStation.CustomStationValue) + "',BackBillOperName='" + SqlQuote(LoginUserInfo.FullName) + "',BackBillOperTime=getdate() where StationID='" + SqlQuote(lblStationID.Text) + "'";
+                    // The stored return branch is the value computed by SetInfo. When the box is
+                    // ticked this writes "" and the refusal is kept.
+                    sql = "update TM_CityList set IsBackBill='1',BackToStation='" + SqlQuote(editInfo.BackToStation) + "',BackBillOperName='" + SqlQuote(LoginUserInfo.FullName) + "',BackBillOperTime=getdate() where StationID='" + SqlQuote(lblStationID.Text) + "'";
                      return CallerFactory<ICommonFunctionService>.Instance.SQLExecute(sql) > 0;
                 }
                 catch (System.Exception ee)
