@@ -249,8 +249,7 @@ namespace Zendator.LMS.UI
                 DataTable dataTable = CallerFactory<IWorkerInfoService>.Instance.FindToDataTable("WorkerNumber='" + EscapeSqlValue(info.WorkerNumber.Trim()) + "'");
                 if (dataTable.Rows.Count > 0)
                 {
-                    MessageDxUtil.ShowTips("员工工号已存在！");
-                    return;
+                    throw new Exception("员工工号已存在！");
                 }
             }
             else
@@ -287,10 +286,10 @@ namespace Zendator.LMS.UI
         public override bool SaveAddNew()
         {
             Zendator.LMS.Entity.WorkerInfoInfo info = this.tempInfo;
-            SetInfo(info);
 
             try
             {
+                SetInfo(info);
                 //不能重名
                 //员工姓名条件
                 Zendator.LMS.Entity.WorkerInfoInfo workerInfo = CallerFactory<IWorkerInfoService>.Instance.FindSingle("StationID='" + EscapeSqlValue(info.StationID) + "' and WorkerName='" + EscapeSqlValue(info.WorkerName) + "'");
