@@ -292,11 +292,8 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
 
-            // The grid's built-in export uses the advanced condition against the freight bill
-            // service, not the report query shown on screen. With no condition set, an empty
-            // condition is built.
-            String where = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(where);
+            // The grid's built-in export uses the report rows shown on screen.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {
@@ -1649,7 +1646,6 @@ namespace Zendator.LMS.UI
 
         private void dlg_ConditionChanged(SearchCondition condition)
         {
-            // Kept for GetConditionSql, which the grid export reads.
             this.advanceCondition = condition;
             this.BindData();
         }
@@ -1899,7 +1895,7 @@ namespace Zendator.LMS.UI
                 // typed int.
                 DataTable dt = DataTableHelper.CreateTable("序号|int," + fieldname);
                 int index = 1;
-                string[] strfield = field.Split(',');
+                string[] strfield = field.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 string[] strname = fieldname.Split(',');
                 //插入数据
                 for (int i = 0; i < dtsouce.Rows.Count; i++)
