@@ -228,7 +228,8 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            sql = " select a.ID,MarkDate,State,Worker,SAddress, EAddress,Case when EAddress=SubCity then '' else SubCity end SubCity,a.BillID,BillCode,FreightName,Pack,Weight,[bulk],MarkOper,TruckNum\r\nfrom TF_TmpHQInStock a left join V_FreightBillInfo b on a.BillID=b.BillID where " + sql + " order by MarkDate";
+            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
