@@ -240,8 +240,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(strSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -369,12 +368,23 @@ namespace Zendator.LMS.UI
                         }                        
                         if (dt.Rows.Count > 0)
                         {
-                            DataRow[] rows = dtinfo.Select("TruckNum='" + txtTruckNum.Text.Replace("'", "''") + "'");
-                            if (rows.Length == 0)
+                            for (int k = dt.Rows.Count - 1; k >= 0; k--)
                             {
-                                DataRow dr1 = dtinfo.NewRow();//创建一行
-                                dr1.ItemArray = dt.Rows[0].ItemArray;
-                                dtinfo.Rows.InsertAt(dr1, 0);
+                                bool exists = false;
+                                foreach (DataRow old in dtinfo.Rows)
+                                {
+                                    if (old["ID"].ToString() == dt.Rows[k]["ID"].ToString() && old["FeeType"].ToString() == dt.Rows[k]["FeeType"].ToString())
+                                    {
+                                        exists = true;
+                                        break;
+                                    }
+                                }
+                                if (!exists)
+                                {
+                                    DataRow dr1 = dtinfo.NewRow();//创建一行
+                                    dr1.ItemArray = dt.Rows[k].ItemArray;
+                                    dtinfo.Rows.InsertAt(dr1, 0);
+                                }
                             }
                         }
                         txtTruckNum.Text = "";
