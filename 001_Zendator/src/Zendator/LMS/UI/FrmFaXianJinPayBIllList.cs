@@ -211,8 +211,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string ConditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(ConditionSql);
+            winGridView1.AllToExport = dtinfo;
         }
 
         /// <summary>
