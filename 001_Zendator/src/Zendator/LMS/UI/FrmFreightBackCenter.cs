@@ -90,7 +90,7 @@ namespace Zendator.LMS.UI
             if (e.Column.FieldName == "StartStation".ToUpper() || e.Column.FieldName == "EndStation".ToUpper())
             {
                 if (e.Value != null)
-                    e.DisplayText = this.CityListDataTable.Select("StationID='" + e.Value.ToString().Replace("'", "''") + "'")[0]["StationName"].ToString();
+                    e.DisplayText = this.CityListDataTable.Select("StationID='" + e.Value.ToString().Replace("'", "''") + "'").Select(r => r["StationName"].ToString()).FirstOrDefault() ?? e.Value.ToString();
             }
         }
 
@@ -192,8 +192,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string condition = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBackCenterService>.Instance.FindToDataTable(condition);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()
@@ -515,7 +514,7 @@ namespace Zendator.LMS.UI
 
                     dr["返程票号"] = dtinfo.Rows[i]["billid"].ToString();
                     dr["返程货号"] = dtinfo.Rows[i]["billcode"].ToString();
-                    dr["返总网点"] = this.CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["EndStation"].ToString().Replace("'", "''") + "'")[0]["stationname"].ToString();
+                    dr["返总网点"] = this.CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["EndStation"].ToString().Replace("'", "''") + "'").Select(r => r["stationname"].ToString()).FirstOrDefault() ?? dtinfo.Rows[i]["EndStation"].ToString();
                     dr["货物名称"] = dtinfo.Rows[i]["freightname"].ToString();
                     dr["包装"] = dtinfo.Rows[i]["Pack"].ToString();
                     dr["原发票号"] = dtinfo.Rows[i]["ybillid"].ToString();
