@@ -146,6 +146,7 @@ namespace Zendator.LMS.UI
 
                     // IsConsume returns an empty string when the bill can go ahead. Any other text
                     // is the reason it cannot, and the row is marked with state 2.
+                    ConsumeInfo = CallerFactory<IConsumeListService>.Instance.FindSingle2("MemberID='" + SqlText(fbinfo.SCardNum) + "'", "order by ID desc");
                     string s = IsConsume(ConsumeInfo, fbinfo.Payment, "add", fbinfo.CarriageTotal);
                     if (s == "")
                     {
