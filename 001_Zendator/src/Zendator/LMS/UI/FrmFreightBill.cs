@@ -209,8 +209,7 @@ namespace Zendator.LMS.UI
                      
                         // OutSideFee is read defensively here because the data source may lack
                         // that column; indexing a missing column throws, and the row then counts a
-                        // fee of 0. The single-row branch below has no such fallback, so there the
-                        // column must exist.
+                        // fee of 0. The single-row branch below uses the same fallback.
                         try
                         {
                             dr["OutSideFee"] = System.Convert.ToString(gridRow["OutSideFee"].ToString());
@@ -251,7 +250,14 @@ namespace Zendator.LMS.UI
                     dr["LineName"] = System.Convert.ToString(gridRow["LineName"].ToString());
                     dr["CheckCarriage"] = System.Convert.ToString(gridRow["CheckCarriage"].ToString());
                     dr["BalanceCarriage"] = System.Convert.ToString(gridRow["BalanceCarriage"].ToString());
-                    dr["OutSideFee"] = System.Convert.ToString(gridRow["OutSideFee"].ToString());
+                    try
+                    {
+                        dr["OutSideFee"] = System.Convert.ToString(gridRow["OutSideFee"].ToString());
+                    }
+                    catch (Exception)
+                    {
+                        dr["OutSideFee"] = "0";
+                    }
                     dt.Rows.Add(dr);
                     GetStateInfo(dt);
                 }
