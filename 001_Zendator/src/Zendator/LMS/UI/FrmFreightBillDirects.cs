@@ -122,11 +122,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void gvModifyList_OnStartExport(object sender, EventArgs e)
         {
-            // Exports the claim-history rows for the current bill rather than the edit records
-            // shown in this grid.
-            string sqlWhere = GetConditionSql();
-            this.gvModifyList.AllToExport = CallerFactory<IFreightClaimDirectsService>
-                .Instance.FindToDataTable(sqlWhere);
+            // Exports the edit records shown in this grid for the current bill.
+            this.gvModifyList.AllToExport = this.gvModifyList.DataSource as DataTable;
         }
 
         /// <summary>
@@ -892,7 +889,7 @@ namespace Zendator.LMS.UI
             {
                 //客服图片资料
 
-                if (fpGUIDinfo == null)
+                if (fpGUIDinfo == null || fpGUIDinfo.BillID != this.billid)
                 {
                     fpGUIDinfo = CallerFactory<IFreightPicGUIDService>.Instance.FindSingle("BillID='" + SqlText(this.billid) + "'");
                     // The first visit creates the bill's picture record, then reads it back so
@@ -1026,11 +1023,11 @@ namespace Zendator.LMS.UI
                 {
                     MessageDxUtil.ShowTips("增加备注成功");
                     this.txtMemo.Text = "";
-                    // In free mode a memo is allowed before the move, so the move button stays
-                    // enabled. In other modes it is disabled once a memo is saved.
+                    // In free mode a memo is allowed before the move, so the move button keeps
+                    // the state set by the permission check. In other modes it is disabled once
+                    // a memo is saved.
                     if (this.type == "free")
                     {
-                        this.btnFree.Enabled = true;
                         this.txtMemo.Focus();
                     }
                     else
