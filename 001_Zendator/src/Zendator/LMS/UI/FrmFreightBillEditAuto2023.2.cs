@@ -402,7 +402,7 @@ namespace Zendator.LMS.UI
                 }
                 if (IsOutside == "4")
                 {
-                    if (costinfo.GLF == 0)
+                    if (costinfo == null || costinfo.GLF == 0)
                     {
                         MessageDxUtil.ShowTips("系统成本未设置成功，请联系管理员");
                         return false;
