@@ -385,8 +385,11 @@ namespace Zendator.LMS.UI
                     ckbBTWF.Checked = info.IsBTWF == "1" ? true : false;
                     ReceiverID = info.ReceiverId;
                     txtPrintNum.Text = info.FreightNum.ToString();
-                    txtEName.Text = info.EName;
-                    txtEPhone.Text = info.EPhone;
+                    if (info.ISWaitInform != "1")
+                    {
+                        txtEName.Text = info.EName;
+                        txtEPhone.Text = info.EPhone;
+                    }
 
                     this.oldCarriage = info.Carriage;
 

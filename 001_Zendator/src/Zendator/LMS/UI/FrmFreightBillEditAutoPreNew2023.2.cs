@@ -327,10 +327,11 @@ namespace Zendator.LMS.UI
 
                     txtPrintNum.Text = info.FreightNum.ToString();//打印数量
 
-                    // Receiver name and phone are assigned again from the bill here, which
-                    // replaces the wait-inform values set above.
-                    txtEName.Text = info.EName;
-                    txtEPhone.Text = info.EPhone;
+                    if (info.ISWaitInform != "1")
+                    {
+                        txtEName.Text = info.EName;
+                        txtEPhone.Text = info.EPhone;
+                    }
                     oldCarriage = StringExtensionMethod.ToDecimal(txtAllCarriage.Text, 0);
 
                     txtENameAddress.Text = info.SHRAddress;
