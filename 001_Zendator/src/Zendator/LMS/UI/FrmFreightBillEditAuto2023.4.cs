@@ -177,7 +177,7 @@ namespace Zendator.LMS.UI
                 }
                 else
                 {
-                    if ((dtMemberSend != null))//如果该单是客户免税单据                    
+                    if ((dtMemberSend != null && dtMemberSend.Rows.Count > 0))//如果该单是客户免税单据                    
                     {
                         info.TaxType = dtMemberSend.Rows[0]["TaxType"].ToString();                                        
                     }
@@ -652,6 +652,7 @@ namespace Zendator.LMS.UI
             }
             catch (Exception ex)
             {
+                this.Enabled = true;
                 LogTextHelper.Error(ex.Message);
                 MessageDxUtil.ShowError(ex.Message);
             }
