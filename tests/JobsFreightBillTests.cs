@@ -109,6 +109,42 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void BillEdit_StoredValueBillAfterATopUp_RefundAndNewChargeStartFromTheLatestBalance()
+        {
+            string card = Db.Uid("VIP");
+            Db.Exec("insert into TC_MemberS (OpeningStation, MemberID, MemberName, Tel, IsValid, IsBlackList, LevelCode, IsVIP, SumBalance, MLastFreightName) values ('101', @p0, '测试发货人', '13900000002', '1', '0', '01', '0', 300, '配件')", card);
+            try
+            {
+                using (var h = new FormHarness())
+                using (h.As("zz101"))
+                {
+                    Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
+                    string billId = NewBill(h, list, "50");
+                    decimal total = Convert.ToDecimal(Db.Value("select CarriageTotal from TF_FreightBill where BillID=@p0", billId));
+                    // paid from the card (balance 100 after the charge), then the member tops up 200
+                    Db.Exec("update TF_FreightBill set Payment='储值', SCardNum=@p0 where BillID=@p1", card, billId);
+                    Db.Exec("insert into TC_ConsumeList (MemberID, ConsumeType, ConsumeDate, Cash, ConsumeFee, Remark, Balance, OperName, BillID) values (@p0, '1', now(), @p1, 0, '开票消费', 100, '测试', @p2)", card, -total, billId);
+                    Db.Exec("insert into TC_ConsumeList (MemberID, ConsumeType, ConsumeDate, Cash, ConsumeFee, Remark, Balance, OperName, BillID) values (@p0, '0', now(), 200, 0, '充值', 300, '测试', '')", card);
+                    Pick(h, list, billId);
+                    Form dlg = h.Click(list, "btnEdit");
+                    h.Set(dlg, "txtCarriage", "60");
+                    h.Click(dlg, "btnSave");
+                    Assert.Contains("修改成功", h.Messages);
+                    decimal newTotal = Convert.ToDecimal(Db.Value("select CarriageTotal from TF_FreightBill where BillID=@p0", billId));
+                    DataTable rows = Db.Table("select Cash, Balance from TC_ConsumeList where MemberID=@p0 and Remark like '修改票据%' order by ID", card);
+                    Assert.Equal(new[] { total, 300 + total, -newTotal, 300 + total - newTotal },
+                        new[] { rows.Rows[0]["Cash"], rows.Rows[0]["Balance"], rows.Rows[1]["Cash"], rows.Rows[1]["Balance"] }.Select(Convert.ToDecimal).ToArray());
+                    Assert.Equal(300 + total - newTotal, Convert.ToDecimal(Db.Value("select SumBalance from TC_MemberS where MemberID=@p0", card)));
+                }
+            }
+            finally
+            {
+                Db.Exec("delete from TC_ConsumeList where MemberID=@p0", card);
+                Db.Exec("delete from TC_MemberS where MemberID=@p0", card);
+            }
+        }
+
+        [Fact]
         public void BillVoid_WithReason_OnlyWaitingBillsMayBeVoided()
         {
             using (var h = new FormHarness())

@@ -51,7 +51,7 @@ namespace Zendator.LMS.UI
                 }
                 try
                 {
-                    SWCorpRatioInfo subCitySWCorpRatioInfo = new SWCorpRatioInfo();
+                    SWCorpRatioInfo subCitySWCorpRatioInfo = null;
                     // The ratio row is looked up for every bill; it is only required here when
                     // both stations are inside ("0" on both outside labels), while outside routes
                     // fall to the zone-ticket or cost checks below.
@@ -93,8 +93,7 @@ namespace Zendator.LMS.UI
                                     }
                                 }
                                 // If the sub-city row is not found, subCitySWCorpRatioInfo stays
-                                // the empty instance created above, so it passes this null check
-                                // with default ratios.
+                                // null, so the bill is rejected here.
                                 if (subCitySWCorpRatioInfo == null)
                                 {
                                     MessageDxUtil.ShowTips(this.labStartStation.Text + "到" + this.txtEndStation_New.Text + "，未设置分成比例");
@@ -167,24 +166,32 @@ namespace Zendator.LMS.UI
                         oEvent.Description = "运费由" + oldCarriage + "改为" + info.Carriage + "。" + oEvent.Description;
                     }
                     List<ConsumeListInfo> listOfconsume = new List<ConsumeListInfo>();
-                    // For stored-value payment two consume rows are sent: one reversing the last
-                    // charge for this member and bill, and one for the new total.
+                    // For stored-value payment a consume row for the new total is sent, preceded by
+                    // one reversing the last charge for this member and bill when such a charge exists.
                     if (txtPayment.EditValue.ToString() == "储值")
                     {
                         //会员消费
+                        var lastConsume = CallerFactory<IConsumeListService>.Instance.FindSingle2("MemberID='" + SqlEscape(txtSCardNum.Text) + "'", "order by ID desc");
                         ConsumeInfo = CallerFactory<IConsumeListService>.Instance.FindSingle2("MemberID='" + SqlEscape(txtSCardNum.Text) + "' and BillID='" + SqlEscape(txtBillID.Text) + "'", "order by ID desc");
-                        // Negating Cash turns the earlier charge into a refund, and Balance adds
-                        // it back; e.g. Cash -50 with Balance 100 becomes Cash 50, Balance 150.
-                        ConsumeInfo.Cash = -ConsumeInfo.Cash;
-                        ConsumeInfo.Balance = ConsumeInfo.Balance + ConsumeInfo.Cash;
-                        // dt.Rows[0] is read here even when the state query returned no rows.
-                        ConsumeInfo.ConsumeDate = StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString());
-                        ConsumeInfo.Remark = "修改票据还原消费金额";
-                        ConsumeInfo.BillID = this.txtBillID.Text;
+                        if (ConsumeInfo != null)
+                        {
+                            // Negating Cash turns the earlier charge into a refund, and Balance adds
+                            // it back to the member's latest balance; e.g. Cash -50 with Balance 100 becomes Cash 50, Balance 150.
+                            ConsumeInfo.Cash = -ConsumeInfo.Cash;
+                            ConsumeInfo.Balance = lastConsume.Balance + ConsumeInfo.Cash;
+                            // dt.Rows[0] is read here even when the state query returned no rows.
+                            ConsumeInfo.ConsumeDate = StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString());
+                            ConsumeInfo.Remark = "修改票据还原消费金额";
+                            ConsumeInfo.BillID = this.txtBillID.Text;
+                            listOfconsume.Add(ConsumeInfo);
+                        }
+                        else
+                        {
+                            ConsumeInfo = lastConsume;
+                        }
                         // SetConsume bases the new charge's Balance on ConsumeInfo.Balance, which
-                        // already includes the refund, so it must run after the lines above.
+                        // already includes any refund, so it must run after the lines above.
                         SetConsume("update", StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString()));
-                        listOfconsume.Add(ConsumeInfo);
                         listOfconsume.Add(consume);
                     }
                     // The bill, event, ratio, consume rows and points go in one call; a result
