@@ -775,9 +775,8 @@ namespace Zendator.LMS.UI
                 }
                 if (IsBFInitialize)
                 {
-                    // This throws if no payment method is selected, because EditValue is
-                    // dereferenced directly.
-                    if (txtPayment.EditValue.ToString() != "储值")//储值不进行保价
+                    // With no payment method selected, the insured-value box is enabled.
+                    if (Convert.ToString(txtPayment.EditValue) != "储值")//储值不进行保价
                     {
                         this.txtFreightValue.Enabled = true;
                     }

@@ -502,9 +502,9 @@ namespace Zendator.LMS.UI
                 }
                 if (IsBFInitialize)
                 {
-                    // This throws when txtPayment.EditValue is null. "储值" disables insurance and
-                    // forces its value to 0.
-                    if (this.txtPayment.EditValue.ToString() != "储值")
+                    // "储值" disables insurance and forces its value to 0; with no payment method
+                    // selected, the insured-value box is enabled.
+                    if (Convert.ToString(this.txtPayment.EditValue) != "储值")
                     {
                         this.txtFreightValue.Enabled = true;
                     }
