@@ -161,17 +161,14 @@ namespace Zendator.LMS.UI
                 }
                 else
                 {
-                    // Bill-number auto-increment: a leading "1" is prepended so leading zeros
-                    // survive the round trip through int. Example: "00123" becomes 100123, plus
-                    // one is 100124, and dropping the first character gives "00124". An empty or
-                    // non-numeric bill number makes Convert.ToInt32 throw. A number whose prefixed
-                    // form exceeds int range overflows, which is about nine digits plus the
-                    // prefix. If the digits are all nines, "999" becomes 1999+1 = 2000, which
-                    // yields "000" rather than "1000".
-                    int iCount = System.Convert.ToInt32("1" + this.txtBillID.Text.Trim());
-                    string strBillID = (iCount + 1).ToString();
-                    this.txtBillID.Text = strBillID.Substring(1, strBillID.Length - 1);
-                    this.txtTransType.Focus();
+                    // Bill-number auto-increment: the digits are incremented as text so leading
+                    // zeros and width are kept. Example: "00123" gives "00124", and all nines
+                    // such as "999" gives "1000". An empty or non-numeric bill number is cleared
+                    // for manual entry.
+                    string strBillID = NextBillID(this.txtBillID.Text.Trim());
+                    this.txtBillID.Text = strBillID;
+                    if (strBillID == "") this.txtBillID.Focus();
+                    else this.txtTransType.Focus();
                 }
                 this.txtTransType.EditValue = "普运";
             }
@@ -187,13 +184,12 @@ namespace Zendator.LMS.UI
                     }
                     else
                     {
-                        // Same leading-"1" increment as the SType -1/2 branch above: "0099" goes
-                        // through 10099 and 10100 to give "0100". It has the same throw on empty
-                        // or non-numeric text.
-                        int iCount = System.Convert.ToInt32("1" + this.txtBillID.Text.Trim());
-                        string strBillID = (iCount + 1).ToString();
-                        this.txtBillID.Text = strBillID.Substring(1, strBillID.Length - 1);
-                        this.txtTransType.Focus();
+                        // Same text increment as the SType -1/2 branch above: "0099" gives
+                        // "0100". Empty or non-numeric text is cleared the same way.
+                        string strBillID = NextBillID(this.txtBillID.Text.Trim());
+                        this.txtBillID.Text = strBillID;
+                        if (strBillID == "") this.txtBillID.Focus();
+                        else this.txtTransType.Focus();
                     }
                 }
                 else
@@ -223,6 +219,25 @@ namespace Zendator.LMS.UI
                     StartCZLF = dtCZLF.Rows[0][0].ToString();
                 }
             }
+        }
+        internal static string NextBillID(string strBillID)
+        {
+            char[] digits = strBillID.ToCharArray();
+            if (digits.Length == 0) return "";
+            foreach (char ch in digits)
+            {
+                if (ch < '0' || ch > '9') return "";
+            }
+            for (int i = digits.Length - 1; i >= 0; i--)
+            {
+                if (digits[i] != '9')
+                {
+                    digits[i]++;
+                    return new string(digits);
+                }
+                digits[i] = '0';
+            }
+            return "1" + new string(digits);
         }
         #endregion
 

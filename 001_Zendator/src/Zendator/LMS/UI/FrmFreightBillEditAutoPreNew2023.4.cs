@@ -149,10 +149,9 @@ namespace Zendator.LMS.UI
             this.txtPayment.EditValue = "提付";
             if (LoginUserInfo.SType == -1 || LoginUserInfo.SType == 2)
             {
-                int iBillID = System.Convert.ToInt32("1" + txtBillID.Text.Trim());
-                string BillID = (iBillID + 1).ToString();
-                txtBillID.Text = BillID.Substring(1, BillID.Length - 1);
-                txtTransType.Focus();
+                txtBillID.Text = FrmFreightBillEditAuto2023.NextBillID(txtBillID.Text.Trim());
+                if (txtBillID.Text == "") txtBillID.Focus();
+                else txtTransType.Focus();
                 this.txtTransType.EditValue = "普运";
             }
             else
