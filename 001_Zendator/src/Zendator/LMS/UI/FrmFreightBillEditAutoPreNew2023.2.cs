@@ -339,8 +339,14 @@ namespace Zendator.LMS.UI
                     IsScardLoad = false;
                 }
 
-                // These lines sit outside the null check on info, so an ID with no matching bill
-                // throws here rather than leaving the form blank.
+                if (info == null)
+                {
+                    IsScardLoad = false;
+                    return;
+                }
+
+                // These lines sit outside the null check on info; an ID with no matching bill
+                // returns above and leaves the form blank.
                 txtS_YJ.Text = info.SYj.ToString();
                 txtE_YJ.Text = info.EYj.ToString();
                 txtYJMemo.Text = info.YJMemo;
