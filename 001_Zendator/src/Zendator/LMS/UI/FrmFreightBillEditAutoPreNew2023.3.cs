@@ -156,7 +156,7 @@ namespace Zendator.LMS.UI
                 }
                 else
                 {
-                    if (this.dtMemberSend != null)
+                    if (this.dtMemberSend != null && this.dtMemberSend.Rows.Count > 0)
                     {
                         info.TaxType = this.dtMemberSend.Rows[0]["TaxType"].ToString();
                     }
@@ -676,7 +676,7 @@ namespace Zendator.LMS.UI
                     {
                         // On edit, points move from the old carriage to the new one and may switch
                         // from the old card to the new card.
-                        this.memberPoint.Points = Convert.ToInt32(this.txtCarriage.Text.Trim());
+                        this.memberPoint.Points = this.txtCarriage.Text.Trim().ToDecimal(0).ToString("f0").ToInt32(0);
                         this.memberPoint.LastPoints = PreCarriage;
                         this.memberPoint.OldMemberId = OldCardNum;
                         this.memberPoint.Remark = "票据修改运费由:" + PreCarriage.ToString() + "改为;"
