@@ -810,10 +810,10 @@ FROM      TC_MemberS a WITH (nolock) INNER JOIN
                         bPlaceBox1_Leave(null, null);
                         bPlaceBox1.ShowBPlacesBoard = true;
 
-                        // After the picker closes, the flags are read from dtReceiver by
-                        // receiver_id, not from dtENameInfo. If the ID is not found, Initialize is
-                        // skipped and the previous flags remain.
-                        DataRow[] row = dtReceiver.Select("id='" + select.receiver_id + "'");
+                        // After the picker closes, the flags are read from dtENameInfo by
+                        // receiver_id. If the ID is not found, Initialize is skipped and the
+                        // previous flags remain.
+                        DataRow[] row = dtENameInfo.Select("id='" + select.receiver_id + "'");
                         if (row.Length > 0)
                         {
                             Initialize(row[0]["IsBlackList"].ToString(), row[0]["IsCommision"].ToString(), row[0]["IsBFValue"].ToString(), false);

@@ -612,7 +612,7 @@ namespace Zendator.LMS.UI
                         txtEName.Text = snd.sendname;
                         txtEPhone.Text = snd.sendphone;
                         txtENameAddress.Text = snd.address;
-                        DataRow[] drs = dtReceiver.Select("id='" + snd.receiver_id + "'");
+                        DataRow[] drs = dtENameInfo.Select("id='" + snd.receiver_id + "'");
                         if (drs.Length > 0)
                         {
                             Initialize(drs[0]["IsBlackList"].ToString(), drs[0]["IsCommision"].ToString(), drs[0]["IsBFValue"].ToString(), false);
