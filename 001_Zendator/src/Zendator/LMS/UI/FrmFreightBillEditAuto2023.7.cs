@@ -180,7 +180,7 @@ namespace Zendator.LMS.UI
                 mustbf = false;
             }
 
-            decimal result = txtFreightValue.Text.ToDecimal(0) / 1000 * Convert.ToDecimal(txtBFRate.Text.ToString());
+            decimal result = txtFreightValue.Text.ToDecimal(0) / 1000 * txtBFRate.Text.ToDecimal(0);
             if (!mustbf)
             {
                 if (result > 0)
