@@ -303,7 +303,7 @@ namespace Zendator.LMS.UI
 
             #region 判断到达站点属性
             //判断到达站点属性
-            if (startstationID != endstationID)
+            if (startstationID != endstationID && subCity != null)
             {
                 if (subCity.IsDisableTFPay == "1" && txtPayment.EditValue.ToString() == "提付")
                 {

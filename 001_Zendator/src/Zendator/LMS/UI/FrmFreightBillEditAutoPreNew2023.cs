@@ -567,8 +567,8 @@ namespace Zendator.LMS.UI
             #region     20160607 IsDisableDHDS判断
             {
                 // startid is the sub-city chosen on the form, while endstaid is the arrival
-                // station; the two record lookups below are dereferenced without a null test.
-                string startid = this.txtSubCity_New.CustomStationValue;
+                // station; the sub-city rules are skipped when no sub-city record is found.
+                string startid = this.txtSubCity_New.CustomStationValue ?? "";
                 string endstaid = this.txtEndStation_New.EditValue.ToString();
 
                 SubCityInfo startInfo = CallerFactory<ISubCityService>.Instance.FindSingle("StationID='" + startid.Replace("'", "''") + "'");
@@ -597,7 +597,7 @@ namespace Zendator.LMS.UI
                 }
                 // The sub-city rules only apply when the chosen sub-city differs from the arrival
                 // station.
-                if (startid != endstaid)
+                if (startid != endstaid && startInfo != null)
                 {
                     if (startInfo.IsDisableTFPay == "1" && txtPayment.EditValue.ToString() == "提付")
                     {

@@ -243,7 +243,7 @@ namespace Zendator.LMS.UI
             }
 
             //分站限制
-            if (subCityStationID != endStationID)
+            if (subCityStationID != endStationID && subCityInfo != null)
             {
                 if (subCityInfo.IsDisableTFPay == "1" && txtPayment.EditValue.ToString() == "提付")  //不能提付
                 {
