@@ -396,9 +396,9 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("CommisionFreezeState", "货款冻结");
 
 
-            // Bill numbers must be typed even when an advance condition is set, or nothing is
+            // Bill numbers must be typed unless an advance condition is set, or nothing is
             // queried.
-            if (txtBillID.Text.Trim() == "")
+            if (txtBillID.Text.Trim() == "" && advanceCondition == null)
             {
                 MessageUtil.ShowTips("请输入票号!");
             }
