@@ -23,6 +23,7 @@ namespace Zendator.LMS.UI
         private FrmAdvanceSearch dlg = null;
         private DataTable dt = null;
         private bool isload = true;
+        private string boxConditionSql = null;
 
         private string moduleName = "运单查询";
 
@@ -371,6 +372,8 @@ namespace Zendator.LMS.UI
             // search.
             if (condition == null)
             {
+                if (txtBillID.Text.Trim() == "" && txtBillCode.Text.Trim() == "" && boxConditionSql != null)
+                    return boxConditionSql;
                 condition = new SearchCondition();
                 if (LoginUserInfo.SType == -1 || LoginUserInfo.SType == 2)
                 {
@@ -406,6 +409,7 @@ namespace Zendator.LMS.UI
             // BuildConditionSql returns text that starts with "Where". That word is removed so the
             // service can take the bare clause and add its own keyword.
             string strWhere = condition.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition == null) boxConditionSql = strWhere;
             return strWhere;
 
         }
@@ -460,9 +464,8 @@ namespace Zendator.LMS.UI
             {
                 MessageDxUtil.ShowTips("无查询记录！");
             }
-            // The boxes are cleared after every bind. A later page change, refresh or export calls
-            // GetConditionSql again and builds the condition from whatever the boxes hold at that
-            // moment.
+            // The boxes are cleared after every bind. A later page change, refresh or export with
+            // empty boxes reuses the condition last built from them.
             txtBillID.Text = txtBillCode.Text = "";
             txtBillCode.Focus();
 
