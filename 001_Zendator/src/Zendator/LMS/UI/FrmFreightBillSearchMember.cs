@@ -615,6 +615,11 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(searchSQL))
+            {
+                MessageDxUtil.ShowTips("请先查询数据!");
+                return;
+            }
             string path = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + System.DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(path))
             {
