@@ -29,6 +29,7 @@ namespace Zendator.LMS.UI
         DataTable dt = null;
         #endregion
         private bool isload = true;
+        private string lastBillID = "", lastBillCode = "";
         private string moduleName = "运单查询";
         public FrmFreightBillSearchPDS()
         {
@@ -257,6 +258,8 @@ namespace Zendator.LMS.UI
 
         void winGridViewPager1_OnRefresh(object sender, EventArgs e)
         {
+            this.txtBillID.Text = lastBillID;
+            this.txtBillCode.Text = lastBillCode;
             BindData();
         }
         //删除选定记录
@@ -310,6 +313,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         void winGridViewPager1_OnPageChanged(object sender, EventArgs e)
         {
+            this.txtBillID.Text = lastBillID;
+            this.txtBillCode.Text = lastBillCode;
             BindData();
         }
         private string GetConditionSql()
@@ -344,9 +349,9 @@ namespace Zendator.LMS.UI
             this.winGridViewPager1.AddColumnAlias("RelationBillID", "返程票号");
             this.winGridViewPager1.AddColumnAlias("BillType", "票据类型");
             this.winGridViewPager1.AddColumnAlias("SCardNum", "会员卡");
-            // This check runs even when an advanced condition is active, so at least one of the
-            // two boxes must hold text for any query to run, including page changes and refreshes.
-            if ((txtBillID.Text.Trim() == "") && (txtBillCode.Text.Trim() == ""))
+            // This check is skipped while an advanced condition is active. Otherwise at least one of
+            // the two boxes must hold text for any query to run, including page changes and refreshes.
+            if (this.advanceCondition == null && (txtBillID.Text.Trim() == "") && (txtBillCode.Text.Trim() == ""))
             {
                 MessageDxUtil.ShowTips("请输入票号或货号");
                 this.txtBillCode.Focus();
@@ -379,6 +384,8 @@ namespace Zendator.LMS.UI
             }
             // Both boxes are cleared after every bind that does not return early, and focus goes
             // back to the cargo number box.
+            lastBillID = this.txtBillID.Text;
+            lastBillCode = this.txtBillCode.Text;
             this.txtBillID.Text = this.txtBillCode.Text = "";
             this.txtBillCode.Focus();
             this.winGridViewPager1.gridView1.OptionsView.ShowFooter = true;
