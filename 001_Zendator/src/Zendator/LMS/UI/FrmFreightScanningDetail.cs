@@ -252,7 +252,7 @@ namespace Zendator.LMS.UI
             string sCondition = GetConditionSql();
 
             //导出Excel全部数据集
-            winGridView1.AllToExport = CallerFactory<IOilTaskService>.Instance.FindToDataTable(sCondition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         //得到查询条件字符串
@@ -591,10 +591,10 @@ namespace Zendator.LMS.UI
             else
             {
                 MessageDxUtil.ShowTips("保存失败");
+                return;
             }
 
-            // These lines run after either message, so the form closes with OK whether or not the
-            // save succeeded.
+            // These lines run only after a successful save, so the form closes with OK only then.
             this.DialogResult = DialogResult.OK;
             Close();
 
