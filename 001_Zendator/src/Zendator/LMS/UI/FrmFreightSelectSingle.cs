@@ -310,9 +310,11 @@ namespace Zendator.LMS.UI
             }            
             else if (txtExtBillID.Text.Trim() != "")
             {
-                // Switches the lookup field to the external number before binding.
+                // Switches the lookup field to the external number for this bind only.
+                var _Field = userBill1.Field;
                 userBill1.Field = "ExtBillID";
                 userBill1.BindData(txtExtBillID.Text);
+                userBill1.Field = _Field;
                 if (userBill1.ID == "")
                 {
                     MessageDxUtil.ShowTips("查询不到记录");
@@ -819,8 +821,8 @@ namespace Zendator.LMS.UI
                 // "序号|int" makes the serial column numeric; the other columns are text.
                 DataTable dt = DataTableHelper.CreateTable("序号|int,货台号,线路,发货日期,票号,货号,起运站,到达站,货物名称,运费,备注");
                 int j = 1;
-                // Assumes BindJFData has run; before the first query dbImportJF is null.
-                for (int i = 0; i < dbImportJF.Rows.Count; i++)
+                // Before the first query dbImportJF is null and no rows are exported.
+                for (int i = 0; dbImportJF != null && i < dbImportJF.Rows.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
                     dr["序号"] = j++;
@@ -879,8 +881,8 @@ namespace Zendator.LMS.UI
             {
                 DataTable dt = DataTableHelper.CreateTable("序号|int,货台号,线路,发货日期,取消发货日期,票号,货号,起运站,到达站,货物名称,运费,备注");
                 int j = 1;
-                // Assumes BindQUData has run; before the first query dbImportQXFH is null.
-                for (int i = 0; i < dbImportQXFH.Rows.Count; i++)
+                // Before the first query dbImportQXFH is null and no rows are exported.
+                for (int i = 0; dbImportQXFH != null && i < dbImportQXFH.Rows.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
                     dr["序号"] = j++;
