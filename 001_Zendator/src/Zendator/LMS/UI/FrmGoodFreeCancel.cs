@@ -217,10 +217,8 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export pulls rows through FindToDataTable using the same condition, not through the
-            // joined SQL used in BindData.
-            string conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);//绑定需要导出的数据
+            // Export takes the rows of the joined SQL used in BindData.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;//绑定需要导出的数据
         }
         #endregion
 
@@ -308,9 +306,9 @@ namespace Zendator.LMS.UI
             else
             {
                 string condition = GetConditionSql();
-                // The last, unnamed subquery column holds the state of the latest claim (highest
+                // The last subquery column, LPState, holds the state of the latest claim (highest
                 // ID) for the waybill. SubCity is blanked when it equals EAddress.
-                string sql = @"select a.ID,a.BillPkid,FreezeDate,BillID,BillCode,Senddate,SAddress,EAddress,case when EAddress<>SubCity then SubCity else '' end SubCity,FreightName,FreezeMemo,Payment,Carriage,Commision,Memo,b.State,(select state from TC_Claims where id in (select max(ID) from TC_Claims where BillID=b.BIllID)) from
+                string sql = @"select a.ID,a.BillPkid,FreezeDate,BillID,BillCode,Senddate,SAddress,EAddress,case when EAddress<>SubCity then SubCity else '' end SubCity,FreightName,FreezeMemo,Payment,Carriage,Commision,Memo,b.State,(select state from TC_Claims where id in (select max(ID) from TC_Claims where BillID=b.BIllID)) LPState from
                         TF_HQStockFreeze a left join V_FreightBillInfo b on a.BillPkid=b.ID left join tm_Citylist d on b.EndStation=d.StationID where " + condition + @" order by a.ID";
                 DataTable dt = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
                 winGridView1.DataSource = dt;
