@@ -197,8 +197,7 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqljoin = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqljoin); ;
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
 
         }
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -242,7 +241,7 @@ namespace Zendator.LMS.UI
         }
         private void BindData()
         {
-            if (txtSCardNum.Text.Trim() == "" && txtSName.Text.Trim() == "" && txtSPhone.Text.Trim() == "")
+            if (advanceCondition == null && txtSCardNum.Text.Trim() == "" && txtSName.Text.Trim() == "" && txtSPhone.Text.Trim() == "")
             {
                 MessageDxUtil.ShowTips("请输入会员卡或者发货人或者发货人电话");
                 return;
