@@ -228,7 +228,10 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string condition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<ICityCreditService>.Instance.FindToDataTable(condition);
+            string sql = "select * from ( select id,StationID'DDStationID',HQCostAuditState,BelongHQ,StationName'DDStation',HQMFee,ECentRatio,HQUnloadSPriceKG,HQUnloadFeeKG,HQUnloadFeeM3,HQLoadSPriceKG,HQLoadFeeKG,HQLoadFeeM3,AddOper,AddDate,AuditCostOper,AuditCostDate,HQStartPrice,HQWeightPrice,HQBulkPrice,'' StationID,'' StationName,'1' iszd,SType from tm_citylist a where   (1=1) AND IsValid  =  '1'  union ";
+            sql += " SELECT a.ID,b.StationID 'DDStationID',a.HQCostAuditState_Sub,a.BelongHQ,b.StationName 'DDStation',a.HQMFee_sub,a.ECentRatio_sub ECentRatio,a.HQUnloadSPriceKG_sub,a.HQUnloadFeeKG_sub,a.HQUnloadFeeM3_sub,a.HQLoadSPriceKG_sub,a.HQLoadFeeKG_sub,a.HQLoadFeeM3_sub,a.AddOper_sub,a.AddDate_sub,a.AuditCostOper_sub,a.AuditCostDate_sub,a.HQStartPrice_sub,a.HQWeightPrice_sub,a.HQBulkPrice_sub,a.StationID,a.SubCityName 'StationName','0' iszd,b.SType FROM  tm_subcity a left join tm_citylist b on a.BelongStationID=b.StationID";
+            sql += " where b.IsValid='1' and a.IsValid='1' ) as city where " + condition;
+            winGridView1.AllToExport = CallerFactory<ICityListService>.Instance.SqlTable(sql);
         }
 
         private string GetConditionSql()
@@ -354,9 +357,9 @@ namespace Zendator.LMS.UI
             if (dlg == null)
             {
                 dlg = new FrmAdvanceSearch();
-                dlg.FieldTypeTable = CallerFactory<ICityCreditService>.Instance.GetFieldTypeList();
-                dlg.ColumnNameAlias = CallerFactory<ICityCreditService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "StationID,CreditLimit,CreditLimitAccrual,HaveCredit";
+                dlg.FieldTypeTable = CallerFactory<ICityListService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<ICityListService>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "HQCostAuditState,BelongHQ,HQMFee,ECentRatio,HQUnloadSPriceKG,HQUnloadFeeKG,HQLoadSPriceKG,HQLoadFeeKG,AddOper,AddDate,AuditCostOper,AuditCostDate,HQStartPrice,HQWeightPrice,HQBulkPrice";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
