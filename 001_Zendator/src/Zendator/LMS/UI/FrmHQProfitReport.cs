@@ -242,8 +242,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         #endregion
         string GetConditionSql()
@@ -303,6 +302,17 @@ namespace Zendator.LMS.UI
             // BuildConditionSql returns a leading "Where"; it is stripped because the caller's
             // SELECT already writes "where" before this fragment.
             string sqlCondition = sc.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition != null && LoginUserInfo.SType != -1)
+            {
+                if (this.txtType.Text == "到货")
+                {
+                    sqlCondition = sqlCondition + " and ArriveStation='" + EscapeQuote(LoginUserInfo.StationID.ToString()) + "' ";
+                }
+                else if (this.txtType.Text == "发货")
+                {
+                    sqlCondition = sqlCondition + " and SendStation='" + EscapeQuote(LoginUserInfo.StationID.ToString()) + "' ";
+                }
+            }
             if (txtDateType.Text == "发车日期")
             {
                 // The upper bound adds one second and uses "<", so a row stamped exactly at the
@@ -601,6 +611,11 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (dtinfo == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string saveExcelPath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(saveExcelPath))
             {
