@@ -201,8 +201,8 @@ namespace Zendator.LMS.UI
         {
             string conditionSql = this.GetConditionSql();
             // Export loads every matching row instead of the current page only, using the same
-            // filter as the grid.
-            this.winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // query and filter as the grid.
+            this.winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.SqlTable("select a.ID,BillID,a.TransType,a.IsQuickSend,State,BillCode,SendDate,HQInDate,b.StationName Eaddress,case when (Select stationname from tm_citylist with(nolock) where StationID=a.EndStation) = SubCity then '' else SubCity end SubCity,EName,FreightName,FreightNum,Payment,Carriage,Commision,BFValue,XXFValue,SHFValue,FillName,FillDate,Memo from TF_FreightBill a with(nolock) left join TM_CityList b with(nolock) on a.EndStation=b.StationID left join TF_FreightTransfer c with(nolock) on a.ID=c.BillPkid where " + conditionSql + " order by a.ID");
         }
 
         #endregion
@@ -214,8 +214,9 @@ namespace Zendator.LMS.UI
 
         private string GetConditionSql()
         {
-            // A condition from advanced search replaces the date and station filters completely.
-            // The two state checkboxes still apply on top of it.
+            // A condition from advanced search replaces the date and station filters, but a user
+            // locked to their own station stays restricted to it. The two state checkboxes still
+            // apply on top of it.
             SearchCondition searchCondition = this.advanceCondition;
             if (searchCondition == null)
             {
@@ -227,6 +228,10 @@ namespace Zendator.LMS.UI
             // The built clause loses its leading keyword so the state filter below can be joined
             // with "and" and the pager or service can add its own prefix.
             string conditionSql = searchCondition.BuildConditionSql().Replace("Where", "");
+            if (this.advanceCondition != null && this.LoginUserInfo.SType != -1)
+            {
+                conditionSql += " and StartStation = '" + Convert.ToString(this.LoginUserInfo.StationID).Replace("'", "''") + "'";
+            }
 
             string txt = "";
 
