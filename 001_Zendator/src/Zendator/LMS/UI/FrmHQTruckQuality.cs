@@ -231,8 +231,7 @@ namespace Zendator.LMS.UI
         //导出Excel事件
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(conditionSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         #endregion
         #region 绑定到通用列表
@@ -532,7 +531,7 @@ left join TT_LineMain e on c.LineID=e.ID left join TT_Workgroup f on c.LoadGroup
                 }
 
                 int index = 1;
-                for (int i = 0; i < dtinfo.Rows.Count; i++)
+                for (int i = 0; dtinfo != null && i < dtinfo.Rows.Count; i++)
                 {
                     DataRow drNew = dtExcelData.NewRow();
                     drNew["序号"] = index++;
