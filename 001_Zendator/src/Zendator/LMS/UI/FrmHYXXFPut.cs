@@ -149,8 +149,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
 
-            var conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
       
         private string GetConditionSql()
@@ -344,7 +343,7 @@ namespace Zendator.LMS.UI
             if (index < 0) return;
 
             var drv = winGridView1.gridView1.GetFocusedRowCellDisplayText("SCardNum".ToUpper());
-            var type = btnPut.Enabled ?  "未发放" : "已发放" ;
+            var type = dtinfo.Columns.Contains("PutoutDate") ?  "已发放" : "未发放" ;
             var  date1=txtSendDate1.Text;
             var  date2=txtSendDate2.Text;
 
@@ -411,11 +410,11 @@ namespace Zendator.LMS.UI
                  { 
                      DataRow dr=dt.NewRow(); 
                      dr["序号"]=i++; 
-                     dr["合同号"]=dtinfo.Rows [j]["StationID"].ToString();
-                     dr["网点名称"]=dtinfo.Rows [j]["StationName"].ToString();
+                     dr["合同号"]=dtinfo.Columns.Contains("StationID") ? dtinfo.Rows [j]["StationID"].ToString() : "";
+                     dr["网点名称"]=dtinfo.Columns.Contains("StationName") ? dtinfo.Rows [j]["StationName"].ToString() : "";
                      dr["会员号"]=dtinfo.Rows[j]["SCardNum"].ToString();
                      dr["会员姓名"]=dtinfo.Rows[j]["MemberName"].ToString();
-                     dr["发放日期"]=dtinfo.Rows[j]["PutoutDate"].ToString();
+                     dr["发放日期"]=dtinfo.Columns.Contains("PutoutDate") ? dtinfo.Rows[j]["PutoutDate"].ToString() : "";
                      dr["票数"]=dtinfo.Rows [j]["sumcount"].ToString();
                      dr["信息费"]=dtinfo.Rows[j]["XXFHY"].ToString();
                      dr["回扣卡号"]=dtinfo.Rows [j]["HKBankCard"].ToString();

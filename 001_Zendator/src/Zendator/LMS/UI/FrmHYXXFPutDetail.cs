@@ -206,7 +206,7 @@ namespace Zendator.LMS.UI
         public override void FormOnLoad()
         {
             BindData();
-            if (showtype == "已发放")
+            if (showtype == "已发放" || LoginUserInfo.SType != -1)
                 btnConfirm.Visible = btnPrint.Visible = false;
             MaximizeBox = false;
             MinimizeBox = false;
