@@ -105,6 +105,7 @@ namespace Zendator.LMS.UI
                         GetStateInfo(dtBind);
                     }
                 }
+                SelectIndex = 0;
             }
             else
             {
@@ -239,8 +240,7 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
 
-            string sql = this.GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
