@@ -306,8 +306,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            String sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         void winGridView1_OnPageChanged(object sender, EventArgs e)
         {
@@ -1150,7 +1149,7 @@ namespace Zendator.LMS.UI
                     txtSearchBillid.Focus();
                     return;
                 }
-                DataRow[] rows = dtBind.Select("BillCode like '" + EscapeSql(strsearch) + "%'");
+                DataRow[] rows = dtBind == null ? new DataRow[0] : dtBind.Select("BillCode like '" + EscapeSql(strsearch) + "%'");
                 if (rows.Length > 1)
                 {
                     MessageDxUtil.ShowTips("该货号有两条或两条以上记录，请手工选择");
