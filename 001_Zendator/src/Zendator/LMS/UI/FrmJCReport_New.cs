@@ -80,7 +80,7 @@ namespace Zendator.LMS.UI
         {
             string txtWhere = GetConditionSql();
             IFreightBillService s = CallerFactory<IFreightBillService>.Instance;
-            btnPunish.AllToExport = s.FindToDataTable(txtWhere);
+            btnPunish.AllToExport = dtinfo;
         }
 
         private void winGridView1_OnRefresh(object sender, EventArgs e)
@@ -284,7 +284,7 @@ namespace Zendator.LMS.UI
                 }
             }
             if (!string.IsNullOrEmpty(txtStationID.CustomStationValue))
-                stationids += txtStationID.CustomStationValue + "," + stationids;//网点选择查询条件
+                stationids = txtStationID.CustomStationValue + "," + stationids;//网点选择查询条件
 
             stationids = stationids.TrimEnd(',');
 
