@@ -238,9 +238,8 @@ namespace Zendator.LMS.UI
         {
             //重新设置数据源
             string condition = this.GetConditionSql();
-            // Exporting from the grid replaces the export source with a fresh query by the current
-            // condition.
-            this.winGridView1.AllToExport = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            // Exporting from the grid uses the same rows that the grid currently shows.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -523,6 +522,8 @@ namespace Zendator.LMS.UI
                 string condition = this.GetConditionSql();
                 List<FreightBillInfo> list = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<IFreightBillService>.Instance.Find(condition);
                 DataTable dt = DataTableHelper.CreateTable("序号|int,票号,货号,外联单号,发货日期,起运站编号,到达站编号,终到站,运输类别(普运/快运),会员卡,签回单,等通知放货,发货人,发货电话,收货人,收货电话,货名,包装,件数,重量,体积,货物类型(取值3种:空，轻货，重货),备注,货物状态,打印次数,票种:0手工1微机,2移动,相关联票号,票据属性，0正常票，1返程票，2回单票,运费,运费方式,接货费,送货费,送货费方式,保价,保价率,保费,代收款,短途费,发票类型(取值3种: 空，普通，增值),税金,制单员,制单日期,内部号,开票公司,开票部门,开票网点");
+                dt.Columns["票种:0手工1微机"].ColumnName = "票种:0手工1微机,2移动";
+                dt.Columns.Remove("2移动");
                 //写入
                 DataRow newRow;
                 // Row numbers start at 1 and follow list order.
