@@ -191,7 +191,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string condition = this.GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -206,7 +206,7 @@ namespace Zendator.LMS.UI
             {
                 condition = new SearchCondition();
                 condition.AddDateCondition("ReportDate", this.txtReportDate1, this.txtReportDate2);
-                condition.AddCondition("stype", this.txtStype.EditValue.ToString(), SqlOperator.Equal);
+                condition.AddCondition("stype", Convert.ToString(this.txtStype.EditValue), SqlOperator.Equal);
             }
 
             string conditionSql = condition.BuildConditionSql().Replace("Where", "");
@@ -289,7 +289,7 @@ namespace Zendator.LMS.UI
 
             string condition = this.GetConditionSql();
 
-            addstype = txtStype.EditValue.ToString();
+            addstype = Convert.ToString(txtStype.EditValue);
             addsdate = this.txtReportDate1.Text.ToDateTime().ToString("yyyy-MM-dd");
             addedate = this.txtReportDate2.Text.ToDateTime().ToString("yyyy-MM-dd");
 
