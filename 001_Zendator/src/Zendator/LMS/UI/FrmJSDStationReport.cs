@@ -198,7 +198,13 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string queryCondition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(queryCondition);
+            string sql = "select a.ID,a.STATIONID,a.STATIONNAME,b.Principal,CONVERT(varchar(10),StartDate,121)+' ~ '+CONVERT(varchar(10),EndDate,121) StartEndDate,LeftMoney,SumMoney,PutMoney,OperDate,OperName,AuditDate,AuditName,DownDate,DownName,SignDate,SignName,State,Name,a.FeeCard,a.FeeName,a.FeeBankName,DownID,DownMemo,SignMemo" +
+                                      ",CONVERT(varchar(10),StartDate,121) StartDate,CONVERT(varchar(10),EndDate,121) EndDate,FinCode " +
+                                    " from TFin_JSDStationReport a left join tm_citylist b " +
+                                    "on a.stationid=b.stationid " +
+                                    " where " + queryCondition +
+                                    " order by a.id desc";
+            winGridView1.AllToExport = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
         }
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
         {
@@ -230,22 +236,23 @@ namespace Zendator.LMS.UI
                     condition.AddDateCondition("SignDate", txtReportDate1, txtReportDate2);
                 }
 
-                if (txtStype.EditValue.ToString()=="0"||txtStype.EditValue.ToString()=="3")
+                string stype = Convert.ToString(txtStype.EditValue);
+                if (stype=="0"||stype=="3")
                 {
                     condition.AddCondition("b.stype", txtStype.EditValue.ToString(), SqlOperator.Equal);
                     condition.AddCondition("b.IsOutSideReport", "0", SqlOperator.Equal);
                 }
                 else
-                    if (txtStype.EditValue.ToString() == "5")
+                    if (stype == "5")
                 {
                     condition.AddCondition("b.stype", "1", SqlOperator.Equal);
                     condition.AddCondition("b.IsOutSideReport", "0", SqlOperator.Equal);
                 }
-                else if (txtStype.EditValue.ToString() == "6")
+                else if (stype == "6")
                 {
                     condition.AddCondition("b.IsOutSideReport", "1", SqlOperator.Equal);
                 }
-                else if (txtStype.EditValue.ToString() == "3")
+                else if (stype == "3")
                 {
                     condition.AddCondition("b.stype", txtStype.EditValue.ToString(), SqlOperator.Equal);
                 }
