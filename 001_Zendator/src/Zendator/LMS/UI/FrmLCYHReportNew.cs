@@ -101,6 +101,7 @@ namespace Zendator.LMS.UI
         #endregion
         private DataTable userdt = new DataTable();
         DataTable dt = new DataTable();
+        string searchType = "";
         string moduleName = "货台余货统计";
         /// <summary>
         /// 初始化字典项
@@ -197,7 +198,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string strWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strWhere);
+            winGridView1.AllToExport = dt;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -333,6 +334,7 @@ namespace Zendator.LMS.UI
             }
 
             dt = CallerFactory<IFreightBillService>.Instance.SqlTable(str);
+            searchType = this.txtSearchType.Text;
             this.winGridView1.DataSource = dt;
             this.winGridView1.gridView1.BestFitColumns();
             if (dt.Rows.Count <= 0)
@@ -547,12 +549,12 @@ namespace Zendator.LMS.UI
             if (!string.IsNullOrEmpty(saveFile))
             {
                 DataTable dt1 = DataTableHelper.CreateTable("序号|int,发车月份,发车网点,到达网点,财务编码,发付,月结,回单付,代扣,发付类合计,提付,储值,运费合计,手核运费,送货费,保费,代收款,省外运费");
-                if (this.txtSearchType.Text == "明细查询")
+                if (searchType == "明细查询")
                 {
                     string col = "序号|int,到达站编码,到达站,货台,线路,线路名称"+this.winGridView1.DisplayColumns.Replace("EndStation,Eaddress,platcode,lineid,linename","");
                     dt1 = DataTableHelper.CreateTable(col);
                 }
-                else if (this.txtSearchType.Text == "汇总查询")
+                else if (searchType == "汇总查询")
                 {
                     dt1 = DataTableHelper.CreateTable("序号|int,到达站编码,到达站,货台,线路,线路名称,总余运费,总余代收,总余票数,天数,平均余运费,平均余代收,平均余票数");
                 }
@@ -562,7 +564,7 @@ namespace Zendator.LMS.UI
                 {
                     DataRow dr = dt1.NewRow();
                     dr["序号"] = i++;
-                    if (this.txtSearchType.Text == "明细查询")
+                    if (searchType == "明细查询")
                     {
                         dr["到达站编码"] = dt.Rows[j]["EndStation"].ToString();
                         dr["到达站"] = dt.Rows[j]["Eaddress"].ToString();
