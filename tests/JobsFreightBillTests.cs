@@ -921,6 +921,42 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void WeChatOrder_SenderCardOnTheWhiteListButWithoutMemberRow_TheBillIsSaved()
+        {
+            // the order comes with the sender's member card; the operator types the sender's new card over it, which the
+            // white list (会员卡白名单) lets through although the member table does not hold it yet
+            string orderNo = Db.Uid("WX"), eName = Db.Uid("微信收"), member = Db.Uid("VIP"), card = Db.Uid("NEW");
+            object whiteList = Db.Value("select ConValue from TM_SysConfig where ConName='MemberWhiteList'");
+            Db.Exec("update TM_SysConfig set ConValue=@p0 where ConName='MemberWhiteList'", card);
+            Db.Exec("insert into TC_MemberS (OpeningStation, MemberID, MemberName, Tel, IsValid, IsBlackList, LevelCode) values ('101', @p0, '周晓明', '13900000011', '1', '0', '01')", member);
+            Db.Exec("insert into T_WX_Order (OrderNo,StartStation,EndStation,EndStationName,EndStationIDT,SCardNum,SendUserName,SendUserPhone,ReceiveUserName,ReceiveUserPhone,ReceiveAddress,GoodsName,PackType,GoodsNum,GoodsWeight,GoodsVolume,Payment,FreightValue,BFValue,Commision,ISBackTicket,IsBTWF,CreateTime,Status,Remark,IsDel) " +
+                "values (@p0,'101','201','洛阳分公司','201',@p2,'周晓明','13900000011',@p1,'13800000011','洛阳市西工区示例路8号','服装','纸箱',3,15,0.1,'提付',0,0,0,'0','0',now(),0,'微信下单',0)", orderNo, eName, member);
+            try
+            {
+                using (var h = new FormHarness())
+                using (h.As("zz101"))
+                {
+                    Form list = h.Open("Zendator.LMS.UI.FrmWXOrderList");
+                    DataTable orders = h.Grid(list);
+                    int row = orders.Rows.IndexOf(orders.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["OrderNo"]) == orderNo));
+                    h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridViewPager1")).gridView1.FocusedRowHandle = row);
+                    Form dlg = h.Click(list, "btnEdit");
+                    Assert.StartsWith("周晓明", h.Get<Control>(dlg, "lblMemberName").Text);
+                    h.Set(dlg, "txtCarriage", "40");
+                    h.Set(dlg, "txtSCardNum", card);   // the last field typed before saving
+                    h.Click(dlg, "btnSave");
+                    Assert.Contains("开票成功", h.Messages);
+                    Assert.Equal(card, Db.Value("select SCardNum from TF_FreightBill where EName=@p0", eName));
+                }
+            }
+            finally
+            {
+                Db.Exec("update TM_SysConfig set ConValue=@p0 where ConName='MemberWhiteList'", whiteList);
+                Db.Exec("delete from TC_MemberS where MemberID=@p0", member);
+            }
+        }
+
+        [Fact]
         public void RouteChange_SendsAHubBillToAnotherStation_WaitingBillsRefused()
         {
             using (var h = new FormHarness())

@@ -310,7 +310,12 @@ namespace Zendator.LMS.UI
             {
                 // The piece code is the last four characters of the bill number plus the piece
                 // count, e.g. "12345678" with 3 pieces gives "5678-3"; a bill number shorter than
-                // four characters throws.
+                // four characters is rejected.
+                if (txtBillID.Text.Trim().Length < 4)
+                {
+                    MessageDxUtil.ShowTips("需填写正确运单号！");
+                    return false;
+                }
                 info.BillCode = txtBillID.Text.Trim().Substring(txtBillID.Text.Trim().Length - 4, 4) + "-" + txtFreightNum.Text;
             }
 
@@ -405,10 +410,15 @@ namespace Zendator.LMS.UI
             info.PutCommsionType = "0";
 
             MemberSInfo mInfo = CallerFactory<IMemberSService>.Instance.FindSingle("MemberID='" + info.SCardNum.ToString().Replace("'", "''") + "'");
+            // A card without a member row (one the white list lets through) earns no points.
+            if (mInfo == null)
+            {
+                memberPoint.Points = 0;
+            }
             // mInfo is read before the empty check, so a blank card number still looks up a
             // member; the discount applies only when the card is set, the member allows discounts
             // and the start station appears in DiscountStationIDs.
-            if (info.SCardNum != "" && mInfo.IfDiscount == "1" && mInfo.DiscountStationIDs.IndexOf(info.StartStation) >= 0) //使用本线短途折让
+            if (info.SCardNum != "" && mInfo != null && mInfo.IfDiscount == "1" && mInfo.DiscountStationIDs.IndexOf(info.StartStation) >= 0) //使用本线短途折让
             {
                 info.Xxfhy = StringExtensionMethod.ToDecimal(txtXXFValue.Text, 0);
                 info.XXFValue = info.XXFZB = 0;
@@ -436,7 +446,7 @@ namespace Zendator.LMS.UI
             {
                 // The tax type name is taken from dtTaxType only for billType "3" without sender
                 // member rows; otherwise the first sender member row wins, and the edit box text
-                // is used only when dtMemberSend is null.
+                // is used only when dtMemberSend is null or empty.
                 if ((this.dtMemberSend == null || this.dtMemberSend.Rows.Count == 0) && billType == "3")
                 {
                     DataRow[] dacr = dtTaxType.Select("ConValue='" + StringExtensionMethod.ToDecimal(txtTaxType.EditValue.ToString(), 0) + "'");
@@ -447,9 +457,9 @@ namespace Zendator.LMS.UI
                 }
                 else
                 {
-                    // An empty but non-null dtMemberSend reaches Rows[0] here when billType is not
+                    // An empty dtMemberSend falls back to the edit box text when billType is not
                     // "3".
-                    if (this.dtMemberSend != null)
+                    if (this.dtMemberSend != null && this.dtMemberSend.Rows.Count > 0)
                         info.TaxType = this.dtMemberSend.Rows[0]["TaxType"].ToString();
                     else
                         info.TaxType = this.txtTaxType.Text;
