@@ -243,6 +243,7 @@ namespace Zendator.LMS.UI
             }
             catch (System.Exception ex)
             {
+                this.Enabled = true;
                 LogTextHelper.Error(ex.Message);
                 MessageDxUtil.ShowError(ex.Message);
             }
