@@ -115,18 +115,18 @@ namespace Zendator.LMS.UI
             this.ID = OrderID = orderid; //微信开单，将内部订单号作为参数传过来
 
             // SType -1 and 2 both count as head office. The warning is shown and Close() is
-            // requested, but the constructor continues and still loads payments, cost rules and
-            // goods types before the form is disposed.
+            // requested once the form loads, but the constructor continues and still loads
+            // payments, cost rules and goods types before the form is closed.
             if (base.LoginUserInfo.SType == -1 || base.LoginUserInfo.SType == 2)
             {
                 MessageDxUtil.ShowWarning("总部不能使用此功能");
-                this.Close();
+                this.Load += (s, e) => this.Close();
             }
 
             billType = type;
 
-            // This check repeats the head-office test above on purpose: Close() inside a
-            // constructor does not stop execution, so the rest of the constructor still runs for
+            // This check repeats the head-office test above on purpose: the close is deferred
+            // until the form loads, so the rest of the constructor still runs for
             // head-office users, and only the non-head-office branch unlocks the value field.
             if (base.LoginUserInfo.SType != -1 && base.LoginUserInfo.SType != 2) //非总部 除支付方式不见不可改
             {
@@ -173,6 +173,7 @@ namespace Zendator.LMS.UI
             {
                 bIsEnableCost = false;
                 bIsPriceLimit = false;
+                cbDisplay.Checked = false;
             }
             else
             {
