@@ -78,7 +78,7 @@ namespace Zendator.LMS.UI
                 }
                 else if (this.txtStype.EditValue.ToString() == "2")
                 {
-                    if (this.txtZZCompany.EditValue == null || this.txtZZCompany.EditValue.ToString() == "")
+                    if (this.txtZZCompany.EditValue == null || this.txtZZCompany.EditValue.ToString().Trim() == "")
                     {
                         MessageDxUtil.ShowTips("请选择物流公司");
                         this.txtZZCompany.Focus();
@@ -132,7 +132,15 @@ namespace Zendator.LMS.UI
                 // type "2" the new value is the company's display text rather than its code.
                 // Example: "修改中转站电话:123修改为456。" followed by the note.
                 fevent.Description = "修改" + chineseType + ":" + this.txtOldContext.Text + "修改为" + ((this.txtStype.EditValue.ToString() == "2") ? this.txtZZCompany.Text : this.txtNewContext.Text) + "。" + this.memoEdit1.Text.Trim();
-                string str2 = CallerFactory<IThirdFreightInfoService>.Instance.ThirdModiftyInfo(Stypedic, fevent);
+                string str2;
+                try
+                {
+                    str2 = CallerFactory<IThirdFreightInfoService>.Instance.ThirdModiftyInfo(Stypedic, fevent);
+                }
+                finally
+                {
+                    this.btnSave.Enabled = true;
+                }
                 // Only an empty string counts as success. Any other return value, including a
                 // message, is reported as a failure and the dialog stays open.
                 if (str2 != "")
