@@ -279,13 +279,12 @@ namespace Zendator.LMS.UI
             btnAddNew_Click(null, null);
         }
         /// <summary>
-        /// Export through the grid's own button uses FindToDataTable with the same WHERE text, not
-        /// the SQL built in BindData. Its columns can therefore differ from what is on screen.
+        /// Export through the grid's own button uses the rows of the SQL built in BindData, as
+        /// shown on screen.
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            String sqlWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -713,6 +712,11 @@ namespace Zendator.LMS.UI
 
             // Writes only the rows of the last query, in a fixed column layout per SearchType.
             // This is separate from the grid's own export.
+            if (dtinfo == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string saveFile = MELNEMEX.Framework.Commons.FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(saveFile))
             {
