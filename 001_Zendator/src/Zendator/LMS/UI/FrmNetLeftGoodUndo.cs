@@ -63,7 +63,12 @@ namespace Zendator.LMS.UI
             if (SearchType == "明细查询")
             {
                 string date1, date2, date3;
-                DateTime MyTime = Convert.ToDateTime(this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "StationInDate".ToUpper()).ToString());
+                object signDate = this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "StationInDate".ToUpper());
+                if (signDate == null || signDate == DBNull.Value || signDate.ToString() == "")
+                {
+                    return;
+                }
+                DateTime MyTime = Convert.ToDateTime(signDate.ToString());
                 date1 = MyTime.ToString("yyyyMMdd");
 
                 MyTime = DateTime.Now;
@@ -205,8 +210,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -416,6 +420,11 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (dtinfo == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string strFileName = FileDialogHelper.SaveExcel(string.Format("{0}.xls", this.moduleName + "-" + DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(strFileName))
             {
