@@ -317,7 +317,7 @@ namespace Zendator.LMS.UI
                     // again by its field values to print it. Cost and Amount are compared as
                     // quoted text of the decimals, and if no row matches, printing is skipped but
                     // the save still counts as successful.
-                    Zendator.LMS.Entity.OilCardDetailInfo infotemp = CallerFactory<IOilCardDetailService>.Instance.FindSingle("OilCard='" + SqlEscape(info.OilCard) + "' and StationId='" + SqlEscape(info.StationId) + "' and CarCode='" + SqlEscape(info.CarCode) + "' and OilType='" + SqlEscape(info.OilType) + "' and Cost='" + info.Cost + "' and Amount='" + info.Amount + "' and Remark='" + SqlEscape(info.Remark) + "'");
+                    Zendator.LMS.Entity.OilCardDetailInfo infotemp = CallerFactory<IOilCardDetailService>.Instance.FindSingle("OilCard='" + SqlEscape(info.OilCard) + "' and StationId='" + SqlEscape(info.StationId) + "' and CarCode='" + SqlEscape(info.CarCode) + "' and OilType='" + SqlEscape(info.OilType) + "' and Cost='" + info.Cost + "' and Amount='" + info.Amount + "' and Remark='" + SqlEscape(info.Remark) + "' and CreateTime>='" + info.CreateTime.ToString("yyyy-MM-dd'T'HH:mm:ss") + "'");
                     if (infotemp != null)
                     {
                         //打印油卡加油清单
@@ -566,7 +566,7 @@ namespace Zendator.LMS.UI
             {
                 // Same look-up as in SaveAddNew; the print dialog is modal, so the form closes
                 // only after printing is dismissed.
-                Zendator.LMS.Entity.OilCardDetailInfo infotemp = CallerFactory<IOilCardDetailService>.Instance.FindSingle("OilCard='" + SqlEscape(info.OilCard) + "' and StationId='" + SqlEscape(info.StationId) + "' and CarCode='" + SqlEscape(info.CarCode) + "' and OilType='" + SqlEscape(info.OilType) + "' and Cost='" + info.Cost + "' and Amount='" + info.Amount + "' and Remark='" + SqlEscape(info.Remark) + "'");
+                Zendator.LMS.Entity.OilCardDetailInfo infotemp = CallerFactory<IOilCardDetailService>.Instance.FindSingle("OilCard='" + SqlEscape(info.OilCard) + "' and StationId='" + SqlEscape(info.StationId) + "' and CarCode='" + SqlEscape(info.CarCode) + "' and OilType='" + SqlEscape(info.OilType) + "' and Cost='" + info.Cost + "' and Amount='" + info.Amount + "' and Remark='" + SqlEscape(info.Remark) + "' and CreateTime>='" + info.CreateTime.ToString("yyyy-MM-dd'T'HH:mm:ss") + "'");
                 if (infotemp != null)
                 {
                     //打印油卡加油清单
