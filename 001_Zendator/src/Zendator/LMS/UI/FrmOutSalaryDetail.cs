@@ -121,12 +121,11 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // The export-all path builds its data from the advanced search condition against the
-            // freight bill service, not from the query BindData runs, so it is independent of the
+            // The export-all path uses the rows from the last BindData query, so it matches the
             // list on screen.
             string sql = GetConditionSql();
             //导出全部
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = dt;
 
         }
         /// <summary>
