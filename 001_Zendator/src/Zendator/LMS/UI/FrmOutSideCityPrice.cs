@@ -264,7 +264,7 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = dtinfo;
 
         }
         #endregion
@@ -274,7 +274,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void txtBelongHQ_EditValueChanged(object sender, EventArgs e)
         {
-            txtStationID.CustomBelongHQ = txtBelongHQ.EditValue.ToString();
+            txtStationID.CustomBelongHQ = Convert.ToString(txtBelongHQ.EditValue);
             txtStationID.CustomSType = "1";
             txtStationID.BindData();
             txtStationID.CustomStationValue = "";
