@@ -269,7 +269,7 @@ namespace Zendator.LMS.UI
             string whereString = GetConditionSql();
             //同时导出所有数据，而不是当前屏幕呈现的数据
             //使用下述代码可以获取sqlServer数据库中查询后的数据
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(whereString); 
+            winGridView1.AllToExport = dtinfo; 
         }
 
         /// <summary>
@@ -372,7 +372,7 @@ namespace Zendator.LMS.UI
                     // With route grouping on, the summary columns become LineID, LineName and
                     // BillCount. Only LineName and BillCount are displayed, matching the alias
                     // branch above.
-                    strSql2 = string.Format(@"SELECT c.LineID,d.LineName,COUNT(*) BillCount FROM dbo.TF_FreightTransfer a LEFT JOIN dbo.TF_FreightBill b ON a.BillPkid = b.ID LEFT JOIN dbo.TM_CityList c ON b.EndStation = c.StationID LEFT JOIN dbo.TT_LineMain d ON c.LineID = d.ID LEFT JOIN dbo.TM_CityList e ON b.StartStation = e.StationID WHERE a.HQOutDate > '{0}' AND a.HQOutDate < '{1}'  AND c.SType = '1' AND c.IsOutSide = '0'  GROUP BY c.LineID,d.LineName ORDER BY c.LineID,d.LineName", BTime, ETime);
+                    strSql2 = string.Format(@"SELECT c.LineID,d.LineName,COUNT(*) BillCount FROM dbo.TF_FreightTransfer a LEFT JOIN dbo.TF_FreightBill b ON a.BillPkid = b.ID LEFT JOIN dbo.TM_CityList c ON b.EndStation = c.StationID LEFT JOIN dbo.TT_LineMain d ON c.LineID = d.ID LEFT JOIN dbo.TM_CityList e ON b.StartStation = e.StationID WHERE a.HQOutDate > '{0}' AND a.HQOutDate < '{1}'  AND c.SType = '1' AND c.IsOutSideReport = '0'  GROUP BY c.LineID,d.LineName ORDER BY c.LineID,d.LineName", BTime, ETime);
                 }
 
                 dtinfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(strSql);
@@ -439,7 +439,7 @@ namespace Zendator.LMS.UI
             // until the next search replaces it.
             for (int i = 0; i < dtinfohz.Rows.Count && i < dt.Rows.Count; i++)
             {
-                dt.Rows[i]["HQOutDatehz"] = dtinfohz.Rows[i]["HQOutDatehz"].ToString();
+                dt.Rows[i]["HQOutDatehz"] = dtinfohz.Columns.Contains("HQOutDatehz") ? dtinfohz.Rows[i]["HQOutDatehz"].ToString() : dtinfohz.Rows[i]["LineName"].ToString();
                 dt.Rows[i]["BillCount"] = dtinfohz.Rows[i]["BillCount"].ToString();
             }
 
