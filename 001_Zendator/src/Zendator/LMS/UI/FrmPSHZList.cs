@@ -191,8 +191,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(strWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -393,23 +392,23 @@ namespace Zendator.LMS.UI
 
 
                 int i = 1;
-                for (int j = 0; j < dtinfo.Rows.Count; j++)
+                for (int j = 0; dtinfo != null && j < dtinfo.Rows.Count; j++)
                 {
                     DataRow row;
                     row = dt.NewRow();
                     row["序号"] = i++;
-                    row["日期"] = dtinfo.Rows[j]["LDate"].ToString();
-                    row["发付"] = dtinfo.Rows[j]["SignFF"].ToString();
-                    row["月结"] = dtinfo.Rows[j]["SignYJ"].ToString();
-                    row["回单付"] = dtinfo.Rows[j]["SignHDF"].ToString();
-                    row["代扣"] = dtinfo.Rows[j]["SignDK"].ToString();
-                    row["提付"] = dtinfo.Rows[j]["SignTF"].ToString();
-                    row["储值"] = dtinfo.Rows[j]["SignCZ"].ToString();
-                    row["手核运费"] = dtinfo.Rows[j]["SignCheckCarriage"].ToString();
-                    row["运费"] = dtinfo.Rows[j]["SignCarriage"].ToString();
-                    row["送货费"] = dtinfo.Rows[j]["SignSHFValue"].ToString();
-                    row["保费"] = dtinfo.Rows[j]["SignBFValue"].ToString();
-                    row["代收款"] = dtinfo.Rows[j]["SignCommision"].ToString();
+                    row["日期"] = GetCellText(dtinfo.Rows[j], "LDate");
+                    row["发付"] = GetCellText(dtinfo.Rows[j], "SignFF");
+                    row["月结"] = GetCellText(dtinfo.Rows[j], "SignYJ");
+                    row["回单付"] = GetCellText(dtinfo.Rows[j], "SignHDF");
+                    row["代扣"] = GetCellText(dtinfo.Rows[j], "SignDK");
+                    row["提付"] = GetCellText(dtinfo.Rows[j], "SignTF");
+                    row["储值"] = GetCellText(dtinfo.Rows[j], "SignCZ");
+                    row["手核运费"] = GetCellText(dtinfo.Rows[j], "CheckCarriage");
+                    row["运费"] = GetCellText(dtinfo.Rows[j], "Carriage");
+                    row["送货费"] = GetCellText(dtinfo.Rows[j], "SHFValue");
+                    row["保费"] = GetCellText(dtinfo.Rows[j], "BFValue");
+                    row["代收款"] = GetCellText(dtinfo.Rows[j], "Commision");
                     dt.Rows.Add(row);
                 }
                 try
@@ -434,6 +433,11 @@ namespace Zendator.LMS.UI
                     MessageDxUtil.ShowError(ex.Message);
                 }
             }
+        }
+
+        private static string GetCellText(DataRow dr, string columnName)
+        {
+            return dr.Table.Columns.Contains(columnName) ? dr[columnName].ToString() : "";
         }
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
