@@ -64,7 +64,7 @@ namespace Zendator.LMS.UI
                     {
                         // Field names are compared in upper case, matching how every column of the
                         // loaded table is looked up here.
-                        if (e.Column.FieldName == "PlanDealDate".ToUpper())
+                        if (e.Column.FieldName == "PlanDealDate".ToUpper() && e.ListSourceRowIndex >= 0 && e.ListSourceRowIndex < this.dt.Rows.Count)
                         {
                             //“分拨库存超时”此类罚单应处理时间显示为当天，不允许超过24时。
                             var dataRow = this.dt.Rows[e.ListSourceRowIndex];
