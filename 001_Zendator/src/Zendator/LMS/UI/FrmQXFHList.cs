@@ -230,10 +230,8 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string condition = GetConditionSql();
-            // Export takes every row that matches the base condition, not only the rows on the
-            // current page.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            // Export takes the rows shown in the grid, with every filter BindData applies.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {
@@ -335,9 +333,8 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("LPState", "理赔状态");
 
             string condition = GetConditionSql();
-            // The end station, platform and line filters are added only here. The grid export in
-            // winGridView1_OnStartExport and btnExport_Click use GetConditionSql alone and do not
-            // apply them.
+            // The end station, platform and line filters are added only here. btnExport_Click
+            // uses GetConditionSql alone and does not apply them.
             if (txtEndStation.CustomStationValue != "") { condition = condition + " and EndStation='" + SqlEscape(txtEndStation.CustomStationValue) + "'"; }
             if (txtPlatCode.EditValue != null && txtPlatCode.EditValue.ToString() != "") { condition = condition + " and PlatCode='" + SqlEscape(txtPlatCode.EditValue.ToString()) + "'"; }
             if (txtLineName.EditValue != null && txtLineName.EditValue.ToString() != "") { condition = condition + " and LineID='" + SqlEscape(txtLineName.EditValue.ToString()) + "'"; }
@@ -503,6 +500,8 @@ namespace Zendator.LMS.UI
                 // type. The header texts must match those read in ExcelData_OnDataSave for an
                 // export to re-import.
                 DataTable dt = DataTableHelper.CreateTable("序号|int,票号,货号,外联单号,发货日期,起运站编号,到达站编号,终到站,运输类别(普运/快运),会员卡,签回单,等通知放货,发货人,发货电话,收货人,收货电话,货名,包装,件数,重量,体积,货物类型(取值3种:空，轻货，重货),备注,货物状态,打印次数,票种:0手工1微机,2移动,相关联票号,票据属性，0正常票，1返程票，2回单票,运费,运费方式,接货费,送货费,送货费方式,保价,保价率,保费,代收款,短途费,发票类型(取值3种: 空，普通，增值),税金,制单员,制单日期,内部号,开票公司,开票部门,开票网点");
+                dt.Columns["票种:0手工1微机"].ColumnName = "票种:0手工1微机,2移动";
+                dt.Columns.Remove("2移动");
                 DataRow dr;
                 int i = 1;
                 for (int j = 0; j < DsInfo.Count; j++)
