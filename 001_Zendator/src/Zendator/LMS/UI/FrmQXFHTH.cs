@@ -144,7 +144,7 @@ namespace Zendator.LMS.UI
         {
             //此处获取数据可以使用DataTable,比Datatable绑定的List更效率高
             string condition = "";
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            winGridView1.AllToExport = dtDown;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
