@@ -46,6 +46,8 @@ namespace Zendator.LMS.UI
         /// 发运类型
         /// </summary>
         public string freightType = "";
+        //打开时的发运类型
+        private string openFreightType = "";
 
         public string billpkidlist = "";
 
@@ -103,6 +105,7 @@ namespace Zendator.LMS.UI
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            openFreightType = freightType;
 
             // The station's StationTruckRatio stays 0 when no city row matches. Saving with the
             // 扣网点 payment type then stops at the zero-ratio check.
@@ -283,6 +286,7 @@ namespace Zendator.LMS.UI
                 #region 判断票据到站是否符合快运发车
                 // Route checks run only when the arrival station differs from BelongHQ. Passing
                 // them switches freightType to "newZXZD", which makes the save use StationAllSend.
+                freightType = openFreightType;
                 if (txtArriveStation.EditValue.ToString() != LoginUserInfo.BelongHQ)
                 {
                     // The arrival value comes from the bound lookup, so a matching CityDT row is
@@ -351,8 +355,8 @@ namespace Zendator.LMS.UI
                             return;
                         }
                     }
-                    // freightType is a field and is not reset at the start of a save. Once set, it
-                    // stays "newZXZD" for later attempts in the same dialog.
+                    // freightType is restored to its value at load at the start of each save, so
+                    // "newZXZD" applies only to this attempt.
                     freightType = "newZXZD";
                 }
 
