@@ -274,7 +274,7 @@ namespace Zendator.LMS.UI
                                       "sum(case Rtype when 'E' then isnull(RCarriage,0) else 0 end) SumEwm," +
                                       "sum(case Rtype when 'N' then isnull(RCarriage,0) else 0 end) SumNX," +
                                       "sum(case Rtype when 'C' then isnull(RCarriage,0) else 0 end) SumCCB" +
-                                      " from TFin_CityRemitance a left join TM_CityList b on a.StationID=b.StationID where " + cmdText+
+                                      " from TFin_CityRemitance a left join TM_CityList b on a.StationID=b.StationID where a.State=1 and " + cmdText+
                                       " group by FinCode,b.StationID,b.StationName";
 
             dtSouce = CallerFactory<ICityRemitanceService>.Instance.SqlTable(countSql);
@@ -416,6 +416,11 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (dbImport == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
 
             string filename;
             filename = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + DateTime.Now.ToString("yyyyMMdd")));
