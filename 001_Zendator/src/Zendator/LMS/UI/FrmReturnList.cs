@@ -271,9 +271,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
             
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -599,7 +598,7 @@ namespace Zendator.LMS.UI
 
                 DataRow dr;
                 int i = 1;
-                for (int n = 0; n < dtSelect.Rows.Count; n++)
+                for (int n = 0; dtSelect != null && n < dtSelect.Rows.Count; n++)
                 {
                     dr = dt.NewRow();
                     dr["序号"] = i++;
