@@ -368,8 +368,9 @@ namespace Zendator.LMS.UI
                         MessageDxUtil.ShowTips("目的地不可修改到达站！");
                         return;
                     }
-                    // IsPreBill is not part of the row re-read above. It holds the value cached by
-                    // the last BindData call for the first result row.
+                    // IsPreBill is not part of the row re-read above. It is taken from the focused
+                    // grid row, the same row that supplied the ID.
+                    IsPreBill = this.winGridView1.gridView1.GetFocusedRowCellDisplayText("IsPreBill");
                     if (IsPreBill == "1")
                     {
                         MessageDxUtil.ShowTips("议价票不能进行修改");
