@@ -988,6 +988,27 @@ namespace Zendator.Tests
             }
         }
 
+        [Fact]
+        public void RouteChange_TypedBillWithoutEnter_IsTheOneRerouted()
+        {
+            using (var h = new FormHarness())
+            {
+                string opened = HubBill(h), typed = HubBill(h);
+                Form list = h.Open("Zendator.LMS.UI.FrmSWBillModifyList");
+                h.Set(list, "txtBillID", opened);
+                h.Click(list, "btnSearch");
+                h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
+                Form dlg = h.Click(list, "btnEaddress");
+                h.Set(dlg, "txtBillID", typed); // another bill typed over the box, no Enter
+                h.Set(dlg, "txtEndStation_New", "202");
+                h.Set(dlg, "txtRemark", "临调至开封");
+                h.Click(dlg, "btnSave");
+                Assert.Contains("修改成功！", h.Messages);
+                Assert.Equal("202", Db.Value("select EndStation from TF_FreightBill where BillID=@p0", typed));
+                Assert.Equal("201", Db.Value("select EndStation from TF_FreightBill where BillID=@p0", opened));
+            }
+        }
+
         /// <summary>A hand-written (白票) member bill with COD waiting for the white-ticket audit.</summary>
         private static string WhiteBill(FormHarness h)
         {

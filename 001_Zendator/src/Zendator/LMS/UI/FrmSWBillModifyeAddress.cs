@@ -160,7 +160,12 @@ namespace Zendator.LMS.UI
             dt = CallerFactory<IFreightBillService>.Instance.SqlTable(strwhere);
             if (dt.Rows.Count > 0)
             {
+                ID = dt.Rows[0]["ID"].ToString();
                 txtState.Text = dt.Rows[0]["State"].ToString();
+            }
+            else
+            {
+                txtState.Text = "";
             }
             #region 货物号
             // A 10-character number is handled as a ticket number (票据号) in the second branch. Any
