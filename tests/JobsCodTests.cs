@@ -441,6 +441,11 @@ namespace Zendator.Tests
                 h.Click(d, "btnOK");
                 DataRow r = Db.Table("select BackSFeeState,BackSFeePutName from TF_FreightBill where ID=@p0", id).Rows[0];
                 Assert.Equal(new object[] { 1, "系统管理员" }, r.ItemArray);       // BackSFeeState is an int column
+
+                // 欠返 already paid (已发放): 批量发放 stays off, a commission is not paid twice
+                h.Set(f, "txtState", "1");
+                h.Click(f, "btnSearch");
+                Assert.False(h.Get<Control>(f, "btnPut").Enabled);
             }
         }
 

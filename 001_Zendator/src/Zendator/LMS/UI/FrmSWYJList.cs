@@ -237,8 +237,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -378,6 +377,7 @@ namespace Zendator.LMS.UI
                 winGridView1.BindEmptyData();
                 return;
             }
+            this.dt.Clear();
             DataTable dt = CallerFactory<ISCardDownloadService>.Instance.SqlTable("select " + selectConditon + " from " + tableCondition);
             temdt = dt;
             winGridView1.DataSource = dt;
@@ -404,7 +404,7 @@ namespace Zendator.LMS.UI
         {
             advanceCondition = null;
             FormLoad = false;
-            if (this.txtState.EditValue == "0" || this.rdType.EditValue=="欠返")
+            if (this.txtState.EditValue.ToString() == "0" && this.rdType.EditValue.ToString() == "欠返")
             {
                 this.btnPut.Enabled = true;
             }
@@ -647,7 +647,7 @@ namespace Zendator.LMS.UI
         }
         string checkFlag = "";//选中状态标志
         int selectCount = 0;//查询数据条数
-        int SelectIndex = 0;//选中索引
+        int SelectIndex = -1;//选中索引
         //通过票号查询
         private void txtBillSearch_KeyDown(object sender, KeyEventArgs e)
         {
@@ -662,7 +662,7 @@ namespace Zendator.LMS.UI
                         if (Convert.ToString(_data["BillID"].ToString()) == this.txtBillSearch.Text.Trim())//第一次没按选择默认状态
                         {
                             selectCount = 1;
-                            SelectIndex = 0;
+                            SelectIndex = -1;
                             checkFlag = Convert.ToString(winGridView1.gridView1.GetRowCellValue(i, winGridView1.gridView1.Columns[winGridView1.gridView1.Columns.Count - 1]));
                             if (checkFlag == "False")
                             {
@@ -711,7 +711,7 @@ namespace Zendator.LMS.UI
 
             this.labelControl6.Text = "已选:" + checkedCol.Count;//已选
             this.labelControl9.Text = "合计:" + DAccountTax;//合计
-            SelectIndex = 0;
+            SelectIndex = -1;
         }
 
         private void SetLabelNull()
@@ -720,7 +720,7 @@ namespace Zendator.LMS.UI
             this.lblSWXXFValue.Text = "0";
             this.labelControl6.Text = "已选:";
             this.labelControl9.Text = "合计:";
-            SelectIndex = 0;
+            SelectIndex = -1;
         }
 
         //创建一个存储选中信息的表
@@ -764,10 +764,15 @@ namespace Zendator.LMS.UI
                     }
                 }
             }
+            else if (checkNum == 0)
+            {
+                dt.Clear();
+                GetStateInfo(dt);
+            }
             else
             {
                 DataRow _data = null;
-                if (SelectIndex == 0)
+                if (SelectIndex < 0)
                 {
                      _data = winGridView1.gridView1.GetDataRow(winGridView1.gridView1.FocusedRowHandle);
                     checkFlag = Convert.ToString(winGridView1.gridView1.GetRowCellValue(winGridView1.gridView1.FocusedRowHandle, winGridView1.gridView1.Columns[winGridView1.gridView1.Columns.Count - 1]));
