@@ -179,9 +179,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            //导出车次信息
-            string strSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(strSql);
+            //导出卸车费统计信息
+            winGridView1.AllToExport = dtinfo;
         }
         /// <summary>
         /// 获取条件
@@ -244,7 +243,7 @@ namespace Zendator.LMS.UI
                     else if (txtHZtype.EditValue.ToString() == "1")
                     {
                         winGridView1.DisplayColumns = "ReturnsType,ReturnsObject,ReturnsObjectName,WorkerName,Weight,Bulk,ReturnsMoney";
-                        strSql = "select ReturnsType,ReturnsObject,b.GroupName,b.WorkerName,sum(Weight) Weight,sum([Bulk]) [Bulk],sum(ReturnsMoney) ReturnsMoney from ( " + strSql.Replace("order by TruckNum", "") + " ) a left join TT_Workgroup b on a.ReturnsObject=b.GroupCode  group by ReturnsType,ReturnsObject,b.GroupName,b.WorkerName order by ReturnsObject";
+                        strSql = "select ReturnsType,ReturnsObject,b.GroupName ReturnsObjectName,b.WorkerName,sum(Weight) Weight,sum([Bulk]) [Bulk],sum(ReturnsMoney) ReturnsMoney from ( " + strSql.Replace("order by TruckNum", "") + " ) a left join TT_Workgroup b on a.ReturnsObject=b.GroupCode  group by ReturnsType,ReturnsObject,b.GroupName,b.WorkerName order by ReturnsObject";
                     }
                     else if (txtHZtype.EditValue.ToString() == "2")
                     {
