@@ -955,7 +955,7 @@ where Convert(varchar(10),AuditDate,121)>='" + strDatePart.Split(Convert.ToChar(
                     }
                     else if (ddlCityType.Text == "省外网点")
                     {
-                        rows = dtList.Select("IsOutSideReport=1");
+                        rows = dtList.Select("IsOutSideReport=1 and SType<>3");
                     }
                     for (int i = 0; i < rows.Length; i++)//1借方数据生成
                     {
