@@ -231,10 +231,8 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export reuses the report condition but fetches bills through FindToDataTable, not
-            // the aggregated report rows.
-            string strSqlCondition = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSqlCondition);
+            // Export takes the aggregated report rows shown in the grid.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -392,7 +390,7 @@ namespace Zendator.LMS.UI
                     + "\r\n                        (case when b.stype='3' then ff.Commision else 0 end) KFCommision ,"
                     + "\r\n                        (case when d.IsOutSide='1' and b.SType!='3' then ff.Commision else 0 end) SWCommision"
                     + "\r\n                        from TF_FreightTransfer t left join TF_FreightBill ff on t.BillPkid=ff.ID left join tm_citylist b with(nolock) on ff.StartStation=b.StationID  left join tm_citylist d with(nolock) on ff.EndStation=d.StationID"
-                    + "\r\n                where " + dtconditionsql + "  union all" + "\r\n                            select billid,b.stationid,b.stationname,t.BillPkid,"
+                    + "\r\n                where " + strSqlCondition + " and " + dtconditionsql + "  union all" + "\r\n                            select billid,b.stationid,b.stationname,t.BillPkid,"
                     + "\r\n\t\t                (case when b.stype='0' and d.IsOutSide='0' then ff.Carriage else 0 end) ZHL,"
                     + "\r\n                        (case when b.stype='1' and d.stype='1' and d.IsOutSide='0' then ff.Carriage else 0 end) ZZL,"
                     + "\r\n                        (case when b.stype='1' and d.stype!='1' and d.IsOutSide='0' then ff.Carriage else 0 end) FCL ,"
@@ -404,7 +402,7 @@ namespace Zendator.LMS.UI
                     + "\r\n                        (case when b.stype='3' then ff.Commision else 0 end) KFCommision ,"
                     + "\r\n                        (case when d.IsOutSide='1' and b.SType!='3' then ff.Commision else 0 end) SWCommision"
                     + "\r\n                        from TF_FreightTransfer t left join TF_FreightBill ff on t.BillPkid=ff.ID left join tm_citylist b with(nolock) on ff.StartStation=b.StationID  left join tm_citylist d with(nolock) on ff.EndStation=d.StationID"
-                    + "\r\n                where " + dtconditionsql1 + ""; 
+                    + "\r\n                where " + strSqlCondition + " and " + dtconditionsql1 + ""; 
                 // The right join from TM_CityList keeps only the aggregated stations, then limits
                 // them to station types 0, 1 and 3 and sorts by name.
                 fieldList = fieldList
