@@ -181,9 +181,9 @@ namespace Zendator.LMS.UI
         {
             //使DataTable里数据与显现的数据一致
             string strSql = GetConditionSql();
-            // The export pulls its rows through FindToDataTable with this condition, not from
-            // dtsouce, so exported rows can differ from the bills listed on screen.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSql);
+            // The export uses the rows loaded into dtsouce, so exported rows match the bills
+            // listed on screen.
+            winGridView1.AllToExport = dtsouce;
         }
 
         private string GetConditionSql()
