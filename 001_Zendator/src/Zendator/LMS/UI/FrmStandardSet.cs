@@ -120,7 +120,8 @@ namespace Zendator.LMS.UI
                     userStandartItem.StandardType = txtStandardType.Text;
                     // Days come from the chosen year, so leap years count. For example, year 2024
                     // with i = 2 gives 29.
-                    userStandartItem.MonthDays = DateTime.DaysInMonth(year.ToInt32(0), i).ToString();
+                    int yearValue = year.ToInt32(0);
+                    userStandartItem.MonthDays = (yearValue >= 1 && yearValue <= 9999) ? DateTime.DaysInMonth(yearValue, i).ToString() : "";
                     userStandartItem.DayStandard = "";
                     userStandartItem.MoneyMultiple ="";
                 }
