@@ -19,10 +19,10 @@ namespace Zendator.LMS.UI
     public partial class FrmStateDetail : BaseDock
     {
         /// <summary>
-        /// Static fields, so every open instance of this form shares the last loaded table.
+        /// Instance fields, so each open instance of this form keeps its own last loaded table.
         /// </summary>
-        static DataTable dt;
-        static DataTable dbImport;
+        DataTable dt;
+        DataTable dbImport;
 
         public string PageType;
         public string Senddate;
@@ -193,9 +193,9 @@ namespace Zendator.LMS.UI
         {
             //导出时，把所有的数据给取出来放到winGridView1.AllToExport属性中
             string conditionSql = GetConditionSql();
-            // Export takes the full result of the advanced-search condition from the service, not
-            // only the rows shown in the grid.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // Export takes the full detail result loaded by BindData, with all filters and
+            // computed columns applied.
+            winGridView1.AllToExport = dt;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -275,6 +275,11 @@ namespace Zendator.LMS.UI
             sql += " CASE payment WHEN '月结' THEN carriage ELSE 0 END AS YJCarriage,  CASE payment WHEN '回单付' THEN carriage ELSE 0 END AS HDCarriage,  CASE payment WHEN '代扣'";
             sql += " THEN carriage ELSE 0 END AS DKCarriage, CASE payment WHEN '储值' THEN carriage ELSE 0 END AS CZCarriage,Carriage,";
             sql += " Commision, SHFValue,BfValue,XXFValue,SName,Sphone,EName,Ephone,FreightName,Memo  FROM TF_FreightBill a left join TM_CityList c on a.StartStation=c.StationID left join TM_CityList e on a.EndStation=e.StationID left join TF_FreightTransfer f on a.ID=f.BillPkid where (1=1)";
+
+            if (!string.IsNullOrEmpty(conditionWhereSql) && conditionWhereSql.Trim() != "")
+            {
+                sql = sql + " and " + conditionWhereSql;
+            }
 
             if (Type == "fhtj")
             {
