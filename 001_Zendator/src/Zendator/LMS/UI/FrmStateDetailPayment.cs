@@ -14,10 +14,10 @@ namespace Zendator.LMS.UI
     public partial class FrmStateDetailPayment : MELNEMEX.Framework.BaseUI.BaseDock
     {
         /// <summary>
-        /// Static, so every instance of this form shares the last loaded table.
+        /// Each instance of this form keeps its own last loaded table.
         /// </summary>
-        private static DataTable dt;
-        private static DataTable dbImport;//导入数据源
+        private DataTable dt;
+        private DataTable dbImport;//导入数据源
 
         private string moduleName = "统计报表明细";
         public string PageType;
@@ -152,13 +152,12 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// Export through the grid's own button reloads from the service using the advanced
-        /// condition only. It does not use the station, fee or branch filters applied in BindData.
+        /// Export through the grid's own button takes the rows loaded by BindData, with the
+        /// station, fee and branch filters applied.
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqlCondition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlCondition);
+            winGridView1.AllToExport = dt;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -261,6 +260,10 @@ namespace Zendator.LMS.UI
                 {
                     sql += " and XXFValue>0";
                 }
+            }
+            if (!string.IsNullOrWhiteSpace(sqlCondition))
+            {
+                sql += " and (" + sqlCondition + ")";
             }
             dt = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
             // dbImport and dt refer to the same table. The export loop counts rows through
