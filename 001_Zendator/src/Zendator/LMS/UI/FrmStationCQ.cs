@@ -244,8 +244,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string where = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(where);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         void winGridView1_OnPageChanged(object sender, EventArgs e)
         {
@@ -447,6 +446,11 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (this.dtinfo == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string fileName = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + System.DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(fileName))
             {
