@@ -725,9 +725,9 @@ namespace Zendator.LMS.UI
                 if (this.txtTruckNum.Text != "")
                 {
                     string strBillID = this.winGridView1.gridView1.GetFocusedRowCellDisplayText("BillID");
-                    // The data-source index is used instead of the visible row handle, so the
-                    // correct dtLeft row is read even when the grid is sorted or filtered.
-                    int rowhandle = winGridView1.gridView1.GetFocusedDataSourceRowIndex();
+                    // The focused data row is looked up in dtLeft instead of using the visible row
+                    // handle, so the correct dtLeft row is read even when the grid is sorted or filtered.
+                    int rowhandle = dtLeft.Rows.IndexOf(winGridView1.gridView1.GetFocusedDataRow());
 
                     try
                     {
@@ -812,7 +812,7 @@ namespace Zendator.LMS.UI
                     string strBillID = this.winGridView2.gridView1.GetFocusedRowCellDisplayText("BillID");
                     // This maps the focused row back to its dtRight position, as the left grid
                     // does.
-                    int rowhandle = winGridView2.gridView1.GetFocusedDataSourceRowIndex();
+                    int rowhandle = dtRight.Rows.IndexOf(winGridView2.gridView1.GetFocusedDataRow());
 
                     try
                     {
