@@ -210,7 +210,7 @@ namespace Zendator.LMS.UI
             //要得到分页查询需要导出的数据
             string sql = GetConditionSql();
 
-            winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.SqlTable("select a.ID as FID,b.ID as BAID,a.TransType,c.StationName Saddress,d.StationName Eaddress,BillID,BillCode,SendDate,SName,SPhone,Carriage,FreightName,ApplyPerson,ApplyDate,ApplyReason,DealPerson,DealDate,DealResult,DealState from TF_FreightBill a inner join TF_FreightBackApply b On a.id=b.billpkid left join TM_CityList c on a.StartStation=c.StationID left join TM_CityList d on a.EndStation=d.StationID left join TM_CityList e on b.StartStation=e.StationID where " + sql + " order by b.ApplyDate");
         }
 
         void winGridViewPager1_OnPageChanged(object sender, EventArgs e)

@@ -294,8 +294,7 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, System.EventArgs e)
         {
-            string safeSql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.FindToDataTable(safeSql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {

@@ -242,9 +242,8 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
                 //先获取所有数据
-                string sql = GetConditionSql();
 
-                winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.FindToDataTable(sql);
+                winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

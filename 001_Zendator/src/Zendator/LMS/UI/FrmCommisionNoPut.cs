@@ -139,10 +139,8 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export pulls its own data through GetConditionSql, not the grouped query shown in
-            // the grid, so exported rows can differ from the screen.
-            string conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            // Export takes the grouped rows shown in the grid.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

@@ -249,8 +249,7 @@ namespace Zendator.LMS.UI
         private void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
             //全部导出功能的实现
-            string sql = GetConditionSql();
-            winGridViewPager1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            winGridViewPager1.AllToExport = sqlSch == "" ? null : CallerFactory<ICommonFunctionService>.Instance.SqlTable(sqlSch);
         }
 
         /// <summary>

@@ -142,9 +142,7 @@ namespace Zendator.LMS.UI
         #region 导出
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            //查询条件处理
-            string strwhere = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IClaimsService>.Instance.FindToDataTable(strwhere);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         /// <summary>

@@ -104,10 +104,8 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export runs the same condition without paging, so it includes every matching row,
-            // not only the current page.
-            string sql = this.GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            // Export takes the rows the search loaded into the grid.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -230,8 +230,7 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string condition = this.GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(condition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 
         }
         /// <summary>

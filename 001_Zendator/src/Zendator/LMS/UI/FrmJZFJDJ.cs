@@ -197,10 +197,8 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export runs the bare condition through FindToDataTable rather than the joined select
-            // in BindData, so the exported rows can differ from what the grid shows.
-            string strSql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(strSql);
+            // Export takes the rows of the joined select in BindData, as the grid shows them.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

@@ -235,8 +235,7 @@ namespace Zendator.LMS.UI
         #region 导出
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string condition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(condition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         #endregion
 

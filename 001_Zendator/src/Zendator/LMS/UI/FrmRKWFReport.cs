@@ -197,8 +197,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            String ConditionSql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(ConditionSql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

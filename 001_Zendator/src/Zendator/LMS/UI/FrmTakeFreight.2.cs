@@ -373,10 +373,8 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            // Export uses the same condition as the grid but loads every matching row, not only
-            // the current page.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            // Export takes the rows the grid shows.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
         {

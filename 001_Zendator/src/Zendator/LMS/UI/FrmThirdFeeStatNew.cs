@@ -277,8 +277,7 @@ namespace Zendator.LMS.UI
         //在导出之前
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string where = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(where);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 
         }
 

@@ -498,8 +498,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -434,14 +434,12 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// Export-all reruns the current filter against the bill service, so it returns every
-        /// matching record and not just the page shown.
+        /// Export-all takes the records the current search loaded into the grid.
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string mysql = GetConditionSql();
 
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(mysql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)

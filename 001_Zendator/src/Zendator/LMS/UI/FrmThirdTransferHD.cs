@@ -145,8 +145,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, System.EventArgs e)
         {
-            string sqlCondition = this.GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlCondition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {

@@ -290,8 +290,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strCondition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<ITicketService>.Instance.FindToDataTable(strCondition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 
         }
         void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -181,8 +181,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strWhere);
+            winGridView1.AllToExport = dtInfo;
         }
 
         /// <summary>

@@ -272,8 +272,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionsql = this.GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<ITransferAccountService>.Instance.FindToDataTable(conditionsql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -255,8 +255,7 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-           var sql = GetConditionSql();
-			winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sql);
+			winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         #endregion
 
@@ -266,7 +265,7 @@ namespace Zendator.LMS.UI
 		string moduleName = "出(入)库单";
 
 		/// <summary>
-		/// Builds the WHERE body shared by the screen query and the grid export. The result starts
+		/// Builds the WHERE body of the screen query. The result starts
 		/// with its first condition joined by "and", so callers must put it after their own
 		/// "where".
 		/// </summary>

@@ -279,9 +279,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            //由于要导出全部数据，因此重新绑定数据
-            string sqlWhere = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IHQTruckService>.Instance.FindToDataTable(sqlWhere);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         private string GetConditionSql()

@@ -178,10 +178,9 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strWhere = this.GetConditionSql();
-            // Export through the grid's own button uses this service and condition. It does not
-            // reuse dtSelect, unlike btnExport_Click.
-            winGridView1.AllToExport = CallerFactory<ICommisionFreezeListService>.Instance.FindToDataTable(strWhere);
+            // Export through the grid's own button uses the rows shown, as btnExport_Click does
+            // with dtSelect.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>

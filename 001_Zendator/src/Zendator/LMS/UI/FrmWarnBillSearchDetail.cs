@@ -64,9 +64,8 @@ namespace Zendator.LMS.UI
             #endregion
 
             #region 事件绑定
-            // The grid's own export button goes through OnStartExport and takes its rows from
-            // another service and advanceCondition. btnExport instead writes the already loaded
-            // dtSelect.
+            // The grid's own export button goes through OnStartExport and, like btnExport, takes
+            // the already loaded rows.
             winGridView1.OnStartExport += new EventHandler(winGridView1_OnStartExport);
             winGridView1.OnRefresh += new EventHandler(winGridView1_OnRefresh);
             #endregion
@@ -161,12 +160,9 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             //导出构造的SQL语句
-            string ConditionSql = GetConditionSql();
 
-            // The export uses ICommisionFreezeListService with the condition text, not the SQL
-            // built in BindData, so its rows can differ from what the grid shows.
-            winGridView1.AllToExport =
-                CallerFactory<ICommisionFreezeListService>.Instance.FindToDataTable(ConditionSql);
+            // The export uses the rows of the SQL built in BindData, as the grid shows them.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -607,8 +603,6 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            // Clearing the advanced condition makes the next grid export fall back to an empty
-            // SearchCondition.
             advanceCondition = null;
 
             BindData();

@@ -188,13 +188,11 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// The export-all action queries the freight bill service with the same condition used for
-        /// this list.
+        /// The export-all action uses the rows shown in this list.
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqlWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         /// <summary>

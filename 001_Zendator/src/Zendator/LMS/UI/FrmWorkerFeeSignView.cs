@@ -184,9 +184,8 @@ namespace Zendator.LMS.UI
 
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strSql = GetConditionSql();
 
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
 
         }
 

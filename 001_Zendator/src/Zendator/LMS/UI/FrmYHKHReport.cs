@@ -199,8 +199,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         /// <summary>
         /// 页面改变

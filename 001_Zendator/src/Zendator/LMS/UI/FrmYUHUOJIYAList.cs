@@ -199,10 +199,8 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // Export through the grid's own menu reruns only the filter condition through
-            // FindToDataTable. It does not use the backlog query in BindData.
-            string condition = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);
+            // Export through the grid's own menu uses the rows of the backlog query in BindData.
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {

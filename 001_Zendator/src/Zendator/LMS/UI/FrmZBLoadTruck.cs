@@ -329,10 +329,8 @@ namespace Zendator.LMS.UI
         //获取所有的记录
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            // The export runs the same filter as the grid, so it gets all matching rows and not
-            // only the visible page.
-            string condition = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(condition);//提供给系统导出
+            // The export takes the rows the grid shows.
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;//提供给系统导出
         }
 
         private string GetConditionSql()

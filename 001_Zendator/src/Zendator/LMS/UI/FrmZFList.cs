@@ -183,8 +183,7 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sqlWhere = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sqlWhere);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         #endregion

@@ -249,8 +249,7 @@ namespace Zendator.LMS.UI
         }
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {//一次从数据库中取出所有数据
-            string strCondition = this.GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strCondition);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
         void winGridView1_OnPageChanged(object sender, EventArgs e)
         {

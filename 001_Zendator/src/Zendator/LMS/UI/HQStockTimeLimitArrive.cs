@@ -223,10 +223,9 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string Condition = this.GetConditionSql();
             // The export takes every row matching the current condition from the freight bill
             // service, not just the rows on the visible page.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(Condition);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         private void winGridView1_OnPageChanged(object sender, EventArgs e)
