@@ -168,9 +168,8 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string sql = GetConditionSql();
-            // Export fetches the full result for the search condition rather than the rows bound
-            // to the grid, so export and display can differ.
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            // Export uses the station operation log rows bound to the grid, so export and display match.
+            winGridView1.AllToExport = dtsouce;
         }
 
         /// <summary>
