@@ -219,8 +219,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sql = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(sql);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         /// <summary>
@@ -517,24 +516,25 @@ select b.StationID,StationName,SubCityName SubCity from TM_SubCity a left join T
             {
                 string sql = GetConditionSql();
                 
-                DataTable newDataTable = DataTableHelper.CreateTable(@"序号|int,日期,网点编码,网点名称,到货发付类,到货提付,到货手核,到货送货费,发货发付类,发货提付,发货手核,发货送货费");
+                DataTable newDataTable = DataTableHelper.CreateTable(@"序号|int,网点编码,网点名称,到达站,卸车费,装车费,提起站管理费,提到站管理费,分拨提成,到站毛利,成本价,差额,类型");
 
                 int j = 1;
-                for (int i = 0; i < dtSelect.Rows.Count; i++)
+                for (int i = 0; dtSelect != null && i < dtSelect.Rows.Count; i++)
                 {
                     DataRow dr = newDataTable.NewRow();
                     dr["序号"] = j++;
-                    dr["日期"] = dtSelect.Rows[i]["ReportDate"].ToString(); 
                     dr["网点编码"] = dtSelect.Rows[i]["StationID"].ToString(); 
                     dr["网点名称"] = dtSelect.Rows[i]["StationName"].ToString(); 
-                    dr["到货发付类"] = dtSelect.Rows[i]["DHFFL"].ToString();
-                    dr["到货提付"] = dtSelect.Rows[i]["DHTF"].ToString();
-                    dr["到货手核"] = dtSelect.Rows[i]["DHSH"].ToString();
-                    dr["到货送货费"] = dtSelect.Rows[i]["DHSHF"].ToString();
-                    dr["发货发付类"] = dtSelect.Rows[i]["FHFFL"].ToString();
-                    dr["发货提付"] = dtSelect.Rows[i]["FHTF"].ToString();
-                    dr["发货手核"] = dtSelect.Rows[i]["FHSH"].ToString();
-                    dr["发货送货费"] = dtSelect.Rows[i]["FHSHF"].ToString();
+                    dr["到达站"] = dtSelect.Rows[i]["SubCity"].ToString(); 
+                    dr["卸车费"] = dtSelect.Rows[i]["XCF"].ToString();
+                    dr["装车费"] = dtSelect.Rows[i]["ZCF"].ToString();
+                    dr["提起站管理费"] = dtSelect.Rows[i]["SGLF"].ToString();
+                    dr["提到站管理费"] = dtSelect.Rows[i]["EGLF"].ToString();
+                    dr["分拨提成"] = dtSelect.Rows[i]["GSCB"].ToString();
+                    dr["到站毛利"] = dtSelect.Rows[i]["DDZCB"].ToString();
+                    dr["成本价"] = dtSelect.Rows[i]["CBJ"].ToString();
+                    dr["差额"] = dtSelect.Rows[i]["CE"].ToString();
+                    dr["类型"] = dtSelect.Rows[i]["PType"].ToString();
                     newDataTable.Rows.Add(dr);
                 }
                 try
