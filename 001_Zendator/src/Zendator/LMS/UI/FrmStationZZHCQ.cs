@@ -89,7 +89,7 @@ namespace Zendator.LMS.UI
                 return;
             }
 
-            if (txtSearchType.Text != "汇总查询")
+            if (dtinfo != null && dtinfo.Columns.Contains("interval"))
             {
                 DataRow dr = this.winGridView1.gridView1.GetDataRow(rowhandle);
 
@@ -150,7 +150,7 @@ namespace Zendator.LMS.UI
                 }
             }else if (e.Column.FieldName == "startstation".ToUpper() || e.Column.FieldName == "endstation".ToUpper()) 
             {
-                e.DisplayText = this.CityListDataTable.Select("stationid='" + e.Value.ToString() + "'")[0]["stationname"].ToString();
+                e.DisplayText = GetStationName(e.Value);
             }
         }
 
@@ -170,6 +170,13 @@ namespace Zendator.LMS.UI
 
                 SetGridColumWidth("Memo", 200);
             }
+        }
+
+        private string GetStationName(object stationId)
+        {
+            if (stationId == null) return "";
+            DataRow[] rows = this.CityListDataTable.Select("stationid='" + stationId.ToString() + "'");
+            return rows.Length > 0 ? rows[0]["stationname"].ToString() : stationId.ToString();
         }
 
         private void SetGridColumWidth(string columnName, int width)
@@ -230,8 +237,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string conditionSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(conditionSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)
@@ -253,7 +259,7 @@ namespace Zendator.LMS.UI
                 condition.AddCondition("a.BillID", this.txtBillID.Text.Trim(), SqlOperator.Like);
                 if (txtStation.CustomStationValue != "")
                 {
-                    condition.AddCondition("a.EndStation", txtStation.CustomStationValue, SqlOperator.Like);
+                    condition.AddCondition("a.EndStation", txtStation.CustomStationValue, SqlOperator.Equal);
                 }
                 else
                 {
@@ -261,7 +267,7 @@ namespace Zendator.LMS.UI
                     {//不是总经理
                         if (LoginUserInfo.RelationStationIDs == "")
                         {//登录账号不是受控账号
-                            condition.AddCondition("a.EndStation", LoginUserInfo.StationID, SqlOperator.Like);
+                            condition.AddCondition("a.EndStation", LoginUserInfo.StationID, SqlOperator.Equal);
                         }
                         else
                         {//登录账号是受控账号
@@ -313,6 +319,7 @@ left join TF_ThirdFreightInfo trans on a.ID=trans.BillPkid and isnull(trans.IsVa
             if (txtSearchType.Text == "汇总查询")
             {
                 sqlcount = @"select endstation,count(1) billcount,sum(carriage) carriage,sum(commision) commision from (" + sqlcount + ") a group by endstation order by endstation";
+                winGridView1.DisplayColumns = "endstation,billcount,carriage,commision";
                 sql = sqlcount;
             }
 
@@ -461,7 +468,7 @@ left join TF_ThirdFreightInfo trans on a.ID=trans.BillPkid and isnull(trans.IsVa
             string fileName = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + "-" + System.DateTime.Now.ToString("yyyyMMdd")));
             if (string.IsNullOrEmpty(fileName)) return;
 
-            if (txtSearchType.Text == "明细查询")
+            if (dtinfo.Columns.Contains("interval"))
             {
                 string columnheadin = @"序号|int,到车入库,当前状态,运费核销,票号,起运站,到达网点,到达站,应核销日期,中转物流,中转单号,收货人,收货电话,货物名称,件数,代收款,沟通记录";
                 DataTable dtExcel = DataTableHelper.CreateTable(columnheadin);
@@ -475,8 +482,8 @@ left join TF_ThirdFreightInfo trans on a.ID=trans.BillPkid and isnull(trans.IsVa
                     dr["当前状态"] = dtinfo.Rows[i]["State"].ToString();
                     dr["运费核销"] = dtinfo.Rows[i]["YFJZTime"].ToString();
                     dr["票号"] = dtinfo.Rows[i]["BillID"].ToString();
-                    dr["起运站"] = this.CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["StartStation"].ToString() + "'")[0]["stationname"].ToString();
-                    dr["到达网点"] = this.CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["endstation"].ToString() + "'")[0]["stationname"].ToString();
+                    dr["起运站"] = GetStationName(dtinfo.Rows[i]["StartStation"]);
+                    dr["到达网点"] = GetStationName(dtinfo.Rows[i]["endstation"]);
                     dr["到达站"] = dtinfo.Rows[i]["SubCity"].ToString();
                     dr["应核销日期"] = dtinfo.Rows[i]["ExpectTransTakeDate"].ToString();
                     dr["中转物流"] = dtinfo.Rows[i]["EnterpriseName"].ToString();
@@ -522,7 +529,7 @@ left join TF_ThirdFreightInfo trans on a.ID=trans.BillPkid and isnull(trans.IsVa
                 {
                     dr = dtExcel.NewRow();
                     dr["序号"] = rw++;
-                    dr["到达站"] = this.CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["endstation"].ToString() + "'")[0]["stationname"].ToString();
+                    dr["到达站"] = GetStationName(dtinfo.Rows[i]["endstation"]);
                     dr["票数"] = dtinfo.Rows[i]["billcount"].ToString();
                     dr["运费"] = dtinfo.Rows[i]["Carriage"].ToString();
                     dr["代收款"] = dtinfo.Rows[i]["Commision"].ToString();
