@@ -72,7 +72,7 @@ namespace Zendator.LMS.UI
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             string strSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSql);
+            winGridView1.AllToExport = GetDisplayData();
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace Zendator.LMS.UI
                     }
                 }
             }
-            if (e.Column.FieldName == "LimitCommision".ToUpper())
+            if (e.Column.FieldName == "LimitCommision".ToUpper() && e.Value != null && e.Value != DBNull.Value)
             {
                 e.DisplayText = Convert.ToDecimal(e.Value).ToString("f0") == "0" ? "" : Convert.ToDecimal(e.Value).ToString("f0");
             }
