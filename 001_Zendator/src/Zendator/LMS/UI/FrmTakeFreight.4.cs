@@ -32,6 +32,7 @@ namespace Zendator.LMS.UI
         {
             dt.Clear();
             StrId = "";
+            BillProperty = "";
             bool IsRight = true;//是否符合条件的
             bHaveCX = false;
             string msgHF = "";//送货费
@@ -73,10 +74,10 @@ namespace Zendator.LMS.UI
 
                     state = Convert.ToString(row["State"].ToString());//货物的状态是否符合
                     ISWaitInform = row["ISWaitInform"].ToString();//是否等通知
-                    // state, ISWaitInform and BillProperty are overwritten on every checked row,
-                    // so the BillProperty == "5" check below sees only the last checked row.
-                    // IsRight, by contrast, collects the result over all checked rows.
-                    BillProperty = row["BillProperty"].ToString();
+                    // state and ISWaitInform are overwritten on every checked row. BillProperty
+                    // keeps "5" once any checked row has it, as IsRight collects over all rows.
+                    if (BillProperty != "5")
+                        BillProperty = row["BillProperty"].ToString();
                     dr["Eaddress"] = Convert.ToString(row["Eaddress"].ToString());
                     dr["EName"] = Convert.ToString(row["EName"].ToString());
                     dr["Sphone"] = Convert.ToString(row["Sphone"].ToString());
