@@ -224,9 +224,9 @@ left join TM_CityList d on a.EndStation=d.StationID left join t_wx_user e on a.E
                         {
                             rowInform["AllowInform"] = data.Rows[0]["AllowInform"].ToString();
                             // A looked-up row is queued for sending when its AllowInform text is
-                            // not blank or IsSendSMS is "1". The query returns '1' for IsSendSMS
+                            // not "0" or IsSendSMS is "1". The query returns '1' for IsSendSMS
                             // when no receiver record matches.
-                            if (data.Rows[0]["AllowInform"].ToString().Trim() != "" || data.Rows[0]["IsSendSMS"].ToString() == "1")
+                            if (data.Rows[0]["AllowInform"].ToString().Trim() != "0" || data.Rows[0]["IsSendSMS"].ToString() == "1")
                             {
                                 dtSend.Rows.Add(rowInform);
                             }
