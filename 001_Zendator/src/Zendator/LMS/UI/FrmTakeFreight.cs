@@ -282,8 +282,8 @@ namespace Zendator.LMS.UI
                         dr["Payment"] = Convert.ToString(drow["Payment"].ToString());
                         if (Convert.ToString(drow["Payment"].ToString()) == "提付")
                         {
-                            dr["Carriage"] = Convert.ToString(drow["Carriage"].ToString());
-                            dr["BFValue"] = Convert.ToString(drow["BFValue"].ToString());
+                            dr["Carriage"] = drow["Carriage"].ToString().ToDecimal(0);
+                            dr["BFValue"] = drow["BFValue"].ToString().ToDecimal(0);
                         }
                         else
                         {
@@ -297,7 +297,7 @@ namespace Zendator.LMS.UI
                         // a sum.
                         if (Convert.ToString(drow["Payment"].ToString()) == "提付")
                         {
-                            decimal Carriage = Convert.ToDecimal(drow["Carriage"].ToString());
+                            decimal Carriage = drow["Carriage"].ToString().ToDecimal(0);
                             this.lblCarriage.Text = Carriage.ToString("f2");
                             this.lbbf.Text = drow["BFValue"].ToString().ToDecimal(0).ToString("f0");
                             this.lbcxpsf.Text = drow["CXPSFee"].ToString().ToDecimal(0).ToString("f0");
@@ -362,11 +362,11 @@ namespace Zendator.LMS.UI
 
                     if (Convert.ToString(drow["Payment"].ToString()) == "提付")
                     {
-                        decimal Carriage = Convert.ToDecimal(drow["Carriage"].ToString());
+                        decimal Carriage = drow["Carriage"].ToString().ToDecimal(0);
                         this.lblCarriage.Text = Carriage.ToString("f2");
-                        decimal BFValue = Convert.ToDecimal(drow["BFValue"].ToString());
+                        decimal BFValue = drow["BFValue"].ToString().ToDecimal(0);
                         this.lbbf.Text = BFValue.ToString("f0");
-                        this.lbcxpsf.Text = Convert.ToDecimal(drow["CXPSFee"]).ToString("f0");
+                        this.lbcxpsf.Text = drow["CXPSFee"].ToString().ToDecimal(0).ToString("f0");
                     }
                     else
                     {
@@ -384,8 +384,8 @@ namespace Zendator.LMS.UI
                     dr["Payment"] = Convert.ToString(drow["Payment"].ToString());
                     if (Convert.ToString(drow["Payment"].ToString()) == "提付")
                     {
-                        dr["Carriage"] = Convert.ToString(drow["Carriage"].ToString());
-                        dr["BFValue"] = Convert.ToString(drow["BFValue"].ToString());
+                        dr["Carriage"] = drow["Carriage"].ToString().ToDecimal(0);
+                        dr["BFValue"] = drow["BFValue"].ToString().ToDecimal(0);
                     }
                     else
                     {
@@ -394,11 +394,11 @@ namespace Zendator.LMS.UI
                     }
                     if (Convert.ToString(drow["Payment"].ToString()) == "提付")
                     {
-                        decimal Carriage = Convert.ToDecimal(drow["Carriage"].ToString());
+                        decimal Carriage = drow["Carriage"].ToString().ToDecimal(0);
                         this.lblCarriage.Text = Carriage.ToString("f2");
-                        decimal BFValue = Convert.ToDecimal(drow["BFValue"].ToString());
+                        decimal BFValue = drow["BFValue"].ToString().ToDecimal(0);
                         this.lbbf.Text = BFValue.ToString("f0");
-                        this.lbcxpsf.Text = Convert.ToDecimal(drow["CXPSFee"]).ToString("f0");
+                        this.lbcxpsf.Text = drow["CXPSFee"].ToString().ToDecimal(0).ToString("f0");
                     }
                     else
                     {
@@ -589,7 +589,7 @@ namespace Zendator.LMS.UI
             //滞留时间根据颜色分类
             string State = this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "STATE").ToString();
             // Rows already "已提" get no hold-time colour.
-            if (State != "已提")
+            if (State != "已提" && this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "STATIONINDATE").ToString() != "")
             {
                 //状态为已提的不做滞留时间颜色分类
                 string StationIndate = Convert.ToDateTime(this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "STATIONINDATE").ToString()).ToString("yyyyMMdd");
