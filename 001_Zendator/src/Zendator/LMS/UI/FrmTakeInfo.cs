@@ -27,6 +27,7 @@ namespace Zendator.LMS.UI
         public string VIPState = "0";
         public bool IsExistsISBackTicket = false;
         PrintFreightBill print = new PrintFreightBill();//打印
+        private bool isClosing = false;
 
         public FrmTakeInfo()
         {
@@ -508,7 +509,11 @@ namespace Zendator.LMS.UI
         {
             // Closing the dialog in any way reports OK to the caller.
             DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.Close();
+            if (!isClosing)
+            {
+                isClosing = true;
+                this.Close();
+            }
         }
 
         /// <summary>
