@@ -179,8 +179,7 @@ namespace Zendator.LMS.UI
         }
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string strSql = GetConditionSql();
-            winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(strSql);
+            winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
         private string GetConditionSql()
         {
@@ -513,9 +512,9 @@ namespace Zendator.LMS.UI
                         dr["代收款"] = dtinfo.Rows[i]["Commision"].ToString();
                         dr["备注"] = dtinfo.Rows[i]["Memo"].ToString();
                     }
-                    else if (txtSearchType.Text == "日汇总"||txtSearchType.Text == "汇总")
+                    else if ((txtSearchType.Text == "日汇总"||txtSearchType.Text == "汇总") && dtinfo.Columns.Contains("SumCount"))
                     {
-                        if (txtSearchType.Text == "日汇总")
+                        if (txtSearchType.Text == "日汇总" && dtinfo.Columns.Contains("TakeDate"))
                         {
                             dr["提货日期"] = dtinfo.Rows[i]["TakeDate"].ToString();
                         }
