@@ -78,8 +78,19 @@ namespace MELNEMEX.WareHouseMis.ClientDx.svrPoliceInterface
 
         public string funMain(string arg0)
         {
-            funMainResponse retVal = ((ExpressService)this).funMain(new funMainRequest(new funMainRequestBody(arg0)));
-            return retVal.Body.@return;
+            // Mono's HTTP client resumes its reads on the caller's SynchronizationContext: called from the UI thread,
+            // the call would wait on the thread it blocks. It runs without one, as on .NET.
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                funMainResponse retVal = ((ExpressService)this).funMain(new funMainRequest(new funMainRequestBody(arg0)));
+                return retVal.Body.@return;
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
     }
 }
