@@ -455,8 +455,9 @@ namespace Zendator.Tests
         public void TruckFeeEdit_ChangesTheAuditedFeeAndItsDeduction_NoReasonRefused()
         {
             string n = Db.Uid("TF");
+            // sent today at 08:00: the screen lists the trucks sent from 08:00 on the month's first day to 08:00 today
             Db.Exec("insert into TF_HQTruck (TruckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,FeeTotal,TruckFee,FactMinusTruckFee,BalanceType,IsSend,TruckFeeIsPutout,Remark) " +
-                "values (@p0,'800','201',now(),'豫A18003','H6司机',1000,600,0,'回付','2','1','')", n);
+                "values (@p0,'800','201',concat(curdate(),' 08:00:00'),'豫A18003','H6司机',1000,600,0,'回付','2','1','')", n);
             try
             {
                 using (var h = new FormHarness())
