@@ -295,16 +295,6 @@ namespace Zendator.LMS.UI
             // The grid's built-in export uses the report rows shown on screen.
             winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }
-        private string GetConditionSql()
-        {
-            SearchCondition condition = this.advanceCondition;
-            if (condition == null)
-                condition = new SearchCondition();
-            // The leading "Where" is removed so the service receives a bare condition. The replace
-            // is case-sensitive and also affects any later "Where" text in the condition.
-            string where = condition.BuildConditionSql().Replace("Where", "");
-            return where;
-        }
         ///<summary>
         ///绑定数据
         ///</summary> 

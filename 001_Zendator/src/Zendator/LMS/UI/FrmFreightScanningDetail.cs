@@ -249,8 +249,6 @@ namespace Zendator.LMS.UI
         /// </summary>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string sCondition = GetConditionSql();
-
             //导出Excel全部数据集
             winGridView1.AllToExport = winGridView1.DataSource as DataTable;
         }

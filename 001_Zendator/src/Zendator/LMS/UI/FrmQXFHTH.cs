@@ -143,7 +143,6 @@ namespace Zendator.LMS.UI
         private void winGridView1_OnStartExport(object sender, EventArgs e)
         {
             //此处获取数据可以使用DataTable,比Datatable绑定的List更效率高
-            string condition = "";
             winGridView1.AllToExport = dtDown;
         }
 

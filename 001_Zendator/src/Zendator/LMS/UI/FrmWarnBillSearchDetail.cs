@@ -166,27 +166,6 @@ namespace Zendator.LMS.UI
         }
 
         /// <summary>
-        /// 得到SQL语句
-        /// </summary>
-        /// <returns></returns>
-        private string GetConditionSql()
-        {
-            //调用获取数据接口
-            SearchCondition conditions = advanceCondition;
-            // No advanced search has been set, including after btnSearch clears it. An empty
-            // SearchCondition is used so that BuildConditionSql still returns a string.
-            if (conditions == null)
-            {
-                conditions = new SearchCondition();
-            }
-            // The leading "Where" is removed so the result can be passed as a bare condition.
-            // Replace also removes any other "Where" with that exact case inside the text.
-            string where = conditions.BuildConditionSql().Replace("Where", "");
-
-            return where;
-        }
-
-        /// <summary>
         /// 转义SQL字符串中的单引号
         /// </summary>
         /// <param name="value"></param>
