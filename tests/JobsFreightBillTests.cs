@@ -515,10 +515,10 @@ namespace Zendator.Tests
             return billId;
         }
 
-        /// <summary>Opens 费用修改 (admin, head office) on one bill and focuses its row.</summary>
-        private static Form ModifyList(FormHarness h, string billId)
+        /// <summary>Opens 费用修改 (or another bill list, such as 临调路由) as admin on one bill and focuses its row.</summary>
+        private static Form ModifyList(FormHarness h, string billId, string form = "FrmBillModifyList")
         {
-            Form list = h.Open("Zendator.LMS.UI.FrmBillModifyList");
+            Form list = h.Open("Zendator.LMS.UI." + form);
             h.Set(list, "txtBillID", billId);
             h.Click(list, "btnSearch");
             h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
@@ -962,10 +962,7 @@ namespace Zendator.Tests
             using (var h = new FormHarness())
             {
                 string billId = HubBill(h);
-                Form list = h.Open("Zendator.LMS.UI.FrmSWBillModifyList");
-                h.Set(list, "txtBillID", billId);
-                h.Click(list, "btnSearch");
-                h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
+                Form list = ModifyList(h, billId, "FrmSWBillModifyList");
                 Form dlg = h.Click(list, "btnEaddress");
                 Assert.IsType<FrmSWBillModifyeAddress>(dlg);
                 h.Set(dlg, "txtBillID", billId); // the dialog loads the bill typed here on Enter
@@ -994,10 +991,7 @@ namespace Zendator.Tests
             using (var h = new FormHarness())
             {
                 string opened = HubBill(h), typed = HubBill(h);
-                Form list = h.Open("Zendator.LMS.UI.FrmSWBillModifyList");
-                h.Set(list, "txtBillID", opened);
-                h.Click(list, "btnSearch");
-                h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(list, "winGridView1")).gridView1.FocusedRowHandle = 0);
+                Form list = ModifyList(h, opened, "FrmSWBillModifyList");
                 Form dlg = h.Click(list, "btnEaddress");
                 h.Set(dlg, "txtBillID", typed); // another bill typed over the box, no Enter
                 h.Set(dlg, "txtEndStation_New", "202");
