@@ -242,6 +242,7 @@ namespace Zendator.LMS.UI
         {
             if (e.Column.FieldName == "Check1".ToUpper() || e.Column.FieldName == "Check2".ToUpper())
             {
+                CheckBoxSelectionChanged();
             }
         }
 
@@ -817,8 +818,8 @@ namespace Zendator.LMS.UI
                 gridView1.Columns["Check1".ToUpper()].OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
                 gridView1.Columns["Check1".ToUpper()].OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
 
-                // The selection labels are reset because a reload drops all ticks while selectdt
-                // still holds the old rows until the next click.
+                // The selection table and labels are reset because a reload drops all ticks.
+                selectdt.Clear();
                 labelCount.Text = lblSelDSMoney.Text = lblSelDZMoney.Text = lblSelSHF.Text = lblSelCommision.Text = lblSelSumMoney.Text = "0";
 
                 // isload is false only during a search triggered by 查询, so the "no records" tip
@@ -1277,6 +1278,11 @@ namespace Zendator.LMS.UI
         private void btnExport_Click(object sender, EventArgs e)
         {
             //导出
+            if (dtsouce == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string filename = MELNEMEX.Framework.Commons.FileDialogHelper.SaveExcel(string.Format("{0}.xls", "中转核销-" + System.DateTime.Now.ToString("yyyyMMdd")));
 
             if (!string.IsNullOrEmpty(filename))

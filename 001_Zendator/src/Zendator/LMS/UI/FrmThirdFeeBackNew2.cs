@@ -263,6 +263,7 @@ namespace Zendator.LMS.UI
         {
             if (e.Column.FieldName == "Check1".ToUpper() || e.Column.FieldName == "Check2".ToUpper())
             {
+                CheckBoxSelectionChanged();
             }
         }
 
