@@ -776,7 +776,7 @@ namespace Zendator.LMS.UI
             this.gridColumn011.Caption = "需收费用";
             this.gridColumn011.FieldName = "DSMONEY";
             this.gridColumn011.Name = "gridColumn011";
-            this.gridColumn011.UnboundType = DevExpress.Data.UnboundColumnType.Boolean;
+            this.gridColumn011.UnboundType = DevExpress.Data.UnboundColumnType.Bound;
             this.gridColumn011.Visible = true;
             this.gridColumn011.VisibleIndex = 14;
             this.gridColumn011.Width = 57;
