@@ -297,9 +297,9 @@ namespace Zendator.LMS.UI
                     if (ischk1 == "True")
                     {
                         // The query already returns DSMoney as DSMoney+TFBF for open freight, so
-                        // TFBF is added once more here. Example: DSMoney column 120 (100 + 20),
-                        // TFBF 20, DZMoney 30 gives SelMoney 120 + 20 - 30 = 110.
-                        selectdr["SelMoney"] = (dr["DSMoney"].ToString().ToDecimal(0) + dr["TFBF"].ToString().ToDecimal(0) - dr["DZMoney"].ToString().ToDecimal(0));
+                        // TFBF is not added again here. Example: DSMoney column 120 (100 + 20),
+                        // TFBF 20, DZMoney 30 gives SelMoney 120 - 30 = 90.
+                        selectdr["SelMoney"] = (dr["DSMoney"].ToString().ToDecimal(0) - dr["DZMoney"].ToString().ToDecimal(0));
                         selectdr["SelDZMoney"] = dr["DZMoney"].ToString().ToDecimal(0);
                         selectdr["SelDSMoney"] = dr["DSMoney"].ToString().ToDecimal(0);
                         selectdr["SelSHF"] = dr["ZZSHF"].ToString().ToDecimal(0);
@@ -996,8 +996,9 @@ namespace Zendator.LMS.UI
                 gridView1.Columns["Check1".ToUpper()].OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
                 gridView1.Columns["Check1".ToUpper()].OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
                
-                // Totals are reset on every reload because the grid rows behind the old selection
-                // are gone. selectdt itself is cleared only on the next tick.
+                // Totals and selectdt are reset on every reload because the grid rows behind the
+                // old selection are gone.
+                selectdt.Clear();
                 labelCount.Text = lblSelDSMoney.Text = lblSelDZMoney.Text = lblSelSHF.Text  = lblSelCommision.Text= lblSelSumMoney.Text = "0";
 
                 // The empty-result tip appears only during a search, so a refresh after a
@@ -1384,7 +1385,7 @@ namespace Zendator.LMS.UI
                     int n = 1;
                     // The export walks the last queried table in its stored order. Ticks and
                     // on-screen sorting do not affect it.
-                    for (int i = 0; i < dtsouce.Rows.Count; i++)
+                    for (int i = 0; dtsouce != null && i < dtsouce.Rows.Count; i++)
                     {
                         DataRow dr = dt.NewRow();
                         dr["序号"] = n++;                     
