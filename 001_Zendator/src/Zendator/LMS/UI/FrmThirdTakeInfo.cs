@@ -82,7 +82,7 @@ namespace Zendator.LMS.UI
         {
             // This check runs only when the amount due is above zero, so with nothing due the
             // online amount is not limited here.
-            if (txtCustomPOS.Text.ToInt32(0) > lblbehoveTotal.Text.ToInt32(0) && lblbehoveTotal.Text.ToInt32(0) > 0)
+            if (txtCustomPOS.Text.ToDecimal(0) > lblbehoveTotal.Text.ToDecimal(0) && lblbehoveTotal.Text.ToDecimal(0) > 0)
             {
                 MessageDxUtil.ShowTips("在线支付金额不能大于应收金额！");
                 return;
@@ -170,7 +170,7 @@ namespace Zendator.LMS.UI
             // Cash is stored as the amount due minus the online amount, not as the typed cash, so
             // any change given is not recorded. For example, due 100, online 30 and cash 80
             // records Cash 70.
-            objFreightTakeBalanceInfo.Cash = lblbehoveTotal.Text.ToInt32(0) - txtCustomPOS.Text.ToInt32(0);
+            objFreightTakeBalanceInfo.Cash = lblbehoveTotal.Text.ToDecimal(0) - txtCustomPOS.Text.ToDecimal(0);
             objFreightTakeBalanceInfo.Recorder = base.LoginUserInfo.FullName;
             #region 提货通知日志
             FreightDirectsInfo info = new FreightDirectsInfo();
