@@ -261,7 +261,6 @@ namespace Zendator.LMS.UI
                 if (txtBillID.Text.Trim() == "")
                 {
                     MessageDxUtil.ShowError("输入的值不能大于转出应收金额");
-                    txtZCCarriage.Text = "";
                     xtraTabControl1.SelectedTabPage = xtraTabControl1.TabPages[0];
                     return;
                 }
