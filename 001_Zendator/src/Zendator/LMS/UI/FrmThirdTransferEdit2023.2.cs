@@ -68,7 +68,7 @@ namespace Zendator.LMS.UI
                 this.llFreightValue.Text = dr["FreightValue"].ToString().ToDecimal(0).ToString("f0") + "元";
 
                 this.llBFValue.Text = dr["BFValue"].ToString().ToDecimal(0).ToString("f0") + "元";
-                this.llTZFH.Text = dr["ISWaitInform"].ToString() == "1" ? "是" : "";
+                this.llTZFH.Text = dr["ISWaitInform"].ToString() == "是" ? "是" : "";
                 this.llBTWF.Text = dr["IsBTWF"].ToString() == "1" ? "是" : "";
 
                 //在llFreightValue2后面加声明价值
