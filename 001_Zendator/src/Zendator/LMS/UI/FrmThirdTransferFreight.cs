@@ -584,6 +584,7 @@ namespace Zendator.LMS.UI
             // searchState records the state used for the last load. The action handlers check it,
             // not the live radio value, except for the undo checks in btnCancel.
             searchState = txtState.EditValue.ToString();
+            this.searchtype = this.txtSearchType.EditValue.ToString();
             btnApply.Enabled = true;
             btnCancel.Enabled = true;
             // Button states are only changed for the states that need it. Buttons that are not
@@ -1758,7 +1759,7 @@ from TF_FreightBill a left join  dbo.TF_ThirdFreightInfo ON dbo.TF_ThirdFreightI
                             dr["转出已支/已收"] = dvsouce.Rows[j]["TransferMoney"].ToString();
                             dr["提货已支/已收"] = dvsouce.Rows[j]["TakeMoney"].ToString();
                             dr["本单应收"] = dvsouce.Rows[j]["BDYS"].ToString();
-                            dr["中转送货"] = dvsouce.Rows[j]["ZZCarriage"].ToString();
+                            dr["中转送货"] = dvsouce.Rows[j]["ZZDeliver"].ToString();
                             if (dvsouce.Rows[j]["ISBackTicket"].ToString() == "1")
                             {
                                 dr["中转回单"] = "是";
