@@ -687,7 +687,7 @@ namespace Zendator.LMS.UI
  ,Commision,a.Payment,Carriage,TF_ThirdFreightInfo.ZZCarriage,TransferMoney,TakeMoney
  ,CASE WHEN YFBackState = '1' THEN a.Commision ELSE a.Commision + TFin_ThirdAllocation.TakeMoney END AS BDYS,ZZDeliver,SHFValue,a.ISBackTicket,ISZZBackTicket,TelInMemo,(select top 1 cast(round(EFee,2) as decimal(10,2)) from TFin_PreAllocationData where billid=a.BillID and IsValid='1') EFee
  ,CAST(CASE WHEN TFin_ThirdAllocation.TransferCost > 0 THEN TFin_ThirdAllocation.TransferCost /
-                    (SELECT   CASE WHEN EFee = 0 THEN 0.00001 ELSE EFee END
+                    (SELECT   TOP 1 CASE WHEN EFee = 0 THEN 0.00001 ELSE EFee END
                      FROM      TFin_PreAllocationData
                      WHERE   BillID = a.BillID AND IsValid = '1') ELSE 0 END AS DECIMAL(13, 2)) * 100 AS ZCZB,SName,Sphone,EName,Ephone,FreightName,Weight,[Bulk],SHRAddress'SHAddress',a.Memo,OperName,ZZPayment,ZZCommision,State,Senddate,BFValue
  ,ZZCostValue AS TransferFee,Recorder,TM_CityList.StationName SAddress,a.SHFPay

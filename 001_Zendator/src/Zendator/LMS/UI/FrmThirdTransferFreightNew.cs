@@ -136,7 +136,7 @@ namespace Zendator.LMS.UI
                     // as 0, so Compute still works on every stage.
                     if (dr.Table.Columns.Contains("EFee"))
                     {
-                        drSelect["EFee"] = Convert.ToString(dr["EFee"].ToString());
+                        drSelect["EFee"] = dr["EFee"].ToString().ToDecimal(new decimal(0));
                     }
                     else
                     {
@@ -665,7 +665,7 @@ namespace Zendator.LMS.UI
 ,a.ISBackTicket,ExpectOutDate,ExpectTransTakeDate,TranDate as OperDate,EnterpriseName,SubCity AS SubCityName
 ,CompanyBillId,(select top 1 cast(round(EFee,2) as decimal(10,2)) from TFin_PreAllocationData where billid=a.BillID and IsValid='1') EFee
 ,TF_ThirdFreightInfo.ZZCarriage ,CAST(CASE WHEN TF_ThirdFreightInfo.ZZCarriage > 0 THEN TF_ThirdFreightInfo.ZZCarriage /
-                    (SELECT   CASE WHEN EFee = 0 THEN 0.00001 ELSE EFee END
+                    (SELECT   TOP 1 CASE WHEN EFee = 0 THEN 0.00001 ELSE EFee END
                      FROM      TFin_PreAllocationData
                      WHERE   BillID = a.BillID AND IsValid = '1') ELSE 0 END AS DECIMAL(13, 2)) * 100 AS ZCZB
 	 ,YFBackState,YFBackTime,CommisionHXDate,HKBackState,TelInMemo,SName,Sphone,EName,Ephone,Weight,[Bulk],a.Memo,OperName,a.SHFValue,a.StartStation,IsBTWF,BillProperty,a.State
