@@ -347,14 +347,17 @@ namespace Zendator.LMS.UI
                 drNew = dt.NewRow();
                 drNew["ID"] = System.Convert.ToString(dr["ID"].ToString());
                 drNew["BillId"] = System.Convert.ToString(dr["BillId"].ToString());
-                drNew["Payment"] = System.Convert.ToString(dr["Payment"].ToString());
-                if (System.Convert.ToString(dr["Payment"].ToString()) == "提付")
+                if (dr.Table.Columns.Contains("Payment") && dr.Table.Columns.Contains("Carriage") && dr.Table.Columns.Contains("Commision"))
                 {
-                    drNew["Carriage"] = System.Convert.ToString(dr["Carriage"].ToString());
+                    drNew["Payment"] = System.Convert.ToString(dr["Payment"].ToString());
+                    if (System.Convert.ToString(dr["Payment"].ToString()) == "提付")
+                    {
+                        drNew["Carriage"] = System.Convert.ToString(dr["Carriage"].ToString());
+                    }
+                    else
+                        drNew["Carriage"] = 0;
+                    drNew["Commision"] = System.Convert.ToString(dr["Commision"].ToString());
                 }
-                else
-                    drNew["Carriage"] = 0;
-                drNew["Commision"] = System.Convert.ToString(dr["Commision"].ToString());
                 dt.Rows.Add(drNew);
             }
 
@@ -382,9 +385,15 @@ namespace Zendator.LMS.UI
                     DataRow dr = winGridView1.gridView1.GetDataRow(i);
                     drNew = dt.NewRow();
                     drNew["Id"] = System.Convert.ToString(dr["BillId"].ToString());
+                    drNew["BillId"] = System.Convert.ToString(dr["BillId"].ToString());
                     dt.Rows.Add(drNew);
                 }
 
+            }
+            if (dt.Rows.Count <= 0)
+            {
+                MessageDxUtil.ShowTips("没有选择记录！");
+                return;
             }
             FreightDirectsInfo directInfo = new FreightDirectsInfo();
             directInfo.BillID = dt.Rows[0]["BillId"].ToString();
@@ -444,10 +453,16 @@ namespace Zendator.LMS.UI
                     DataRow dr = winGridView1.gridView1.GetDataRow(i);
                     drNew = dt.NewRow();
                     drNew["Id"] = System.Convert.ToString(dr["BillId"].ToString());
+                    drNew["BillId"] = System.Convert.ToString(dr["BillId"].ToString());
                     if (Convert.ToDateTime(dr["BackTicketDate"].ToString()).Subtract(DateTime.Now).Days == 0)
                         dt.Rows.Add(drNew);
                 }
 
+            }
+            if (dt.Rows.Count <= 0)
+            {
+                MessageDxUtil.ShowTips("只能撤销当天收回的回单！");
+                return;
             }
             FreightDirectsInfo directInfo = new FreightDirectsInfo();
             directInfo.BillID = dt.Rows[0]["BillId"].ToString();
