@@ -569,7 +569,7 @@ namespace Zendator.LMS.UI
             {
                 string sql = GetConditionSql();
                 List<TicketInfo> list = CallerFactory<ITicketService>.Instance.Find(sql);
-                DataTable dt = DataTableHelper.CreateTable("序号|int,罚单号,状态(未复核、已复核),罚单种类,罚单项目,处罚网点,处罚网点,票号,罚款金额,处罚原因,应完成时间,实际完成时间,录入人,录入时间,复核人,复核时间,冲正(空、冲正),RemoveOper,RemoveTime,OriTicketNo");
+                DataTable dt = DataTableHelper.CreateTable("序号|int,罚单号,状态(未复核、已复核),罚单种类,罚单项目,StationID,处罚网点,票号,罚款金额,处罚原因,应完成时间,实际完成时间,录入人,录入时间,复核人,复核时间,冲正(空、冲正),RemoveOper,RemoveTime,OriTicketNo");
                 DataRow row;
                 int index = 1;
                 for (int i = 0; i < list.Count; i++)
@@ -580,7 +580,7 @@ namespace Zendator.LMS.UI
                     row["状态(未复核、已复核)"] = list[i].Status;
                     row["罚单种类"] = list[i].TicketType;
                     row["罚单项目"] = list[i].TicketItem;
-                    row["处罚网点"] = list[i].StationID;
+                    row["StationID"] = list[i].StationID;
                     row["处罚网点"] = list[i].StationName;
                     row["票号"] = list[i].BillID;
                     row["罚款金额"] = list[i].TicketMoney;
