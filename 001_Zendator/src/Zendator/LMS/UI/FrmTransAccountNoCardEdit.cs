@@ -1029,7 +1029,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void FrmTransAccountNoCardEdit_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (dtBind != null && dtBind.Rows.Count > 0)
+            if (dtBind != null && dtBind.Rows.Count > 0 && !bCloseing)
             {
                 // bCloseing stops the prompt repeating when this handler calls Close again itself.
                 if (!bCloseing && MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowYesNoAndTips("当前窗体有未提交的票据信息，是否要放弃保存？") == DialogResult.No)
@@ -1335,6 +1335,7 @@ namespace Zendator.LMS.UI
                     if (Result_Str != "OK")
                     {
                         MessageDxUtil.ShowWarning("当前录入转账票单信息暂存失败，请稍后重新录入该部分票单！");
+                        return;
                     }
                     else
                     {
