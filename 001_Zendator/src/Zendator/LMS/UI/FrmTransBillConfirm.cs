@@ -184,9 +184,9 @@ namespace Zendator.LMS.UI
                 item.LostState = dr["LostState"].ToString();
                 item.SCardNum = dr["SCardNum"].ToString();
                 item.ThirdPoundage = Convert.ToDecimal(dr["ThirdPoundage"].ToString());
-                // The item's SumPoundage is filled from the Poundage column, not from a
-                // SumPoundage column.
-                item.SumPoundage = Convert.ToDecimal(dr["Poundage"].ToString());
+                // The item's SumPoundage is filled from the SumPoundage column, which includes the
+                // third-party part.
+                item.SumPoundage = Convert.ToDecimal(dr["SumPoundage"].ToString());
                 listItemAdd.Add(item);
             }
         }
