@@ -314,6 +314,7 @@ namespace Zendator.LMS.UI
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            advanceCondition = null;
             BindData();
             this.btnCancel.Enabled = this.btnHandOper.Enabled = false;
             this.btnPrintBill.Enabled = true;
@@ -329,6 +330,7 @@ namespace Zendator.LMS.UI
             {
                 if (txtTransBillCode.Text.Trim() != "")
                 {
+                    advanceCondition = null;
                     BindData();
                     txtTransBillCode.Text = "";
                     txtTransBillCode.Focus();
@@ -350,9 +352,9 @@ namespace Zendator.LMS.UI
             {
 
                 this.dlg = new FrmAdvanceSearch();
-                this.dlg.FieldTypeTable = CallerFactory<IFreightBillService>.Instance.GetFieldTypeList();
-                this.dlg.ColumnNameAlias = CallerFactory<IFreightBillService>.Instance.GetColumnNameAlias();
-                this.dlg.DisplayColumns = "BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BaseCarriage,Payment,THFValue,SHFValue,SHFPay,FreightValue,BFRate,BFValue,Commision,XXFValue,TaxType,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation";
+                this.dlg.FieldTypeTable = CallerFactory<ITransAcountNoCardService>.Instance.GetFieldTypeList();
+                this.dlg.ColumnNameAlias = CallerFactory<ITransAcountNoCardService>.Instance.GetColumnNameAlias();
+                this.dlg.DisplayColumns = "TransBillCode,BankCardName,IDCard,BankType,BankCardNo,SumBill,SumCommision,SumPoundage,SumPutOut,BillState,TransPerson,TransDate,Signer,SignDate,Downer,DownTime,Passer,PassTime,TransSuccededDate,OldBankType,OldBankCardNo,FailedMemo,ModifyMemo";
                 this.dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
