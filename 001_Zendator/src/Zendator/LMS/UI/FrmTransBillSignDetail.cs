@@ -1028,6 +1028,12 @@ namespace Zendator.LMS.UI
             // The receipt is re-read by its code from the header box, with single quotes doubled
             // for the SQL literal. If no match is found, info is null.
             Zendator.LMS.Entity.TransAcountNoCardInfo info = CallerFactory<ITransAcountNoCardService>.Instance.FindSingle("TransBillCode='" + this.txtBillCode.Text.Trim().Replace("'", "''") + "'");
+            if (info == null)
+            {
+                MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("未找到收据信息");
+                btnConfirm.Enabled = true;
+                return;
+            }
 
             FreightEventInfo freightEvent = new FreightEventInfo();
             freightEvent.OperFullName = LoginUserInfo.CompanyName + '-' + LoginUserInfo.DeptName + "-" + LoginUserInfo.StationName + "-" + LoginUserInfo.FullName;
