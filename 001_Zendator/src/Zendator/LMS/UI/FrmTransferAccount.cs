@@ -342,7 +342,7 @@ namespace Zendator.LMS.UI
             else
             {
                 string conditionsql = this.GetConditionSql();
-                string querySql = " select a.ID,State,TransferAccountReport,TransferAccountType,a.StationID,StationName, "+
+                string querySql = " select a.ID,State,TransferAccountReport,TransferAccountType,a.StationID,StationName,a.Code, "+
                     "CostFee,Remark,OperName,OperDate,Auditer,AuditDate from TFin_TransferAccount a left join TM_CityList b on a.StationID=b.StationID  where ";
                 querySql += conditionsql;
                 DataTable table = CallerFactory<ITransferAccountService>.Instance.SqlTable(querySql);
@@ -562,7 +562,7 @@ namespace Zendator.LMS.UI
                 string id = dataRow["ID"].ToString();
                 string state = dataRow["State"].ToString();
 
-                string code = dataRow.Table.Columns.Contains("Code") ? dataRow["Code"].ToString() : ""; // the list's query has no Code column
+                string code = dataRow["Code"].ToString();
                 if (code == "003")
                 {
                     return;
