@@ -72,10 +72,10 @@ namespace Zendator.LMS.UI
                  {
                      DateTime d;
                      bool IsDate = DateTime.TryParse((e.CellValue).ToString(), out d);
-                     // If the parse fails, d stays DateTime.MinValue and the cell turns red. The
+                     // Unparsable values and dates on or before 1900-1-1 are left unmarked. The
                      // comparison includes the current moment, so a date earlier today is already
                      // shown as due.
-                     if (d <= DateTime.Now)
+                     if (IsDate && d > Convert.ToDateTime("1900-1-1") && d <= DateTime.Now)
                      {
                          e.Appearance.BackColor = Color.Red;
                      }
