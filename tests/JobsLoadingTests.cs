@@ -541,6 +541,19 @@ namespace Zendator.Tests
             }
         }
 
+        [Fact]
+        public void TruckFeePutReport_ExportBeforeAnySearch_SaysThereIsNothing()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Db.Uid("cf") + ".xls");
+            using (var h = new FormHarness())
+            {
+                Form fee = h.Open(Ui + "FrmTruckFeePutReport");
+                h.ChooseFile(h.Click(fee, "btnExport"), file);
+                Assert.Equal("无查询记录！", h.Messages.Last());
+                Assert.False(System.IO.File.Exists(file));
+            }
+        }
+
         // ------------------------------------------------------------------ vehicles and their expiry dates
 
         [Fact]

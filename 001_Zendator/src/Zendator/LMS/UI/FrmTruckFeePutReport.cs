@@ -655,6 +655,11 @@ namespace Zendator.LMS.UI
 
 
                 // Reads dtinfo, the result of the last query, so a search must have run first.
+                if (dtinfo == null)
+                {
+                    MessageDxUtil.ShowTips("无查询记录！");
+                    return;
+                }
                 for (int k = 0; k < dtinfo.Rows.Count; k++)
                 {
                     DataRow dr = dt.NewRow();
