@@ -389,6 +389,39 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void UnLoadFeeState_NewLoadingFee_NoStationSummary_DateSummaryOfTwoTrucksExported()
+        {
+            string group = Db.Uid("G"), file = Path.Combine(Path.GetTempPath(), Db.Uid("zx") + ".xls");
+            Db.Exec("insert into TFin_StationTruckScanFee (TruckNum,SendStation,ArriveStation,LDate,SignDate,FeeType,WorkgroupID,WorkerNum,WorkerCode,WorkersName,SumUnloadFee)" +
+                " values (@p1,'800','101',now(),now(),'ZCF',@p0,2,'W001','张三,李四',30), (@p2,'800','102',now(),now(),'ZCF',@p0,2,'W001','张三,李四',20)", group, group + "1", group + "2");
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form f = h.Open(Ui + "FrmUnLoadFeeState");
+                    h.Set(f, "txtType", "装车费新");
+                    h.Set(f, "txtDate1", DateTime.Today.AddDays(-1));
+                    h.Set(f, "txtDate2", DateTime.Today.AddDays(1));
+                    h.Set(f, "txtSearchType", "网点汇总");
+                    h.Click(f, "btnSearch");
+                    Assert.Equal("装车费新不能按网点汇总", h.Messages.Last());
+
+                    h.Set(f, "txtSearchType", "日期汇总");
+                    h.Click(f, "btnSearch");
+                    Assert.Equal(50m, Convert.ToDecimal(h.Grid(f).Select("WorkgroupID='" + group + "'").Single()["FactFee2"]));
+                    h.Answers.Enqueue(DialogResult.No);        // 导出成功，是否打开文件？
+                    h.ChooseFile(h.Click(f, "btnImport"), file);
+                    Assert.Equal("50", Convert.ToDecimal(AsposeExcelTools.ExcelToDataTable(file).Select("装卸组='" + group + "'").Single()["装卸费2"]).ToString("0.##"));
+                }
+                finally
+                {
+                    Db.Exec("delete from TFin_StationTruckScanFee where WorkgroupID=@p0", group);
+                    File.Delete(file);
+                }
+            }
+        }
+
+        [Fact]
         public void SecHQUnloadFee_ReturnMoneyPerTruck_DoubleClickListsItsBills()
         {
             string truck = Db.Uid("ZX");

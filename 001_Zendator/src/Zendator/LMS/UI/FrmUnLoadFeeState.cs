@@ -655,7 +655,7 @@ namespace Zendator.LMS.UI
 						text2,
 						" where ",
 						conditionSql,
-						" group by TruckNum,convert(varchar(10),SignDate,121),WorkgroupID,GroupName order by convert(varchar(10),SignDate,121),WorkgroupID desc"
+						" group by convert(varchar(10),SignDate,121),WorkgroupID,GroupName order by convert(varchar(10),SignDate,121),WorkgroupID desc"
 					});
 				}
 			}
@@ -724,9 +724,9 @@ namespace Zendator.LMS.UI
 				MessageDxUtil.ShowTips("请选择类型！");
 				return;
 			}
-			if (this.txtSearchType.Text == "网点汇总" && this.txtType.Text == "转运费")
+			if (this.txtSearchType.Text == "网点汇总" && (this.txtType.Text == "转运费" || this.txtType.Text == "装车费新" || this.txtType.Text == "卸车费新"))
 			{
-				MessageDxUtil.ShowWarning("转运费不能按网点汇总");
+				MessageDxUtil.ShowWarning(this.txtType.Text + "不能按网点汇总");
 				return;
 			}
 			// Auditing is enabled only for unloading detail, the only query that returns ID and
@@ -863,7 +863,7 @@ namespace Zendator.LMS.UI
 				// the export layout matches the columns actually in dtImport.
 				if (this.searchtype == "明细查询")
 				{
-					if (this.txtType.Text == "装车" || this.txtType.Text == "卸车")
+					if (this.dtImport != null && this.dtImport.Columns.Contains("Carriage"))
 					{
 						DataTable dataTable = DataTableHelper.CreateTable("序号|int,类型,出库日期,回签日期,单号,车牌号,起运站,到达站,本单运费,手核运费,装卸组,名称,人数,工号,装卸人员,装卸费,平均每人装卸费,单据备注,装卸费2");
 						int num = 1;
@@ -1033,12 +1033,18 @@ namespace Zendator.LMS.UI
 							// DataTable column lookup ignores case when there is no exact match,
 							// so "Ldate" finds the LDate alias.
 							dataRow["日期"] = this.dtImport.Rows[i]["Ldate"].ToString();
-							dataRow["本单运费"] = this.dtImport.Rows[i]["Carriage"].ToString();
-							dataRow["手核运费"] = this.dtImport.Rows[i]["SignCheckCarriage"].ToString();
+							if (this.dtImport.Columns.Contains("Carriage"))
+							{
+								dataRow["本单运费"] = this.dtImport.Rows[i]["Carriage"].ToString();
+								dataRow["手核运费"] = this.dtImport.Rows[i]["SignCheckCarriage"].ToString();
+							}
 							dataRow["装卸组"] = this.dtImport.Rows[i]["WorkgroupID"].ToString();
 							dataRow["名称"] = this.dtImport.Rows[i]["GroupName"].ToString();
 							dataRow["装卸费2"] = this.dtImport.Rows[i]["FactFee2"].ToString();
-							dataRow["装卸费"] = this.dtImport.Rows[i]["FactFee"].ToString();
+							if (this.dtImport.Columns.Contains("FactFee"))
+							{
+								dataRow["装卸费"] = this.dtImport.Rows[i]["FactFee"].ToString();
+							}
 							dataTable.Rows.Add(dataRow);
 						}
 						try
