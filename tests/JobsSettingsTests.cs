@@ -95,6 +95,18 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void UpperLimit_InProvinceBranchCompanies_ListsNoSortingCentre()
+        {
+            using (var h = new FormHarness())
+            {
+                Form f = h.Open(Ui + "FrmUpperLimitCityList");
+                h.Set(f, "txtSType", "5");   // 省内分公司
+                h.Click(f, "btnSearch");
+                Assert.Equal(new[] { "201", "202" }, h.Grid(f).Rows.Cast<DataRow>().Select(r => r["StationID"].ToString()).OrderBy(s => s).ToArray());
+            }
+        }
+
+        [Fact]
         public void OutSideCityPrice_CostPricesAddTheHubFees_ExportWritesThePricesWithTheAccountsMarkUp()
         {
             using (var h = new FormHarness())

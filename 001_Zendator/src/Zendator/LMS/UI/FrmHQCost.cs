@@ -252,7 +252,7 @@ namespace Zendator.LMS.UI
                 {
                     if (txtSType.EditValue.ToString() != "")
                     {
-                        condition.AddCondition("SType", txtSType.EditValue.ToString(), SqlOperator.Contain);
+                        condition.AddCondition("SType", txtSType.EditValue.ToString(), SqlOperator.Equal);
                     }
                     else
                     {

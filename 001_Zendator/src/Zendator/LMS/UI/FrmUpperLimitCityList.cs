@@ -430,7 +430,7 @@ namespace Zendator.LMS.UI
                 }
                 else if (this.txtSType.EditValue.ToString() == "5")
                 {
-                    sc.AddCondition("stype", "1", SqlOperator.Contains);
+                    sc.AddCondition("stype", "1", SqlOperator.Equal);
                     sc.AddCondition("IsOutSideReport", "0", SqlOperator.Contains);
                 }
                 else if (this.txtSType.EditValue.ToString() == "6")
