@@ -103,10 +103,14 @@ namespace Zendator.LMS.UI
                 if (ddlType.Text == "开单预分配省内")
                 {
                     // RType=2 selects the pre-allocation rows of the in-province table. Every line
-                    // below reads only drarr[0], so at least one matching row must exist. If there
-                    // are several, only the first is exported. Select runs outside the try block
-                    // below, so a failure here is not caught by that handler.
+                    // below reads only drarr[0]; without a matching row nothing is exported. If
+                    // there are several, only the first is exported.
                     drarr = dtListFC.Select("RType=2");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     #region "1.1录入数据"
                     // The count must equal the number of i-cases below (0..7). A larger count adds
                     // rows with no summary, account or amount, and a smaller one drops voucher
@@ -281,6 +285,11 @@ namespace Zendator.LMS.UI
                     // same RType=2 filter. The same rule applies: only the first matching row is
                     // used, and one must exist.
                     drarr = dtListCB.Select("RType=2");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     #region "1.1录入数据"
                     // There are 11 lines here (i = 0..10). Line 0 is the debit, and lines 1..10
                     // are the credits against 22020201.
@@ -472,6 +481,11 @@ namespace Zendator.LMS.UI
                     // lines below debits one account and credits its counter account by the same
                     // amount, so every pair balances on its own.
                     drarr = dtListFC.Select("RType=3");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     #region "1.1录入数据"
                     // There are 8 lines, forming four debit/credit pairs: (0,1), (2,3), (4,5) and
                     // (6,7).
@@ -635,6 +649,11 @@ namespace Zendator.LMS.UI
                     // The out-of-province pickup income reads dtListCB with RType=3. Only the
                     // first matching row is used, and it must exist.
                     drarr = dtListCB.Select("RType=3");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
 
                     #region "1.1录入数据"
                     // There are 12 lines, forming six balanced debit/credit pairs.
@@ -832,6 +851,11 @@ namespace Zendator.LMS.UI
                     // The "(新)" pre-allocation reads the same in-province RType=2 row as the older
                     // branch, but with a different set of lines.
                     drarr = dtListFC.Select("RType=2");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     #region "1.1录入数据"
                     // There are 8 lines: one debit (YF + BF) and seven credits against 22020201.
                     for (int i = 0; i < 8; i++)
@@ -991,6 +1015,11 @@ namespace Zendator.LMS.UI
                 {
                     // The "(新)" pickup income reads the in-province RType=3 row.
                     drarr = dtListFC.Select("RType=3");
+                    if (drarr.Length == 0)
+                    {
+                        MessageDxUtil.ShowError("没有可导出的数据");
+                        return;
+                    }
                     #region "1.1录入数据"
                     // There are 6 lines, forming three balanced pairs: the company share, the
                     // insurance fund and the customer-service insurance.
