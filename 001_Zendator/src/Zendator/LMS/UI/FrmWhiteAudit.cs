@@ -319,6 +319,7 @@ namespace Zendator.LMS.UI
             {
                 if (this.txtBillId.Text.Trim() != "")
                 {
+                    this.advanceCondition = null; //查询进行重置
                     this.BindData();
                     if (this.txtState.EditValue != null)
                     {
