@@ -542,6 +542,37 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void WorkerFeeSign_AfterAnAccountSearch_UntickingAnotherRowTakesThatRowOffTheTotals()
+        {
+            string code = Db.Uid("ZXD");
+            long down = Db.Exec("insert into TFin_WorkerFeeDown (HQStation, DownBillCode, DownPerson, DownDate, BankType, IsSigned, SumBill, SumPutOut, PassBill, PassPutOut, BankState)" +
+                " values ('800', @p0, '系统管理员', now(), '建行', '0', 2, 80, 0, 0, 9)", code);
+            Db.Exec("insert into TFin_WorkerDownDetail (DownBillCode, WorkerFeeRID, FactMoney, DownPerson, DownDate, SignState, BankName, Account, AccountName)" +
+                " values (@p0, 0, 30, '系统管理员', now(), 'N', '建行', '6217000000002001', '陈组长'), (@p0, 0, 50, '系统管理员', now(), 'N', '建行', '6217000000002002', '王组长')", down.ToString());
+            using (var h = new FormHarness())
+            {
+                try
+                {
+                    Form f = h.Open(Ui + "FrmWorkerFeeDownList");
+                    h.Click(f, "btnSearch");
+                    h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "DownBillCode='" + code + "'"));
+                    Form d = h.Click(f, "btnEdit");
+                    h.Set(d, "txtAccountName", "陈组长");
+                    h.Ui(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(FormHarness.Find(d, "txtAccountName"), new object[] { new KeyEventArgs(Keys.Return) }));
+                    int other = FormHarness.Row(h.Grid(d), "AccountName", "王组长");
+                    h.FocusRow(d, other);
+                    h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(d, "winGridView1")).gridView1.SetRowCellValue(other, MELNEMEX.Pager.WinControl.GridCheckMarksSelection.CheckFieldName, false));
+                    Assert.Equal(new[] { "1", "30.00" }, new[] { h.Get<Control>(d, "lblSumBill").Text, h.Get<Control>(d, "lblSumPutOut").Text });
+                }
+                finally
+                {
+                    Db.Exec("delete from TFin_WorkerDownDetail where DownBillCode=@p0", down.ToString());
+                    Db.Exec("delete from TFin_WorkerFeeDown where ID=@p0", down);
+                }
+            }
+        }
+
+        [Fact]
         public void WorkerBankCard_ChangeKeepsTheOldCardInTheHistory_SameCardRefused()
         {
             string name = Db.Uid("装卸工");

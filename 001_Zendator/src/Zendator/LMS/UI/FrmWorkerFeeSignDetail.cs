@@ -689,6 +689,7 @@ namespace Zendator.LMS.UI
                             break;
                         }
                     }
+                    SelectIndex = 0;
                     if (!flag)
                     {
                         MessageDxUtil.ShowTips("未找到户名信息");
