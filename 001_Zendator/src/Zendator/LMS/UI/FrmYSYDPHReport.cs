@@ -335,13 +335,18 @@ namespace Zendator.LMS.UI
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (dtSelect == null)
+            {
+                MessageDxUtil.ShowTips("无查询记录！");
+                return;
+            }
             string filepath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName + DateTime.Now.ToString("yyyyMMdd")));
             if (!string.IsNullOrEmpty(filepath))
             {
 
 
                 string strWhere = this.GetConditionSql();
-                DataTable dt = DataTableHelper.CreateTable("序号|int,日期,网点编码,网点名称,到货发付类,到货提付,到货手核,到货送货费,发货发付类,发货提付,发货手核,发货送货费");
+                DataTable dt = DataTableHelper.CreateTable("序号|int,日期,网点编码,网点名称,应收金额,提付运费,提付保费,提付城乡配送费,代收款,应打金额,差额");
                 int i = 1;
                 for (int j = 0; j < dtSelect.Rows.Count; j++)
                 {
@@ -350,14 +355,13 @@ namespace Zendator.LMS.UI
                     dr["日期"] = dtSelect.Rows[j]["ReportDate"].ToString();
                     dr["网点编码"] = dtSelect.Rows[j]["StationID"].ToString();
                     dr["网点名称"] = dtSelect.Rows[j]["StationName"].ToString();
-                    dr["到货发付类"] = dtSelect.Rows[j]["DHFFL"].ToString();
-                    dr["到货提付"] = dtSelect.Rows[j]["DHTF"].ToString();
-                    dr["到货手核"] = dtSelect.Rows[j]["DHSH"].ToString();
-                    dr["到货送货费"] = dtSelect.Rows[j]["DHSHF"].ToString();
-                    dr["发货发付类"] = dtSelect.Rows[j]["FHFFL"].ToString();
-                    dr["发货提付"] = dtSelect.Rows[j]["FHTF"].ToString();
-                    dr["发货手核"] = dtSelect.Rows[j]["FHSH"].ToString();
-                    dr["发货送货费"] = dtSelect.Rows[j]["FHSHF"].ToString();
+                    dr["应收金额"] = dtSelect.Rows[j]["YSMoney"].ToString();
+                    dr["提付运费"] = dtSelect.Rows[j]["TFCarriage"].ToString();
+                    dr["提付保费"] = dtSelect.Rows[j]["TFBFValue"].ToString();
+                    dr["提付城乡配送费"] = dtSelect.Rows[j]["TFCXPSfee"].ToString();
+                    dr["代收款"] = dtSelect.Rows[j]["Commision"].ToString();
+                    dr["应打金额"] = dtSelect.Rows[j]["YDMoney"].ToString();
+                    dr["差额"] = dtSelect.Rows[j]["PZ"].ToString();
                     dt.Rows.Add(dr);
                 }
                 try
