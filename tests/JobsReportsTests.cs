@@ -400,6 +400,23 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void YWLSRB_MonthsWithOnlyProvinceStationsFillTheProvinceFigures()
+        {
+            long truck = AddStationTruck("371033", "800", new DateTime(2021, 7, 15, 9, 0, 0));
+            long before = AddStationTruck("371033", "800", new DateTime(2021, 6, 15, 9, 0, 0));
+            Db.Exec("insert into TF_StationTruckDetail (mpkid, BillPkid, EAddress, Carriage, FreightNum, Commision, ReciveState) values (@p0, 0, '201', 60, 2, 0, 'T'), (@p1, 0, '202', 40, 4, 0, 'Y')", truck, before);
+            using (var h = new FormHarness())
+            {
+                Form f = h.Open(Ui + "FrmYWLSRB");
+                h.Set(f, "txtDate1", "2021-07");
+                h.Click(f, "btnSearch");
+                Dictionary<string, string> values = h.Ui(() => ((CrystalDecisions.Windows.Forms.CrystalReportViewer)FormHarness.Find(f, "crystalReportViewer1")).ParameterFieldInfo
+                    .Cast<CrystalDecisions.Shared.ParameterField>().ToDictionary(p => p.ParameterFieldName, p => Convert.ToString(((CrystalDecisions.Shared.ParameterDiscreteValue)p.CurrentValues[0]).Value)));
+                Assert.Equal(new[] { "0", "2", "60.00", "0", "4" }, new[] { values["TC_YWL"], values["YD_YWL"], values["YD_SR"], values["TC_YWL_SQ"], values["YD_YWL_SQ"] });
+            }
+        }
+
+        [Fact]
         public void Notice_ListOpensTheChosenNotice()
         {
             long id = Db.Exec("insert into TO_Notice (Title, Content, IsValid, OperDate, OperName, OrderID) values (@p0, '<p>测试内容</p>', '1', now(), '系统管理员', 9)", Db.Uid("公告"));

@@ -67,8 +67,10 @@ where CONVERT(varchar(7),SignDate,121) = '"+this.txtDate1.Text.Replace("'", "''"
             {
                 DataRow newRow = dt.Rows[0];
                 // The first row is read as the TC category and the second as YD, following the
-                // SType order. This needs both categories to have rows for the month.
-                DataRow newRow2 = dt.Rows[1];
+                // SType order. A single row goes to its own SType (1 is YD), and the missing one
+                // is read as an empty row, so its figures count as 0.
+                DataRow newRow2 = dt.Rows.Count > 1 ? dt.Rows[1] : dt.NewRow();
+                if (dt.Rows.Count == 1 && newRow["stype"].ToString() == "1") { newRow2 = newRow; newRow = dt.NewRow(); }
 
                 // Every parameter goes into this one collection. The numbered collections created
                 // alongside are never filled.
@@ -175,9 +177,10 @@ where CONVERT(varchar(7),SignDate,121) = '" + this.txtDate1.Text.ToDateTime().Ad
                 if (dt.Rows.Count > 0)
                 {
                     newRow = dt.Rows[0];
-                    // The comparison month needs both SType rows as well, in the same TC then YD
-                    // order.
-                    newRow2 = dt.Rows[1];
+                    // The comparison month is read in the same TC then YD order, with a single
+                    // row placed by its SType as above.
+                    newRow2 = dt.Rows.Count > 1 ? dt.Rows[1] : dt.NewRow();
+                    if (dt.Rows.Count == 1 && newRow["stype"].ToString() == "1") { newRow2 = newRow; newRow = dt.NewRow(); }
 
                     ParameterFields embeddedParams11 = new ParameterFields();
                     ParameterField myparam11 = new ParameterField();
