@@ -395,6 +395,37 @@ namespace Zendator.Tests
             }
         }
 
+        [Fact]
+        public void HeadOfficeLoading_ABillTakenBackByItsGoodsCodeIsLoadedAgainWithItsPieces()
+        {
+            var a = HubBills.Add("在郑州分拣", start: "371092", end: "202");
+            string truck = null;
+            try
+            {
+                Db.Exec("update TF_FreightBill set IsCreateTruckBill='0', BillCode=concat('装车退回', BillID) where ID=@p0", a.Id);
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Click(h.Open(Ui + "FrmZBLoadTruck"), "btnLoad");
+                    h.Click(f, "btnCreateNum");
+                    truck = h.Ui(() => FormHarness.Find(f, "txtTruckNum").Text);
+                    foreach (string box in new[] { "txtGood1", "txtGood2", "txtGood1" })   // on, back and on again
+                    {
+                        h.Set(f, box, "装车退回");
+                        h.Ui(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(FormHarness.Find(f, box), new object[] { new KeyEventArgs(Keys.Enter) }));
+                    }
+                    Assert.Equal(new[] { a.No }, h.Grid(f, "winGridView2").Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()));
+                    Form confirm = h.Click(f, "btnLoad");
+                    Assert.Equal("2", h.Get<Control>(confirm, "lblCount").Text);
+                    h.Ui(() => confirm.Close());
+                }
+            }
+            finally
+            {
+                Trips.RemoveStation(truck);
+                HubBills.Remove(a);
+            }
+        }
+
         // ------------------------------------------------------------------ quick and full-truck dispatch (运单管理)
 
         [Fact]

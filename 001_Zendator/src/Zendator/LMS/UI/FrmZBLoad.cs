@@ -293,6 +293,11 @@ namespace Zendator.LMS.UI
             {
                strWhere += " and PlatCode='"+txtPlatcode.Text.Replace("'", "''")+"'";
             }
+            string strCondition = GetConditionSql();
+            if (strCondition.Trim() != "")
+            {
+                strWhere += " and " + strCondition;
+            }
             dtLeft = CallerFactory<IFreightBillService>.Instance.FindBySQLString(strSql, strWhere, "SendDate", true);
             this.winGridView1.DataSource = dtLeft;
             // Clone copies only the schema, so dtRight keeps the same column order as the query.
@@ -336,7 +341,8 @@ namespace Zendator.LMS.UI
         void dlg_ConditionChanged(SearchCondition condition)
         {
             advanceCondition = condition;
-            BindData();
+            BindGrid();
+            getTotal();
         }
 
         /// <summary>
@@ -533,7 +539,7 @@ namespace Zendator.LMS.UI
                     {
                         string BillID = dtTemp.Rows[0]["BillID"].ToString();
                         // Same positional mapping as the forward move. Index 14 is State, and
-                        // FreightNum, SignedNum and IsHCTH are not copied back here.
+                        // FreightNum, SignedNum and IsHCTH are copied back by name.
                         DataRow dr = dtLeft.NewRow();
                         dr[1] = dtTemp.Rows[0]["TransType"].ToString();
                         dr[2] = dtTemp.Rows[0]["BillCode"].ToString();
@@ -546,6 +552,9 @@ namespace Zendator.LMS.UI
                         dr[9] = dtTemp.Rows[0]["Carriage"].ToString();
                         dr[10] = dtTemp.Rows[0]["SName"].ToString();
                         dr[14] = dtTemp.Rows[0]["State"];
+                        dr["FreightNum"] = dtTemp.Rows[0]["FreightNum"];
+                        dr["SignedNum"] = dtTemp.Rows[0]["SignedNum"];
+                        dr["IsHCTH"] = dtTemp.Rows[0]["IsHCTH"];
                         dtLeft.Rows.Add(dr);
                         dtRight.Rows.Remove(drs[0]);
                         getTotal();
@@ -584,7 +593,7 @@ namespace Zendator.LMS.UI
                     string BillID = this.winGridView1.gridView1.GetFocusedRowCellDisplayText("BillID");
                     // This is the index in the bound DataTable rather than the grid row handle, so
                     // it still points at the right DataRow when the grid is sorted or filtered.
-                    int intRow = this.winGridView1.gridView1.GetFocusedDataSourceRowIndex();
+                    int intRow = dtLeft.Rows.IndexOf(this.winGridView1.gridView1.GetDataRow(rowHandle));
                     try
                     {
                         DataRow dr = dtRight.NewRow();
@@ -603,7 +612,7 @@ namespace Zendator.LMS.UI
                         dr["SName"] = dtLeft.Rows[intRow]["SName"];
                         dr["State"] = dtLeft.Rows[intRow]["State"];
                         dtRight.Rows.InsertAt(dr, 0);
-                        // RemoveAt uses the same data-source index that was read above, so the
+                        // RemoveAt uses the same index that was read above, so the
                         // copy and the removal refer to the same record.
                         dtLeft.Rows.RemoveAt(intRow);
                         getTotal();
@@ -642,7 +651,7 @@ namespace Zendator.LMS.UI
                 if (txtTruckNum.Text != "")
                 {
                     string BillID = this.winGridView2.gridView1.GetFocusedRowCellDisplayText("BillID");
-                    int intRow = this.winGridView2.gridView1.GetFocusedDataSourceRowIndex();
+                    int intRow = dtRight.Rows.IndexOf(this.winGridView2.gridView1.GetDataRow(rowHandle));
                     try
                     {
                         DataRow dr = dtLeft.NewRow();
