@@ -778,7 +778,7 @@ from V_ThirdFreightDetail a left join TM_CityList b on a.EndStation=b.StationID 
                 winGridView1.AddColumnAlias("SumEFee", "总到站利润");
                 winGridView1.AddColumnAlias("SumZZCarriage", "总中转费");
                 winGridView1.AddColumnAlias("ZB", "占比");
-                sql = @"select EAddress,sum(Carriage) SumCarriage,count(1) BillCount ,Sum(EFee) SumEFee,sum(ZZCarriage) SumZZCarriage,cast(sum(ZZCarriage)/Sum(EFee) as decimal(10,3)) ZB from (
+                sql = @"select EAddress,sum(Carriage) SumCarriage,count(1) BillCount ,Sum(EFee) SumEFee,sum(ZZCarriage) SumZZCarriage,cast(sum(ZZCarriage)/NULLIF(Sum(EFee),0) as decimal(10,3)) ZB from (
 select b.StationName EAddress,Carriage,(select top 1 cast(round(EFee,2) as decimal(10,2)) from TFin_PreAllocationData where billid=a.BillID and IsValid='1') EFee,a.ZZCarriage
 from V_ThirdFreightDetail a left join TM_CityList b on a.EndStation=b.StationID where " + sqlCondition + ") a group by EAddress";
             }
