@@ -67,7 +67,13 @@ namespace Zendator.LMS.UI
                 // throws.
                 CurrentForm = (System.Windows.Forms.Form)System.Activator.CreateInstance(formType);
                 CurrentForm.MdiParent = mainDialog;
+                if (CurrentForm is FrmFreightBillDirects)
+                    ((FrmFreightBillDirects)CurrentForm).billid = BillID;
                 CurrentForm.Show();
+            }
+            else if (CurrentForm is FrmFreightBillDirects)
+            {
+                ((FrmFreightBillDirects)CurrentForm).billid = BillID;
             }
             CurrentForm.BringToFront();
             CurrentForm.Activate();
