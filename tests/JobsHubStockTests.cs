@@ -265,6 +265,30 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void StockAgeing_TickingABillInSortingLeavesTheFeeTotalsAtZero()
+        {
+            var b = HubBills.Add("发往第二分拨");
+            Db.Exec("insert into TF_HQSortingStock (StationID, BillPkid) values ('800', @p0)", b.Id);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "HQStockTimeLimitSec");
+                    h.Ui(() => ((Zendator.LMS.UI.UserStation)FormHarness.Find(f, "ddlSAddress")).CustomStationValue = "201");
+                    h.Set(f, "radSelHQState", "-1");
+                    h.Click(f, "btnSearch");
+                    HubBills.Tick(h, f, "winGridView1", b.No);
+                    Assert.Equal("0", h.Get<Control>(f, "lblcheckedtfl").Text);
+                }
+            }
+            finally
+            {
+                Db.Exec("delete from TF_HQSortingStock where BillPkid=@p0", b.Id);
+                HubBills.Remove(b);
+            }
+        }
+
+        [Fact]
         public void StockAgeing_FreezeAndCancelShipment_NotForWorkGroupUsers()
         {
             var frozen = HubBills.Add("在郑州分拣", stock: "HQStock");

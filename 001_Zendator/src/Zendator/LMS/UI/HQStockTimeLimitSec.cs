@@ -862,6 +862,8 @@ namespace Zendator.LMS.UI
                 foreach (int r in listRows)
                 {
                     DataRow row = winGridView1.gridView1.GetDataRow(r);
+                    if (row == null || !row.Table.Columns.Contains("tf"))
+                        continue;
                     // Each fee is read from its computed alias. A blank or null value counts as 0.
                     sumtfl += row["tf"].ToString().ToDecimal();
                     sumdsk += row["Commision"].ToString().ToDecimal();
