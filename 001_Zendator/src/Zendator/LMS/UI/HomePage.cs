@@ -268,9 +268,10 @@ left join TF_StationTruckDetail d on d.mpkid=a.id
             {
                 dtTable.Columns.Add(new System.Data.DataColumn(dt.Rows[i][0].ToString(), typeof(decimal)));
             }
-            // With a single period, an extra column named after next month's number is added, for
-            // example "12" in November. CreateSeries reads only as many columns as there are rows.
-            if (dt.Rows.Count == 1)
+            // With a single period, an extra column named after next month's number is added unless
+            // that name is already taken, for example "12" in November. CreateSeries reads only as
+            // many columns as there are rows.
+            if (dt.Rows.Count == 1 && !dtTable.Columns.Contains((DateTime.Now.AddMonths(1)).Month.ToString()))
             {
                 dtTable.Columns.Add(new System.Data.DataColumn((DateTime.Now.AddMonths(1)).Month.ToString(), typeof(decimal)));
             }
