@@ -783,8 +783,9 @@ namespace Zendator.Tests
                     // no printer here: the Lodop stand-in writes the job's texts to the temp folder
                     var printed = Directory.GetFiles(Path.GetTempPath(), "*.txt");
                     h.Click(f, "btnPrint1");
-                    string job = Directory.GetFiles(Path.GetTempPath(), "*.txt").Except(printed).Single(j => File.ReadAllText(j).Contains("远航速运发货单"));
-                    File.Delete(job);
+                    string[] jobs = Directory.GetFiles(Path.GetTempPath(), "*.txt").Except(printed).Where(j => File.ReadAllText(j).Contains("远航速运发货单")).ToArray();
+                    Assert.Equal(2, jobs.Length); // the station's copy and the customer's copy
+                    foreach (string job in jobs) File.Delete(job);
                 }
                 finally
                 {

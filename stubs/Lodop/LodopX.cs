@@ -123,7 +123,9 @@ namespace ReadOrPrint
                 foreach (Item item in items)
                     if (!item.IsRect) sb.AppendLine(item.Top + "," + item.Left + "\t" + item.Text);
                 string name = string.Join("_", (taskName.Length == 0 ? "Lodop" : taskName).Split(System.IO.Path.GetInvalidFileNameChars()));
-                System.IO.File.WriteAllText(System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt"), sb.ToString());
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), name + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+                for (int i = 1; System.IO.File.Exists(file + ".txt"); i++) file += "_" + i;   // two jobs in one millisecond keep both files
+                System.IO.File.WriteAllText(file + ".txt", sb.ToString());
                 return true;
             }
             using (PrintDocument doc = CreateDocument())

@@ -172,6 +172,9 @@ namespace Zendator.LMS.UI
 
                 pLodop.ADD_PRINT_TEXT(426, 7, 270, 57, "查货:0371-55500001  查款:0371-55500002\nwww.freight.example");
                 pLodop.SET_PRINT_TEXT_STYLE(54, "黑体", 9, 0, 0, 0, 3);
+                if (PrintName != "")
+                    pLodop.SET_PRINTER_INDEXA(PrintName);
+                pLodop.PRINTB();//静默打印
 
                 // The branch copy ends here. The paper height grows from 543 to 691 because the
                 // customer copy below runs down to about top 656.
@@ -422,12 +425,11 @@ namespace Zendator.LMS.UI
                 pLodop.ADD_PRINT_TEXT(341, 698, 108, 56, "发货应收    385");
                 pLodop.SET_PRINT_TEXT_STYLE(39, "宋体", 13, 1, 0, 0, 1);
                 // The preview shows first, and the silent print runs only after the preview window
-                // has been closed, so this branch needs a user in front of the screen.
-                pLodop.PREVIEW();
+                // has been closed without printing, so this branch needs a user in front of the screen.
                 if (PrintName != "")
                     pLodop.SET_PRINTER_INDEXA(PrintName);
-
-                pLodop.PRINTB();//静默打印
+                if (pLodop.PREVIEW() == 0)
+                    pLodop.PRINTB();//静默打印
             }
             else if (PrintType == "新版针式")
             {
