@@ -52,7 +52,7 @@ namespace Zendator.LMS.UI
             FileInfo info = new FileInfo(strfile);
             using (FileStream stream = info.OpenWrite())
             {
-                StreamWriter writer = new StreamWriter(stream);
+                StreamWriter writer = new StreamWriter(stream, System.Text.Encoding.Default);
                 writer.Write(str);
                 writer.Flush();
                 writer.Close();
