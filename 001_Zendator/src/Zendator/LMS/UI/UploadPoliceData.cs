@@ -48,17 +48,17 @@ namespace Zendator.LMS.UI
             }
             //上传公安的方法，这里只列出了相关字段，如果有其他字段需求，自行参照“接口”->“备案系统接入方式”写相关代码 
             StringBuilder sbData = new StringBuilder();
-            sbData.Append("{\"wdmc\":\"" + info.StationName + "\",");//网点名称
-            sbData.Append("\"wdnbbm\":\"" + info.StationID + "\",");//网点内部编码
-            sbData.Append("\"wdfzr\":\"" + info.Principal + "\",");//负责人姓名
-            sbData.Append("\"lxdh\":\"" + info.Tel + "\",");//联系电话
-            sbData.Append("\"ssxq\":\"" + City + "\",");//所属区(获取市区级别的代码)
-            sbData.Append("\"wdxz\":\"" + info.Address + "\",");//网点详址
-            sbData.Append("\"dz_x\":\"" + x + "\",");//网点X轴坐标
-            sbData.Append("\"dz_y\":\"" + y + "\",");//网点y轴坐标
+            sbData.Append("{\"wdmc\":\"" + JsonText(info.StationName) + "\",");//网点名称
+            sbData.Append("\"wdnbbm\":\"" + JsonText(Convert.ToString(info.StationID)) + "\",");//网点内部编码
+            sbData.Append("\"wdfzr\":\"" + JsonText(info.Principal) + "\",");//负责人姓名
+            sbData.Append("\"lxdh\":\"" + JsonText(info.Tel) + "\",");//联系电话
+            sbData.Append("\"ssxq\":\"" + JsonText(City) + "\",");//所属区(获取市区级别的代码)
+            sbData.Append("\"wdxz\":\"" + JsonText(info.Address) + "\",");//网点详址
+            sbData.Append("\"dz_x\":\"" + JsonText(x) + "\",");//网点X轴坐标
+            sbData.Append("\"dz_y\":\"" + JsonText(y) + "\",");//网点y轴坐标
             if (info.PoliceSiteCode != "")
             {
-                sbData.Append("\"wdbm\":\"" + info.PoliceSiteCode + "\",");//网点编码（非必填）
+                sbData.Append("\"wdbm\":\"" + JsonText(info.PoliceSiteCode) + "\",");//网点编码（非必填）
             }
             sbData.Append("\"dtlx\":\"1\"}");//地图类型1：百度地图2：高德地图GCJ-02坐标
 
@@ -231,15 +231,15 @@ where a.ID in (" + BuildIdList(strIDs) + ")";
                     sbData.Append("\"jjrzjhm\":\"" + dt.Rows[i]["IDNumber"].ToString() + "\",");
                     sbData.Append("\"jjrlxdh\":\"" + dt.Rows[i]["SPhone"].ToString() + "\",");
                 }
-                sbData.Append("\"jjrxm\":\"" + dt.Rows[i]["SName"].ToString() + "\",");
-                sbData.Append("\"jdwpmc\":\"" + dt.Rows[i]["FreightName"].ToString() + "\",");
-                sbData.Append("\"jdwpsl\":\"" + dt.Rows[i]["FreightNum"].ToString() + "\",");
-                sbData.Append("\"sjrxm\":\"" + dt.Rows[i]["EName"].ToString() + "\",");
-                sbData.Append("\"sjrdh\":\"" + dt.Rows[i]["EPhone"].ToString() + "\",");
-                sbData.Append("\"sjrszdq\":\"" + dt.Rows[i]["sjrszdq"].ToString() + "\",");
+                sbData.Append("\"jjrxm\":\"" + JsonText(dt.Rows[i]["SName"].ToString()) + "\",");
+                sbData.Append("\"jdwpmc\":\"" + JsonText(dt.Rows[i]["FreightName"].ToString()) + "\",");
+                sbData.Append("\"jdwpsl\":\"" + JsonText(dt.Rows[i]["FreightNum"].ToString()) + "\",");
+                sbData.Append("\"sjrxm\":\"" + JsonText(dt.Rows[i]["EName"].ToString()) + "\",");
+                sbData.Append("\"sjrdh\":\"" + JsonText(dt.Rows[i]["EPhone"].ToString()) + "\",");
+                sbData.Append("\"sjrszdq\":\"" + JsonText(dt.Rows[i]["sjrszdq"].ToString()) + "\",");
                 sbData.Append("\"sfxykh\":\"" + dt.Rows[i]["sfxykh"].ToString() + "\",");
-                sbData.Append("\"ljrxm\":\"" + dt.Rows[i]["FillName"].ToString() + "\",");
-                sbData.Append("\"ljrgmsfhm\":\"" + dt.Rows[i]["PrincipalIDCard"].ToString() + "\",");
+                sbData.Append("\"ljrxm\":\"" + JsonText(dt.Rows[i]["FillName"].ToString()) + "\",");
+                sbData.Append("\"ljrgmsfhm\":\"" + JsonText(dt.Rows[i]["PrincipalIDCard"].ToString()) + "\",");
                 sbData.Append("\"ljrq\":\"" + Convert.ToDateTime(dt.Rows[i]["SendDate"]).ToString("yyyyMMddHHmmss") + "\"}");
                 StringBuilder sbParas = new StringBuilder();
                 sbParas.Append("");
@@ -289,6 +289,15 @@ where a.ID in (" + BuildIdList(strIDs) + ")";
         }
 
         /// <summary>
+        /// 转义JSON字符串内容（不含两侧引号）
+        /// </summary>
+        private static string JsonText(string value)
+        {
+            string quoted = JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
+        }
+
+        /// <summary>
         /// 向服务器发送post请求,入参：请求url，请求参数
         /// 返回状态码
         /// </summary>
@@ -319,6 +328,7 @@ where a.ID in (" + BuildIdList(strIDs) + ")";
             {
                 sendStream = null;
                 Console.Write("连接服务器失败!");
+                throw;
             }
             sendStream.Write(payload, 0, payload.Length);
             sendStream.Close();
@@ -332,6 +342,8 @@ where a.ID in (" + BuildIdList(strIDs) + ")";
             catch (WebException ex)
             {
                 response = ex.Response as HttpWebResponse;
+                if (response == null)
+                    throw;
             }
 
             Stream postData = response.GetResponseStream();
