@@ -62,6 +62,30 @@ namespace Zendator.Tests
         }
 
         [Fact]
+        public void ExceptionStore_ReleasesABillWithTwoTransferRows()
+        {
+            var b = HubBills.Add("在郑州分拣", stock: "Freeze");
+            Db.Exec("insert into TF_FreightTransfer (BillPkid, StationOutDate) values (@p0, now())", b.Id);
+            try
+            {
+                using (var h = new FormHarness())
+                using (h.As("kf01"))
+                {
+                    Form f = h.Open(Ui + "FrmGoodFreeCancel");
+                    h.Set(f, "txtBillID", b.No);
+                    h.Click(f, "btnSearch");
+                    HubBills.Tick(h, f, "winGridView1", b.No);
+                    Form undo = h.Click(f, "btnUndoFreeze");
+                    h.Set(undo, "txtMemo", "核实无误");
+                    h.Click(undo, "btnOK");
+                    Assert.Contains("货物解除异常成功", h.Messages);
+                }
+                Assert.Equal(1L, Db.Value("select count(*) from TF_HQStock where BillPkid=@p0", b.Id));
+            }
+            finally { HubBills.Remove(b); }
+        }
+
+        [Fact]
         public void ExceptionStore_OnlyGoodsInTheCentreGoIn_AndWorkGroupUsersCannotAdd()
         {
             var b = HubBills.Add("待运");

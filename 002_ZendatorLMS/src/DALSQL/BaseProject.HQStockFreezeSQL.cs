@@ -291,9 +291,9 @@ namespace Zendator.LMS.DALSQL
                 // city's TimeLimitFirst in hours. A limit of 0 or null gives no date. For example,
                 // 24 on a parcel in at 08:00 gives 08:00 the next day.
                 sql = @"insert into TF_HQStock(StationID,BillPkid,ExpectOutDate) 
-            select '" + SqlSafe(values[0]) + "',a.ID,case when isnull(c.TimeLimitFirst,0) =0 then null else DATEADD(HH,isnull(c.TimeLimitFirst,0),case when SortingDate is not null then SortingDate else HQInDate end) end from TF_HQStockFreeze d left join TF_FreightBill a on d.BillPkid=a.ID left join TF_FreightTransfer b on a.ID=b.BillPkid left join TM_CityList c on a.EndStation=c.StationID where d.ID in ("+pkids+")";//根据冻结物品表的ｉｄ写库
-                // The left join to TF_FreightTransfer can repeat a bill, and then the count
-                // differs from the id count and everything rolls back.
+            select '" + SqlSafe(values[0]) + "',a.ID,case when isnull(c.TimeLimitFirst,0) =0 then null else DATEADD(HH,isnull(c.TimeLimitFirst,0),case when SortingDate is not null then SortingDate else HQInDate end) end from TF_HQStockFreeze d left join TF_FreightBill a on d.BillPkid=a.ID left join TF_FreightTransfer b on b.ID=(select max(ID) from TF_FreightTransfer where BillPkid=a.ID) left join TM_CityList c on a.EndStation=c.StationID where d.ID in ("+pkids+")";//根据冻结物品表的ｉｄ写库
+                // Only the bill's latest TF_FreightTransfer row is joined, so a bill is not
+                // repeated; if the count differs from the id count, everything rolls back.
                 if (Instance.SqlExecute(sql, tran) != ids.Length) throw new Exception();
                 sql = "delete TF_HQStockFreeze where ID in (" + pkids + ")";
                 if (Instance.SqlExecute(sql,tran) !=ids.Length )throw new Exception();//批量解冻  ===》删库
