@@ -87,8 +87,10 @@ namespace Zendator.LMS.DALSQL
             {
                 try
                 {                    
+                    // Lock the pool row until this transaction ends, so clients update it one at a time
+                    Instance.SqlExecute("update TFin_BfFundPool set SumFund=SumFund", tran);
                     //查询资金池
-                    var poolInfo = BfFundPool.Instance.FindFirst(null);
+                    var poolInfo = BfFundPool.Instance.FindFirst(tran);
                     // With no pool row yet, the first record creates it with its own amount as the
                     // total.
                     if (poolInfo == null)

@@ -230,6 +230,7 @@ namespace Zendator.LMS.DALSQL
                                    throw new Exception();
                                }
 
+                               ClaimCostDownload.Instance.SqlExecute("update TFin_BfFundPool set SumFund=SumFund", tran);//锁定资金池
                                BfFundPoolInfo poolF = BfFundPool.Instance.FindFirst(tran);
                                if (poolF == null)
                                {

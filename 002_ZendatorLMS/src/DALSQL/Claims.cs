@@ -569,6 +569,7 @@ namespace Zendator.LMS.DALSQL
                     bfInfo.Remark = "退回基金：理赔单" + info.ClaimId;
                     if (!BfFundRecord.Instance.Insert(bfInfo, tran))
                         throw new Exception();
+                    Instance.SqlExecute("update TFin_BfFundPool set SumFund=SumFund", tran);//锁定资金池
                     BfFundPoolInfo bfPoolInfo = BfFundPool.Instance.FindFirst(tran);
                     if (bfPoolInfo == null)
                         throw new Exception();
