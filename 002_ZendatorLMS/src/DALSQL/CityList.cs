@@ -778,7 +778,7 @@ namespace Zendator.LMS.DALSQL
 
 
                 //修改本网点后同时要把下级三级网点也修改
-                var querys = Instance.Find("PStationID='" + SqlEscape(info.StationID) + "'");
+                var querys = Instance.Find("PStationID='" + SqlEscape(info.StationID) + "'", trans);
                 // Each child station whose PStationID is this station takes over its unload mode,
                 // loading mode and loading group. The other fields of each child are rewritten
                 // from the child's own loaded values.
