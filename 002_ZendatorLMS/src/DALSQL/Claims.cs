@@ -551,7 +551,9 @@ namespace Zendator.LMS.DALSQL
                 string sqlClaimUpdate = "update TC_Claims set State='1',CliamReason=SurveyResult,ClaimPerson='" + SqlText(info.ClaimPerson) + "',ClaimTime=getdate(),AuditStateRecord='已审核' where ClaimId='" + SqlText(info.ClaimId) + "' and state='0'";
                 if (info.ClaimPlace == "") //如果没有赔付地则理赔状态变为2
                     sqlClaimUpdate = "update TC_Claims set State='2',CliamReason=SurveyResult,ClaimPerson='" + SqlText(info.ClaimPerson) + "',ClaimTime=getdate(),AuditStateRecord='已审核',AuditStatePic='已审核',AuditPerson='" + SqlText(info.ClaimPerson) + "',AuditDate=getdate() where ClaimId='" + SqlText(info.ClaimId) + "' and state='0'";
+                string claimPerson = info.ClaimPerson;
                 info = FindSingle("ClaimId='" + SqlText(info.ClaimId) + "'", tran);
+                info.ClaimPerson = claimPerson;
 
                 string strQuick = "";
                 if (info.IsQuickClaims == "1" && info.TransState == "3")
