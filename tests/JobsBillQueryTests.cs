@@ -343,7 +343,7 @@ namespace Zendator.Tests
                     Assert.Contains("解冻货款成功", h.Messages);
                 }
                 Assert.Equal("0", Db.Value("select CommisionFreezeState from TF_FreightBill where ID=@p0", b.Id));
-                Assert.Equal(0L, Db.Value("select count(*) from TF_CommisionFreezeList where BillPkid=@p0", b.Id));
+                Assert.Equal(new object[] { "解冻", "投诉已处理" }, Db.Table("select State, UnFreezeMemo from TF_CommisionFreezeList where BillPkid=@p0", b.Id).Rows[0].ItemArray);
                 Assert.Equal("解冻货款", Db.Value("select DirectName from TF_FreightEvent where BillID=@p0", b.No));
             }
             finally { HubBills.Remove(b); }

@@ -118,7 +118,10 @@ namespace Zendator.LMS.DALSQL {
             System.Data.Common.DbTransaction tran = CreateTransaction();
             string Sql;
             try {
-                Sql = "delete TF_CommisionFreezeList where BillPkid=" + pkid;
+                Sql = @"update TF_CommisionFreezeList set UnFreezeDate=getdate(),UnFreezeUnit='" + SqlText(values[0])
+                       + @"',UnFreezeDepartment='" + SqlText(values[1]) + @"',UnFreezeOper='" + SqlText(values[2])
+                       + @"',UnFreezeMemo='" + SqlText(values[3]) + @"',State='" + SqlText(values[4])
+                       + @"' where UnFreezeDate is null and BillPkid=" + pkid;
                 if (this.SqlExecute(Sql, tran) <= 0) {
                     throw new Exception();
                 }
