@@ -229,7 +229,7 @@ namespace Zendator.LMS.DALSQL
                 newpreAllocationData.Payment = preAllocationData.Payment;
                 newpreAllocationData.IfAllocation = "0";
                 newpreAllocationData.IsValid = "0";
-                newpreAllocationData.RedWordType = Operation.ToUpper();
+                newpreAllocationData.RedWordType = Operation == null ? null : Operation.ToUpper();
                 newpreAllocationData.SWXXF = -preAllocationData.SWXXF;
                 newpreAllocationData.SWXXFPay = preAllocationData.SWXXFPay;
                 newpreAllocationData.BackSFee = -preAllocationData.BackSFee;
