@@ -446,8 +446,8 @@ namespace Zendator.LMS.DALSQL
                         //分部利润
                         CityListInfo leafCityInfo = CityList.Instance.FindSingle("StationID='" + EscapeSqlValue(StartStation) + "'");
                         // Branch profit is computed for every type from 2 to 4, including 4, which
-                        // skips the commission. This assumes the start station row exists.
-                        if (leafCityInfo.PStationID != "")
+                        // skips the commission. A missing start station row gives no branch profit.
+                        if (leafCityInfo != null && leafCityInfo.PStationID != "")
                         {
                             LeafStationSetInfo leafStation = LeafStationSet.Instance.FindSingle("PStationID='" + EscapeSqlValue(leafCityInfo.PStationID) + "' and CStationID='" + EscapeSqlValue(StartStation) + "'");
                             if (leafStation != null)
