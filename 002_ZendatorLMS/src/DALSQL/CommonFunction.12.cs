@@ -198,10 +198,9 @@ namespace Zendator.LMS.DALSQL
                 SQL = "select getdate()";
                 string tempmaxtime = Instance.SqlTable(SQL).Rows[0][0].ToString();
                 DateTime dt = tempmaxtime.ToDateTime();
-                // The window runs from the current database time to two minutes after it. Example:
-                // 10:00:00 gives a min of 10:00:00 and a max of 10:02:00, so only rows stamped
-                // just after now are picked up.
-                dt = dt.AddMinutes(2);
+                // The window runs from two minutes before the current database time up to it.
+                // Example: 10:00:00 gives a min of 09:58:00 and a max of 10:00:00, so rows stamped
+                // in the last two minutes are picked up.
                 // Times are formatted to whole seconds so the string literals compare consistently
                 // in SQL.
                 tempmaxtime = dt.ToString("yyyy-MM-dd HH:mm:ss");
@@ -224,9 +223,9 @@ namespace Zendator.LMS.DALSQL
                         string strJSON = "{'cmd': 'updjfreightbill', 'BillObj' : [{";
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            // Values are put into the JSON text without escaping, so a quote in
-                            // the data changes the payload that the remote side must parse.
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            // Values are escaped as single-quoted JSON strings, so a quote in the
+                            // data keeps the payload parseable on the remote side.
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
@@ -265,7 +264,7 @@ namespace Zendator.LMS.DALSQL
 
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
@@ -294,7 +293,7 @@ namespace Zendator.LMS.DALSQL
 
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
@@ -325,7 +324,7 @@ namespace Zendator.LMS.DALSQL
                         string strJSON = "{'cmd': 'insertdjpopmsgdata', 'PopMsgObj' : [{";
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
@@ -359,7 +358,7 @@ namespace Zendator.LMS.DALSQL
                         string strJSON = "{'cmd': 'upddjprecommisiondata', 'CommisionObj' : [{";
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
@@ -392,7 +391,7 @@ namespace Zendator.LMS.DALSQL
                         string strJSON = "{'cmd': 'upddjprecommisionfindata', 'CommisionFinObj' : [{";
                         for (int j = 0; j < dttemp.Columns.Count; j++)
                         {
-                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':'" + dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString() + "',";
+                            strJSON += "'" + dttemp.Columns[j].ColumnName + "':" + JsonConvert.ToString(dttemp.Rows[i][dttemp.Columns[j].ColumnName].ToString(), '\'') + ",";
                         }
 
                         strJSON = strJSON.TrimEnd(',') + "}]}";
