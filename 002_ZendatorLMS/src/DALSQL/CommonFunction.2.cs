@@ -90,9 +90,9 @@ namespace Zendator.LMS.DALSQL
                                         info.AvgMoney = info.SumMoney / info.WorkerNum;
                                     }
                                 }
-                                // result keeps only the last insert's outcome; an earlier failed
-                                // insert in the loop is not reported.
-                                result = DeductLabourCostRecord.Instance.Insert(info, trans);
+                                // result stays false once any insert in the loop has failed;
+                                // later inserts still run.
+                                result = DeductLabourCostRecord.Instance.Insert(info, trans) && result;
                             }
                         }
                         else if (feetype.ToUpper() == "JDXCF")//接单卸车费
@@ -111,7 +111,7 @@ namespace Zendator.LMS.DALSQL
                                 }
                                 info.TruckNum = trucknum;
                                 info.ZXType = ZXType;
-                                result = DeductLabourCostRecord.Instance.Insert(info, trans);
+                                result = DeductLabourCostRecord.Instance.Insert(info, trans) && result;
                             }
                         }
                         else if (feetype.ToUpper() == "ZYF")//转运费
@@ -143,7 +143,7 @@ namespace Zendator.LMS.DALSQL
                                         info.AvgMoney = info.SumMoney / info.WorkerNum;
                                     }
                                 }
-                                result = DeductLabourCostRecord.Instance.Insert(info, trans);
+                                result = DeductLabourCostRecord.Instance.Insert(info, trans) && result;
                             }
                         }
                     }
