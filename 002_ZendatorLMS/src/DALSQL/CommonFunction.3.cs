@@ -163,7 +163,7 @@ namespace Zendator.LMS.DALSQL
                         MemberSInfo memberSInfo = MemberS.Instance.FindSingle("MemberID='" + EscapeSql(bill.SCardNum) + "'", tran);
                         // Members with a DiscountType other than "0" whose station list contains
                         // the start station (substring match) get no discount here.
-                        if (memberSInfo.DiscountType != "0" && memberSInfo.DiscountStationIDs.ToString().IndexOf(data.StartStation) >= 0)
+                        if (memberSInfo != null && memberSInfo.DiscountType != "0" && memberSInfo.DiscountStationIDs.ToString().IndexOf(data.StartStation) >= 0)
                         {
                             isCanFree = false;
                         }
@@ -616,7 +616,7 @@ namespace Zendator.LMS.DALSQL
                     }
                 }
                 data.S_YSDate = bill.FillDate;
-                data.SWXXF = bill.SWXXF;
+                data.SWXXF = bill.BillProperty == "2" ? 0 : bill.SWXXF;
             }
             catch (Exception ex)
             {
