@@ -66,7 +66,7 @@ namespace Zendator.LMS.DALSQL
                     }
                     else
                     {
-                        bill.XXFValue = 0;
+                        bill.XXFValue = bill.XXFZB = bill.Xxfhy = data.XXFValue = 0;
                     }
                 }
                 #endregion--需要再次计算 信息费 end--
@@ -264,6 +264,7 @@ namespace Zendator.LMS.DALSQL
                 hdinfo.SFee = -cminfo.SFee;
                 hdinfo.EFee = -cminfo.EFee;
                 hdinfo.CorpFee = -cminfo.CorpFee;
+                hdinfo.CorpFee2 = -cminfo.CorpFee2;
                 hdinfo.LoadFee = -cminfo.LoadFee;
                 hdinfo.UnloadFee = -cminfo.UnloadFee;
                 hdinfo.ZZCostValue = -cminfo.ZZCostValue;
@@ -374,6 +375,7 @@ namespace Zendator.LMS.DALSQL
                         throw new Exception();
                     }
                     cminfo.OutSideFee = _shfvalue;
+                    cminfo.OutSideFeeZB = 0;
                     if (cminfo.OutSideFee > 0)
                     {
                         CityListInfo cityinfo = CityList.Instance.FindSingle("StationID='" + EscapeSqlValue(cminfo.EndStation) + "'", tran);
