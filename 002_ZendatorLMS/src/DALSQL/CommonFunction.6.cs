@@ -273,6 +273,7 @@ namespace Zendator.LMS.DALSQL
                         info.SFee = -datainfo.SFee;
                         info.EFee = -datainfo.EFee;
                         info.CorpFee = -datainfo.CorpFee;
+                        info.CorpFee2 = -datainfo.CorpFee2;
                         info.LoadFee = -datainfo.LoadFee;
                         info.UnloadFee = -datainfo.UnloadFee;
                         info.ZZCostValue = -datainfo.ZZCostValue;
