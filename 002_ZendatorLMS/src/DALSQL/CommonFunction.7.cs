@@ -16,9 +16,11 @@ namespace Zendator.LMS.DALSQL
             try
             {
                 string where = "BillPkid";
+                string billField = "ID";
                 if (lx != null)
                 {
                     where = "BillID";
+                    billField = "BillID";
                 }
                 if (type.ToLower() == "thcx")
                 {
@@ -29,14 +31,14 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception();
                     }
-                    string where1 = "delete from TFin_PreAllocationData where billpkid in (\r\n select b.ID from TF_FreightBill a left join TF_FreightBill b on a.RelationBillID=b.BillID where a.ID='" + BillPkid
+                    string where1 = "delete from TFin_PreAllocationData where billpkid in (\r\n select b.ID from TF_FreightBill a left join TF_FreightBill b on a.RelationBillID=b.BillID where a." + billField + "='" + BillPkid
                         + "') and RedWordType='YFTH'";
                     int er = PreAllocationData.Instance.SqlExecute(where1, tran);
                     if (er > 0)
                     {
                         //删除之后计算是否有月结多笔预分配 
                         where1 = "update TFin_PreAllocationData set IsValid=1 where ID in "
-                            + "(select max(ID) from TFin_PreAllocationData where billpkid in ( select b.ID from TF_FreightBill a left join TF_FreightBill b on a.RelationBillID=b.BillID where a.ID='" + BillPkid
+                            + "(select max(ID) from TFin_PreAllocationData where billpkid in ( select b.ID from TF_FreightBill a left join TF_FreightBill b on a.RelationBillID=b.BillID where a." + billField + "='" + BillPkid
                             + "') and carriage>=0) and IsValid=0";
                         PreAllocationData.Instance.SqlExecute(where1, tran);
                     }
