@@ -38,8 +38,16 @@ namespace Zendator.LMS.DALSQL
                     List<FreightBillInfo> BillList = FreightBill.Instance.Find("id in(" + BillPkid + ") and Commision>0", tran);
                     if (BillList.Count <= 0)
                         return true;
-                    PreCommisionDataInfo modInfo = PreCommisionData.Instance.FindSingle(field + "='" + BillPkid + "'", "order by YS_Date desc,ID desc", tran);
-                    strsql = "insert into TFin_PreCommisionData(BillID,BillPkid,YS_Station,FreightType,DSKValue,YS_Date) values('" + modInfo.BillID + "','" + modInfo.BillPkid + "','" + modInfo.YS_Station + "','" + modInfo.FreightType + "','" + -modInfo.DSKValue + "',getdate())";
+                    foreach (FreightBillInfo bill in BillList)
+                    {
+                        PreCommisionDataInfo modInfo = PreCommisionData.Instance.FindSingle(field + "='" + bill.ID + "'", "order by YS_Date desc,ID desc", tran);
+                        if (modInfo == null)
+                            continue;
+                        strsql = "insert into TFin_PreCommisionData(BillID,BillPkid,YS_Station,FreightType,DSKValue,YS_Date) values('" + modInfo.BillID + "','" + modInfo.BillPkid + "','" + modInfo.YS_Station + "','" + modInfo.FreightType + "','" + -modInfo.DSKValue + "',getdate())";
+                        if (base.SqlExecute(strsql, tran) <= 0)
+                        { throw new Exception(); }
+                    }
+                    return true;
                 }
 
                 else if (type.ToLower() == "update")
