@@ -234,7 +234,7 @@ namespace Zendator.LMS.DALSQL
                     // Looked up by BillID. SubCity replaces EAddress as the destination when it is
                     // non-empty. If no row is found, Rows[0] throws and the transaction rolls
                     // back.
-                    string selsql = "select BillID,SAddress,case when SubCity<>'' then SubCity else Eaddress end EAddress,SName,FreightName,FreightNum,StartStation from V_FreightInfo where BillID='" + BillPkid + "'";
+                    string selsql = "select BillID,SAddress,case when SubCity<>'' then SubCity else Eaddress end EAddress,SName,FreightName,FreightNum,StartStation from V_FreightInfo where BillID=" + (id == "BillPkid" ? "(select BillID from TF_FreightBill where id='" + BillPkid + "')" : "'" + BillPkid + "'");
                     DataRow dr = SqlTable(selsql, trans).Rows[0];
                     PopMessageInfo msginfo = new PopMessageInfo()
                     {

@@ -62,8 +62,7 @@ namespace Zendator.LMS.UI
             }
             else
             {
-                // 按票号处理（type 不为 null）：QXFH从在库货物、YCZQXFH从异常库转入取消发货库；
-                // 按主键时服务随后以主键当票号去查 V_FreightInfo，查不到而整体回滚
+                // 按票号处理（type 不为 null）：QXFH从在库货物、YCZQXFH从异常库转入取消发货库
                 ok = CallerFactory<ICommonFunctionService>.Instance.BillException(billid, memo, directs, point, new FreightEventInfo(), "",
                     type == "YCZQXFH" ? "yczqxfh" : "qxfh", null);
             }
