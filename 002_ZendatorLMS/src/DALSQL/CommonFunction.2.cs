@@ -163,15 +163,14 @@ namespace Zendator.LMS.DALSQL
                         string groupd = groupid.Split('|').Length > 0 ? groupid.Split('|')[0] : "";
                         string workercode = groupid.Split('|').Length > 1 ? groupid.Split('|')[1] : "";
                         string workname = groupid.Split('|').Length > 2 ? groupid.Split('|')[2] : "";
-                        // A count of 0 makes the SQL divide LoadFee2 by zero, so the statement
-                        // fails.
+                        // A count of 0 gives an AvgMoney of 0.
                         int num = groupid.Split('|').Length > 3 ? groupid.Split('|')[3].ToInt16() : (short)0;
                         // ToSqlId throws ArgumentException for a non-numeric trucknum; this method
                         // does not catch it.
                         string truckId = ToSqlId(trucknum, "trucknum");
                         sql = @"insert into TFin_DeductLabourCostRecord (FeeType,HappenTime,BillID,SumMoney,TruckNum,WorkGroupID,WorkerNames,WorkerCodes,WorkerNum,AvgMoney,ZXType,WagesTime)
                                             select 'ZCF',getdate(),a.BillID,td.LoadFee2,(select TruckNum from TF_HQTruck where ID=" + truckId + ") TruckNum," +
-                                "'" + EscapeSqlText(groupd) + "','" + EscapeSqlText(workname) + "','" + EscapeSqlText(workercode) + "'," + num + "," + "td.LoadFee2/" + num + ",'" + ZXType + "',getdate()" +
+                                "'" + EscapeSqlText(groupd) + "','" + EscapeSqlText(workname) + "','" + EscapeSqlText(workercode) + "'," + num + "," + (num != 0 ? "td.LoadFee2/" + num : "0") + ",'" + ZXType + "',getdate()" +
                                 "  from TF_HQTruckDetail td left join tf_freightbill a on td.BillPkid=a.ID where  td.mpkid=" + truckId;
                         // Success means at least one detail row was inserted; a truck with no
                         // detail lines returns false.

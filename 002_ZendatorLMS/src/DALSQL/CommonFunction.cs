@@ -456,13 +456,13 @@ namespace Zendator.LMS.DALSQL
                             string workerCodes = groupid.Split('|').Length > 1 ? groupid.Split('|')[1] : "";
                             string workerNames = groupid.Split('|').Length > 2 ? groupid.Split('|')[2] : "";
                             // The worker count is placed into SQL as an integer, and AvgMoney is
-                            // LoadFee2 divided by it.
+                            // LoadFee2 divided by it, or 0 when the count is 0.
                             int workerNum = 0 + groupid.Split('|').Length > 3 ? groupid.Split('|')[3].ToInt16() : 0;
 
                             // One row is inserted per truck detail line, with LoadFee2 as
                             // SumMoney.
                             sqlstr =@"insert into TFin_DeductLabourCostRecord (FeeType,HappenTime,BillID,SumMoney,TruckNum,WorkGroupID,WorkerNames,WorkerCodes,WorkerNum,AvgMoney,ZXType,WagesTime,SStation,STake,CStation,CTake,EStation,ETake)
-                                            select 'ZCF',getdate(),a.BillID,td.LoadFee2,(select TruckNum from TF_HQTruck where ID="+ ToSqlInteger(trucknum) + @") TruckNum,'" + EscapeSqlValue(workGroupID) + @"','" + EscapeSqlValue(workerNames) + @"','" + EscapeSqlValue(workerCodes) + @"'," + workerNum + @",td.LoadFee2/" + workerNum + @",'" + ZXType + @"',getdate()";
+                                            select 'ZCF',getdate(),a.BillID,td.LoadFee2,(select TruckNum from TF_HQTruck where ID="+ ToSqlInteger(trucknum) + @") TruckNum,'" + EscapeSqlValue(workGroupID) + @"','" + EscapeSqlValue(workerNames) + @"','" + EscapeSqlValue(workerCodes) + @"'," + workerNum + @"," + (workerNum != 0 ? "td.LoadFee2/" + workerNum : "0") + @",'" + ZXType + @"',getdate()";
                             // Station and take columns are filled only for bills sent on or after
                             // the start date with FP_Type '1'. Older bills get nulls.
                             sqlstr += @",case when convert(varchar(10),a.SendDate,121)>='" + newRatioStartDate + @"' and FP_Type='1' then c.StartStation else null end SStation";
