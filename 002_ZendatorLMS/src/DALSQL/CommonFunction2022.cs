@@ -183,9 +183,9 @@ namespace Zendator.LMS.DALSQL
                             MemberSInfo member = MemberS.Instance.FindSingle("MemberID='" + EscapeSqlValue(bill.SCardNum) + "'", tran);
                             // Members with a discount type other than "0" are exempt only at the
                             // start stations listed in DiscountStationIDs. The match is a
-                            // substring match on that list. A card with no member record throws a
-                            // null reference here.
-                            if (member.DiscountType != "0" && member.DiscountStationIDs.ToString().IndexOf(data.StartStation) >= 0)
+                            // substring match on that list. A card with no member record is not
+                            // exempt.
+                            if (member != null && member.DiscountType != "0" && member.DiscountStationIDs.ToString().IndexOf(data.StartStation) >= 0)
                             {
                                 isdiscount = false;
                             }
