@@ -325,34 +325,50 @@ namespace Zendator.LMS.DALSQL
         public bool CopyCorpRatio(string stationid, string endstation, string opername)
         {
             bool re = false;
+            DbTransaction t = null;
+            try
+            {
+            t = CreateTransaction();
 
             string str = " delete from TFin_CorpRatio where StartStation='" + SqlSafe(endstation) + "'";
 
-            int re1 = CorpRatio.Instance.SqlExecute(str);
+            int re1 = SqlExecute(str, t);
 
             str = " delete from TFin_CorpRatio where EndStation='" + SqlSafe(endstation) + "'";
 
-            int re2 = CorpRatio.Instance.SqlExecute(str);
+            int re2 = SqlExecute(str, t);
 
             str = @"insert into TFin_CorpRatio (StartStation,EndStation,SRatio,ERatio,CorpRatio,CorpRatio2,CorpStationID,CorpStationID2,LoadFeeRate,UnloadFeeRate,OperName,OperDate)
 select '" + SqlSafe(endstation) + "',EndStation,SRatio,ERatio,CorpRatio,CorpRatio2,CorpStationID,CorpStationID2,LoadFeeRate,UnloadFeeRate,'" + SqlSafe(opername) + "',GETDATE() from TFin_CorpRatio where StartStation='" + SqlSafe(stationid) + "' and EndStation<>'" + SqlSafe(endstation) + "'";
 
-            int re3 = CorpRatio.Instance.SqlExecute(str);
+            int re3 = SqlExecute(str, t);
 
             str = @" insert into TFin_CorpRatio (StartStation,EndStation,SRatio,ERatio,CorpRatio,CorpRatio2,CorpStationID,CorpStationID2,LoadFeeRate,UnloadFeeRate,OperName,OperDate)
 select StartStation,'" + SqlSafe(endstation) + "',SRatio,ERatio,CorpRatio,CorpRatio2,CorpStationID,CorpStationID2,LoadFeeRate,UnloadFeeRate,'" + SqlSafe(opername) + "',GETDATE() from TFin_CorpRatio where EndStation='" + SqlSafe(stationid) + "' and StartStation<>'" + SqlSafe(endstation) + "'";
 
-            int re4 = CorpRatio.Instance.SqlExecute(str);
+            int re4 = SqlExecute(str, t);
             if (re3 + re4 > 0)
             {
 
             }
             else
             {
+                t.Rollback();
                 return false;
             }
 
+            t.Commit();
             return true;
+            }
+            catch
+            {
+                if (t != null) t.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (t != null) t.Dispose();
+            }
         }
     }
 }
