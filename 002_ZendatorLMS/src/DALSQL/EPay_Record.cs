@@ -173,6 +173,10 @@ namespace Zendator.LMS.DALSQL
                     {
                         result = "{\"success\":\"false\",\"message\":\"数据错误，请重试\"}";
                     }
+                    else if (!result.Contains("\"success\":\"false\""))
+                    {
+                        result = "{\"success\":\"false\",\"message\":\"接口错误，请联系管理员\"}";
+                    }
                     tran.Rollback();
                 }
             }
@@ -272,6 +276,11 @@ namespace Zendator.LMS.DALSQL
                 }
                 catch (Exception)
                 {
+                    if (rurnObj.success == true)
+                    {
+                        rurnObj.success = false;
+                        rurnObj.message = "数据错误，请重试";
+                    }
                     tran.Rollback();
                 }
             }
@@ -394,7 +403,7 @@ namespace Zendator.LMS.DALSQL
                             string responseMsg1 = HttpClientHelper.HttpPostStatic(CCB_IFaceURL, requestJson1);
                             JObject json_o1 = JObject.Parse(responseMsg1);
 
-                            if (((object)json_o["success"]).ToString().ToBoolean())
+                            if (((object)json_o1["success"]).ToString().ToBoolean())
                             {
                                 string sql_upd1 = "update EPay_Record set PayState='" + EscapeSql(((object)json_o1["status"]).ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='Pay' and PayState='1'";
                                 if (!Instance.Update(CommandType.Text, sql_upd1, tran))
