@@ -319,11 +319,11 @@ namespace Zendator.LMS.DALSQL
                 string billList = ToQuotedList(bills);
                 // Only bills not yet paid out and with a nonzero SHF total are marked; if none
                 // match, the call fails. Bills that match only in part still succeed.
-                string sql = "update tf_freightbill set SHFIsPutOut='1' where BillID in(" + billList + ") and SHFIsPutOut='0' and (SHFValue+TFSHF)!=0";
+                string sql = "insert into TF_SHFPutOut(BillID,PutoutStation,PutoutMan,PutoutDate) select BillID,'"
+                    + EscapeSqlText(shfinfo.PutoutStation) + "','" + EscapeSqlText(shfinfo.PutoutMan) + "',getdate() from tf_freightbill where billid in(" + billList + ") and SHFIsPutOut='0' and (SHFValue+TFSHF)!=0";
                 if (CommonFunction.Instance.SqlExecute(sql, trans) <= 0) { throw new Exception(); }
 
-                sql = "insert into TF_SHFPutOut(BillID,PutoutStation,PutoutMan,PutoutDate) select BillID,'"
-                    + EscapeSqlText(shfinfo.PutoutStation) + "','" + EscapeSqlText(shfinfo.PutoutMan) + "',getdate() from tf_freightbill where billid in(" + billList + ")";
+                sql = "update tf_freightbill set SHFIsPutOut='1' where BillID in(" + billList + ") and SHFIsPutOut='0' and (SHFValue+TFSHF)!=0";
                 if (CommonFunction.Instance.SqlExecute(sql, trans) <= 0) { throw new Exception(); }
 
                 // The already quoted list is passed on with "billid" as the match column.
