@@ -210,7 +210,7 @@ namespace Zendator.LMS.DALSQL
                                                     dt.Rows[0]["HQMFeeValue"].ToString().ToDecimal(0) + "','" +
                                                     dt.Rows[0]["FP_Type"].ToString().ToDecimal(0) + "','" +
                                                     dt.Rows[0]["IsSpecialGoods"].ToString().ToDecimal(0) + "','" +
-                                                    dt.Rows[0]["SHRAddress"].ToString().ToDecimal(0) + "','"+
+                                                    SqlSafe(dt.Rows[0]["SHRAddress"].ToString()) + "','"+
                                                     dt.Rows[0]["SWXXF"].ToString().ToDecimal(0) + "','" +
                                                     SqlSafe(dt.Rows[0]["SWXXFPay"].ToString()) + "','" +
                                                     dt.Rows[0]["BackSFeeState"].ToString().ToInt32(0)+"','"+
