@@ -57,6 +57,7 @@ namespace Zendator.LMS.DALSQL
                     for (int i = 0; i < billidArr.Length; i++)
                     {
                         FreightBillInfo freightbillinfo = Instance.FindSingle("BillID = '" + EscapeSqlLiteral(billidArr[i]) + "'", trans);
+                        DataTable dt = null;
                         // Bill types "1" and "2" are voided in place and keep their row. Every
                         // other type is backed up and then deleted.
                         if (freightbillinfo.BillType == "1" || freightbillinfo.BillType == "2")
@@ -73,7 +74,7 @@ namespace Zendator.LMS.DALSQL
                         else
                         {
                             //不存在反馈纪录--删除运单-添加备份
-                            DataTable dt = SqlTable("select * from TF_FreightBill where BillID='" + EscapeSqlLiteral(billidArr[i]) + "'", trans);
+                            dt = SqlTable("select * from TF_FreightBill where BillID='" + EscapeSqlLiteral(billidArr[i]) + "'", trans);
                             //插入备份表
                             string insertSql = "insert into TF_FreightBill_Bak"
                                 + "(BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType," +
@@ -117,7 +118,7 @@ namespace Zendator.LMS.DALSQL
                                 + "','" + dt.Rows[0]["ZZCostValue"].ToString().ToDecimal(0) + "','" + dt.Rows[0]["HQMFeeValue"].ToString().ToDecimal(0)
                                 + "','" + dt.Rows[0]["FP_Type"].ToString().ToDecimal(0)
                                 + "','" + dt.Rows[0]["IsSpecialGoods"].ToString().ToDecimal(0)
-                                + "','" + dt.Rows[0]["SHRAddress"].ToString().ToDecimal(0)
+                                + "','" + EscapeSqlLiteral(dt.Rows[0]["SHRAddress"].ToString())
                                 + "','" + dt.Rows[0]["CXPSFee"].ToString().ToDecimal(0)
                                 + "')";
 
@@ -246,10 +247,16 @@ namespace Zendator.LMS.DALSQL
                             if (pre.YKUnloadFee > 0)
                             {
                                 // The row is built from the bill's own FLoadFee, FUnloadFee and
-                                // FYKUnloadFee columns with a fixed operation label. It returns
-                                // zero rows when no bill row matches that BillID, and a zero count
+                                // FYKUnloadFee columns with a fixed operation label. A deleted
+                                // bill uses the values read before its delete. A zero count
                                 // aborts the batch.
                                 string sqlpay = "insert into PZ_PayLoadFee(billid,LoadFee,UnloadFee,YKUnloadFee,OperType,AddTime) select BillID,FLoadFee,FUnloadFee,FYKUnloadFee,'撤销入库后作废',getdate() from TF_Freightbill where billid='" + EscapeSqlLiteral(pre.BillID) + "'";
+                                if (dt != null)
+                                {
+                                    sqlpay = "insert into PZ_PayLoadFee(billid,LoadFee,UnloadFee,YKUnloadFee,OperType,AddTime) values('" + EscapeSqlLiteral(pre.BillID) + "',"
+                                        + dt.Rows[0]["FLoadFee"].ToString().ToDecimal(0) + "," + dt.Rows[0]["FUnloadFee"].ToString().ToDecimal(0) + ","
+                                        + dt.Rows[0]["FYKUnloadFee"].ToString().ToDecimal(0) + ",'撤销入库后作废',getdate())";
+                                }
                                 if (PreAllocationData.Instance.SqlExecute(sqlpay, trans) <= 0)
                                 {
                                     throw new Exception();
