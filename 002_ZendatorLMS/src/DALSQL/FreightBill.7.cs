@@ -159,8 +159,8 @@ namespace Zendator.LMS.DALSQL
             finally { if (trans != null)trans.Dispose(); }
         }
         /// <summary>
-        /// Records a fee payout. The flag update skips bills whose XXFValue is 0, but the insert
-        /// below is keyed only on BillID. Both must affect at least one row or everything rolls
+        /// Records a fee payout. The insert and the flag update both skip bills whose XXFValue is
+        /// 0 or that are already paid out. Both must affect at least one row or everything rolls
         /// back.
         /// </summary>
         public bool BillXXFPut(string bills, XXFPutoutInfo xxfinfo, FreightEventInfo evenInfo)
@@ -169,13 +169,13 @@ namespace Zendator.LMS.DALSQL
             try
             {
                 bills = SqlInList(bills);
-                string strSQL = "update tf_freightbill set XXFIsPutout='1' where BillID in(" + bills + ") and XXFIsPutout='0' and XXFValue!=0";
+                string strSQL = "insert into TF_XXFPutout(BillPkid,PutoutStation,PutoutMan,PutoutDate) select id,'" + EscapeSql(xxfinfo.PutoutStation) + "','" + EscapeSql(xxfinfo.PutoutMan) + "',getdate() from tf_freightbill where billid in(" + bills + ") and XXFIsPutout='0' and XXFValue!=0";
                 if (CommonFunction.Instance.SqlExecute(strSQL, trans) <= 0)
                 {
                     throw new Exception();
                 }
 
-                strSQL = "insert into TF_XXFPutout(BillPkid,PutoutStation,PutoutMan,PutoutDate) select id,'" + EscapeSql(xxfinfo.PutoutStation) + "','" + EscapeSql(xxfinfo.PutoutMan) + "',getdate() from tf_freightbill where billid in(" + bills + ")";
+                strSQL = "update tf_freightbill set XXFIsPutout='1' where BillID in(" + bills + ") and XXFIsPutout='0' and XXFValue!=0";
                 if (CommonFunction.Instance.SqlExecute(strSQL, trans) <= 0)
                 {
                     throw new Exception();
@@ -204,13 +204,13 @@ namespace Zendator.LMS.DALSQL
             try
             {
                 billIDs = SqlInList(billIDs);
-                string strSQL = "update tf_freightbill set XXFIsPutout='1' where ID in(" + billIDs + ") and XXFIsPutout='0' and XXFHY!=0";
+                string strSQL = "insert into TF_XXFPutout(BillPkid,PutoutStation,PutoutMan,PutoutDate) select id,'" + EscapeSql(evenInfo.OperStation) + "','" + EscapeSql(OperName) + "',getdate() from tf_freightbill where ID in(" + billIDs + ") and XXFIsPutout='0' and XXFHY!=0";
                 if (CommonFunction.Instance.SqlExecute(strSQL, trans) <= 0)
                 {
                     throw new Exception();
                 }
 
-                strSQL = "insert into TF_XXFPutout(BillPkid,PutoutStation,PutoutMan,PutoutDate) select id,'" + EscapeSql(evenInfo.OperStation) + "','" + EscapeSql(OperName) + "',getdate() from tf_freightbill where ID in(" + billIDs + ")";
+                strSQL = "update tf_freightbill set XXFIsPutout='1' where ID in(" + billIDs + ") and XXFIsPutout='0' and XXFHY!=0";
                 if (CommonFunction.Instance.SqlExecute(strSQL, trans) <= 0)
                 {
                     throw new Exception();
@@ -257,7 +257,7 @@ namespace Zendator.LMS.DALSQL
                     // six-digit zero-padded sequence, e.g. year digit 5, short "AB", last SeqNo 41
                     // gives "5AB000042". SeqNo is the current year's maximum; CurSeqNo is the
                     // station's maximum across all years.
-                    strSQL = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq where StationShort='" + shortnostation + "'),0) CurSeqNo from TM_BillIDSeq where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + shortnostation + "'";
+                    strSQL = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq with (updlock,holdlock) where StationShort='" + shortnostation + "'),0) CurSeqNo from TM_BillIDSeq with (updlock,holdlock) where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + shortnostation + "'";
                     DataTable dt2 = CommonFunction.Instance.SqlTable(strSQL, trans);
                     // A SeqNo of 0 means the station has no row for the current year. The branch
                     // then either creates the first row or reuses the station's older row by

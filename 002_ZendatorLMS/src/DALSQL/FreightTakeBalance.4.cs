@@ -181,7 +181,7 @@ namespace Zendator.LMS.DALSQL
                             // the current year. CurSeqNo is the highest for this station in any
                             // year. Both fall back to 0, so the query always returns one row.
                             string sql1 = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo," +
-                                "isnull((select Max(SeqNo) from TM_BillIDSeq where StationShort='" + EscapeSqlText(StationShort) + "'),0) CurSeqNo from TM_BillIDSeq where " +
+                                "isnull((select Max(SeqNo) from TM_BillIDSeq with (updlock,holdlock) where StationShort='" + EscapeSqlText(StationShort) + "'),0) CurSeqNo from TM_BillIDSeq with (updlock,holdlock) where " +
                                 "YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + EscapeSqlText(StationShort) + "'";
 
                             DataTable dtSeq = CommonFunction.Instance.SqlTable(sql1, Tran);
@@ -752,7 +752,7 @@ namespace Zendator.LMS.DALSQL
                             }
 
                             string sql1 = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo," +
-                                "isnull((select Max(SeqNo) from TM_BillIDSeq where StationShort='" + EscapeSqlText(StationShort) + "'),0) CurSeqNo from TM_BillIDSeq where " +
+                                "isnull((select Max(SeqNo) from TM_BillIDSeq with (updlock,holdlock) where StationShort='" + EscapeSqlText(StationShort) + "'),0) CurSeqNo from TM_BillIDSeq with (updlock,holdlock) where " +
                                 "YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + EscapeSqlText(StationShort) + "'";
 
                             DataTable dtSeq = CommonFunction.Instance.SqlTable(sql1, Tran);
