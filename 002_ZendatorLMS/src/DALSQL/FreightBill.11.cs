@@ -47,7 +47,7 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception("请联系信息部设置机打票短号");
                     }
-                    DataRow seq = BillQuery(tran, "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq where StationShort=@S),0) CurSeqNo from TM_BillIDSeq where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort=@S", BillParam("@S", shortNo)).Rows[0];
+                    DataRow seq = BillQuery(tran, "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq with (updlock,holdlock) where StationShort=@S),0) CurSeqNo from TM_BillIDSeq with (updlock,holdlock) where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort=@S", BillParam("@S", shortNo)).Rows[0];
                     string year = seq["YearShort"].ToString();
                     int seqNo = seq["SeqNo"].ToString().ToInt32(0), curSeqNo = seq["CurSeqNo"].ToString().ToInt32(0);
                     // Same numbering as PreBillInsert: this year's row continues, an older row is moved to

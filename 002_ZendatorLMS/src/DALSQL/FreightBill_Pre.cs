@@ -416,7 +416,7 @@ namespace Zendator.LMS.DALSQL
                     // One query returns three values. YearShort is the last digit of the current
                     // year. SeqNo is this year's highest sequence for the station, 0 if none.
                     // CurSeqNo is the station's highest sequence in any year, 0 if none.
-                    str2 = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq where StationShort='" + str + "'),0) CurSeqNo from TM_BillIDSeq where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + str + "'";
+                    str2 = "select right(convert(varchar(4),getdate(),121),1) YearShort,isnull(Max(SeqNo),0) SeqNo,isnull((select Max(SeqNo) from TM_BillIDSeq with (updlock,holdlock) where StationShort='" + str + "'),0) CurSeqNo from TM_BillIDSeq with (updlock,holdlock) where YearShort=right(convert(varchar(4),getdate(),121),1) and StationShort='" + str + "'";
                     table = CommonFunction.Instance.SqlTable(str2, transaction);
                     // No row exists for this year yet. Either the station has never issued a
                     // number, or its only row belongs to an earlier year.
