@@ -686,6 +686,48 @@ namespace Zendator.Tests
             }
         }
 
+        /// <summary>At an outside station (IsOutSide) a same-day undo of the pickup of a bill sent on to its sub-city puts it back
+        /// to 已中转, also when the bill has no fee-back row.</summary>
+        [Fact]
+        public void TransferOld_SameDayUndoPickupAtAnOutsideStation_WithoutFeeBack()
+        {
+            object outSide = Db.Value("select IsOutSide from TM_CityList where StationID='201'");
+            using (var b = new TestBills())
+            using (var h = new FormHarness())
+            using (h.As("ly201"))
+            {
+                long taken = b.Transferred(carriage: 60, fee: 20, old: true);
+                Form f = h.Open(Ui + "FrmThirdTransferFreight");
+                h.Set(f, "txtState", "已中转");
+                h.Set(f, "txtBillID", b.BillID(taken));
+                h.Click(f, "btnSearch");
+                h.CheckRow(f, 0, "winGridView1");
+                Form d = h.Click(f, "btnTake");
+                h.Set(d, "txtTakeName", TestBills.Consignee);
+                h.Set(d, "txtIdCard", "410300199001011234");
+                h.Set(d, "txtPaymentType", "现金");
+                h.Set(d, "txtCash", "40");
+                h.Set(d, "checkBox1", false);
+                h.Click(d, "btnSave");
+                h.Ui(() => d.Close());
+                Db.Exec("update TF_FreightBill set SubCity='伊川县' where ID=@p0", taken);
+                Db.Exec("delete from TFin_ThirdFeeBack where BillPkid=@p0", taken);
+                try
+                {
+                    Db.Exec("update TM_CityList set IsOutSide='1' where StationID='201'");
+                    h.Set(f, "txtState", "已提");
+                    h.Click(f, "btnSearch");
+                    h.CheckRow(f, 0, "winGridView1");
+                    Form undo = h.Click(f, "btnCancel");                // 您确定要执行撤销收款操作吗？ answered Yes
+                    h.Set(undo, "txtMemo", "收货人拒付");
+                    h.Click(undo, "btnOK");
+                    Assert.Contains("撤销成功！", h.Messages);
+                }
+                finally { Db.Exec("update TM_CityList set IsOutSide=@p0 where StationID='201'", outSide); }
+                Assert.Equal("已中转", Db.Value("select State from TF_FreightBill where ID=@p0", taken));
+            }
+        }
+
         [Fact]
         public void CodDueDateDelay_RefusesAPastDateAndAnEmptyReason()
         {

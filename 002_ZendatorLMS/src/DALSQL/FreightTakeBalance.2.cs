@@ -282,7 +282,7 @@ namespace Zendator.LMS.DALSQL
                         //外包部门未结算不允许撤消运费货款
                         ThirdAllocationInfo AThirdAllocationInfo = ThirdAllocation.Instance.FindSingle("MpkID=" + dt.Rows[0]["ID"].ToString() + " and IsYD='1' and IsValid='1'", trans);
 
-                        if (AFeeBackInfo.YFBackState != "1")
+                        if (AFeeBackInfo == null || AFeeBackInfo.YFBackState != "1")
                         {
                             sql = "update TFin_ThirdAllocation set JSDate=null where IsValid=1 and MpkID in(" + billids + ") and convert(varchar(10),JSDate,121)=convert(varchar(10),getdate(),121)";
                             StationTruckDetail.Instance.SqlExecute(sql, trans);
