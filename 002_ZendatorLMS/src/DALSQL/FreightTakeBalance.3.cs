@@ -147,10 +147,10 @@ namespace Zendator.LMS.DALSQL
                         else if (type.ToLower() == "cxjz")
                         {
 
-                            // This query reads all the ids, not just the current row's bill, yet
-                            // only row 0 is used below. The join to TF_FreightTakeBalance can
+                            // This query reads only the current row's bill, and row 0 is used
+                            // below. The join to TF_FreightTakeBalance can
                             // leave TakeDate null.
-                            string sTempSql = "select a.BillID,b.TakeDate from TF_FreightBill a left join TF_FreightTakeBalance b on a.ID=b.BillPkid where a.ID in (" + idList + ")";
+                            string sTempSql = "select a.BillID,b.TakeDate from TF_FreightBill a left join TF_FreightTakeBalance b on a.ID=b.BillPkid where a.ID in (" + idList + ") and a.BillID='" + dtDeductFee.Rows[i]["BillID"].ToString().Replace("'", "''") + "'";
                             DataTable dtTempTake = this.SqlTable(sTempSql, trans);
                             if (dtTempTake.Rows.Count > 0)
                             {
