@@ -513,13 +513,12 @@ namespace Zendator.LMS.DALSQL
                                     item.HYXXFValue = oldData.HYXXFValue;
                                     item.YKUnloadFee = oldData.YKUnloadFee;
                                     item.PreFPType = oldData.PreFPType;
-                                    // PSFee, CXPSFee and TransferFee are negated in the positive
-                                    // copy as well as in the reversal, so these three fees stay
-                                    // negative on the row that remains valid.
-                                    item.PSFee = -oldData.PSFee;
-                                    item.CXPSFee = -oldData.CXPSFee;
+                                    // PSFee, CXPSFee and TransferFee keep their original signs
+                                    // on the row that remains valid.
+                                    item.PSFee = oldData.PSFee;
+                                    item.CXPSFee = oldData.CXPSFee;
                                     item.CXPSStation = oldData.CXPSStation;
-                                    item.TransferFee = -oldData.TransferFee;
+                                    item.TransferFee = oldData.TransferFee;
                                     item.FreightType = oldData.FreightType;
                                     item.Payment = oldData.Payment;
                                     item.IfAllocation = "0";
@@ -1149,10 +1148,10 @@ namespace Zendator.LMS.DALSQL
                                             item.HYXXFValue = oldData.HYXXFValue;
                                             item.YKUnloadFee = oldData.YKUnloadFee;
                                             item.PreFPType = oldData.PreFPType;
-                                            item.PSFee = -oldData.PSFee;
-                                            item.CXPSFee = -oldData.CXPSFee;
+                                            item.PSFee = oldData.PSFee;
+                                            item.CXPSFee = oldData.CXPSFee;
                                             item.CXPSStation = oldData.CXPSStation;
-                                            item.TransferFee = -oldData.TransferFee;
+                                            item.TransferFee = oldData.TransferFee;
                                             item.FreightType = oldData.FreightType;
                                             item.Payment = oldData.Payment;
                                             item.IfAllocation = "0";
