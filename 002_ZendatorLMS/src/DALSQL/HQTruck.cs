@@ -1079,7 +1079,7 @@ where a.mpkid=" + info.ID + " and billpkid in(select billpkid from TF_HQTruckDet
                             throw new Exception("");
                         }
 
-                        sql = "select TruckNum from TF_HQTruck where (TruckNum like (select TruckNum+'_%' from TF_HQTruck where ID=" + info.ID + ") or TruckNum=(select TruckNum from TF_HQTruck where ID=" + info.ID + ")) and IsSend='1'";
+                        sql = "select TruckNum from TF_HQTruck where (TruckNum like (select TruckNum+'!_%' from TF_HQTruck where ID=" + info.ID + ") escape '!' or TruckNum=(select TruckNum from TF_HQTruck where ID=" + info.ID + ")) and IsSend='1'";
                         DataTable dtSplitTrucknum = Instance.SqlTable(sql, tran);
                         for (int i = 0; i < dtSplitTrucknum.Rows.Count; i++)
                         {
@@ -1095,7 +1095,7 @@ where a.mpkid=" + info.ID + " and billpkid in(select billpkid from TF_HQTruckDet
                     else
                     {
                         //修改车次信息
-                        string sql = "select TruckNum from TF_HQTruck where (TruckNum like (select TruckNum+'_%' from TF_HQTruck where ID=" + info.ID + ") or TruckNum=(select TruckNum from TF_HQTruck where ID=" + info.ID + ")) and IsSend='1'";
+                        string sql = "select TruckNum from TF_HQTruck where (TruckNum like (select TruckNum+'!_%' from TF_HQTruck where ID=" + info.ID + ") escape '!' or TruckNum=(select TruckNum from TF_HQTruck where ID=" + info.ID + ")) and IsSend='1'";
                         DataTable dtSplitTrucknum = Instance.SqlTable(sql, tran);
                         for (int i = 0; i < dtSplitTrucknum.Rows.Count; i++)
                         {
@@ -1235,6 +1235,7 @@ where a.mpkid=" + info.ID + " and billpkid in(select billpkid from TF_HQTruckDet
         public int HQLoadSign(DataTable dt, FreightDirectsInfo evenInfo, string trucknum, string str, string type,int isSMs,int isWX=0)
         {
             DbTransaction tran = CreateTransaction();
+            bool committed = false;
             try
             {
                 List<SmsInfo> list = new List<SmsInfo>();
@@ -1405,6 +1406,7 @@ where a.mpkid=" + info.ID + " and billpkid in(select billpkid from TF_HQTruckDet
                 DataTable dt2 = Instance.SqlTable(sqltd, tran);
 
                 tran.Commit();
+                committed = true;
 
                 #region 发出短信队列
                 if (isSMs == 1)
@@ -1835,7 +1837,8 @@ WHERE a.ID  IN(" + STRBillPkId + ") and Ephone='等通知放货') A ";
             catch (Exception e)
             {
                 string mess = e.Message;
-                tran.Rollback();
+                if (!committed)
+                    tran.Rollback();
                 return 0;
             }
             finally
