@@ -140,7 +140,7 @@ select EndStation,'" + SqlText(info.OperType) + "',getdate(),ID,case when paymen
                     // Cancelling clears AuditTime only for rows audited on the current date;
                     // comparing the first ten characters of style 121 compares the date part
                     // alone.
-                    Sql = "update TF_JZTakeRecord set AuditTime=null where ID in (" + idList + ") and convert(varchar(10),AuditTime,121)=convert(varchar(10),getdate(),121)";
+                    Sql = "update TF_JZTakeRecord set AuditTime=null,AuditState='0' where ID in (" + idList + ") and convert(varchar(10),AuditTime,121)=convert(varchar(10),getdate(),121)";
                 }
                bool rs= this.SqlExecute(Sql, trans)==count?true:false;
                if (!rs)
@@ -152,7 +152,7 @@ select EndStation,'" + SqlText(info.OperType) + "',getdate(),ID,case when paymen
                // update so both commit or neither does.
                Sql =  @"insert into TF_FreightEvent (BillID,OperTime,OperFullName,OperStation,DirectName,Description)
                                      select BillID,getdate(),'"+SqlText(eventinfo.OperFullName)+"','"+SqlText(eventinfo.OperStation)+@"','"+SqlText(eventinfo.DirectName)+@"','"+SqlText(eventinfo.Description)+
-                                 @"' from TF_FreightBill where ID in (" + idList + ") ";
+                                 @"' from TF_FreightBill where ID in (select BillPkid from TF_JZTakeRecord where ID in (" + idList + ")) ";
                rs = this.SqlExecute(Sql, trans) > 0 ? true : false;
                if (!rs)
                {
