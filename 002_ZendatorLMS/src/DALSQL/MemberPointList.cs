@@ -296,6 +296,19 @@ namespace Zendator.LMS.DALSQL
                         {
                             throw new Exception("");
                         }
+                        else
+                        {
+                            //写入积分变动记录
+                            info.LastPoints = pointsInt;
+                            info.Points = infoPointInt;
+                            info.BillId = billid;
+
+                            sql = "insert into TC_MemberPointList(MemberId,Points,Recorder,BillID,Remark) values('" + SqlSafe(info.MemberId) + "','" + info.Points + "','" + SqlSafe(info.Recorder) + "','" + SqlSafe(info.BillId) + "','" + SqlSafe(info.Remark) + "')";
+                            if (Instance.SqlExecute(sql, tran) <= 0)
+                            {
+                                throw new Exception("");
+                            }
+                        }
                         
                     }
                     else
@@ -304,7 +317,7 @@ namespace Zendator.LMS.DALSQL
                         // The card number changed. The old card loses the old bill's points and
                         // the new card gains the new bill's points, and each change gets its own
                         // ledger row.
-                        if (info.OldMemberId != "" && info.MemberId != null && info.OldMemberId != info.MemberId)
+                        if (!string.IsNullOrEmpty(info.OldMemberId) && info.MemberId != null && info.OldMemberId != info.MemberId)
                         {
                             
                             //得到原会员卡的积分
@@ -379,7 +392,7 @@ namespace Zendator.LMS.DALSQL
                         {
                             // The bill had no card before and now has one, so this works like
                             // "Add" using the edited amount.
-                            if (info.OldMemberId == "" && info.MemberId != null)
+                            if (string.IsNullOrEmpty(info.OldMemberId) && info.MemberId != null)
                             {
                                 //得到新会员卡的积分
                                 sql = "select sumPoints from  TC_MemberS where MemberId='" + SqlSafe(info.MemberId) + "'";
