@@ -177,7 +177,7 @@ namespace Zendator.LMS.DALSQL
                 int f = 0;
                 string downNum = "";
                 string downType = "";
-                string sqlif = "0";
+                string sqlif = "";
                 bool isTag = false;
                 //放款成功短信；放款成功微信提醒
                 try
@@ -208,7 +208,7 @@ namespace Zendator.LMS.DALSQL
                             for (int i = 0; i < dtb.Rows.Count; i++)
                             {
                                 billIdSms = billIdSms + dtb.Rows[i]["billpkid"].ToString() + ",";
-                                if (downType == "WK" && sqlif.IndexOf(dtb.Rows[i]["TransBillID"].ToString()) < 0)
+                                if (downType == "WK" && ("," + sqlif).IndexOf("," + dtb.Rows[i]["TransBillID"].ToString() + ",") < 0)
                                 {
                                     sqlif = sqlif + dtb.Rows[i]["TransBillID"].ToString() + ",";
                                     m += 1;
@@ -231,27 +231,27 @@ namespace Zendator.LMS.DALSQL
                                         {
                                             string thirdPoundage = dtb.Rows[i]["ThirdPoundage"].ToString() == "" ? "0" : dtb.Rows[i]["ThirdPoundage"].ToString();
                                             sql = "insert into TFin_SCardDownloadDetail(DownBillCode,BillPkid,OldCommision,DKCarriage,TCommison,TPoundage,StationPoundage,SignState,BankName,Account,AccountName,DownPerson,DownDate,StartStation,PutStation,TThirdPoundage,PLimit,MinusPoundage) values('"
-                                                + n + "','" + dtb.Rows[i]["billpkid"].ToString() + "','" + dtb.Rows[i]["Commision"].ToString() + "','" + dtb.Rows[i]["Carriage"].ToString() + "','" + dtb.Rows[i]["PutCommision"].ToString() + "','" + dtb.Rows[i]["Poundage"].ToString() + "','" + dtb.Rows[i]["StationPoundage"].ToString() + "','N','" + dtb.Rows[i]["BankName"].ToString() + "','" + dtb.Rows[i]["BankCard"].ToString() + "','" + dtb.Rows[i]["MemberName"].ToString() + "','" + SqlText(dict["@User"].ToString()) + "',getdate(),'" + dtb.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString()) + "','" + thirdPoundage + "','" + dtb.Rows[i]["PLimit"].ToString() + "','" + dtb.Rows[i]["MinusPoundage"].ToString() + "')";
+                                                + n + "','" + SqlText(dtb.Rows[i]["billpkid"].ToString()) + "','" + SqlText(dtb.Rows[i]["Commision"].ToString()) + "','" + SqlText(dtb.Rows[i]["Carriage"].ToString()) + "','" + SqlText(dtb.Rows[i]["PutCommision"].ToString()) + "','" + SqlText(dtb.Rows[i]["Poundage"].ToString()) + "','" + SqlText(dtb.Rows[i]["StationPoundage"].ToString()) + "','N','" + SqlText(dtb.Rows[i]["BankName"].ToString()) + "','" + SqlText(dtb.Rows[i]["BankCard"].ToString()) + "','" + SqlText(dtb.Rows[i]["MemberName"].ToString()) + "','" + SqlText(dict["@User"].ToString()) + "',getdate(),'" + SqlText(dtb.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString()) + "','" + SqlText(thirdPoundage) + "','" + SqlText(dtb.Rows[i]["PLimit"].ToString()) + "','" + SqlText(dtb.Rows[i]["MinusPoundage"].ToString()) + "')";
                                         }
                                         else
                                         {
                                             string thirdPoundage = dtb.Rows[i]["ThirdPoundage"].ToString() == "" ? "0" : dtb.Rows[i]["ThirdPoundage"].ToString();
                                             sql = "insert into TFin_SCardDownloadDetail(DownBillCode,TransBillID,TransBillCode,BillPkid,OldCommision,DKCarriage,TCommison,"
                                             + "TPoundage,StationPoundage,SignState,BankName,Account,AccountName,DownPerson,DownDate,StartStation"
-                                            + ",PutStation,TThirdPoundage,DKInsurance) values('" + n + "','" + dtb.Rows[i]["TransBillID"].ToString()
-                                            + "','" + dtb.Rows[i]["TransBillCode"].ToString() + "','" + dtb.Rows[i]["billpkid"].ToString()
-                                            + "','" + dtb.Rows[i]["Commision"].ToString() + "','" + dtb.Rows[i]["DKCarriage"].ToString() + "','" + dtb.Rows[i]["PutCommision"].ToString()
-                                            + "','" + dtb.Rows[i]["Poundage"].ToString() + "','" + dtb.Rows[i]["StationPoundage"].ToString() + "','N','" + dtb.Rows[i]["BankName"].ToString()
-                                            + "','" + dtb.Rows[i]["BankCard"].ToString() + "','" + dtb.Rows[i]["SName"].ToString() + "','" + SqlText(dict["@User"].ToString())
-                                            + "',getdate(),'" + dtb.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString())
-                                            + "','" + thirdPoundage + "','" + dtb.Rows[i]["DKCarriage"].ToString() +
+                                            + ",PutStation,TThirdPoundage,DKInsurance) values('" + n + "','" + SqlText(dtb.Rows[i]["TransBillID"].ToString())
+                                            + "','" + SqlText(dtb.Rows[i]["TransBillCode"].ToString()) + "','" + SqlText(dtb.Rows[i]["billpkid"].ToString())
+                                            + "','" + SqlText(dtb.Rows[i]["Commision"].ToString()) + "','" + SqlText(dtb.Rows[i]["DKCarriage"].ToString()) + "','" + SqlText(dtb.Rows[i]["PutCommision"].ToString())
+                                            + "','" + SqlText(dtb.Rows[i]["Poundage"].ToString()) + "','" + SqlText(dtb.Rows[i]["StationPoundage"].ToString()) + "','N','" + SqlText(dtb.Rows[i]["BankName"].ToString())
+                                            + "','" + SqlText(dtb.Rows[i]["BankCard"].ToString()) + "','" + SqlText(dtb.Rows[i]["SName"].ToString()) + "','" + SqlText(dict["@User"].ToString())
+                                            + "',getdate(),'" + SqlText(dtb.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString())
+                                            + "','" + SqlText(thirdPoundage) + "','" + SqlText(dtb.Rows[i]["DKCarriage"].ToString()) +
                                               "')";
                                         }
                                         if (SqlExecute(sql, myDbTransaction) <= 0)
                                             throw new Exception("");
                                         if (downType == "YK")//无卡银行放款
                                         {
-                                            sql = "delete TFin_SCardDown where billpkid='" + dtb.Rows[i]["billpkid"].ToString() + "' and billid='" + dtb.Rows[i]["billid"].ToString() + "'";
+                                            sql = "delete TFin_SCardDown where billpkid='" + SqlText(dtb.Rows[i]["billpkid"].ToString()) + "' and billid='" + SqlText(dtb.Rows[i]["billid"].ToString()) + "'";
                                             if (SqlExecute(sql, myDbTransaction) <= 0)
                                                 throw new Exception("");
                                         }
@@ -312,7 +312,7 @@ namespace Zendator.LMS.DALSQL
                             for (int i = 0; i < dt.Rows.Count; i++)
                             {
                                 billIdSms = billIdSms + dt.Rows[i]["ID"].ToString() + ",";
-                                if (downType == "WK" && sqlif.IndexOf(dt.Rows[i]["TransBillID"].ToString()) < 0)
+                                if (downType == "WK" && ("," + sqlif).IndexOf("," + dt.Rows[i]["TransBillID"].ToString() + ",") < 0)
                                 {
                                     sqlif = sqlif + dt.Rows[i]["TransBillID"].ToString() + ",";
                                     m += 1;
@@ -387,21 +387,6 @@ namespace Zendator.LMS.DALSQL
                                         }
                                     }
                                 }
-                                bool isAdd = Sms.Instance.Insert(smsList);//加短信入库
-                                bool smsFlag = false;
-                                if (isAdd)
-                                {
-                                    SmsSendClass ssc = new SmsSendClass();
-                                    int k = smsList.Count;
-                                    foreach (SmsInfo sms in smsList)
-                                    {
-                                        smsFlag = ssc.GroupSend(sms.Phone, sms.Msg, "", sms.BillID, sms.ModelType);
-                                        if (!smsFlag)
-                                        {
-                                            System.Threading.Thread.Sleep(100);
-                                        }
-                                    }
-                                }
                             }
                         }
                         string stringC = "";
@@ -412,7 +397,7 @@ namespace Zendator.LMS.DALSQL
                             for (int i = 0; i < dtC.Rows.Count; i++)
                             {
                                 stringC = stringC + dtC.Rows[i]["ID"].ToString() + ",";
-                                if (downType == "WK" && sqlif.IndexOf(dtC.Rows[i]["TransBillID"].ToString()) < 0)
+                                if (downType == "WK" && ("," + sqlif).IndexOf("," + dtC.Rows[i]["TransBillID"].ToString() + ",") < 0)
                                 {
                                     sqlif = sqlif + dtC.Rows[i]["TransBillID"].ToString() + ",";
                                     m += 1;
@@ -450,6 +435,24 @@ namespace Zendator.LMS.DALSQL
                             if (CommonFunction.Instance.AddFreightEventItems(stringC, evenInfo, myDbTransaction) == false)
                                 throw new Exception("");
                         }
+                        if (smsList.Count > 0)
+                        {
+                            bool isAdd = Sms.Instance.Insert(smsList);//加短信入库
+                            bool smsFlag = false;
+                            if (isAdd)
+                            {
+                                SmsSendClass ssc = new SmsSendClass();
+                                int k = smsList.Count;
+                                foreach (SmsInfo sms in smsList)
+                                {
+                                    smsFlag = ssc.GroupSend(sms.Phone, sms.Msg, "", sms.BillID, sms.ModelType);
+                                    if (!smsFlag)
+                                    {
+                                        System.Threading.Thread.Sleep(100);
+                                    }
+                                }
+                            }
+                        }
 
 
                     }
@@ -466,7 +469,7 @@ namespace Zendator.LMS.DALSQL
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             sql = "select  a.BillId from v_freightInfo a left join tc_Members  b  on a.scardnum=b.memberid left  join TF_LostList c on a.Id=c.BillPkid where  State in ('已提','已中转') and CommisionFreezeState='0' and  Commision >0  " +
-                                " and commisionState=1  and ((isnull(LostState,'')='挂失' and dateDiff(dd,LostDate,getdate())>" + iCount + ") or  (isnull(LostState,'')<>'挂失' and isnull(b.TransType,'2')='2'  and dateDiff(dd,CommisionHXDate,getdate())>=(case when isnull(SCardNum,'')!='' then MemberTakeDays else MinTakeDays end))  )   and SType in('0','1','3') and IsCommisionPut='1' AND BillID='" + dt.Rows[i]["BillID"].ToString() + "'";
+                                " and commisionState=1  and ((isnull(LostState,'')='挂失' and dateDiff(dd,LostDate,getdate())>" + iCount + ") or  (isnull(LostState,'')<>'挂失' and isnull(b.TransType,'2')='2'  and dateDiff(dd,CommisionHXDate,getdate())>=(case when isnull(SCardNum,'')!='' then MemberTakeDays else MinTakeDays end))  )   and SType in('0','1','3') and IsCommisionPut='1' AND BillID='" + SqlText(dt.Rows[i]["BillID"].ToString()) + "'";
                             if (SqlTable(sql, myDbTransaction).Rows.Count <= 0)
                             {
                                 downNum = downNum + dt.Rows[i]["BillId"].ToString() + ",";
@@ -474,24 +477,24 @@ namespace Zendator.LMS.DALSQL
                             }
 
                             sql = "insert into TFin_SCardDownloadDetail(BillPkid,OldCommision,DKCarriage,TCommison,TPoundage,SignState,DownPerson,DownDate,StartStation,PutStation,DKDeliver,TThirdPoundage,DKInsurance"
-                                + ") values('" + dt.Rows[i]["ID"].ToString() + "','" + dt.Rows[i]["Commision"].ToString()
-                                + "','" + dt.Rows[i]["DKCarriage"].ToString() + "','" + dt.Rows[i]["FactHitMoney"].ToString()
-                                + "','" + dt.Rows[i]["Poundage"].ToString() + "','N','" + SqlText(dict["@User"].ToString())
-                                + "',getdate(),'" + dt.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString())
-                                + "','" + dt.Rows[i]["SHFValue"].ToString() + "','" + dt.Rows[i]["ThirdPoundage"].ToString()
-                                + "','" + dt.Rows[i]["BFValue"].ToString() + "')";
+                                + ") values('" + SqlText(dt.Rows[i]["ID"].ToString()) + "','" + SqlText(dt.Rows[i]["Commision"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["DKCarriage"].ToString()) + "','" + SqlText(dt.Rows[i]["FactHitMoney"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["Poundage"].ToString()) + "','N','" + SqlText(dict["@User"].ToString())
+                                + "',getdate(),'" + SqlText(dt.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["SHFValue"].ToString()) + "','" + SqlText(dt.Rows[i]["ThirdPoundage"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["BFValue"].ToString()) + "')";
 
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
-                            sql = "update TF_FreightTakeBalance set CommisionState=2   where BillPkid ='" + dt.Rows[i]["ID"].ToString() + "' and CommisionState=1";
+                            sql = "update TF_FreightTakeBalance set CommisionState=2   where BillPkid ='" + SqlText(dt.Rows[i]["ID"].ToString()) + "' and CommisionState=1";
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
                             //事件
-                            if (CommonFunction.Instance.AddFreightEventItems("'" + dt.Rows[i]["ID"].ToString() + "'", evenInfo, myDbTransaction) == false)
+                            if (CommonFunction.Instance.AddFreightEventItems("'" + SqlText(dt.Rows[i]["ID"].ToString()) + "'", evenInfo, myDbTransaction) == false)
                                 throw new Exception("");
                         }
 
@@ -505,6 +508,7 @@ namespace Zendator.LMS.DALSQL
                             throw new Exception("该网点没有货款发放权限");
                         }
                         string hpState = dtStation.Rows[0]["SType"].ToString() == "3" ? "Y" : "N";
+                        string putIds = "";
                         if (dt.Rows.Count > 0)
                         {
                             for (int i = 0; i < dt.Rows.Count; i++)
@@ -519,7 +523,7 @@ namespace Zendator.LMS.DALSQL
                                 + SqlText(dict["@StationId"].ToString()) + "' or a.StartStation in(select stationid from tm_citylist where IsCommisionPut='1' and CommisionStation='"
                                 + SqlText(dict["@StationId"].ToString()) + "'))  AND c.DownDate is null  AND commisionState='1'  AND Convert(varchar(10),CommisionHXDate,121)<=Convert(varchar(10),getdate(),121) and ((isnull(LostState,'')='挂失' and dateDiff(dd,LostDate,getdate())>"
                                 + iCount + ") or  (isnull(LostState,'')<>'挂失' AND isnull(b.TransType,'2')='2' and dateDiff(dd,CommisionHXDate,getdate())>0)) and  a.BillID='"
-                                + dt.Rows[i]["BillID"].ToString() + "'";
+                                + SqlText(dt.Rows[i]["BillID"].ToString()) + "'";
                             if (SqlTable(sql, myDbTransaction).Rows.Count <= 0)
                             {
                                 downNum = downNum + dt.Rows[i]["BillID"].ToString() + ",";
@@ -529,42 +533,43 @@ namespace Zendator.LMS.DALSQL
                             {
                                 sql = "insert into TFin_SCardDownloadDetail(BillPkid,OldCommision,DKCarriage,TCommison,TPoundage,SignState,HPState,HPDate,DownPerson,DownDate,StartStation,"
                                     + "PutStation,Signer,SignDate,DKDeliver,TagDate,TThirdPoundage,StationPoundage,DKInsurance,DKCXPSFee"
-                                    + ") values('" + dt.Rows[i]["ID"].ToString() + "','" + dt.Rows[i]["Commision"].ToString()
-                                    + "','" + dt.Rows[i]["DKCarriage"].ToString() + "','" + dt.Rows[i]["FactHitMoney"].ToString()
-                                    + "','" + dt.Rows[i]["Poundage"].ToString() + "','Y','" + hpState + "'," + (hpState == "Y" ? "getdate()" : "''") + ",'" + SqlText(dict["@User"].ToString())
-                                    + "',getdate(),'" + dt.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString())
+                                    + ") values('" + SqlText(dt.Rows[i]["ID"].ToString()) + "','" + SqlText(dt.Rows[i]["Commision"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["DKCarriage"].ToString()) + "','" + SqlText(dt.Rows[i]["FactHitMoney"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["Poundage"].ToString()) + "','Y','" + hpState + "'," + (hpState == "Y" ? "getdate()" : "''") + ",'" + SqlText(dict["@User"].ToString())
+                                    + "',getdate(),'" + SqlText(dt.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString())
                                     + "','" + SqlText(dict["@User"].ToString()) + "',getdate()"
-                                    + ",'" + dt.Rows[i]["SHFValue"].ToString() + "',getdate(),'" + dt.Rows[i]["ThirdPoundage"].ToString()
-                                    + "','" + dt.Rows[i]["StationPoundage"].ToString()
-                                    + "','" + dt.Rows[i]["BFValue"].ToString()
-                                    + "','" + dt.Rows[i]["CXPSFee"].ToString()
+                                    + ",'" + SqlText(dt.Rows[i]["SHFValue"].ToString()) + "',getdate(),'" + SqlText(dt.Rows[i]["ThirdPoundage"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["StationPoundage"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["BFValue"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["CXPSFee"].ToString())
                                     + "')";
                             }
                             else
                                 sql = "insert into TFin_SCardDownloadDetail(BillPkid,OldCommision,DKCarriage,TCommison,TPoundage,SignState,HPState,HPDate,DownPerson,DownDate,StartStation,"
                                     + "PutStation,Signer,SignDate,DKDeliver,TThirdPoundage,StationPoundage,DKInsurance,DKCXPSFee"
-                                    + ") values('" + dt.Rows[i]["ID"].ToString() + "','" + dt.Rows[i]["Commision"].ToString()
-                                    + "','" + dt.Rows[i]["DKCarriage"].ToString() + "','" + dt.Rows[i]["FactHitMoney"].ToString()
-                                    + "','" + dt.Rows[i]["Poundage"].ToString() + "','Y','" + hpState + "',"+(hpState=="Y"?"getdate()":"''")+",'" + SqlText(dict["@User"].ToString())
-                                    + "',getdate(),'" + dt.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString())
+                                    + ") values('" + SqlText(dt.Rows[i]["ID"].ToString()) + "','" + SqlText(dt.Rows[i]["Commision"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["DKCarriage"].ToString()) + "','" + SqlText(dt.Rows[i]["FactHitMoney"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["Poundage"].ToString()) + "','Y','" + hpState + "',"+(hpState=="Y"?"getdate()":"''")+",'" + SqlText(dict["@User"].ToString())
+                                    + "',getdate(),'" + SqlText(dt.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString())
                                     + "','" + SqlText(dict["@User"].ToString()) + "',getdate()"
-                                    + ",'" + dt.Rows[i]["SHFValue"].ToString() + "','"  + dt.Rows[i]["ThirdPoundage"].ToString()
-                                    + "','" + dt.Rows[i]["StationPoundage"].ToString()
-                                    + "','" + dt.Rows[i]["BFValue"].ToString()
-                                     + "','" + dt.Rows[i]["CXPSFee"].ToString()
+                                    + ",'" + SqlText(dt.Rows[i]["SHFValue"].ToString()) + "','"  + SqlText(dt.Rows[i]["ThirdPoundage"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["StationPoundage"].ToString())
+                                    + "','" + SqlText(dt.Rows[i]["BFValue"].ToString())
+                                     + "','" + SqlText(dt.Rows[i]["CXPSFee"].ToString())
                                     + "')";
 
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
-                            sql = "update TF_FreightTakeBalance set CommisionState=3   where BillPkid ='" + dt.Rows[i]["ID"].ToString() + "' and CommisionState=1";
+                            sql = "update TF_FreightTakeBalance set CommisionState=3   where BillPkid ='" + SqlText(dt.Rows[i]["ID"].ToString()) + "' and CommisionState=1";
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
+                            putIds = putIds + (putIds == "" ? "" : ",") + dt.Rows[i]["ID"].ToString();
                             //事件
-                            isTag = CommonFunction.Instance.AddFreightEventItems("'" + dt.Rows[i]["ID"].ToString() + "'", evenInfo, myDbTransaction);
+                            isTag = CommonFunction.Instance.AddFreightEventItems("'" + SqlText(dt.Rows[i]["ID"].ToString()) + "'", evenInfo, myDbTransaction);
                             if (f > 0)
                             {
                                 throw new Exception("");
@@ -576,7 +581,7 @@ namespace Zendator.LMS.DALSQL
                                 evenInfoT.OperStation = evenInfo.OperStation;
                                 evenInfoT.DirectName = "落货黄票自动回收";
                                 evenInfoT.Description = "";
-                                isTag = CommonFunction.Instance.AddFreightEventItems("'" + dt.Rows[i]["ID"].ToString() + "'", evenInfoT, myDbTransaction);
+                                isTag = CommonFunction.Instance.AddFreightEventItems("'" + SqlText(dt.Rows[i]["ID"].ToString()) + "'", evenInfoT, myDbTransaction);
                                 if (f > 0)
                                 {
                                     throw new Exception("");
@@ -584,11 +589,11 @@ namespace Zendator.LMS.DALSQL
                             }
                         }
                         //Start短信提示，放款成功提醒
-                        if (dict["@SMS"].ToString() == "1")
+                        if (dict["@SMS"].ToString() == "1" && putIds != "")
                         {
                             sql = "select a.BillId,c.StationName Saddress,d.StationName Eaddress,SName,Sphone,EName,Ephone,FreightNum,Payment,Carriage,Commision,b.Tcommison as FactCommision from TF_FreightBill a inner join "
                                 + " TFin_SCardDownloadDetail b on a.Id=b.BillPkid left join TM_CityList c on a.StartStation=c.StationID "
-                                + " left join TM_CityList d on a.EndStation=d.StationID where  a.Id in(" + billIdSms + ")";
+                                + " left join TM_CityList d on a.EndStation=d.StationID where  a.Id in(" + putIds + ")";
                             DataTable dtSms = SqlTable(sql, myDbTransaction);
                             for (int i = 0; i < dtSms.Rows.Count; i++)
                             {
@@ -647,13 +652,13 @@ namespace Zendator.LMS.DALSQL
                         }
                             //End
                         //微信消息提醒
-                        if (dict["@isWX"].ToString() == "1")
+                        if (dict["@isWX"].ToString() == "1" && putIds != "")
                         {
                             sql = "select a.BillId,a.BillCode,c.StationName Saddress,d.StationName Eaddress,SubCity,SName,Sphone,EName,Ephone,FreightNum,FreightName,Payment,Carriage,Commision,b.Tcommison as FactCommision,OpenID,c.Tel,b.SignDate "
                                 + " from TF_FreightBill a inner join "
                                 + " TFin_SCardDownloadDetail b on a.Id=b.BillPkid left join TM_CityList c on a.StartStation=c.StationID "
                                 + " left join TM_CityList d on a.EndStation=d.StationID left join T_WX_User e on a.SPhone=e.Mobile and IsDel='0' where a.id in ("
-                                + billIdSms + ")";
+                                + putIds + ")";
 
                             var dtWechat = SqlTable(sql, myDbTransaction);
                             WeChatSendClass wcs = new WeChatSendClass();
@@ -704,40 +709,40 @@ namespace Zendator.LMS.DALSQL
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             sql = "select  a.BillId from v_freightInfo a left join tc_Members  b  on a.scardnum=b.memberid left  join TF_LostList c on a.Id=c.BillPkid where  State in ('已提','已中转') and CommisionFreezeState='0' and  Commision >0  " +
-                                " and commisionState=1  and ((isnull(LostState,'')='挂失' and dateDiff(dd,LostDate,getdate())>" + iCount + ") or  (isnull(LostState,'')<>'挂失' and isnull(b.TransType,'2')='2'  and dateDiff(dd,CommisionHXDate,getdate())>=(case when isnull(SCardNum,'')!='' then MemberTakeDays else MinTakeDays end))  )   and SType in('0','1','3')  and IsCommisionPut='1' AND BillID='" + dt.Rows[i]["BillID"].ToString() + "'";
+                                " and commisionState=1  and ((isnull(LostState,'')='挂失' and dateDiff(dd,LostDate,getdate())>" + iCount + ") or  (isnull(LostState,'')<>'挂失' and isnull(b.TransType,'2')='2'  and dateDiff(dd,CommisionHXDate,getdate())>=(case when isnull(SCardNum,'')!='' then MemberTakeDays else MinTakeDays end))  )   and SType in('0','1','3')  and IsCommisionPut='1' AND BillID='" + SqlText(dt.Rows[i]["BillID"].ToString()) + "'";
                             if (SqlTable(sql, myDbTransaction).Rows.Count <= 0)
                             {
                                 downNum = downNum + dt.Rows[i]["BillId"].ToString() + ",";
                                 continue;
                             }
                             sql = "insert into TFin_SCardDownloadDetail(BillPkid,OldCommision,DKCarriage,TCommison,TPoundage,SignState,DownPerson,DownDate,StartStation,PutStation,DKDeliver,TThirdPoundage,DKInsurance"
-                                + ") values('" + dt.Rows[i]["ID"].ToString() + "','" + dt.Rows[i]["Commision"].ToString()
-                                + "','" + dt.Rows[i]["DKCarriage"].ToString() + "','" + dt.Rows[i]["FactHitMoney"].ToString()
-                                + "','" + dt.Rows[i]["Poundage"].ToString() + "','N','" + SqlText(dict["@User"].ToString())
-                                + "',getdate(),'" + dt.Rows[i]["StartStation"].ToString() + "','" + SqlText(dict["@StationId"].ToString())
-                                + "','" + dt.Rows[i]["SHFValue"].ToString() + "','" + dt.Rows[i]["ThirdPoundage"].ToString()                               
-                                + "','" + dt.Rows[i]["BFValue"].ToString() + "')";
+                                + ") values('" + SqlText(dt.Rows[i]["ID"].ToString()) + "','" + SqlText(dt.Rows[i]["Commision"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["DKCarriage"].ToString()) + "','" + SqlText(dt.Rows[i]["FactHitMoney"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["Poundage"].ToString()) + "','N','" + SqlText(dict["@User"].ToString())
+                                + "',getdate(),'" + SqlText(dt.Rows[i]["StartStation"].ToString()) + "','" + SqlText(dict["@StationId"].ToString())
+                                + "','" + SqlText(dt.Rows[i]["SHFValue"].ToString()) + "','" + SqlText(dt.Rows[i]["ThirdPoundage"].ToString())                               
+                                + "','" + SqlText(dt.Rows[i]["BFValue"].ToString()) + "')";
 
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
-                            sql = "update TF_FreightTakeBalance set CommisionState=2   where BillPkid ='" + dt.Rows[i]["ID"].ToString() + "' and CommisionState=1";
+                            sql = "update TF_FreightTakeBalance set CommisionState=2   where BillPkid ='" + SqlText(dt.Rows[i]["ID"].ToString()) + "' and CommisionState=1";
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
                             //事件
-                            if (CommonFunction.Instance.AddFreightEventItems("'" + dt.Rows[i]["ID"].ToString() + "'", evenInfo, myDbTransaction) == false)
+                            if (CommonFunction.Instance.AddFreightEventItems("'" + SqlText(dt.Rows[i]["ID"].ToString()) + "'", evenInfo, myDbTransaction) == false)
                                 throw new Exception("");
 
 
-                            sql = "update TF_FreightTakeBalance set CommisionState=3  where BillPkid ='" + dt.Rows[i]["ID"].ToString() + "' and CommisionState=2";
+                            sql = "update TF_FreightTakeBalance set CommisionState=3  where BillPkid ='" + SqlText(dt.Rows[i]["ID"].ToString()) + "' and CommisionState=2";
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                             {
                                 throw new Exception("");
                             }
-                            sql = "update TFin_SCardDownloadDetail set SignState='Y',Signer='" + SqlText(dict["@User"].ToString()) + "',SignDate=getdate()    where BillPkid ='" + dt.Rows[i]["ID"].ToString() + "' and SignState='N'";
+                            sql = "update TFin_SCardDownloadDetail set SignState='Y',Signer='" + SqlText(dict["@User"].ToString()) + "',SignDate=getdate()    where BillPkid ='" + SqlText(dt.Rows[i]["ID"].ToString()) + "' and SignState='N'";
                             if (SqlExecute(sql, myDbTransaction) <= 0)
                                 throw new Exception("");
 
