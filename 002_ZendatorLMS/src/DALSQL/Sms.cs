@@ -100,7 +100,7 @@ namespace Zendator.LMS.DALSQL
                 // the try, so it is rolled back and rethrown.
                 foreach (SmsInfo mSms in mSmsList)
                 {
-                    this.Insert(mSms);
+                    base.Insert(mSms, tran);
                 }
                 tran.Commit();
                 return true;
