@@ -41,7 +41,7 @@ namespace Zendator.LMS.DALSQL
                 decimal JDRatio = 0;
                 string carType = "0";
                 string sql = "";
-                string soterSql = "select SendStation from TF_StationTruck where BalanceType='扣网点' and TruckNum='" + trucknum + "'";
+                string soterSql = "select SendStation from TF_StationTruck where BalanceType='扣网点' and TruckNum='" + trucknum.Replace("'", "''") + "'";
                 DataTable SenderDT = SqlTable(soterSql, tran);
                 if (SenderDT.Rows.Count > 0)
                 {
@@ -54,7 +54,7 @@ namespace Zendator.LMS.DALSQL
 
                 if (dict.ContainsKey("@FJLeader"))
                 {
-                    soterSql = "select isnull(FJLeaderPick,0) FJLeaderPick from TF_StationTruck a left join TM_CityList b on a.SendStation=b.StationID where TruckNum='" + trucknum + "'";
+                    soterSql = "select isnull(FJLeaderPick,0) FJLeaderPick from TF_StationTruck a left join TM_CityList b on a.SendStation=b.StationID where TruckNum='" + trucknum.Replace("'", "''") + "'";
                     SenderDT = SqlTable(soterSql, tran);
                     carType = SenderDT.Rows[0][0].ToString();
                 }
@@ -68,7 +68,7 @@ namespace Zendator.LMS.DALSQL
                         sql = "update tf_FreightBill set state='在" + belongName + "',SignedNum=FreightNum where ID='" + dt.Rows[i]["ID"].ToString() + "' and state='发往" + belongName + "'";
                         if (StationTruckDetail.Instance.SqlExecute(sql, tran) >= 1)
                         {
-                            sql = "update tf_stationTruckDetail set ReciveState='Y',SignedNum=FreightNum,OperDate=getdate(),SignedMemo='" + dt.Rows[i]["SignedMemo"].ToString() + "' where mpkid='" + dt.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dt.Rows[i]["ID"].ToString() + "' and ReciveState='N' ";
+                            sql = "update tf_stationTruckDetail set ReciveState='Y',SignedNum=FreightNum,OperDate=getdate(),SignedMemo='" + dt.Rows[i]["SignedMemo"].ToString().Replace("'", "''") + "' where mpkid='" + dt.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dt.Rows[i]["ID"].ToString() + "' and ReciveState='N' ";
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                             { throw new Exception(""); }
                             string qiehuan = " insert into tf_hqstock(StationId,BillPkid) values('" + DirectsInfo.OperStation + "','" + dt.Rows[i]["ID"].ToString() + "')";//切换录入
@@ -91,7 +91,7 @@ namespace Zendator.LMS.DALSQL
                                 }
                             }
                             //更新货物的签收报告入库时间
-                            sql = "update tf_freightTransfer set HQInDate=getdate(),HQUnloadWork='" + str + "' where BillPkID='" + dt.Rows[i]["ID"].ToString() + "'";
+                            sql = "update tf_freightTransfer set HQInDate=getdate(),HQUnloadWork='" + str.Replace("'", "''") + "' where BillPkID='" + dt.Rows[i]["ID"].ToString() + "'";
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                             { throw new Exception(""); }
                         }
@@ -259,7 +259,7 @@ namespace Zendator.LMS.DALSQL
                 int signBillCount = 0;//签收总单
                 decimal outSideTotal = 0;//外请车辆总费用
                 DataTable truckSignDT = StationTruckDetail.Instance.SqlTable("select sum(a.carriage) SignCarriage,sum(a.Commision) SignCommision,sum(a.Deliver) SignSHFValue,sum(a.BF) SignBFValue,sum(a.CheckCarriage) SignCheckCarriage,sum(a.BalanceCarriage) SignBalanceCarriage,"
-                +"sum(case when a.payment='提付' then a.carriage else 0 end) SignTF,sum(case when a.payment='发付' then a.carriage else 0 end) SignFF,sum(case when a.payment='月结' then a.carriage else 0 end) SignYJ,sum(case when a.payment='回单付' then a.carriage else 0 end) SignHDF,sum(case when a.payment='代扣' then a.carriage else 0 end) SignDK,sum(case when a.payment='储值' then a.carriage else 0 end) SignCZ,count(1) SignBillCount,sum(FreightNum) SignNum,sum(a.OutSideFee) OutSideFee from tf_stationTruckDetail a,tf_stationTruck b where a.mpkid=b.id and TruckNum='" + trucknum + "' and ReciveState in ('Y','T')", tran);
+                +"sum(case when a.payment='提付' then a.carriage else 0 end) SignTF,sum(case when a.payment='发付' then a.carriage else 0 end) SignFF,sum(case when a.payment='月结' then a.carriage else 0 end) SignYJ,sum(case when a.payment='回单付' then a.carriage else 0 end) SignHDF,sum(case when a.payment='代扣' then a.carriage else 0 end) SignDK,sum(case when a.payment='储值' then a.carriage else 0 end) SignCZ,count(1) SignBillCount,sum(FreightNum) SignNum,sum(a.OutSideFee) OutSideFee from tf_stationTruckDetail a,tf_stationTruck b where a.mpkid=b.id and TruckNum='" + trucknum.Replace("'", "''") + "' and ReciveState in ('Y','T')", tran);
                 if (truckSignDT.Rows.Count > 0)
                 {
                     signCarriage = truckSignDT.Rows[0]["SignCarriage"].ToString().ToDecimal(0);//签收总运费
@@ -281,9 +281,9 @@ namespace Zendator.LMS.DALSQL
                 if (PCType == "1")
                 {
                     //计算司机拿回扣额度
-                    string sql2 = "select isnull(sum(a.carriage),0) SignCarriage from tf_stationTruckDetail a,tf_stationTruck b,TF_FreightBill c where a.mpkid=b.id and a.BillPkid=c.ID and TruckNum='" + trucknum + "' and ReciveState in ('Y','T') and c.FP_Type='1'";
+                    string sql2 = "select isnull(sum(a.carriage),0) SignCarriage from tf_stationTruckDetail a,tf_stationTruck b,TF_FreightBill c where a.mpkid=b.id and a.BillPkid=c.ID and TruckNum='" + trucknum.Replace("'", "''") + "' and ReciveState in ('Y','T') and c.FP_Type='1'";
                     decimal RebateFreight = Convert.ToDecimal(SqlTable(sql2, tran).Rows[0][0].ToString());
-                    sql2 = "select isnull(sum(d.PHCWeightPrice*isnull(c.backsfee,0)),0) PHFee  ,\r\n                                                                    isnull(sum(d.SJWeightPrice*isnull(c.backsfee,0)),0) SJFee from tf_stationTruckDetail a,tf_stationTruck b,TF_FreightBill c,TM_CityList d where a.mpkid=b.id and a.BillPkid=c.ID and c.StartStation=d.StationID and TruckNum='" + trucknum + "' and ReciveState in ('Y','T') and isnull(c.FP_Type,'1')<>'1'";
+                    sql2 = "select isnull(sum(d.PHCWeightPrice*isnull(c.backsfee,0)),0) PHFee  ,\r\n                                                                    isnull(sum(d.SJWeightPrice*isnull(c.backsfee,0)),0) SJFee from tf_stationTruckDetail a,tf_stationTruck b,TF_FreightBill c,TM_CityList d where a.mpkid=b.id and a.BillPkid=c.ID and c.StartStation=d.StationID and TruckNum='" + trucknum.Replace("'", "''") + "' and ReciveState in ('Y','T') and isnull(c.FP_Type,'1')<>'1'";
                     DataTable dtCha = SqlTable(sql2, tran);
                     decimal cha11 = 0;
                     decimal cha22 = 0;
@@ -297,14 +297,14 @@ namespace Zendator.LMS.DALSQL
 
                     decimal TruckFee = RebateFreight*(1-JDRatio)*SoterRebate+cha11;
                     decimal DriverRoyalty = RebateFreight*RoyaltyRate+cha22;
-                    sql = "update tf_stationTruck set TruckFee='" + TruckFee + "',BalanceTruckFee='" + TruckFee + "',DriverRoyalty='" + DriverRoyalty + "' where TruckNum='" + trucknum + "'";
+                    sql = "update tf_stationTruck set TruckFee='" + TruckFee + "',BalanceTruckFee='" + TruckFee + "',DriverRoyalty='" + DriverRoyalty + "' where TruckNum='" + trucknum.Replace("'", "''") + "'";
                     if (this.SqlExecute(sql, tran) != 1) throw new Exception("");
                 }
                 
                 /****签收报告入库时间***/
 
-                sql = "update tf_stationTruck set IsSend=2,Signer='" + dict["@UserName"].ToString() + "',SignDate=getdate(),WorkersName='" + dict["@workersName"].ToString() + "',WorkerNum=" + Convert.ToDecimal(dict["@WorkerNum"]) + ",UnLoadType='" + dict["@UnLoadType"].ToString() + "',FactUnloadFee='" + Convert.ToDecimal(dict["@FactUnloadFee"]) + "',WorkgroupID='" + dict["@WorkgroupID"] + "'" +
-                    ",WorkerCode='" + dict["@WorkerCode"] + "',SignCarriage='" + signCarriage + "',SignCommision='" + signCommision + "',SignSHFValue='" + signSHFValue + "',SignBFValue='" + signBFValue + "',SignCheckCarriage='" + signcheckCarriage + "',SignBalanceCarriage='" + signbalanceCarriage + "'"
+                sql = "update tf_stationTruck set IsSend=2,Signer='" + dict["@UserName"].ToString().Replace("'", "''") + "',SignDate=getdate(),WorkersName='" + dict["@workersName"].ToString().Replace("'", "''") + "',WorkerNum=" + Convert.ToDecimal(dict["@WorkerNum"]) + ",UnLoadType='" + dict["@UnLoadType"].ToString().Replace("'", "''") + "',FactUnloadFee='" + Convert.ToDecimal(dict["@FactUnloadFee"]) + "',WorkgroupID='" + dict["@WorkgroupID"].Replace("'", "''") + "'" +
+                    ",WorkerCode='" + dict["@WorkerCode"].Replace("'", "''") + "',SignCarriage='" + signCarriage + "',SignCommision='" + signCommision + "',SignSHFValue='" + signSHFValue + "',SignBFValue='" + signBFValue + "',SignCheckCarriage='" + signcheckCarriage + "',SignBalanceCarriage='" + signbalanceCarriage + "'"
                     + ",SignFF='" + signFF + "',SignTF='" + signTF + "',SignYJ='" + signYJ + "',SignHDF='" + signHDF + "',SignDK='" + signDK + "',SignCZ='" + signCZ + "'"
                     + ",SignNum='" + signNum + "',SignBillCount='" + signBillCount + "',OutSideFeeTotal='" + outSideTotal + "'";
                 if (grouptype != "JD")
@@ -314,7 +314,7 @@ namespace Zendator.LMS.DALSQL
 
                 if (dict.ContainsKey("@FJLeader"))
                 { 
-                    sql +=",FJLeader='"+dict["@FJLeader"].ToString()+"'";
+                    sql +=",FJLeader='"+dict["@FJLeader"].ToString().Replace("'", "''")+"'";
                 }
 
                 if (dict.ContainsKey("@IsPayCash"))
@@ -338,11 +338,11 @@ namespace Zendator.LMS.DALSQL
                     }
 
                     sql += ",IsPayCash='" + dict["@IsPayCash"].ToString() + "'";
-                    sql += ",LingKuanRen='" + dict["@LingKuanRen"].ToString() + "'";
+                    sql += ",LingKuanRen='" + dict["@LingKuanRen"].ToString().Replace("'", "''") + "'";
                     sql += ",LingKuanState='" + dict["@LingKuanState"].ToString() + "'";
                     if (dict["@LingKuanState"].ToString() == "1")
                     {
-                        sql += ",FaKuanRen='" + dict["@FaKuanRen"].ToString() + "',LingKuanDate=getdate()";
+                        sql += ",FaKuanRen='" + dict["@FaKuanRen"].ToString().Replace("'", "''") + "',LingKuanDate=getdate()";
                     }
                     sql += ",PayBillCode='" + faKuanCode + "'";
                 }
@@ -351,7 +351,7 @@ namespace Zendator.LMS.DALSQL
                     List<WorkerBankCardInfoInfo> worker = WorkerBankCardInfo.Instance.Find("ID in (" + dict["@WorkerIDs"].ToString() + ")", tran);
                     string lingQuanStr = "";
                     string stationName = "";
-                    stationName = StationTruck.Instance.SqlTable("select StationName from TF_StationTruck a left join TM_CityList b on a.SendStation=b.StationID where TruckNum='" + trucknum + "'", tran).Rows[0][0].ToString();
+                    stationName = StationTruck.Instance.SqlTable("select StationName from TF_StationTruck a left join TM_CityList b on a.SendStation=b.StationID where TruckNum='" + trucknum.Replace("'", "''") + "'", tran).Rows[0][0].ToString();
                     DateTime datenow = StationTruck.Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
                     for (int ii = 0; ii < worker.Count; ii++)
                     {
@@ -388,30 +388,30 @@ namespace Zendator.LMS.DALSQL
 
                 }
 
-                sql += "  where TruckNum='" + trucknum + "' and IsSend=1";
+                sql += "  where TruckNum='" + trucknum.Replace("'", "''") + "' and IsSend=1";
                 int isreturn = StationTruckDetail.Instance.SqlExecute(sql,tran);
                 if (isreturn > 0)
                 {
                     decimal unloadfee2=  Convert.ToDecimal(dict["@FactUnloadFee"]);
-                    sql = "update tf_stationTruck set FactUnloadFee2='" + unloadfee2 + "' where TruckNum='" + trucknum + "' and IsSend=2 and FactUnloadFee>0";
+                    sql = "update tf_stationTruck set FactUnloadFee2='" + unloadfee2 + "' where TruckNum='" + trucknum.Replace("'", "''") + "' and IsSend=2 and FactUnloadFee>0";
                     StationTruckDetail.Instance.SqlExecute(sql, tran);
 
                     //修改卸车工资分配表，把货站按人头分配记录职位提成修改成班组长提成
                     if (!dict.ContainsKey("@IsPayCash") && !dict.ContainsKey("@IsBankCard") && ((dict["@UnLoadType"].ToString() == "0" || (dict["@UnLoadType"].ToString() == "2" && PCType == "1"))))
                     {
-                        sql = "update TFin_DeductLabourCostRecord set WagesTime=getdate(),WorkGroupID='" + dict["@WorkgroupID"]
-                            + "',WorkerCodes='" + dict["@WorkerCode"] + "',WorkerNames='" + dict["@workersName"].ToString()
+                        sql = "update TFin_DeductLabourCostRecord set WagesTime=getdate(),WorkGroupID='" + dict["@WorkgroupID"].Replace("'", "''")
+                            + "',WorkerCodes='" + dict["@WorkerCode"].Replace("'", "''") + "',WorkerNames='" + dict["@workersName"].ToString().Replace("'", "''")
                             + "',WorkerNum=" + Convert.ToDecimal(dict["@WorkerNum"]) + ",AvgMoney=SumMoney/" + Convert.ToDecimal(dict["@WorkerNum"]) + "";
                         if (dict.ContainsKey("@FJLeader"))
                         { 
                             sql += ",LeaderPick=SumMoney*"+carType+",FJZWages=SumMoney-SumMoney*"+carType;
                         }
-                        sql+=" where TruckNum='" + trucknum + "' and FeeType='XCF'";
+                        sql+=" where TruckNum='" + trucknum.Replace("'", "''") + "' and FeeType='XCF'";
 
 
                         int isFinThird = StationTruckDetail.Instance.SqlExecute(sql, tran);
                     }
-                    DataTable cardDt = SqlTable("select a.*,b.TruckType,b.CarType from tf_stationTruck a left join TT_TruckInfo b on a.TruckCard=b.TruckCode  where TruckNum='" + trucknum + "'", tran);
+                    DataTable cardDt = SqlTable("select a.*,b.TruckType,b.CarType from tf_stationTruck a left join TT_TruckInfo b on a.TruckCard=b.TruckCode  where TruckNum='" + trucknum.Replace("'", "''") + "'", tran);
 
                     if (cardDt.Rows.Count > 0)
                     {
@@ -419,7 +419,7 @@ namespace Zendator.LMS.DALSQL
                         //判断要不要网点拿续重提成
                         if (cardDt.Rows[0]["TruckType"].ToString() != "分拣中心" && cardDt.Rows[0]["CarType"].ToString() != "长途车扣网点")
                         {
-                            sql = "update tf_stationTruck set DriverFeeState='1' where TruckNum='" + trucknum+"'";
+                            sql = "update tf_stationTruck set DriverFeeState='1' where TruckNum='" + trucknum.Replace("'", "''")+"'";
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) <= 0)
                             { throw new Exception(""); }
 
