@@ -34,11 +34,11 @@ namespace Zendator.LMS.DALSQL
                     int SignNum = 0, SignBillCount = 0;
                     DataTable dtcon = StationTruckDetail.Instance.SqlTable("select ConValue from TM_SysConfig where ConName='SecTruckDriverTC'", trans);
                     // Only waybills with a valid allocation row (IsValid='1') are counted, because
-                    // of the inner join on TFin_PreAllocationData. Weight and load fee nulls count
-                    // as 0.
+                    // of the inner join on TFin_PreAllocationData. Weight, bulk and load fee nulls
+                    // count as 0.
                     DataTable dt1 = StationTruckDetail.Instance.SqlTable("select sum(a.carriage) SignCarriage,sum(a.Commision) SignCommision,sum(a.Deliver) SignSHFValue,"
 + "sum(a.Insurance) SignBFValue,sum(a.BalanceCarriage) SignBalanceCarriage,count(1) SignBillCount,sum(a.FreightNum) SignNum,sum(isnull(c.Weight,0)) SignWeight,"
-+ "sum(c.[Bulk]) SignBulk,SUM(isnull(d.LoadFee,0)) FactLoadFee from TF_SecHQTruckDetail a,TF_SecHQTruck b,TF_FreightBill c,"
++ "sum(isnull(c.[Bulk],0)) SignBulk,SUM(isnull(d.LoadFee,0)) FactLoadFee from TF_SecHQTruckDetail a,TF_SecHQTruck b,TF_FreightBill c,"
 + "TFin_PreAllocationData d where a.mpkid=b.id and a.BillPKID=c.ID and a.BillPkid=d.BillPkid and d.IsValid='1' and TruckNum='" + EscapeSqlLiteral(trucknum) + "' and ReciveState in ('Y','T')", trans);
 
                     // An aggregate query always returns one row. With no received lines the sums
