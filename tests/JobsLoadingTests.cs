@@ -204,6 +204,35 @@ namespace Zendator.Tests
             }
         }
 
+        /// <summary>提前入库 of a bill on a station truck that deducts the station (扣网点) reallocates its fees by the start station's ratio.</summary>
+        [Fact]
+        public void HubOutbound_PreStockInFromANetworkDeductTruck()
+        {
+            var a = HubBills.Add("发往郑州分拣", end: "202", truck: "N");
+            string trip = Trips.HQ("202", "0", "0", "豫A12345");
+            Db.Exec("update TF_StationTruck set BalanceType='扣网点' where TruckNum=@p0", a.Truck);
+            try
+            {
+                using (var h = new FormHarness())
+                {
+                    Form f = h.Open(Ui + "FrmHqLoad");
+                    Station(h, f, "txtEaddress", "202");
+                    h.Ui(() => FormHarness.Find(f, "btnInRoom").Visible = true);
+                    Form pre = h.Click(f, "btnInRoom");
+                    HubBills.Tick(h, pre, "winGridView1", a.No, "BillId");
+                    h.Click(pre, "btnOK");
+                    Assert.Contains("提前入库成功！", h.Messages);
+                }
+                Assert.Equal("分拣配载", State(a));
+            }
+            finally
+            {
+                Db.Exec("delete from TFin_DeductLabourCostRecord where BillID=@p0", a.No);
+                Trips.RemoveHQ(trip);
+                HubBills.Remove(a);
+            }
+        }
+
         // ------------------------------------------------------------------ departure audit (出库审核)
 
         [Fact]

@@ -161,7 +161,7 @@ namespace Zendator.LMS.DALSQL
                             if (balancetype == "扣网点")
                             {
                                 //查询比例
-                                proportion = SqlTable("select JDRatio from TM_CityList where stationid='" + EscapeSqlLiteral(dt_p.Rows[0][0].ToString()) + "'", trans).Rows[0][0].ToString().ToDecimal();
+                                proportion = SqlTable("select JDRatio from TM_CityList where stationid='" + EscapeSqlLiteral(startstation) + "'", trans).Rows[0][0].ToString().ToDecimal();
                                 if (false == CommonFunction.Instance.ReCalculateAllocationData(trucknum, dt.Rows[i]["ID"].ToString(), proportion, unloadtype, trans))
                                 {
                                     throw new Exception("");
@@ -250,7 +250,7 @@ namespace Zendator.LMS.DALSQL
                             if (dt.Rows[i]["BillProperty"].ToString() == "1" || dt.Rows[i]["BillProperty"].ToString() == "6")
                             {
                                 string sql_hz = "select ID,Payment from tf_freightbill where relationbillid='" + EscapeSqlLiteral(dt.Rows[i]["BillId"].ToString()) + "'";
-                                DataTable dt_hz = Instance.SqlTable(sql_hz, null);
+                                DataTable dt_hz = Instance.SqlTable(sql_hz, trans);
                                 if (dt_hz.Rows.Count > 0)
                                 {
                                     if (CommonFunction.Instance.AddGoodsReturn(dt_hz.Rows[0]["ID"].ToString(), dt_hz.Rows[0]["Payment"].ToString(), trans, null, "RK") == false)
@@ -325,7 +325,7 @@ namespace Zendator.LMS.DALSQL
                                 {
                                     //更新司机工资支线
                                     DataTable dtTruck = StationTruckDetail.Instance.SqlTable(@"select a.*,b.TruckType,b.CarType from tf_stationTruck a left join TT_TruckInfo b on a.TruckCard=b.TruckCode 
-                                                                    where a.ID='" + EscapeSqlLiteral(dt.Rows[i]["MpkId"].ToString()) + "'", null);
+                                                                    where a.ID='" + EscapeSqlLiteral(dt.Rows[i]["MpkId"].ToString()) + "'", trans);
                                     if (dtTruck.Rows.Count > 0)
                                     {
                                         // Driver pay is flagged only when the truck is neither a
