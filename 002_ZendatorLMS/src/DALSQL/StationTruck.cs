@@ -400,12 +400,11 @@ namespace Zendator.LMS.DALSQL
                                     throw new Exception("");
                                 }
 
-                                // The first outbound trip fills fewer columns than later outbound
-                                // trips. OperName, OperDate, TruckFee and BalanceType are left to
-                                // the table defaults.
-                                string strSql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend) values('"
+                                // The first outbound trip fills the same columns as later outbound
+                                // trips, including OperName, OperDate, TruckFee and BalanceType.
+                                string strSql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,TruckFee,BalanceType) values('"
                                       + SqlSafe(truckNo) + "','" + SqlSafe(info.SendStation) + "','" + SqlSafe(stationId) + "',getdate(),'" + SqlSafe(info.TruckCard) + "','" + SqlSafe(info.Driver)
-                                      + "','" + SqlSafe(info.DriverPhone) + "',0)";
+                                      + "','" + SqlSafe(info.DriverPhone) + "',0 ,'" + SqlSafe(opername) + "',getdate()," + info.TruckFee + ",'" + SqlSafe(info.BalanceType) + "')";
 
                                 int flag = Instance.SqlExecute(strSql, tran);
 
