@@ -218,6 +218,21 @@ namespace Zendator.Tests
             Assert.Equal(12.5m, Db.Value("select CostFee from TFin_CostAccount where StationID=@p0 and Code='6601' and Auditer='tester'", dept));
         }
 
+        // Reversing an audited stock-in takes its amount off the batch the audit made, as off the goods' stock
+        [Fact]
+        public void StockBill_CZStockOfAStockInTakesItsAmountOffTheBatch()
+        {
+            long goods = Seed("insert into TO_GoodsItem (GoodsName, StockNum) values ('笔', 0)", "delete from TO_GoodsItem where ID=@id");
+            Clean("delete from TO_GoodsBatchItem where GoodsID=@p0", goods);
+            long bill = Seed("insert into TO_StockBill (OperateType, HandNo, AuditState, OperDate) values ('入库', @p0, '0', now())", "delete from TO_StockBill where ID=@id", Db.Uid("R"));
+            Seed("insert into TO_StockBillDetail (StockBillID, GoodsID, Amount, RKPrice, OperateType) values (@p0, @p1, 5, 2, '入库')", "delete from TO_StockBillDetail where StockBillID=@p0", bill, goods);
+            IStockBillService service = CallerFactory<IStockBillService>.Instance;
+
+            Assert.Equal("1", service.AuditStock(bill.ToString(), "tester", "rk"));
+            Assert.Equal("OK", service.CZStock(new Dictionary<string, string> { { "@StockBillID", bill.ToString() }, { "@FullName", "tester" } }, "rk"));
+            Assert.Equal("0,0", Db.Value("select concat(g.StockNum, ',', b.Amount) from TO_GoodsItem g join TO_GoodsBatchItem b on b.GoodsID=g.ID where g.ID=@p0", goods));
+        }
+
         // charindex(':', mac, 0) (FrmHqLoadConfirm's release of a truck held by a PDA, through SQLExecute)
         [Fact]
         public void CommonFunction_SQLExecuteReleasesOnlyATruckHeldFromAPda()

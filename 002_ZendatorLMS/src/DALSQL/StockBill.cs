@@ -387,7 +387,8 @@ namespace Zendator.LMS.DALSQL
                     else if (type.ToLower() == "rk")
                     {
                         goodsInfo.StockNum = goodsInfo.StockNum - Convert.ToInt32(dt.Rows[j]["Amount"]);
-
+                        GoodsBatchItemInfo batch = GoodsBatchItem.Instance.FindSingleByValues("GoodsID=@p0 and BatchNo=@p1 and RKPrice=@p2", new object[] { goodsInfo.ID, stockInfo.OperDate.ToString().ToDateTime().ToString("yyyyMMdd"), Convert.ToDecimal(dt.Rows[j]["RKPrice"]) }, tran);
+                        if (batch == null || GoodsBatchItem.Instance.SqlExecuteByValues("update TO_GoodsBatchItem set Amount=Amount-@p0 where ID=@p1", new object[] { Convert.ToInt32(dt.Rows[j]["Amount"]), batch.ID }, tran) < 1) throw new Exception("");
                     }
                     else
                     {
