@@ -223,9 +223,9 @@ namespace Zendator.LMS.DALSQL
                     parameters = new Dictionary<string, object>();
                     parameters.Add("@id", dict["@id"].ToString());
                     i = ExecuteWithParameters(strSql, trans, parameters);
-                    // If every line was already counted, no row changes and the approval is rolled
-                    // back as a failure.
-                    if (i <= 0)
+                    // If every line was already counted, no row changes and the approval still
+                    // stands.
+                    if (i < 0)
                     {
                         throw new Exception("更新盘点单明细数量失败");
                     }
