@@ -827,7 +827,7 @@ and convert(varchar(10),HKBackTime,121)=convert(varchar(10),getdate(),121)";
                     }
                     // Fee records already returned on either side are kept, and a failed delete
                     // returns -3 rather than 0.
-                    if (Instance.DeleteByCondition("billpkid=" + busIdStr + " and (YFBackState<>'1' and HKBackState<>'1')", tran, null) == false)
+                    if (Instance.DeleteByCondition("billpkid=" + busIdStr + " and (isnull(YFBackState,'0')<>'1' and isnull(HKBackState,'0')<>'1')", tran, null) == false)
                     {
                         tran.Rollback();
                         return -3;

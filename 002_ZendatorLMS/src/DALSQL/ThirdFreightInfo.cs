@@ -405,7 +405,7 @@ namespace Zendator.LMS.DALSQL
                         }
                     }
 
-                    if (!ThirdFeeBack.Instance.DeleteByCondition("billpkid=" + mpkid + " and YFBackState<>'1'", transaction))
+                    if (!ThirdFeeBack.Instance.DeleteByCondition("billpkid=" + mpkid + " and isnull(YFBackState,'0')<>'1'", transaction))
                     {
                         transaction.Rollback();
                         //中转反馈不能撤销
