@@ -752,6 +752,13 @@ namespace Zendator.Tests
                     h.Click(edit, "btnComplain");
                     Assert.Equal("申诉成功", h.Messages.Last());
                     Assert.Equal("已申诉", Db.Value("select ComplainStatus from TFin_Ticket where Reason=@p0", reason));
+                    // rejecting the appeal stamps 驳回时间 and keeps 申诉时间
+                    Db.Exec("update TFin_Ticket set ComplainDate='2024-05-02 10:30' where Reason=@p0", reason);
+                    edit = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "Reason='" + reason + "'"));
+                    h.Set(edit, "txtMemo", "不予受理");
+                    h.Click(edit, "btnReject");
+                    Assert.Equal("驳回成功", h.Messages.Last());
+                    Assert.Equal(new DateTime(2024, 5, 2, 10, 30, 0), Db.Value("select ComplainDate from TFin_Ticket where Reason=@p0 and RejectDate is not null", reason));
 
                     Db.Exec("update TFin_Ticket set ComplainStatus=NULL, AuditTime=now() - interval 5 day where Reason=@p0", reason);
                     edit = h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "Reason='" + reason + "'"));

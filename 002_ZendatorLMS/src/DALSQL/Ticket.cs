@@ -144,7 +144,7 @@ namespace Zendator.LMS.DALSQL
                 string tdate = nowTime.ToString("yyMMdd");
                 // Ticket numbers are yyMMdd plus a four digit sequence: with no ticket yet today
                 // the seed yyMMdd0000 gives yyMMdd0001, and after 2405170042 comes 2405170043.
-                string sql = "select cast(cast(isnull(max(TicketNo),'" + tdate + "0000') as bigint)+1 as varchar(20)) from TFin_Ticket where Left(TicketNo,6)='"+tdate+"'";
+                string sql = "select cast(cast(isnull(max(TicketNo),'" + tdate + "0000') as bigint)+1 as varchar(20)) from TFin_Ticket with (updlock, holdlock) where Left(TicketNo,6)='"+tdate+"'";
                 info.TicketNo = Instance.SqlTable(sql,dt).Rows[0][0].ToString();
                 info.AddTime = nowTime;
                 // New tickets start with Status "0"; complaints only apply to Status "1".
@@ -187,11 +187,15 @@ namespace Zendator.LMS.DALSQL
                 }
                 DateTime nowTime = Instance.SqlTable("select getdate()", null).Rows[0][0].ToString().ToDateTime();
                 string tdate = nowTime.ToString("yyMMdd");
-                string sql = "select cast(cast(isnull(max(TicketNo),'" + tdate + "0000') as bigint)+1 as varchar(20)) from TFin_Ticket where Left(TicketNo,6)='" + tdate + "'";
+                string sql = "select cast(cast(isnull(max(TicketNo),'" + tdate + "0000') as bigint)+1 as varchar(20)) from TFin_Ticket with (updlock, holdlock) where Left(TicketNo,6)='" + tdate + "'";
                 // The offsetting ticket takes the next number of the day, and the original records
                 // that number in OriTicketNo to link the pair.
                 string ticketNo = Instance.SqlTable(sql, dt).Rows[0][0].ToString();
                 TicketInfo ti = Instance.FindSingle("ID=" + id, dt);
+                if (ti == null || !string.IsNullOrEmpty(ti.RemoveStatus))
+                {
+                    throw new Exception();
+                }
                 ti.OriTicketNo = ticketNo;
                 ti.RemoveStatus = "已冲正";
                 // Marking the complaint as removed keeps ComplainTicket from acting on it, since
@@ -278,7 +282,7 @@ namespace Zendator.LMS.DALSQL
                 {
                     // Rejecting needs the complaint to be in the filed state and the ticket not
                     // reversed.
-                    sql = "update TFin_Ticket set ComplainStatus='" + newStatus + "',ComplainDate=getdate(),ComplainContent=isnull(ComplainContent,'')+'驳回：" + SqlQuote(Memo.TrimEnd('.').TrimEnd('。')) + "。(" + SqlQuote(StationName) + "-" + SqlQuote(Oper) + ":" + nowTime.ToString("yyyy-MM-dd HH:mm") + ")。' where ID=" + id + " and Status='1' and isnull(ComplainStatus,'')='已申诉' and isnull(RemoveStatus,'')=''";
+                    sql = "update TFin_Ticket set ComplainStatus='" + newStatus + "',RejectDate=getdate(),ComplainContent=isnull(ComplainContent,'')+'驳回：" + SqlQuote(Memo.TrimEnd('.').TrimEnd('。')) + "。(" + SqlQuote(StationName) + "-" + SqlQuote(Oper) + ":" + nowTime.ToString("yyyy-MM-dd HH:mm") + ")。' where ID=" + id + " and Status='1' and isnull(ComplainStatus,'')='已申诉' and isnull(RemoveStatus,'')=''";
                 }
 
                 // Zero affected rows means the ticket was not in the required state, and the call
