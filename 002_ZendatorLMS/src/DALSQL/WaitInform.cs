@@ -96,6 +96,10 @@ namespace Zendator.LMS.DALSQL
             // The held record supplies the consignee's name and phone; the later steps assume it
             // exists.
             WaitInformInfo info = FindSingle("BillID='" + EscapeSql(BillID) + "'");
+            if (info == null)
+            {
+                return false;
+            }
 
             string st = ",01,02,";
             // Nine-digit bills starting with 01 or 02 must first be released through the external
