@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using MELNEMEX.Framework.ControlUtil;
 using System.Net;
@@ -39,9 +40,8 @@ namespace Zendator.LMS.DALSQL
             {
                 string Title = "您好,您的运单物品已抵达" + EAddress + "，请及时提货";
                 string emRemark =WXInformMemo;
-                // Values are joined into the query string as they are given. Callers must pass
-                // text that is safe inside a URL query.
-                string url = URL + "?cmd=TakeInform&OpenID=" + OpenID + "&Title=" + Title + "&Remark=" + emRemark + "&Url=&BillID=" + billid + "&Money=" + Money + "元&TakeAddress=" + TakeAddress + "&Tel=" + EaddressPhone;
+                // Values are escaped before they are joined into the query string.
+                string url = URL + "?cmd=TakeInform&OpenID=" + Uri.EscapeDataString(OpenID ?? "") + "&Title=" + Uri.EscapeDataString(Title) + "&Remark=" + Uri.EscapeDataString(emRemark ?? "") + "&Url=&BillID=" + Uri.EscapeDataString(billid ?? "") + "&Money=" + Uri.EscapeDataString(Money ?? "") + "元&TakeAddress=" + Uri.EscapeDataString(TakeAddress ?? "") + "&Tel=" + Uri.EscapeDataString(EaddressPhone ?? "");
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 StreamReader ds = new StreamReader(res.GetResponseStream(), Encoding.UTF8);
@@ -65,7 +65,7 @@ namespace Zendator.LMS.DALSQL
                 // neither are status or SAddress beyond what is placed in the URL.
                 string Title = "您好，您需等通知放货的货物已到达"+EAddress+"，请尽快联系开单网点办理放货手续。";
                 string emRemark = "请在到达后7日内解除控货，超期将原货返回。允许放货后请协助通知收货人，必须携带收货人本人身份证件进行提货。";
-                string url = URL + "?cmd=TZFH_SPhone&OpenID=" + OpenID + "&Title=" + Title + "&Remark=" + emRemark + "&Url=&BillID=" + billid + "&FreightName=" + freightname + "&Date=" + date + "&Status=" + status;
+                string url = URL + "?cmd=TZFH_SPhone&OpenID=" + Uri.EscapeDataString(OpenID ?? "") + "&Title=" + Uri.EscapeDataString(Title) + "&Remark=" + Uri.EscapeDataString(emRemark) + "&Url=&BillID=" + Uri.EscapeDataString(billid ?? "") + "&FreightName=" + Uri.EscapeDataString(freightname ?? "") + "&Date=" + Uri.EscapeDataString(date ?? "") + "&Status=" + Uri.EscapeDataString(status ?? "");
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 StreamReader ds = new StreamReader(res.GetResponseStream(), Encoding.UTF8);
@@ -87,7 +87,7 @@ namespace Zendator.LMS.DALSQL
             {
                 string Title = "您好,您的运单物品已抵达" + EAddress + "，请及时提货";
                 string emRemark = WXInformMemo;
-                string url = URL + "?cmd=TZFH_EPhone&OpenID=" + OpenID + "&Title=" + Title + "&Remark=" + emRemark + "&Url=&BillID=" + billid + "&FreightName=" + freightname + "&Date=" + date;
+                string url = URL + "?cmd=TZFH_EPhone&OpenID=" + Uri.EscapeDataString(OpenID ?? "") + "&Title=" + Uri.EscapeDataString(Title) + "&Remark=" + Uri.EscapeDataString(emRemark ?? "") + "&Url=&BillID=" + Uri.EscapeDataString(billid ?? "") + "&FreightName=" + Uri.EscapeDataString(freightname ?? "") + "&Date=" + Uri.EscapeDataString(date ?? "");
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 StreamReader ds = new StreamReader(res.GetResponseStream(), Encoding.UTF8);
@@ -112,7 +112,7 @@ namespace Zendator.LMS.DALSQL
                 Remark = "感谢您对【示例速运】的信任与支持，如有疑问请致电起运站电话" + ETel + "，总部监督电话4000000000。";
                 // "0.##" drops trailing zeros: 12.50 becomes "12.5" and 12.00 becomes "12". The
                 // amounts must parse as decimals.
-                string url = URL + "?cmd=PutCommision&OpenID=" + OpenID + "&Title=" + Title + "&Remark=" + Remark + "&Url=&BillID=" + billid + "&FreightName=" + freightname + "&PutDate=" + putdate + "&Money=" + Money.ToDecimal().ToString("0.##") + "元&FactMoney=" + FactMoney.ToDecimal().ToString("0.##");
+                string url = URL + "?cmd=PutCommision&OpenID=" + Uri.EscapeDataString(OpenID ?? "") + "&Title=" + Uri.EscapeDataString(Title) + "&Remark=" + Uri.EscapeDataString(Remark) + "&Url=&BillID=" + Uri.EscapeDataString(billid ?? "") + "&FreightName=" + Uri.EscapeDataString(freightname ?? "") + "&PutDate=" + Uri.EscapeDataString(putdate ?? "") + "&Money=" + Money.ToDecimal().ToString("0.##") + "元&FactMoney=" + FactMoney.ToDecimal().ToString("0.##");
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 StreamReader ds = new StreamReader(res.GetResponseStream(), Encoding.UTF8);
