@@ -155,7 +155,7 @@ namespace Zendator.LMS.DALSQL
                                     evenInfo.Description = "单号:" + m_error + "。";
                                     m_sql = "update TFin_WorkerFeeRecord set PutState='已下载',DownTime=getdate(),DownOper='" + SqlEscape(dict["@User"].ToString()) + "',SginMemo=isnull(SginMemo,'')+'" + SqlEscape(evenInfo.Description) +
                                         "' where ID in (" + m_Str + ") and PutState='待转账'";
-                                    if (Instance.SqlExecute(m_sql, tran) <= 0)
+                                    if (Instance.SqlExecute(m_sql, tran) != dtFree.Rows.Count)
                                     {
                                         throw new Exception("");
                                     }
