@@ -16,9 +16,8 @@ namespace Zendator.LMS.Entity
         private string m_BillID = "";
 
         /// <summary>
-        /// Starts as an empty string to match the column default. It is the only member of this
-        /// class marked DataMember, so it is the only value DataContractSerializer carries between
-        /// tiers.
+        /// Starts as an empty string to match the column default. Like every member of this class,
+        /// it is marked DataMember, so DataContractSerializer carries it between tiers.
         /// </summary>
         [DataMember]
         public virtual string BillID
@@ -35,9 +34,10 @@ namespace Zendator.LMS.Entity
 
         
         /// <summary>
-        /// No DataMember attribute, so DataContractSerializer skips this property. After a round
-        /// trip between tiers it comes back as 0. The same applies to every other member below.
+        /// Marked DataMember, so DataContractSerializer carries this property between tiers.
+        /// The same applies to every other member below.
         /// </summary>
+        [DataMember]
         public virtual decimal CKJ
         {
             get { return this.m_CKJ; }
@@ -51,6 +51,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CBJ  = 0;
 
         
+        [DataMember]
         public virtual decimal CBJ
         {
             get { return this.m_CBJ; }
@@ -64,6 +65,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZJ  = 0;
 
         
+        [DataMember]
         public virtual decimal DZJ
         {
             get { return this.m_DZJ; }
@@ -81,6 +83,7 @@ namespace Zendator.LMS.Entity
         /// decimal(18,2) values keep two fractional digits in the database. For example, 12.345 is
         /// stored as 12.35 after rounding.
         /// </summary>
+        [DataMember]
         public virtual decimal GLF
         {
             get { return this.m_GLF; }
@@ -94,6 +97,7 @@ namespace Zendator.LMS.Entity
         private decimal m_XCF  = 0;
 
         
+        [DataMember]
         public virtual decimal XCF
         {
             get { return this.m_XCF; }
@@ -107,6 +111,7 @@ namespace Zendator.LMS.Entity
         private decimal m_ZCF  = 0;
 
         
+        [DataMember]
         public virtual decimal ZCF
         {
             get { return this.m_ZCF; }
@@ -120,6 +125,7 @@ namespace Zendator.LMS.Entity
         private decimal m_GSCB  = 0;
 
         
+        [DataMember]
         public virtual decimal GSCB
         {
             get { return this.m_GSCB; }
@@ -133,6 +139,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DDZCB  = 0;
 
         
+        [DataMember]
         public virtual decimal DDZCB
         {
             get { return this.m_DDZCB; }
@@ -146,6 +153,7 @@ namespace Zendator.LMS.Entity
         private decimal m_ZZF  = 0;
 
         
+        [DataMember]
         public virtual decimal ZZF
         {
             get { return this.m_ZZF; }
@@ -159,6 +167,7 @@ namespace Zendator.LMS.Entity
         private decimal m_QYZZJ  = 0;
 
         
+        [DataMember]
         public virtual decimal QYZZJ
         {
             get { return this.m_QYZZJ; }
@@ -175,6 +184,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// Limited to 10 characters and starts as an empty string, the column default.
         /// </summary>
+        [DataMember]
         public virtual string FreightType
         {
             get { return this.m_FreightType; }
@@ -188,6 +198,7 @@ namespace Zendator.LMS.Entity
         private decimal m_FHPProfit  = 0;
 
         
+        [DataMember]
         public virtual decimal FHPProfit
         {
             get { return this.m_FHPProfit; }
@@ -205,6 +216,7 @@ namespace Zendator.LMS.Entity
         /// The CB_ members hold the cost-side set and the DZ_ members the reconciliation-side set
         /// of the same fees. This class does not compute any of them from the others.
         /// </summary>
+        [DataMember]
         public virtual decimal CB_ZZF
         {
             get { return this.m_CB_ZZF; }
@@ -218,6 +230,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_XCF  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_XCF
         {
             get { return this.m_CB_XCF; }
@@ -231,6 +244,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_ZCF  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_ZCF
         {
             get { return this.m_CB_ZCF; }
@@ -244,6 +258,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_GLF  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_GLF
         {
             get { return this.m_CB_GLF; }
@@ -257,6 +272,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_GSCB  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_GSCB
         {
             get { return this.m_CB_GSCB; }
@@ -270,6 +286,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_DDZCB  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_DDZCB
         {
             get { return this.m_CB_DDZCB; }
@@ -283,6 +300,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_ZZF  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_ZZF
         {
             get { return this.m_DZ_ZZF; }
@@ -296,6 +314,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_XCF  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_XCF
         {
             get { return this.m_DZ_XCF; }
@@ -309,6 +328,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_ZCF  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_ZCF
         {
             get { return this.m_DZ_ZCF; }
@@ -322,6 +342,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_GLF  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_GLF
         {
             get { return this.m_DZ_GLF; }
@@ -335,6 +356,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_GSCB  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_GSCB
         {
             get { return this.m_DZ_GSCB; }
@@ -348,6 +370,7 @@ namespace Zendator.LMS.Entity
         private decimal m_DZ_DDZCB  = 0;
 
         
+        [DataMember]
         public virtual decimal DZ_DDZCB
         {
             get { return this.m_DZ_DDZCB; }
@@ -361,6 +384,7 @@ namespace Zendator.LMS.Entity
         private decimal m_TQYZLR  = 0;
 
         
+        [DataMember]
         public virtual decimal TQYZLR
         {
             get { return this.m_TQYZLR; }
@@ -377,6 +401,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// Paired with CB_GLF_E; this class does not combine either of them into CB_GLF.
         /// </summary>
+        [DataMember]
         public virtual decimal CB_GLF_S
         {
             get { return this.m_CB_GLF_S; }
@@ -390,6 +415,7 @@ namespace Zendator.LMS.Entity
         private decimal m_CB_GLF_E  = 0;
 
         
+        [DataMember]
         public virtual decimal CB_GLF_E
         {
             get { return this.m_CB_GLF_E; }
@@ -406,6 +432,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// decimal(9,2) caps this at 9,999,999.99, smaller than the 18-digit fee columns.
         /// </summary>
+        [DataMember]
         public virtual decimal E_CorpR
         {
             get { return this.m_E_CorpR; }
@@ -422,6 +449,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// Stored as an int, so any fractional weight is lost on assignment.
         /// </summary>
+        [DataMember]
         public virtual int BalanceWeight
         {
             get { return this.m_BalanceWeight; }
@@ -437,6 +465,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// A text code defaulting to "0", matching the column default.
         /// </summary>
+        [DataMember]
         public virtual string CostPriceType
         {
             get { return this.m_CostPriceType; }
@@ -453,6 +482,7 @@ namespace Zendator.LMS.Entity
         /// decimal(3,2) allows values only up to 9.99 with two fractional digits. The default 1
         /// matches the column default DEFAULT(1).
         /// </summary>
+        [DataMember]
         public virtual decimal DiscountRatio
         {
             get { return this.m_DiscountRatio; }
