@@ -936,9 +936,10 @@ namespace Zendator.LMS.Entity
 			get{return m_BackSFeeState;}
 		}
 		/// <summary>
-		/// BackSFee has no DataMember attribute, so it is left out of the data contract. Its value
-		/// is not sent or received over the service and arrives as 0M on the other side.
+		/// BackSFee carries the DataMember attribute, so it is part of the data contract. Its value
+		/// is sent and received over the service like the other members.
 		/// </summary>
+		[DataMember]
 		public virtual decimal BackSFee
 		{
 			set{ m_BackSFee=value;}
