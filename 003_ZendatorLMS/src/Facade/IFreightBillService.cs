@@ -29,7 +29,7 @@ namespace Zendator.LMS.Facade
         /// <summary>
         /// This two-argument BillUpdate returns bool, while the six-argument overload returns int.
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "BillUpdateInfo")]
         bool BillUpdate(FreightBillInfo info, FreightEventInfo evenInfo);
         /// <summary>
         /// Both the new and the old event and directs records are passed in, so the caller supplies

@@ -13,7 +13,7 @@ namespace Zendator.LMS.Facade
         /// <summary>
         /// The old work group is sent along with the updated record.
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "UpdateWorker")]
         bool Update(WorkersInfo info, string ID,string oldWorkGroup);
     }
 }
