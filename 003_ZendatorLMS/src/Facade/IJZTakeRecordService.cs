@@ -14,7 +14,6 @@ namespace Zendator.LMS.Facade
         /// <summary>
         /// DbTransaction is a live connection object and cannot be passed between processes.
         /// </summary>
-        [OperationContract]
          bool AddJZRecordItems(string BillPKIDS, JZTakeRecordInfo info, DbTransaction tran);
 
         /// <summary>
