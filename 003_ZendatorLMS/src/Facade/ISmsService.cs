@@ -16,7 +16,7 @@ namespace Zendator.LMS.Facade
         /// </summary>
         /// <param name="mSmsList">实体集合</param>
         /// <returns>bool型</returns>
-        [OperationContract]
+        [OperationContract(Name = "InsertList")]
         bool Insert(List<SmsInfo> mSmsList);
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Zendator.LMS.Facade
         /// </summary>
         /// <param name="mSms">实体</param>
         /// <returns>bool型</returns>
-        [OperationContract]
+        [OperationContract(Name = "InsertSms")]
         bool Insert(SmsInfo mSms);
     }
 }
