@@ -24,7 +24,9 @@ namespace Zendator.LMS.Facade
         DataTable GetCorpRatio(string Type, string StationID,string StationName, string EndStationID, int Stationtype, string where1, string where2, bool isnew=false);
        [OperationContract]
        bool SetCorpRatio(string type, string stationid, string endstation, string stationlist, List<CorpRatioInfo> list);//设置
+       [OperationContract]
        string ImportFCBL(System.Data.DataTable dt,string userName);//批量导入
+       [OperationContract]
        bool CopyCorpRatio(string stationid, string endstation, string opername);////复制
     }
 }

@@ -11,12 +11,14 @@ namespace Zendator.LMS.Facade
     public interface IFreightTransferService : IBaseService<FreightTransferInfo>
     {
         /// <summary>
-        /// This method has no OperationContract, so it is not exposed to WCF clients.
+        /// This method is an operation of the contract, so WCF clients can call it.
         /// </summary>
+        [OperationContract]
         bool DelayHQOutDate(string billpkid, string newHQOutDate, FreightEventInfo eventinfo);
         /// <summary>
-        /// billpkids is plural in one string; this method is likewise not exposed over WCF.
+        /// billpkids is plural in one string; this method is likewise exposed over WCF.
         /// </summary>
+        [OperationContract]
         bool DelayTransTakeDate(string billpkids, string newTransTakeDate, FreightEventInfo eventinfo);
     }
 }

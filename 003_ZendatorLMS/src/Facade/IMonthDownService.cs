@@ -23,8 +23,9 @@ namespace Zendator.LMS.Facade
         [OperationContract]
         bool HQYJ(Dictionary<string, string> dict, FreightEventInfo eventinfo, FreightEventInfo eventinfo2);
         /// <summary>
-        /// PutYJ has no OperationContract and is reachable only in process.
+        /// PutYJ is an operation of the contract like the two above.
         /// </summary>
+        [OperationContract]
         bool PutYJ(DataTable dt, FreightEventInfo eventinfo);
     }
 }

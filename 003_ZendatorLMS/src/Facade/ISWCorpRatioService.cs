@@ -43,6 +43,7 @@ namespace Zendator.LMS.Facade
         /// <param name="dt">导入数据</param>
         ///<param name="userName">导入人</param>
         /// <returns></returns>
+        [OperationContract]
         string ImportFCBL(DataTable dt, string userName);
         #endregion
     }

@@ -6,8 +6,8 @@ using System.Data;
 namespace Zendator.LMS.Facade
 {
     /// <summary>
-    /// Members without OperationContract are not part of the WCF service contract, so a proxy
-    /// cannot call them.
+    /// Service contract for transfer bills without a card; each member is an operation a proxy
+    /// can call.
     /// </summary>
     [ServiceContract]
     public interface ITransAcountNoCardService : IBaseService<TransAcountNoCardInfo>
@@ -16,12 +16,16 @@ namespace Zendator.LMS.Facade
         /// <summary>
         /// strWXFailedIDs defaults to null when the caller leaves it out.
         /// </summary>
+        [OperationContract]
         string AddTransBill(TransAcountNoCardInfo info, FreightEventInfo evenInfo, List<TransAcountDetailInfo> list, string strWXFailedIDs = null);
 
+        [OperationContract]
         DataTable GetTransBill(string strID, string strAccountName, string strAccountID, string strBankName, string strState);
 
+        [OperationContract]
         string UpdateTransBillCode(TransAcountNoCardInfo info, string oldTransBillCode, List<TransAcountDetailInfo> list, FreightEventInfo evenInfo);
 
+        [OperationContract]
         string HandPutOutTransBillCode(TransAcountNoCardInfo info, FreightEventInfo evenInfo);
     }
 }
