@@ -434,7 +434,7 @@ namespace Zendator.LMS.ServiceCaller
         /// <summary>
         /// 总部出库取消表
         /// </summary>
-        public const string HQStockCancelService = "WS俄HttpBinding_IHQStockCancelService";
+        public const string HQStockCancelService = "WSHttpBinding_IHQStockCancelService";
 
         /// <summary>
         /// 会员银行卡信息
