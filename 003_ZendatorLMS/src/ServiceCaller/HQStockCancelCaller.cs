@@ -14,7 +14,7 @@ namespace Zendator.LMS.ServiceCaller
 		{
 			// Read when each channel is created, so the file must be present at runtime.
 			this.configurationPath = "WcfConfig.config";
-			this.endpointConfigurationName = "WS俄HttpBinding_IHQStockCancelService";
+			this.endpointConfigurationName = "WSHttpBinding_IHQStockCancelService";
 		}
 
         /// <summary>
