@@ -376,7 +376,7 @@ namespace Zendator.LMS.UI
             winGridView1.PrintTitle = "网点预分配汇总";
             winGridView1.gridView1.OptionsBehavior.Editable = false;
 
-            if (LoginUserInfo.SType == -1 && txtDateType.Text != "N")
+            if (LoginUserInfo.SType == -1 && txtDateType.EditValue.ToString() != "N")
             {
                 btnExportPZ.Enabled = true;
                 dtExportFCPZ = dt;
