@@ -367,6 +367,8 @@ namespace Zendator.Tests
                 int row = FormHarness.RowOf(h.Grid(f), "StartStation='郑州金水分理处'");
                 DataRow r = h.Grid(f).Rows[row];
                 Assert.Equal(new object[] { 1, 600m }, new object[] { Convert.ToInt32(r["BillCount"]), r["Carriage"] });
+                Assert.Null(h.Click(f, "btnExport"));   // the bill export needs a detail search
+                Assert.Equal("请先按当前异常类型进行明细查询！", h.Messages.Last());
                 Form d = h.DoubleClickRow(f, row);
                 Assert.Contains(BillID(voided), h.Grid(d).Rows.Cast<DataRow>().Select(x => x["BillID"].ToString()));
                 h.Ui(() => d.Close());

@@ -22,6 +22,7 @@ namespace Zendator.LMS.UI
     {
         private SearchCondition advanceCondition;
         private DataTable dtSelect = null;
+        private string exportWarnType = null;
         private DateTime Date1 ;
         private DateTime Date2 ;
 
@@ -771,6 +772,7 @@ where f.state=0 and a.State not in ('" + FreightState.GetDescription(FreightStat
                 // The result is kept in dtSelect because btnExport_Click builds its file from
                 // these rows.
                 dtSelect = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
+                exportWarnType = txtSearchType.Text == "汇总查询" ? null : txtWarnType.EditValue.ToString();
                 winGridView1.DataSource = dtSelect;
                 winGridView1.gridView1.BestFitColumns();
                 winGridView1.gridView1.OptionsView.ShowFooter = true;
@@ -898,6 +900,11 @@ where f.state=0 and a.State not in ('" + FreightState.GetDescription(FreightStat
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (dtSelect != null && exportWarnType != txtWarnType.EditValue.ToString())
+            {
+                MessageDxUtil.ShowTips("请先按当前异常类型进行明细查询！");
+                return;
+            }
             // The suggested file name is the warn type plus today's date as yyyyMMdd.
             string strUseFilePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", txtWarnType.Text + DateTime.Now.ToString("yyyyMMdd")));
             DataTable dt = null;
@@ -928,10 +935,8 @@ where f.state=0 and a.State not in ('" + FreightState.GetDescription(FreightStat
                 dt =DataTableHelper.CreateTable(sHead);
 
                 int idx = 1;
-                // Rows come from the last search in dtSelect, but the branch is chosen by the
-                // current warn type. The loop expects detail columns, so the warn type must be
-                // unchanged since the search and the search mode must be detail. A null dtSelect
-                // yields a header-only file.
+                // Rows come from the last search in dtSelect, a detail search of the current warn
+                // type (checked above). A null dtSelect yields a header-only file.
                 for (int i = 0; dtSelect != null && i < dtSelect.Rows.Count; i++)
                 {
                     DataRow newrow = dt.NewRow();
