@@ -472,10 +472,13 @@ namespace Zendator.Tests
                     h.Set(f, "txtBankName", null);
                     h.Click(f, "btnSearch");
                     Assert.Equal("请选择银行名称！", h.Messages.Last());
+                    h.Click(h.Get<Control>(f, "winGridView1"), "menu_Refresh");   // the grid's 刷新列表
+                    Assert.Equal(2, h.Messages.Count(m => m == "请选择银行名称！"));
                     h.Set(f, "txtBankName", "郑州");
                     h.Set(f, "txtSendDate1", DateTime.Now.ToString("yyyy-MM-dd HH:mm"));
                     h.Click(f, "btnSearch");
                     Assert.Equal(2, h.Grid(f).Select("TruckNum='" + truck + "'").Length);
+                    Assert.Null(h.DoubleClickRow(f, FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'")));
                     Form d = h.Click(f, "btnDownLoad");
                     h.Click(d, "btnOK");
                     Assert.Equal("下载成功！", h.Messages.Last());

@@ -250,6 +250,11 @@ namespace Zendator.LMS.UI
         //刷新
         private void winGridView1_OnRefresh(object sender, EventArgs e)
         {
+            if (txtBankName.EditValue == null)
+            {
+                MessageDxUtil.ShowTips("请选择银行名称！");
+                return;
+            }
             BindData();
         }
 

@@ -207,6 +207,11 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         private void winGridView1_OnRefresh(object sender, EventArgs e)
         {
+            if (txtBankName.EditValue == null)
+            {
+                MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("请选择银行名称！");
+                return;
+            }
             BindData();
         }
 

@@ -184,6 +184,11 @@ namespace Zendator.LMS.UI
         //刷新事件
         void winGridView1_OnRefresh(object sender, EventArgs e)
         {
+            if (txtBankName.EditValue == null)
+            {
+                MessageDxUtil.ShowTips("请选择银行名称！");
+                return;
+            }
             BindData();
         }
 
@@ -692,7 +697,7 @@ namespace Zendator.LMS.UI
                 return;
             }
             DataRow dr = this.winGridView1.gridView1.GetDataRow(focusedRowHandle);
-            var billid = dr["BillID"].ToString();
+            var billid = dr.Table.Columns.Contains("BillID") ? dr["BillID"].ToString() : "";
             if (winGridView1.gridView1.FocusedColumn.Caption.ToString() == "票号")
             {
                 if (billid != "")
