@@ -182,8 +182,7 @@ namespace Zendator.LMS.UI
         /// <param name="e"></param>
         void winGridView1_OnStartExport(object sender, EventArgs e)
         {
-            string cmdText = GetConditionSql();
-            this.winGridView1.AllToExport = CallerFactory<IFreightBillService>.Instance.FindToDataTable(cmdText);
+            this.winGridView1.AllToExport = this.winGridView1.DataSource as DataTable;
         }
 
         void winGridView1_OnPageChanged(object sender, EventArgs e)

@@ -375,7 +375,7 @@ namespace Zendator.LMS.UI
                 if (SearchType == "明细查询")
                 {
                     //创建列
-                    var dt = DataTableHelper.CreateTable("序号|int,记账日期,交易日期,录入日期,网点编码,网点名称,现金,汇款,POS,扫码支付,农信,建行聚合码,合计,对方卡号,POS终端号,流水号,状态,录入人,记账人,备注");
+                    var dt = DataTableHelper.CreateTable("序号|int,记账日期,交易日期,录入日期,网点编码,网点名称,现金,汇款,POS,银联POS,扫码支付,农信,建行聚合码,合计,对方卡号,POS终端号,流水号,状态,录入人,记账人,备注");
                     //添加数据
                     int index = 1;
                     for (int i = 0; i < dtinfo.Rows.Count; i++)
@@ -390,6 +390,7 @@ namespace Zendator.LMS.UI
                         row["现金"] = dtinfo.Rows[i]["XJ"].ToString();
                         row["汇款"] = dtinfo.Rows[i]["HK"].ToString();
                         row["POS"] = dtinfo.Rows[i]["POS"].ToString();
+                        row["银联POS"] = dtinfo.Rows[i]["UPOS"].ToString();
                         row["扫码支付"] = dtinfo.Rows[i]["EWM"].ToString();
                         row["农信"] = dtinfo.Rows[i]["NX"].ToString();
                         row["建行聚合码"] = dtinfo.Rows[i]["CCB"].ToString();
@@ -428,7 +429,7 @@ namespace Zendator.LMS.UI
                 else
                 {
                     //创建列
-                    var dt = DataTableHelper.CreateTable("序号|int,记账日期,网点编码,网点名称,现金,汇款,POS,扫码支付,农信,建行聚合码,合计");
+                    var dt = DataTableHelper.CreateTable("序号|int,记账日期,网点编码,网点名称,现金,汇款,POS,银联POS,扫码支付,农信,建行聚合码,合计");
                     //添加数据
                     int index = 1;
                     for (int i = 0; i < dtinfo.Rows.Count; i++)
@@ -441,6 +442,7 @@ namespace Zendator.LMS.UI
                         row["现金"] = dtinfo.Rows[i]["XJ"].ToString();
                         row["汇款"] = dtinfo.Rows[i]["HK"].ToString();
                         row["POS"] = dtinfo.Rows[i]["POS"].ToString();
+                        row["银联POS"] = dtinfo.Rows[i]["UPOS"].ToString();
                         row["扫码支付"] = dtinfo.Rows[i]["EWM"].ToString();
                         row["农信"] = dtinfo.Rows[i]["NX"].ToString();
                         row["建行聚合码"] = dtinfo.Rows[i]["CCB"].ToString();
