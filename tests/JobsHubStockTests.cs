@@ -369,9 +369,15 @@ namespace Zendator.Tests
                     Assert.Single(t.Select("BillID='" + inStock.No + "'"));
                     Assert.Empty(t.Select("BillID='" + frozen.No + "'"));
                     Assert.Empty(t.Select("BillID='" + local.No + "'"));
+
+                    h.Ui(() => f.Close());
+                    Db.Exec("update TT_Workgroup set LoadLineID='' where GroupCode='G001'");   // admin's work group without load lines
+                    f = h.Open(Ui + "HQStockTimeLimit");
+                    h.Click(f, "btnSearch");
+                    Assert.Single(h.Grid(f, "winGridView1").Select("BillID='" + inStock.No + "'"));
                 }
             }
-            finally { HubBills.Remove(inStock, frozen, local); }
+            finally { Db.Exec("update TT_Workgroup set LoadLineID='1,2,3,4' where GroupCode='G001'"); HubBills.Remove(inStock, frozen, local); }
         }
 
         [Fact]

@@ -259,7 +259,7 @@ namespace Zendator.LMS.UI
 
                 // A work-group user who picks no station is limited to the stations on the group's
                 // lines (strStationList). Otherwise the picked station is matched exactly.
-                if (LoginUserInfo.WorkerGroup != "" && this.txtendstation.CustomStationValue == "")
+                if (LoginUserInfo.WorkerGroup != "" && this.txtendstation.CustomStationValue == "" && strStationList != "'%'")
                 {
                     condition.AddCondition("EndStation", strStationList, SqlOperator.In);
                 }

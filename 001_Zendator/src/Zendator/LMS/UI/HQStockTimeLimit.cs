@@ -267,7 +267,7 @@ namespace Zendator.LMS.UI
                 condition = new SearchCondition();
 
                 condition.AddDateCondition("SendDate", this.txtSendDate1, this.txtSendDate2);
-                if (this.LoginUserInfo.WorkerGroup != "" && this.ddlSAddress.CustomStationValue == "")
+                if (this.LoginUserInfo.WorkerGroup != "" && this.ddlSAddress.CustomStationValue == "" && strStationList != "'%'")
                 {
                     condition.AddCondition("EndStation", strStationList, SqlOperator.In);
                 }

@@ -345,7 +345,7 @@ namespace Zendator.LMS.UI
                 con = new SearchCondition();
                 // A work-group user with no station picked is limited to the stations of their
                 // group's lines.
-                if (this.LoginUserInfo.WorkerGroup != "" && this.ddlSAddress.CustomStationValue == "")
+                if (this.LoginUserInfo.WorkerGroup != "" && this.ddlSAddress.CustomStationValue == "" && strStationList != "'%'")
                 {
                     con.AddCondition("EndStation", strStationList, SqlOperator.In);
                 }

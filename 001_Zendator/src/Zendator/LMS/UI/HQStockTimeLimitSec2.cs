@@ -293,7 +293,7 @@ namespace Zendator.LMS.UI
                     mc.AddDateCondition("ReachSecDate", txtSendDate1, txtSendDate2);
                     strSql = " and a.State in('" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.InSecHQ) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.SecTerminationTrans) + "')";
                 }
-                if (LoginUserInfo.WorkerGroup != "" && ddlSAddress.CustomStationValue=="")
+                if (LoginUserInfo.WorkerGroup != "" && ddlSAddress.CustomStationValue=="" && strStationList != "'%'")
                 {
                     mc.AddCondition("EndStation", strStationList, SqlOperator.In);
                 }
