@@ -509,14 +509,6 @@ namespace Zendator.LMS.DALSQL
                         }
                         string hpState = dtStation.Rows[0]["SType"].ToString() == "3" ? "Y" : "N";
                         string putIds = "";
-                        if (dt.Rows.Count > 0)
-                        {
-                            for (int i = 0; i < dt.Rows.Count; i++)
-                            {
-                                billIdSms = billIdSms + dt.Rows[i]["ID"].ToString() + ",";
-                            }
-                            billIdSms = billIdSms.Substring(0, billIdSms.Length - 1);
-                        }
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             sql = "select  a.ID, a.BillId from v_freightInfo a left join tc_Members  b   on a.scardnum=b.memberid left join (select * from TFin_SCardDownloadDetail where SignState<>'B')  c on a.Id=c.BillPKid   left join TF_LostList d on a.Id=d.BillPkid  where  State in ('已提','已中转') and   Commision >0 and CommisionFreezeState='0'   AND (a.StartStation='"
