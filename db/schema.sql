@@ -1,5 +1,5 @@
 -- Schema of the Zendator LMS database for MariaDB 10.11 (lower_case_table_names=1, non-strict sql_mode).
--- Tables: every table the code names - the DAL tables (002_ZendatorLMS/src/DALSQL: base("Table","Key"),
+-- Tables: every table the code names - the DAL tables (Zendator.LMS/DALSQL: base("Table","Key"),
 -- columns from DataReaderToEntity/GetHashByEntity, types from the entities), the tables named only in
 -- SQL text (columns as the SQL uses them), and the security tables T_ACL_* - then the views.
 -- An int key named ID is AUTO_INCREMENT (the framework never writes it); columns default to NULL, and
@@ -5218,7 +5218,7 @@ CREATE TABLE `TW_WXOrder` (
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- WareHouseMis tables (issue 10): the warehouse module's entities (001_Zendator/src/MELNEMEX/WareHouseMis/Entity),
+-- WareHouseMis tables (issue 10): the warehouse module's entities (Zendator/MELNEMEX/WareHouseMis/Entity),
 -- one table per DALSQL class (base("WM_X", "ID")), columns = the entity's properties.
 -- Replaces the WM_PurchaseDetail / WM_PurchaseHeader tables already in db/schema.sql (same columns plus more).
 -- OperationType of WM_PurchaseHeader: '入库' or '出库'. ReportType of WM_ReportMonthlyHeader: MonthlyReportType (int).
