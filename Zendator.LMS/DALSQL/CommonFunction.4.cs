@@ -45,7 +45,7 @@ namespace Zendator.LMS.DALSQL
 
             // Tax covers carriage, insurance, delivery, extra delivery and the pickup fee, but the
             // pickup fee is left out when it is paid on delivery ("提付").
-            decimal taxValue = (bill.Carriage + bill.BFValue + bill.PSFee + (decimal)bill.CXPSFee + (bill.SHFPay == "提付" ? 0 : bill.SHFValue)) * bill.TaxRate;
+            decimal taxValue = (bill.Carriage + bill.BFValue + bill.PSFee + bill.CXPSFee + (bill.SHFPay == "提付" ? 0 : bill.SHFValue)) * bill.TaxRate;
 
             var balanceCarriage = bill.Carriage;
 
@@ -294,14 +294,14 @@ namespace Zendator.LMS.DALSQL
                     // first, using FreightNum only when it exceeds XJNumber, so XJNumber pieces is
                     // the minimum count charged. Example: StartPrice 20, XJcost 2, XJNumber 3: 2
                     // pieces gives 20 + 2*2 = 24, 5 pieces gives 20 + 2*4 = 28.
-                    decimal startprice = (decimal)lssInfo.StartPrice;
+                    decimal startprice = lssInfo.StartPrice;
                     if (bill.FreightNum > lssInfo.XJNumber)
                     {
-                        startprice = (decimal)lssInfo.StartPrice + lssInfo.XJcost * (bill.FreightNum - 1);
+                        startprice = lssInfo.StartPrice + lssInfo.XJcost * (bill.FreightNum - 1);
                     }
                     else
                     {
-                        startprice = (decimal)lssInfo.StartPrice + lssInfo.XJcost * (lssInfo.XJNumber - 1);
+                        startprice = lssInfo.StartPrice + lssInfo.XJcost * (lssInfo.XJNumber - 1);
                     }
 
                     decimal wp = 0;
