@@ -99,7 +99,7 @@ namespace Zendator.LMS.DALSQL
                         {
                             if (FP_Type == "2" || FP_Type == "4")
                             {
-                                StartPrice = (decimal)stationPrice.StartPrice;
+                                StartPrice = stationPrice.StartPrice;
                                 WeightPrice1 = stationPrice.WeightPrice1;
                                 WeightPrice2 = stationPrice.WeightPrice2;
                                 WeightPrice3 = stationPrice.WeightPrice3;
@@ -112,7 +112,7 @@ namespace Zendator.LMS.DALSQL
                             }
                             else if (FP_Type == "3")
                             {
-                                StartPrice = (decimal)stationPrice.StartPrice_A;
+                                StartPrice = stationPrice.StartPrice_A;
                                 WeightPrice1 = stationPrice.WeightPrice1_A;
                                 WeightPrice2 = stationPrice.WeightPrice2_A;
                                 WeightPrice3 = stationPrice.WeightPrice3_A;
@@ -379,7 +379,7 @@ namespace Zendator.LMS.DALSQL
                                 // weight price, the volume price and the capped piece cost. The
                                 // discount is not applied.
                                 cordt = SysConfig.Instance.SqlTable(" select * from TM_SysConfig where ConName like'Corp%'");
-                                QYZZJ = (decimal)fillManPrice.StartPrice;
+                                QYZZJ = fillManPrice.StartPrice;
                                 wr = cordt.Select("ConName like 'CorpWeight%'");
                                 for (int i = 0; i < wr.Length; i++)
                                 {
@@ -452,14 +452,14 @@ namespace Zendator.LMS.DALSQL
                             LeafStationSetInfo leafStation = LeafStationSet.Instance.FindSingle("PStationID='" + EscapeSqlValue(leafCityInfo.PStationID) + "' and CStationID='" + EscapeSqlValue(StartStation) + "'");
                             if (leafStation != null)
                             {
-                                decimal leafPrice = (decimal)leafStation.StartPrice;
+                                decimal leafPrice = leafStation.StartPrice;
                                 if (StringExtensionMethod.ToInt32(freightnum, 0) <= leafStation.XJNumber)
                                 {
-                                    leafPrice = (decimal)leafStation.StartPrice + leafStation.XJcost * (StringExtensionMethod.ToInt32(freightnum, 0) - 1);
+                                    leafPrice = leafStation.StartPrice + leafStation.XJcost * (StringExtensionMethod.ToInt32(freightnum, 0) - 1);
                                 }
                                 else
                                 {
-                                    leafPrice = (decimal)leafStation.StartPrice + leafStation.XJcost * (leafStation.XJNumber - 1);
+                                    leafPrice = leafStation.StartPrice + leafStation.XJcost * (leafStation.XJNumber - 1);
                                 }
                                 cordt = new DataTable();
                                 CKJSum = 0;
@@ -534,7 +534,7 @@ namespace Zendator.LMS.DALSQL
                     // zero. The destination share is what remains after the HQ share, management,
                     // unloading and loading fees. It can go negative when the fees exceed the base
                     // cost.
-                    CBJWithGSFee = (decimal)(CBJ * HQECentRatio);
+                    CBJWithGSFee = CBJ * HQECentRatio;
                     CBJWithGSFee = System.Math.Round(CBJWithGSFee, 2, MidpointRounding.AwayFromZero);
                     XCF = System.Math.Round(XCF, 2, MidpointRounding.AwayFromZero);
                     ZCF = System.Math.Round(ZCF, 2, MidpointRounding.AwayFromZero);
