@@ -364,7 +364,7 @@ namespace Zendator.LMS.UI
 				// From a fixed cutoff date on, the day is matched on BalanceDate instead of LDate.
 				// Only strField and strSql are replaced. BalanceDate is aliased as LDate, so
 				// strColumns and the LDate caption still fit.
-				if (StringExtensionMethod.ToDateTime(reportDate) >= StringExtensionMethod.ToDateTime("2021-04-28"))
+				if (reportDate.ToDateTime() >= "2021-04-28".ToDateTime())
 				{
 					strField = "BalanceDate LDate,TruckNum,ArriveStation,ArriveStation as ArriveStationName,TruckCard,Driver,DriverPhone,BalanceType,FeeTotal,TruckFee,'回付车费' TruckFeeType";
 					strSql = "select " + strField + " from tf_hqtruck where IsSend='2' and BalanceType='回付' and convert(varchar(10),BalanceDate,121)='" + reportDate + "' and ArriveStation='" + stationID + "' ";
@@ -817,7 +817,7 @@ namespace Zendator.LMS.UI
 				// whose Remark contains one of the two phrases below count, and OffsetClaimFee
 				// takes those containing a third phrase. The remark text therefore decides which
 				// of the two lists a record lands in.
-				if (StringExtensionMethod.ToDateTime(reportDate) < StringExtensionMethod.ToDateTime("2021-07-01"))
+				if (reportDate.ToDateTime() < "2021-07-01".ToDateTime())
 				{
 					strSql = "select " + strField + " from TFin_CostAccount a ,TC_Claims b,TF_FreightBill c,TM_CityList d,TM_CityList e where a.BusinessID=b.ID and b.BillId=c.BillID and c.StartStation=d.stationid and c.endstation=e.stationid and a.State='1' and Code like'003%' and DeptType='网点' and a.StationID='" + stationID + "' and convert(varchar(10),a.AuditDate,121)='" + reportDate + "' ";
 				}
@@ -972,7 +972,7 @@ namespace Zendator.LMS.UI
 				DataTable dt = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select ConValue from TM_SysConfig where ConName='SMSPrice'");
 				if (dt.Rows.Count > 0)
 				{
-					smsprice = StringExtensionMethod.ToDecimal(dt.Rows[0][0].ToString(), 0m);
+					smsprice = dt.Rows[0][0].ToString().ToDecimal(0m);
 				}
 				// The price is pasted in as a literal, so every row carries the same price and the
 				// footer equals price times the number of messages. Example: 40 messages at 0.05
