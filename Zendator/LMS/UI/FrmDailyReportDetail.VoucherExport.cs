@@ -33,7 +33,7 @@ namespace Zendator.LMS.UI
                 DataTable dtExl = DataTableHelper.CreateTable("会计期间,凭证类别字,凭证类别排序号,凭证编号,行号|int,制单日期,附单据数,制单人,审核人,记账人,记账标志,出纳人,凭证标志,凭证头自定义项1,凭证头自定义项2,摘要,科目编码,币种,借方金额,贷方金额,外币借方金额,外币贷方金额,汇率,数量借方,数量贷方,结算方式编码,票号,票号发生日期,部门编码,职员编码,客户编码,供应商编码,项目大类编码,业务员,对方科目编码,银行帐两清标志,往来帐两清标志,是否核销,外部凭证帐套号,外部凭证会计年度,外部凭证系统名称,外部凭证系统版本号,外部凭证制单日期,外部凭证会计期间,外部凭证业务类型,外部凭证业务号,日期,标志,外部凭证单据号,凭证是否可修改,凭证分录是否可增删,凭证合计金额是否保值,分录数值是否可修改,分录科目是否可修改,分录受控科目可用状态,分录往来项是否可修改,分录部门是否可修改,分录项目是否可修改,分录往来项是否必输,自定义字段1,自定义字段2,自定义字段3,自定义字段4,自定义字段5,自定义字段6,自定义字段7,自定义字段8,自定义字段9,自定义字段10,现金项目编号,现金借方,现金贷方");
                 // This counter is shared by every row in all branches, so 行号 runs 1, 2, 3… in the
                 // order rows are added. It must be incremented exactly once per added row.
-                int num = 1;
+                int lineNo = 1;
                 if (txtKMCode.EditValue.ToString() == "660214")
                 {
                     // In this branch every row uses the first source row's AuditDate, so dtsouce
@@ -64,7 +64,7 @@ namespace Zendator.LMS.UI
                     dr["凭证类别字"] = "记";
                     dr["凭证类别排序号"] = "1";
                     dr["凭证编号"] = "179";
-                    dr["行号"] = num++;
+                    dr["行号"] = lineNo++;
                     dr["制单日期"] = dtm_Time.ToString("yyyy-MM-dd");
                     dr["附单据数"] = "-1";
                     dr["制单人"] = "李明";
@@ -145,7 +145,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = dtm_Time.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "李明";
@@ -250,7 +250,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = dtm_Time.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "李明";
@@ -276,7 +276,7 @@ namespace Zendator.LMS.UI
                         }
                             
                         // Debit side: the entry goes to strkmCode, which is still "112202" in this
-                        // branch, and 258 fixes the counter account to "112202" as well.
+                        // branch, and the counter account is fixed to "112202" as well.
                         dr["科目编码"] = strkmCode;
                         dr["币种"] = "";
                         dr["借方金额"] = dtsouce.Rows[i][Str_HJ].ToString();
@@ -351,7 +351,7 @@ namespace Zendator.LMS.UI
                             dr["凭证类别字"] = "记";
                             dr["凭证类别排序号"] = "1";
                             dr["凭证编号"] = "179";
-                            dr["行号"] = num++;
+                            dr["行号"] = lineNo++;
                             dr["制单日期"] = dtm_Time.ToString("yyyy-MM-dd");
                             dr["附单据数"] = "-1";
                             dr["制单人"] = "李明";
@@ -455,7 +455,7 @@ namespace Zendator.LMS.UI
                             dr["凭证类别字"] = "记";
                             dr["凭证类别排序号"] = "1";
                             dr["凭证编号"] = "179";
-                            dr["行号"] = num++;
+                            dr["行号"] = lineNo++;
                             dr["制单日期"] = dtm_Time.ToString("yyyy-MM-dd");
                             dr["附单据数"] = "-1";
                             dr["制单人"] = "李明";
