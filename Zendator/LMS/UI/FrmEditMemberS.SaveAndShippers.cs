@@ -129,7 +129,7 @@ namespace Zendator.LMS.UI
             info.BalanceStation = userStation1.CustomStationValue;
             if (chkHD.Checked) info.IsBack = "1"; else info.IsBack = "0";
             info.IsSMSSend = chkIsSMSSend.Checked ? "1" : "0";
-            info.MemberTakeDays = StringExtensionMethod.ToInt32(txtMemberTakeDays.Text, 0);
+            info.MemberTakeDays = txtMemberTakeDays.Text.ToInt32(0);
             info.IsVIP = cheIsVIP.Checked ? "1" : "0";
             info.SumLineGoodsName = txtSumLineGoodsName.Text.Trim();
 
@@ -137,8 +137,8 @@ namespace Zendator.LMS.UI
             // example, type "3" gives IfDiscount "1" and DiscountType "3".
             info.IfDiscount = txtDiscountType.EditValue.ToString() == "0" ? "0" : "1";
             info.DiscountType = txtDiscountType.EditValue.ToString();
-            info.DiscountPrice = StringExtensionMethod.ToDecimal(txtDiscountPrice.Text, 0M);
-            info.DiscountRate = StringExtensionMethod.ToDecimal(txtDiscountRate.Text, 0M);
+            info.DiscountPrice = txtDiscountPrice.Text.ToDecimal(0M);
+            info.DiscountRate = txtDiscountRate.Text.ToDecimal(0M);
             info.TransLB = txtTransLB.Text;
             info.IsOnline = chkOnline.Checked ? "1" : "0";
             info.MustBF = txtMustBF.Checked ? "1" : "0";
@@ -152,7 +152,7 @@ namespace Zendator.LMS.UI
             info.DiscountStationIDs = lblStationIDs.Text;
             info.IsSupportFastest = txtIsSupportFastest.Checked ? "1" : "0";
             info.SupportFastestStationIDs = lblSupportFastestStationIDs.Text;
-            info.PoundageLimit = StringExtensionMethod.ToInt32(txtPoundageLimit.Text, 0);
+            info.PoundageLimit = txtPoundageLimit.Text.ToInt32(0);
 
             // The timestamp comes from the database server's clock, not the local one. If the
             // query returns no row, neither LastMDate nor LastMOper is set.
