@@ -64,17 +64,17 @@ namespace Zendator.LMS.UI
                 }
 
                 //列表明细
-                List<MemberSNameInfo> dt1 = new List<MemberSNameInfo>();
+                List<MemberSNameInfo> shipperList = new List<MemberSNameInfo>();
                 // Shipper rows are read from each list item's Tag. Every row is stamped with the
                 // member code so the details follow the header's code.
                 for (int i = 0; i < lvwDetail.Items.Count; i++)
                 {
                     MemberSNameInfo infoDetail = lvwDetail.Items[i].Tag as MemberSNameInfo;
                     infoDetail.MemberID = info.MemberID;
-                    dt1.Add(infoDetail);
+                    shipperList.Add(infoDetail);
                 }
                 //保存
-                CallerFactory<IMemberSService>.Instance.AddMembers(info, dt1);
+                CallerFactory<IMemberSService>.Instance.AddMembers(info, shipperList);
                 // memberID is set only after the save call returns without throwing.
                 memberID = info.MemberID;
                 return true;
@@ -176,15 +176,15 @@ namespace Zendator.LMS.UI
                 try
                 {
                     //列表明细
-                    List<MemberSNameInfo> dt1 = new List<MemberSNameInfo>();
+                    List<MemberSNameInfo> shipperList = new List<MemberSNameInfo>();
                     for (int i = 0; i < lvwDetail.Items.Count; i++)
                     {
                         MemberSNameInfo infoDetail = lvwDetail.Items[i].Tag as MemberSNameInfo;
                         infoDetail.MemberID = info.MemberID;
-                        dt1.Add(infoDetail);
+                        shipperList.Add(infoDetail);
                     }
                     //保存
-                    CallerFactory<IMemberSService>.Instance.EditMembers(info, dt1);
+                    CallerFactory<IMemberSService>.Instance.EditMembers(info, shipperList);
                     memberID = info.MemberID;
                     return true;
                 }
@@ -212,14 +212,14 @@ namespace Zendator.LMS.UI
                 txtdh.Focus();
                 return;
             }
-            MemberSNameInfo infoColorDetail = new MemberSNameInfo();
-            infoColorDetail.SendName = txtfhr.Text;
-            infoColorDetail.SendPhone = txtdh.Text;
+            MemberSNameInfo shipper = new MemberSNameInfo();
+            shipper.SendName = txtfhr.Text;
+            shipper.SendPhone = txtdh.Text;
             // The dictionary is keyed by SendName. Adding an existing name with a new phone
             // replaces that entry instead of adding a second one.
-            if (detailDict.ContainsKey(infoColorDetail.SendName))
-                detailDict.Remove(infoColorDetail.SendName);
-            detailDict.Add(infoColorDetail.SendName, infoColorDetail);
+            if (detailDict.ContainsKey(shipper.SendName))
+                detailDict.Remove(shipper.SendName);
+            detailDict.Add(shipper.SendName, shipper);
             BindData();
             btnOK.Focus();
         }
