@@ -87,7 +87,7 @@ namespace Zendator.LMS.UI
                     {
                         StrRetVal = StrRetVal.Substring(0, 50);
                     }
-                    SetUpErrorNewByID(StringExtensionMethod.ToInt32(dt.Rows[k]["ID"].ToString(), 0), "4", time, StrRetVal);
+                    SetUpErrorNewByID(dt.Rows[k]["ID"].ToString().ToInt32(0), "4", time, StrRetVal);
                     continue;
                 }
 
@@ -467,12 +467,12 @@ namespace Zendator.LMS.UI
                             }
                             swesrr = "insert into TF_FreightBill_UpError(BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,[Weight],[Bulk],GoodsType,Memo,[State],PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,UpError) values('" +
                                 SqlText(drr[i]["BillID"].ToString()) + "','" + SqlText(drr[i]["BillCode"].ToString()) + "','" + SqlText(drr[i]["ExtBillID"].ToString()) + "','" +
-                                StringExtensionMethod.ToDateTime(drr[i]["SendDate"].ToString()).ToString("yyyy-MM-dd HH:mm:ss") + "','" + SqlText(drr[i]["StartStation"].ToString()) + "','" +
+                                drr[i]["SendDate"].ToString().ToDateTime().ToString("yyyy-MM-dd HH:mm:ss") + "','" + SqlText(drr[i]["StartStation"].ToString()) + "','" +
                                 SqlText(drr[i]["EndStation"].ToString()) + "','" + SqlText(drr[i]["SubCity"].ToString()) + "','" + SqlText(drr[i]["TransType"].ToString()) + "','" +
                                 SqlText(drr[i]["SCardNum"].ToString()) + "','" + SqlText(drr[i]["ISBackTicket"].ToString()) + "','" + SqlText(drr[i]["ISWaitInform"].ToString()) + "','" +
                                 SqlText(drr[i]["SName"].ToString()) + "','" + SqlText(drr[i]["SPhone"].ToString()) + "','" + SqlText(drr[i]["EName"].ToString()) + "','" +
                                 SqlText(drr[i]["EPhone"].ToString()) + "','" + SqlText(drr[i]["FreightName"].ToString()) + "','" + SqlText(drr[i]["Pack"].ToString()) + "','" +
-                                StringExtensionMethod.ToDecimal(drr[i]["FreightNum"].ToString(), new decimal(0)) + "','" + StringExtensionMethod.ToDecimal(drr[i]["Weight"].ToString(), new decimal(0)) + "','" + StringExtensionMethod.ToDecimal(drr[i]["Bulk"].ToString(), new decimal(0)) + "','" + SqlText(drr[i]["GoodsType"].ToString()) + "','" +
+                                drr[i]["FreightNum"].ToString().ToDecimal(0m) + "','" + drr[i]["Weight"].ToString().ToDecimal(0m) + "','" + drr[i]["Bulk"].ToString().ToDecimal(0m) + "','" + SqlText(drr[i]["GoodsType"].ToString()) + "','" +
                                 SqlText(drr[i]["Memo"].ToString()) + "','" + SqlText(drr[i]["State"].ToString()) + "','" + SqlText(drr[i]["PrintTimes"].ToString()) + "','" +
                                 SqlText(drr[i]["BillType"].ToString()) + "','" + SqlText(drr[i]["RelationBillID"].ToString()) + "','" + SqlText(drr[i]["BillProperty"].ToString()) + "','" +
                                 SqlText(drr[i]["Carriage"].ToString()) + "','" + SqlText(drr[i]["BalanceCarriage"].ToString()) + "','" + SqlText(drr[i]["Payment"].ToString()) + "','" +
@@ -480,7 +480,7 @@ namespace Zendator.LMS.UI
                                 SqlText(drr[i]["FreightValue"].ToString()) + "','" + SqlText(drr[i]["BFRate"].ToString()) + "','" + SqlText(drr[i]["BFValue"].ToString()) + "','" +
                                 SqlText(drr[i]["Commision"].ToString()) + "','" + SqlText(drr[i]["XXFValue"].ToString()) + "','" + SqlText(drr[i]["XXFIsPutout"].ToString()) + "','" +
                                 SqlText(drr[i]["TaxType"].ToString()) + "','" + SqlText(drr[i]["TaxRate"].ToString()) + "','" + SqlText(drr[i]["TaxValue"].ToString()) + "','" +
-                                SqlText(drr[i]["FillName"].ToString()) + "','" + StringExtensionMethod.ToDateTime(drr[i]["FillDate"].ToString()).ToString("yyyy-MM-dd HH:mm:ss") + "','" +
+                                SqlText(drr[i]["FillName"].ToString()) + "','" + drr[i]["FillDate"].ToString().ToDateTime().ToString("yyyy-MM-dd HH:mm:ss") + "','" +
                                 SqlText(drr[i]["PrivateCode"].ToString()) + "','" + SqlText(drr[i]["FillCorp"].ToString()) + "','" + SqlText(drr[i]["FillDept"].ToString()) + "','" +
                                 SqlText(drr[i]["FillStation"].ToString()) + "','" + SqlText(drr[i]["SmsInform"].ToString()) + "','" + SqlText(drr[i]["TelInform"].ToString()) + "','" +
                                 SqlText(drr[i]["CommisionFreezeState"].ToString()) + "','" + SqlText(drr[i]["LostState"].ToString()) + "','" + SqlText(drr[i]["PutCommsionType"].ToString()) + "','" +
@@ -489,7 +489,7 @@ namespace Zendator.LMS.UI
                                 SqlText(drr[i]["SignedNum"].ToString()) + "','" + SqlText(drr[i]["BalanceDate"].ToString()) + "','" + SqlText(drr[i]["BalancePerson"].ToString()) + "','" +
                                 SqlText(drr[i]["RawSHFValue"].ToString()) + "','" + SqlText(drr[i]["Reviewed"].ToString()) + "','" + SqlText(drr[i]["MemberComCancel"].ToString()) + "','" +
                                 SqlText(drr[i]["IsHCTH"].ToString()) + "','" + SqlText(drr[i]["CheckCarriage"].ToString()) + "','" + SqlText(drr[i]["TelInMemo"].ToString()) + "','" +
-                                StringExtensionMethod.ToDecimal(drr[i]["TFSHF"].ToString(), new decimal(0)) + "','" + StringExtensionMethod.ToDecimal(drr[i]["XXFZB"].ToString(), new decimal(0)) + "','" + ssd + "')";
+                                drr[i]["TFSHF"].ToString().ToDecimal(0m) + "','" + drr[i]["XXFZB"].ToString().ToDecimal(0m) + "','" + ssd + "')";
 
                             // The local copy is deleted only after the server reports the error
                             // record was written, so a failed insert keeps the row for the next
@@ -611,8 +611,8 @@ namespace Zendator.LMS.UI
 
                         dt.Rows.Add(dr);
 
-                        carriageTotal = carriageTotal + StringExtensionMethod.ToDecimal(row["Carriage"].ToString(), 0);
-                        freightnum += StringExtensionMethod.ToInt32(row["FreightNum"].ToString(), 0);
+                        carriageTotal = carriageTotal + row["Carriage"].ToString().ToDecimal(0);
+                        freightnum += row["FreightNum"].ToString().ToInt32(0);
                         startStation = row["StartStation"].ToString();
 
                         selectbillid = selectbillid + "," + row["ID"].ToString();

@@ -387,19 +387,19 @@ namespace Zendator.LMS.UI
             // are rounded to whole units, so 0 shows "" and 12.6 shows "13".
             if (e.Column.FieldName == "Commision" || e.Column.FieldName == "BFValue" || e.Column.FieldName == "SHFValue" || e.Column.FieldName == "TFSHF" || e.Column.FieldName == "SWXXF")
             {
-                decimal value = StringExtensionMethod.ToDecimal(e.Value.ToString(), 0);
+                decimal value = e.Value.ToString().ToDecimal(0);
                 e.DisplayText = value == 0 ? "" : value.ToString("f0");
             }
             if (e.Column.FieldName == "BalanceWeight" || e.Column.FieldName == "Weight")
             {
-                decimal value = StringExtensionMethod.ToDecimal(e.Value.ToString(), 0);
+                decimal value = e.Value.ToString().ToDecimal(0);
                 e.DisplayText = value == 0 ? "" : value.ToString("f0");
             }
             // These columns hide zero values but otherwise show the raw value, keeping its
             // decimals and avoiding the rounding applied above.
             if (e.Column.FieldName == "Bulk" || e.Column.FieldName == "XXFValue" || e.Column.FieldName == "TaxValue")
             {
-                decimal value = StringExtensionMethod.ToDecimal(e.Value.ToString(), 0);
+                decimal value = e.Value.ToString().ToDecimal(0);
                 e.DisplayText = value == 0 ? "" : e.Value.ToString();
             }
 
