@@ -166,12 +166,12 @@ namespace Zendator.LMS.UI
         {
 
             List<int> CheckedList = this.winGridView1.GetCheckedRows();
-            int num = CheckedList.Count;
+            int checkedCount = CheckedList.Count;
             int CountNum = this.winGridView1.GridView1.RowCount;
             // When every visible row is ticked, the local table is rebuilt from scratch so the
             // totals match exactly the ticked rows, with no leftovers from earlier single-row
             // updates.
-            if (num == CountNum)
+            if (checkedCount == CountNum)
             {
                 dt.Clear();
                 for (int i = 0; i < this.winGridView1.GridView1.RowCount; i++)
@@ -226,7 +226,7 @@ namespace Zendator.LMS.UI
                 GetStateInfo(dt);
 
             }
-            else if (num != CountNum && num != 0)
+            else if (checkedCount != CountNum && checkedCount != 0)
             {
                 DataRow gridRow = this.winGridView1.gridView1.GetDataRow(this.winGridView1.gridView1.FocusedRowHandle);
                 string IsSelected = System.Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(this.winGridView1.gridView1.FocusedRowHandle, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
@@ -278,7 +278,7 @@ namespace Zendator.LMS.UI
                 }
 
             }
-            else if (num == 0)
+            else if (checkedCount == 0)
             {
                 dt.Clear();
                 GetStateInfo(dt);
