@@ -119,7 +119,7 @@ namespace Zendator.LMS.UI
             foreach (int nRow in rows)
             {
                 string sID = this.winGridView1.GridView1.GetRowCellDisplayText(nRow, "ID");
-                string sBillType = this.winGridView1.gridView1.GetRowCellDisplayText(nRow, "BillID");
+                string billID = this.winGridView1.gridView1.GetRowCellDisplayText(nRow, "BillID");
                 string BillType = this.winGridView1.gridView1.GetRowCellDisplayText(nRow, "BillType");
                 string state = this.winGridView1.gridView1.GetRowCellDisplayText(nRow, "State");
                 string Eaid = this.winGridView1.gridView1.GetRowCellDisplayText(nRow, "Eaddress");
@@ -155,7 +155,7 @@ namespace Zendator.LMS.UI
                         if (fi.ZKStations.IndexOf(dt2.Rows[0]["EndStation"].ToString()) >= 0)
                         {
                             FrmAddFreightDeleteMemo frm = new FrmAddFreightDeleteMemo();
-                            frm.billid = sBillType;
+                            frm.billid = billID;
                             frm.endstation = Eaid;
                             frm.type = "9";
                             frm.billproperty = sfState;
@@ -184,7 +184,7 @@ namespace Zendator.LMS.UI
                             return;
                         }
                         FrmAddFreightDeleteMemo frm = new FrmAddFreightDeleteMemo();
-                        frm.billid = sBillType;
+                        frm.billid = billID;
                         frm.endstation = Eaid;
                         frm.type = "1";
                         frm.billproperty = sfState;
