@@ -31,8 +31,8 @@ namespace Zendator.LMS.UI
             // Only rows not yet uploaded (UpState other than '1') and opened at the logged-in
             // station are picked up. Columns are read by name when the JSON is built, so this list
             // must match FreightBillInfo property names.
-            string swesrr = "select ID,BillID,BillCode,ExtBillID,(strftime('%Y-%m-%d %H:%M:%S',SendDate)) SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,(strftime('%Y-%m-%d %H:%M:%S',FillDate)) FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,receiverid,IDCard,OutSideFee from S_TF_FreightBill \r\n            where UpState!='1' and startstation='" + SqlText(LoginUserInfo.StationID) + "'";
-            DataTable dt = publicDbOpClassSQLite.DataSetQuaryNew(swesrr).Tables[0];
+            string sql = "select ID,BillID,BillCode,ExtBillID,(strftime('%Y-%m-%d %H:%M:%S',SendDate)) SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,(strftime('%Y-%m-%d %H:%M:%S',FillDate)) FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,receiverid,IDCard,OutSideFee from S_TF_FreightBill \r\n            where UpState!='1' and startstation='" + SqlText(LoginUserInfo.StationID) + "'";
+            DataTable dt = publicDbOpClassSQLite.DataSetQuaryNew(sql).Tables[0];
 
 
             // Server time, not local time, is used for the bill's FillDate and for every status
@@ -298,8 +298,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void SetUpErrorNew(string billid, string UpState, DateTime stime, string error)
         {
-            string swesrr = "update S_TF_FreightBill set [UpDate]='" + stime.ToString("s") + "',UpState='" + UpState + "',UpError='" + SqlText(error) + "' where billid='" + SqlText(billid) + "' and UpState!='1'";
-            publicDbOpClassSQLite.NonQuerySqlStringNew(swesrr);
+            string sql = "update S_TF_FreightBill set [UpDate]='" + stime.ToString("s") + "',UpState='" + UpState + "',UpError='" + SqlText(error) + "' where billid='" + SqlText(billid) + "' and UpState!='1'";
+            publicDbOpClassSQLite.NonQuerySqlStringNew(sql);
         }
 
         /// <summary>
@@ -307,8 +307,8 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void SetUpErrorNewByID(int id, string UpState, DateTime stime, string error)
         {
-            string swesrr = "update S_TF_FreightBill set [UpDate]='" + stime.ToString("s") + "',UpState='" + UpState + "',UpError='" + SqlText(error) + "' where id='" + id + "' and UpState!='1'";
-            publicDbOpClassSQLite.NonQuerySqlStringNew(swesrr);
+            string sql = "update S_TF_FreightBill set [UpDate]='" + stime.ToString("s") + "',UpState='" + UpState + "',UpError='" + SqlText(error) + "' where id='" + id + "' and UpState!='1'";
+            publicDbOpClassSQLite.NonQuerySqlStringNew(sql);
         }
 
 
@@ -406,19 +406,19 @@ namespace Zendator.LMS.UI
 
             DateTime time = (CallerFactory<ICommonFunctionService>.Instance.SqlTable("select getdate()")).Rows[0][0].ToString().ToDateTime();
 
-            string swesrr = "select BillID,BillCode,ExtBillID,(strftime('%Y-%m-%d %H:%M:%S',SendDate)) SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,(strftime('%Y-%m-%d %H:%M:%S',FillDate)) FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,UpError from S_TF_FreightBill \r\n            where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>1";
+            string sql = "select BillID,BillCode,ExtBillID,(strftime('%Y-%m-%d %H:%M:%S',SendDate)) SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,(strftime('%Y-%m-%d %H:%M:%S',FillDate)) FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,UpError from S_TF_FreightBill \r\n            where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>1";
 
-            DataTable dts = publicDbOpClassSQLite.DataSetQuaryNew(swesrr).Tables[0];
+            DataTable dts = publicDbOpClassSQLite.DataSetQuaryNew(sql).Tables[0];
             if (dts.Rows.Count > 0)
             {
-                string swesrs = "";
+                string billIdList = "";
                 for (int i = 0; i < dts.Rows.Count; i++)
                 {
-                    swesrs = swesrs + ",'" + SqlText(dts.Rows[i]["billid"].ToString()) + "'";
+                    billIdList = billIdList + ",'" + SqlText(dts.Rows[i]["billid"].ToString()) + "'";
                 }
 
-                swesrs = swesrs.Substring(1);
-                DataTable dta = CallerFactory<IFreightBillService>.Instance.SqlTable("select billid from tf_freightbill where billid in(" + swesrs + ")");
+                billIdList = billIdList.Substring(1);
+                DataTable dta = CallerFactory<IFreightBillService>.Instance.SqlTable("select billid from tf_freightbill where billid in(" + billIdList + ")");
 
 
                 // When every candidate BillID exists on the server, no error records are needed.
@@ -434,26 +434,26 @@ namespace Zendator.LMS.UI
                     DataRow[] drr = dts.Select("1=1");
                     if (dta.Rows.Count > 0)
                     {
-                        swesrs = "";
+                        billIdList = "";
                         for (int i = 0; i < dta.Rows.Count; i++)
                         {
-                            swesrs = swesrs + ",'" + SqlText(dta.Rows[i]["billid"].ToString()) + "'";
+                            billIdList = billIdList + ",'" + SqlText(dta.Rows[i]["billid"].ToString()) + "'";
                         }
 
-                        swesrs = swesrs.Substring(1);
-                        drr = dts.Select("billid not in(" + swesrs + ")");
+                        billIdList = billIdList.Substring(1);
+                        drr = dts.Select("billid not in(" + billIdList + ")");
                     }
 
                     for (int i = 0; i < drr.Length; i++)
                     {
-                        swesrr = "select 1 from TF_FreightBill_UpError where billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
-                        int u = CallerFactory<IReceiverService>.Instance.SqlTable(swesrr).Rows.Count;
+                        sql = "select 1 from TF_FreightBill_UpError where billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
+                        int u = CallerFactory<IReceiverService>.Instance.SqlTable(sql).Rows.Count;
                         // A missing bill already listed in the server error table is not inserted
                         // again. Only its local copy is removed once it is more than 10 days old.
                         if (u > 0)
                         {
-                            swesrr = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>10 and billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
-                            publicDbOpClassSQLite.NonQuerySqlStringNew(swesrr);
+                            sql = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>10 and billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
+                            publicDbOpClassSQLite.NonQuerySqlStringNew(sql);
                         }
                         else
                         {
@@ -465,7 +465,7 @@ namespace Zendator.LMS.UI
                             {
                                 ssd = "服务器未上传";
                             }
-                            swesrr = "insert into TF_FreightBill_UpError(BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,[Weight],[Bulk],GoodsType,Memo,[State],PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,UpError) values('" +
+                            sql = "insert into TF_FreightBill_UpError(BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,[Weight],[Bulk],GoodsType,Memo,[State],PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BalanceCarriage,Payment,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxRate,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform,CommisionFreezeState,LostState,PutCommsionType,WhiteAuditState,FinanceMemo,FreightType,CarriageTotal,IsBTWF,BackState,SignedNum,BalanceDate,BalancePerson,RawSHFValue,Reviewed,MemberComCancel,IsHCTH,CheckCarriage,TelInMemo,TFSHF,XXFZB,UpError) values('" +
                                 SqlText(drr[i]["BillID"].ToString()) + "','" + SqlText(drr[i]["BillCode"].ToString()) + "','" + SqlText(drr[i]["ExtBillID"].ToString()) + "','" +
                                 drr[i]["SendDate"].ToString().ToDateTime().ToString("yyyy-MM-dd HH:mm:ss") + "','" + SqlText(drr[i]["StartStation"].ToString()) + "','" +
                                 SqlText(drr[i]["EndStation"].ToString()) + "','" + SqlText(drr[i]["SubCity"].ToString()) + "','" + SqlText(drr[i]["TransType"].ToString()) + "','" +
@@ -494,10 +494,10 @@ namespace Zendator.LMS.UI
                             // The local copy is deleted only after the server reports the error
                             // record was written, so a failed insert keeps the row for the next
                             // run.
-                            if (CallerFactory<ICommonFunctionService>.Instance.SQLExecute(swesrr, null) > 0)
+                            if (CallerFactory<ICommonFunctionService>.Instance.SQLExecute(sql, null) > 0)
                             {
-                                swesrr = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>10 and billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
-                                publicDbOpClassSQLite.NonQuerySqlStringNew(swesrr);
+                                sql = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>10 and billid='" + SqlText(drr[i]["billid"].ToString()) + "'";
+                                publicDbOpClassSQLite.NonQuerySqlStringNew(sql);
                             }
 
                         }
@@ -506,8 +506,8 @@ namespace Zendator.LMS.UI
 
                 // Rows recorded as plain success are purged after more than 7 days. This runs only
                 // when the first query found candidates.
-                swesrr = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>7 and UpError='上传成功'";
-                publicDbOpClassSQLite.NonQuerySqlStringNew(swesrr);
+                sql = "delete from S_TF_FreightBill where upstate='1' and (julianday(strftime('%Y-%m-%d','" + time.ToString("s") + "'))-(julianday(strftime('%Y-%m-%d',[update]))))>7 and UpError='上传成功'";
+                publicDbOpClassSQLite.NonQuerySqlStringNew(sql);
 
             }
         }
