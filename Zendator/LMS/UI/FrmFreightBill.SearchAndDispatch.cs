@@ -236,7 +236,7 @@ namespace Zendator.LMS.UI
             // condition is used.
             if (LoginUserInfo.SType == -1)
             {
-                //#17450 业务员代填时票的查询条件：增加  and FillName='这里显示当前用户的姓名'  查询条件
+                //业务员代填时票的查询条件：增加  and FillName='这里显示当前用户的姓名'  查询条件
                 Str += " and FillName='" + (LoginUserInfo.FullName ?? "").Replace("'", "''") + "' ";
             }
             // For all logins but the three named, bills sent on or before the fixed cut-off date
