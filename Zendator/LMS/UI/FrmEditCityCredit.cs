@@ -146,27 +146,27 @@ namespace Zendator.LMS.UI
         {
             // The sorting-centre code -1 matches the SType=-1 filter used for the sorting-centre
             // lookup below.
-            CListItem[] aa = new CListItem[5];
-            aa[0] = new CListItem("分理处", "0");
-            aa[1] = new CListItem("分公司", "1");
-            aa[2] = new CListItem("返货处", "2");
-            aa[3] = new CListItem("分拣中心", "-1");
-            aa[4] = new CListItem("落货开发", "3");
-            txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, aa, null, "", "", "网点类型", false, "", false, "", null);//网点
+            CListItem[] items = new CListItem[5];
+            items[0] = new CListItem("分理处", "0");
+            items[1] = new CListItem("分公司", "1");
+            items[2] = new CListItem("返货处", "2");
+            items[3] = new CListItem("分拣中心", "-1");
+            items[4] = new CListItem("落货开发", "3");
+            txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items, null, "", "", "网点类型", false, "", false, "", null);//网点
 
 
-            aa = new CListItem[4];
-            aa[0] = new CListItem("按件", "1");
-            aa[1] = new CListItem("手工", "2");
-            aa[2] = new CListItem("百分比", "3");
-            aa[3] = new CListItem("无", "0");
+            items = new CListItem[4];
+            items[0] = new CListItem("按件", "1");
+            items[1] = new CListItem("手工", "2");
+            items[2] = new CListItem("百分比", "3");
+            items[3] = new CListItem("无", "0");
             // New records default to "0", which is the "none" option.
-            txtDiscountType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, aa, null, "", "", "回扣方式", false, "", true, "0", null);
+            txtDiscountType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items, null, "", "", "回扣方式", false, "", true, "0", null);
 
-            aa = new CListItem[1];
-            aa[0] = new CListItem("省外成本", "2");
+            items = new CListItem[1];
+            items[0] = new CListItem("省外成本", "2");
             // There is a single option with a default of "2", and the user cannot change it.
-            txtCostFPType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, aa, null, "", "", "省外票运费模式", false, "", true, "2", null);
+            txtCostFPType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items, null, "", "", "省外票运费模式", false, "", true, "2", null);
             txtCostFPType.Enabled = false;
             DataTable provincedt = CallerFactory<IProvinceService>.Instance.GetSpecialFieldsData("provinceID as 省份编码,province as 名称", "");
             // New records start with a preset province code. Loaded records overwrite it in
@@ -209,14 +209,14 @@ namespace Zendator.LMS.UI
             
             // The array is sized to the row count, so with no valid lines the lookup is simply
             // empty.
-            aa = new CListItem[linedt.Rows.Count];
+            items = new CListItem[linedt.Rows.Count];
             for (int i = 0; i < linedt.Rows.Count; i++)
             {
                 // The column is named "ID" in the query. A DataRow column lookup ignores case when
                 // only one column matches, so "id" finds it.
-                aa[i] = new CListItem(linedt.Rows[i]["LineName"].ToString(), linedt.Rows[i]["id"].ToString());
+                items[i] = new CListItem(linedt.Rows[i]["LineName"].ToString(), linedt.Rows[i]["id"].ToString());
             }
-            txtline.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, aa, null, "", "", "", false, "", false, "", null);
+            txtline.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items, null, "", "", "", false, "", false, "", null);
 
 
             //结算方式
