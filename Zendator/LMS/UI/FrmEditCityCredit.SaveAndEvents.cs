@@ -107,7 +107,7 @@ namespace Zendator.LMS.UI
 
         public override bool SaveUpdated()
         {
-            string aa = this.radPayment.Properties.GetCheckedItems().ToString();
+            string checkedPayments = this.radPayment.Properties.GetCheckedItems().ToString();
             // Single quotes are doubled because the value is embedded in a SQL filter string
             // literal.
             string stationID = this.txtStationID.Text.Replace("'", "''");
@@ -147,7 +147,7 @@ namespace Zendator.LMS.UI
                     // The checked items arrive as one comma-separated string, and every space is
                     // removed from each entry. For example, "A, B" gives "A" and "B". Each entry
                     // becomes a valid payment row for this station.
-                    string[] typelist = aa.Split(',');
+                    string[] typelist = checkedPayments.Split(',');
                     for (int i = 0; i < typelist.Length; i++)
                     {
                         CityPaymentInfo info = new CityPaymentInfo();
@@ -228,17 +228,17 @@ namespace Zendator.LMS.UI
                 {
                     // Station type "1" makes sure the "代扣" payment option is offered. Any other
                     // type removes its first occurrence.
-                    bool aa = this.radPayment.Properties.Items.Contains("代扣");
-                    if(aa == false)
+                    bool hasDaiKou = this.radPayment.Properties.Items.Contains("代扣");
+                    if(hasDaiKou == false)
                     { this.radPayment.Properties.Items.Add("代扣"); }
 
                 }
                 else
                 {
-                    int aa = this.radPayment.Properties.Items.Count;
+                    int itemCount = this.radPayment.Properties.Items.Count;
                     // Break right after RemoveAt. The count was captured before the loop, so
                     // scanning on after a removal would index past the end.
-                    for (int i =0; i < aa;i++) 
+                    for (int i =0; i < itemCount;i++) 
                     {
                         if( (this.radPayment.Properties.Items[i].Value).ToString() =="代扣" )
                         {
