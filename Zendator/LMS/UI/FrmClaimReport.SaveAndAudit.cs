@@ -77,7 +77,7 @@ namespace Zendator.LMS.UI
                 }
             }
 
-            decimal money = new decimal(0);
+            decimal money = 0m;
 
             List<ClaimsDetailInfo> listt = new List<ClaimsDetailInfo>();
             for (int i = 0; i < lvDetail.Items.Count; i++)
@@ -687,7 +687,7 @@ namespace Zendator.LMS.UI
                 int sindex = lvDetail.SelectedItems[0].Index;
                 lvDetail.Items[sindex].Remove();
 
-                decimal money = new decimal(0);
+                decimal money = 0m;
                 for (int i = 0; i < lvDetail.Items.Count; i++)
                 {
                     ClaimsDetailInfo info = (ClaimsDetailInfo)lvDetail.Items[i].Tag;
