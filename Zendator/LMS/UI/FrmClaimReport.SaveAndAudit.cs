@@ -102,7 +102,7 @@ namespace Zendator.LMS.UI
 
         private void btnAddPay_Click(object sender, EventArgs e)
         {
-            var state = "";
+            var saveError = "";
 
             if (lblBillID.Text.Trim() == "")
             {
@@ -169,8 +169,8 @@ namespace Zendator.LMS.UI
 
             // An empty return string means success. Any other text is treated as failure, and its
             // content is not shown.
-            state = CallerFactory<IClaimsService>.Instance.CLClaim(info, list, directsinfo, true, false,true);
-            if (state == "")
+            saveError = CallerFactory<IClaimsService>.Instance.CLClaim(info, list, directsinfo, true, false,true);
+            if (saveError == "")
             {
                 MessageDxUtil.ShowTips("保存成功");
                 DialogResult = DialogResult.Yes;
@@ -192,7 +192,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void btnAudit_Click(object sender, EventArgs e)
         {
-            string state = "";
+            string saveError = "";
             // Index 1 of the quick-claim selector is the quick-payout path. Every other index goes
             // to the normal audit path below.
             if (txtIsQuickClaims.SelectedIndex == 1)//快速理赔
@@ -361,7 +361,7 @@ namespace Zendator.LMS.UI
                     {
                         if (MessageDxUtil.ShowYesNoAndTips("是否需要减免货款?") == DialogResult.Yes)
                         {
-                            string state2 = tabledt.Rows[0]["State"].ToString();
+                            string billState = tabledt.Rows[0]["State"].ToString();
                             string billProperty = tabledt.Rows[0]["BillProperty"].ToString();
                             // Bill properties 1 and 2 are blocked before the state check.
                             if (billProperty == "1" || billProperty == "2")
@@ -371,14 +371,14 @@ namespace Zendator.LMS.UI
                             }
                             // One state is built from the user's head-office name ("发往" plus that
                             // name), so it differs by login.
-                            if (state2 == FreightState.GetDescription(FreightState.States.提交)
-                                || state2 == FreightState.GetDescription(FreightState.States.原返)
-                                || state2 == "发往" + LoginUserInfo.BelongHQName
-                                || state2 == FreightState.GetDescription(FreightState.States.派送中)
-                                || state2 == FreightState.GetDescription(FreightState.States.中转)
-                                || state2 == FreightState.GetDescription(FreightState.States.已提)
-                                || state2 == FreightState.GetDescription(FreightState.States.终端拒收)
-                                || state2 == FreightState.GetDescription(FreightState.States.作废))
+                            if (billState == FreightState.GetDescription(FreightState.States.提交)
+                                || billState == FreightState.GetDescription(FreightState.States.原返)
+                                || billState == "发往" + LoginUserInfo.BelongHQName
+                                || billState == FreightState.GetDescription(FreightState.States.派送中)
+                                || billState == FreightState.GetDescription(FreightState.States.中转)
+                                || billState == FreightState.GetDescription(FreightState.States.已提)
+                                || billState == FreightState.GetDescription(FreightState.States.终端拒收)
+                                || billState == FreightState.GetDescription(FreightState.States.作废))
                             {
                                 MessageDxUtil.ShowTips("总部入库前、原返、已提、派送中、作废的票不能进行修改");
                                 return;
@@ -401,9 +401,9 @@ namespace Zendator.LMS.UI
 
                     // This is the same service call as Save, but the fifth flag is true here and
                     // false in Save, so that flag is what makes this an audit submission.
-                    state = CallerFactory<IClaimsService>.Instance.CLClaim(info, list, directsinfo, true, true,true);
+                    saveError = CallerFactory<IClaimsService>.Instance.CLClaim(info, list, directsinfo, true, true,true);
 
-                    if (state == "")
+                    if (saveError == "")
                     {
                         MessageDxUtil.ShowTips("提交成功");
                         DialogResult = DialogResult.Yes;
