@@ -129,11 +129,11 @@ namespace Zendator.LMS.UI
             frInfor.DirectName = "理赔调查";
             frInfor.Description = txtResult.Text;
             // An empty return string means success; any other text is treated as failure.
-            string flag = CallerFactory<IClaimsService>.Instance.CLClaim(
+            string saveError = CallerFactory<IClaimsService>.Instance.CLClaim(
                 rInfo, l, frInfor, cbJiZhang.Checked,false,false);
             // After a save, only issuing the order (btnAudit) and btnOver stay open; the split can
             // no longer be edited.
-            if (flag == "")
+            if (saveError == "")
             {
                 MessageDxUtil.ShowTips("保存成功");
 
@@ -412,14 +412,14 @@ namespace Zendator.LMS.UI
                 return;
             }
 
-            bool flage;
+            bool billExists;
             #region 操作控制台判断
             // Users with SType 0 or 1 may open only bills that start or end at their own station;
             // all other users may open any existing bill.
             if (LoginUserInfo.SType != 1 && LoginUserInfo.SType != 0)
             {
-                flage = CallerFactory<IFreightBillService>.Instance.IsExistRecord("billid='" + txtBillId.Text.Replace("'", "''") + "'");
-                if (!flage)
+                billExists = CallerFactory<IFreightBillService>.Instance.IsExistRecord("billid='" + txtBillId.Text.Replace("'", "''") + "'");
+                if (!billExists)
                 {
                     MessageDxUtil.ShowTips("票号无效，请重新输入");
                     txtBillId.Text = "";
@@ -429,8 +429,8 @@ namespace Zendator.LMS.UI
             }
             else
             {
-                flage = CallerFactory<IFreightBillService>.Instance.IsExistRecord("billid='" + txtBillId.Text.Replace("'", "''") + "' and (StartStation ='" + LoginUserInfo.StationID + "' or EndStation='" + LoginUserInfo.StationID + "')");
-                if (!flage)
+                billExists = CallerFactory<IFreightBillService>.Instance.IsExistRecord("billid='" + txtBillId.Text.Replace("'", "''") + "' and (StartStation ='" + LoginUserInfo.StationID + "' or EndStation='" + LoginUserInfo.StationID + "')");
+                if (!billExists)
                 {
                     MessageDxUtil.ShowTips("票号无效，请重新输入");
                     txtBillId.Text = "";
