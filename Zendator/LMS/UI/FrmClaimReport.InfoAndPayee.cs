@@ -272,34 +272,34 @@ namespace Zendator.LMS.UI
 
 
         /// <summary>
-        /// Merges workers picked in the dialog into the liability list. The dialog fills info1 in
-        /// place, so an empty list means nothing was chosen.
+        /// Merges workers picked in the dialog into the liability list. The dialog fills
+        /// pickedDetails in place, so an empty list means nothing was chosen.
         /// </summary>
         private void btnBatchInsert_Click(object sender, EventArgs e)
         {
-            List<ClaimsDetailInfo> info1 = new List<ClaimsDetailInfo>();
-            FrmWorkersSignSel fm = new FrmWorkersSignSel(info1);
+            List<ClaimsDetailInfo> pickedDetails = new List<ClaimsDetailInfo>();
+            FrmWorkersSignSel fm = new FrmWorkersSignSel(pickedDetails);
             fm.ShowDialog();
-            if (info1.Count > 0)
+            if (pickedDetails.Count > 0)
             {
                 DataTable dt = new DataTable();
-                for (int i = 0; i < info1.Count; i++)
+                for (int i = 0; i < pickedDetails.Count; i++)
                 {
-                    ClaimsDetailInfo info2 = info1[i];
-                    ListViewItem lv = new ListViewItem(info2.DutyType);
-                    lv.SubItems.Add(info2.DutyId);
-                    lv.SubItems.Add(info2.DutyName);
-                    lv.SubItems.Add(info2.DutyPerson);
-                    lv.SubItems.Add(info2.DutyPersonName);
-                    lv.SubItems.Add(info2.DutyCost.ToString());
+                    ClaimsDetailInfo detail = pickedDetails[i];
+                    ListViewItem lv = new ListViewItem(detail.DutyType);
+                    lv.SubItems.Add(detail.DutyId);
+                    lv.SubItems.Add(detail.DutyName);
+                    lv.SubItems.Add(detail.DutyPerson);
+                    lv.SubItems.Add(detail.DutyPersonName);
+                    lv.SubItems.Add(detail.DutyCost.ToString());
                     // A worker code not found in TT_Workers leaves the row without a status
                     // column.
-                    dt = CallerFactory<IWorkersService>.Instance.SqlTable("select IsValid from TT_Workers where WorderCode='" + (info2.DutyPerson ?? "").Replace("'", "''") + "'");
+                    dt = CallerFactory<IWorkersService>.Instance.SqlTable("select IsValid from TT_Workers where WorderCode='" + (detail.DutyPerson ?? "").Replace("'", "''") + "'");
                     if (dt.Rows.Count > 0)
                     {
                         lv.SubItems.Add(dt.Rows[0]["IsValid"].ToString() == "0" ? "离职" : "在职");
                     }
-                    lv.Tag = info2;
+                    lv.Tag = detail;
 
                     // An existing row with the same type, unit and person is replaced by the new
                     // one, so picking someone twice never duplicates them. Removing during foreach
@@ -307,8 +307,8 @@ namespace Zendator.LMS.UI
                     // mid-loop and throw.
                     foreach (ListViewItem lvItem in this.lvDetail.Items)
                     {
-                        ClaimsDetailInfo info3 = lvItem.Tag as ClaimsDetailInfo;
-                        if (info3.DutyType == info2.DutyType && info3.DutyId == info2.DutyId && info3.DutyPerson == info2.DutyPerson)
+                        ClaimsDetailInfo existingDetail = lvItem.Tag as ClaimsDetailInfo;
+                        if (existingDetail.DutyType == detail.DutyType && existingDetail.DutyId == detail.DutyId && existingDetail.DutyPerson == detail.DutyPerson)
                         {
                             lvDetail.Items.Remove(lvItem);
                         }
@@ -319,8 +319,8 @@ namespace Zendator.LMS.UI
                 decimal allDutyCost = 0;
                 for (int i = 0; i < lvDetail.Items.Count; i++)
                 {
-                    ClaimsDetailInfo info2 = lvDetail.Items[i].Tag as ClaimsDetailInfo;
-                    allDutyCost += info2.DutyCost;
+                    ClaimsDetailInfo detail = lvDetail.Items[i].Tag as ClaimsDetailInfo;
+                    allDutyCost += detail.DutyCost;
                 }
                 // Both labels get the recomputed total rounded half away from zero to two places,
                 // e.g. 10.005 becomes 10.01; SetInfo compares lblMoney2 against the row sum.
