@@ -199,8 +199,8 @@ namespace Zendator.LMS.UI
             {
                 // A quick claim needs a claim already saved under this id. The id is quoted with
                 // doubled apostrophes because it is joined straight into the filter text.
-                ClaimsInfo cdInfo1 = Zendator.LMS.DALSQL.Claims.Instance.FindSingle("ClaimId='" + txtClaimId.Text.Trim().Replace("'", "''") + "'");
-                if (cdInfo1 == null)
+                ClaimsInfo savedClaim = Zendator.LMS.DALSQL.Claims.Instance.FindSingle("ClaimId='" + txtClaimId.Text.Trim().Replace("'", "''") + "'");
+                if (savedClaim == null)
                 {
                     MessageDxUtil.ShowTips("初次上报不能进行快速理赔，请先保存一次调查记录");
                     return;
