@@ -562,14 +562,14 @@ namespace Zendator.LMS.UI
                 txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[]{new CListItem("分理处", "0"),
                 new CListItem("分公司", "1"),
                 new CListItem("落货开发", "3"),
-                new CListItem("全部", "")}, (DataTable)null, "", "", "", false, "", true, "", null);
+                new CListItem("全部", "")}, null, "", "", "", false, "", true, "", null);
             }
             else if (dataType == "PayCostAll" || dataType == "PayCostAll".ToUpper())
             {
                 txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[]{new CListItem("分理处", "0"),
                 new CListItem("分公司", "1"),
                 new CListItem("落货开发", "3"),
-                new CListItem("全部", "")}, (DataTable)null, "", "", "", false, "", true, "", null);
+                new CListItem("全部", "")}, null, "", "", "", false, "", true, "", null);
 
             }
 
