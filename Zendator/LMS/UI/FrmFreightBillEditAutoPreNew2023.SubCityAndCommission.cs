@@ -7,7 +7,7 @@ using MELNEMEX.WareHouseMis.UI;
 namespace Zendator.LMS.UI
 {
     /// <summary>
-    /// 预开单界面调用而未写出的方法，做法同 FrmFreightBillEditAuto2023.7.cs 中的同名方法。
+    /// 预开单界面调用而未写出的方法，做法同 FrmFreightBillEditAuto2023.FeesAndFieldEvents.cs 中的同名方法。
     /// </summary>
     public partial class FrmFreightBillEditAutoPreNew2023 : BaseEditFormMY
     {

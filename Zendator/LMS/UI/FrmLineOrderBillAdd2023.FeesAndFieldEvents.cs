@@ -14,7 +14,7 @@ using Zendator.LMS.Facade;
 namespace Zendator.LMS.UI
 {
     /// <summary>
-    /// 线路开单界面的事件与计算（设计器接上的处理方法），取自 FrmFreightBillEditAuto2023.7.cs 中同名的方法。
+    /// 线路开单界面的事件与计算（设计器接上的处理方法），取自 FrmFreightBillEditAuto2023.FeesAndFieldEvents.cs 中同名的方法。
     /// </summary>
     public partial class FrmLineOrderBillAdd2023 : BaseEditFormMY
     {
