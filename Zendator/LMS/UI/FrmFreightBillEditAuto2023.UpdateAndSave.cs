@@ -139,7 +139,7 @@ namespace Zendator.LMS.UI
                         info.FillDate = StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString());
                         // Only a bill still in state 0 may be edited; any later state means it
                         // changed after the form was loaded.
-                        if (dt.Rows[0][1].ToString() != DALSQL.FreightState.GetDescription((DALSQL.FreightState.States)0))
+                        if (dt.Rows[0][1].ToString() != DALSQL.FreightState.GetDescription(DALSQL.FreightState.States.DY))
                         {
                             MessageDxUtil.ShowTips("票据状态发生改变，不能修改票据");
                             return false;
