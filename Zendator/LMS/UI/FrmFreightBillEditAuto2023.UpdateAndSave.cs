@@ -416,7 +416,7 @@ namespace Zendator.LMS.UI
                 // For "代扣", COD must be at least (declared value + carriage) × CommisionMin; e.g.
                 // 200 + 50 with a multiple of 2 needs at least 500. With no config row the
                 // multiple is 0 and any amount passes.
-                if ((decimal)Commision < (((decimal)FreightValue + Carriage) * Multiple))
+                if (Commision < ((FreightValue + Carriage) * Multiple))
                 {
                     MessageDxUtil.ShowTips("请增加代收货款");
                     txtCommision.Focus();
