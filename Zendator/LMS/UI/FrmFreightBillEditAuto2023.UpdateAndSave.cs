@@ -405,7 +405,7 @@ namespace Zendator.LMS.UI
             if (payment == "代扣")
             {
                 int Commision = StringExtensionMethod.ToInt32(this.txtCommision.Text, 0);
-                int FreightValue = StringExtensionMethod.ToInt32(this.txtSHFValue.Text, 0);
+                int SHFValue = StringExtensionMethod.ToInt32(this.txtSHFValue.Text, 0);
                 decimal Carriage = StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0);
                 int Multiple = 0;
                 SysConfigInfo syconfig = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='CommisionMin'");
@@ -413,10 +413,10 @@ namespace Zendator.LMS.UI
                 {
                     Multiple = StringExtensionMethod.ToInt32(syconfig.ConValue.ToString(), 0);
                 }
-                // For "代扣", COD must be at least (declared value + carriage) × CommisionMin; e.g.
+                // For "代扣", COD must be at least (delivery fee + carriage) × CommisionMin; e.g.
                 // 200 + 50 with a multiple of 2 needs at least 500. With no config row the
                 // multiple is 0 and any amount passes.
-                if (Commision < ((FreightValue + Carriage) * Multiple))
+                if (Commision < ((SHFValue + Carriage) * Multiple))
                 {
                     MessageDxUtil.ShowTips("请增加代收货款");
                     txtCommision.Focus();
