@@ -294,10 +294,10 @@ namespace Zendator.LMS.UI
             {
                 if (LoginUserInfo.MustBF)
                 {
-                    MemberSInfo num = CallerFactory<IMemberSService>.Instance.FindSingle(" MemberID='" + SqlEscape(txtSCardNum.Text.Trim()) + "'");
+                    MemberSInfo member = CallerFactory<IMemberSService>.Instance.FindSingle(" MemberID='" + SqlEscape(txtSCardNum.Text.Trim()) + "'");
                     // MustBF members need a declared value above 0 when the logged-in user's
-                    // MustBF flag is on; num is not checked for null.
-                    if (num.MustBF != "0" && this.txtFreightValue.Text.ToDecimal(0) == 0)
+                    // MustBF flag is on; member is not checked for null.
+                    if (member.MustBF != "0" && this.txtFreightValue.Text.ToDecimal(0) == 0)
                     {
                         MessageDxUtil.ShowTips("会员,声明价值必须大于0");
                         txtFreightValue.Focus();
