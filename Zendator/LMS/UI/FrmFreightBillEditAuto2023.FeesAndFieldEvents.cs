@@ -245,7 +245,7 @@ namespace Zendator.LMS.UI
                 if (subCity != null)
                 {
                     decimal cxpsFee = Math.Ceiling(txtCarriage.Text.ToDecimal(0) * subCity.CXPSRatio);
-                    txtCXPSFee.Text = (cxpsFee > (decimal)subCity.CXPSStartPrice ? cxpsFee : (decimal)subCity.CXPSStartPrice).ToString("f0");
+                    txtCXPSFee.Text = (cxpsFee > subCity.CXPSStartPrice ? cxpsFee : subCity.CXPSStartPrice).ToString("f0");
                 }
                 else
                 {
@@ -259,7 +259,7 @@ namespace Zendator.LMS.UI
                 if (subCity != null)
                 {
                     decimal cxpsFee = Math.Ceiling(costFee * 1.5m * subCity.CXPSRatio);
-                    txtCXPSFee.Text = (cxpsFee > (decimal)subCity.CXPSStartPrice ? cxpsFee : (decimal)subCity.CXPSStartPrice).ToString("f0");
+                    txtCXPSFee.Text = (cxpsFee > subCity.CXPSStartPrice ? cxpsFee : subCity.CXPSStartPrice).ToString("f0");
                 }
                 else
                 {
