@@ -448,7 +448,7 @@ namespace Zendator.LMS.UI
                 return false;
             }
 
-            if (StringExtensionMethod.ToDecimal(txtCarriage.Text) < (decimal)0.01)
+            if (StringExtensionMethod.ToDecimal(txtCarriage.Text) < 0.01M)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("运费不正确");
                 txtCarriage.Focus();
