@@ -378,7 +378,7 @@ namespace Zendator.LMS.UI
         /// <returns></returns>
         public override bool CheckInput()
         {
-            bool flag = true;
+            bool isValid = true;
             // Both stations reporting "0" for the outside flag maps to "1", and the check just
             // below then refuses the bill; only bills where at least one station is not "0" can
             // become a negotiated bill.
@@ -659,9 +659,9 @@ namespace Zendator.LMS.UI
                 return false;
             }
 
-            // flag is never changed after its declaration, so reaching this line always accepts
-            // the input.
-            return flag;
+            // isValid is never changed after its declaration, so reaching this line always
+            // accepts the input.
+            return isValid;
         }
         #endregion
     }
