@@ -342,8 +342,8 @@ namespace Zendator.LMS.UI
                 {
                     bIsEnableCost = (spinfo.IsEnableCost == "1");
                     bIsPriceLimit = (spinfo.IsPriceLimit == "1");
-                    // A user not allowed to see cost has the display box forced off, and line 351
-                    // then locks it.
+                    // A user not allowed to see cost has the display box forced off, and
+                    // cbDisplay.Enabled below then locks it.
                     if (!bIsEnableCost) cbDisplay.Checked = false;
                 }
             }
@@ -462,8 +462,9 @@ namespace Zendator.LMS.UI
                 return false;
             }
 
-            // Weight and volume are only required when either station is not "0"; since line 382
-            // already returned for the all-"0" case, in practice this block always runs here.
+            // Weight and volume are only required when either station is not "0"; since the check
+            // at the top already returned for the all-"0" case, in practice this block always runs
+            // here.
             if (labStartStationIsOutside.Text != "0" || labEndStationIsOutside.Text != "0")
             {
                 if (StringExtensionMethod.ToDecimal(txtWeight.Text) == 0)
