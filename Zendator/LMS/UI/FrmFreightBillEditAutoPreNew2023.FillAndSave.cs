@@ -694,7 +694,7 @@ namespace Zendator.LMS.UI
                     {
                         this.memberPoint.OldMemberId = "";
                         // New points = carriage / pointRate rounded down, e.g. 250 / 100 gives 2.
-                        this.memberPoint.Points = Convert.ToInt32(Math.Floor((double)carriage / (double)this.pointRate));
+                        this.memberPoint.Points = Convert.ToInt32(Math.Floor((double)carriage / this.pointRate));
                         this.memberPoint.Remark = "新增积分";
                     }
                     SaveAddNew();
