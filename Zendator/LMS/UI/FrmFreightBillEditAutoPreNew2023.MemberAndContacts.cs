@@ -52,23 +52,23 @@ namespace Zendator.LMS.UI
             {
                 if (info != null)
                 {
-                    decimal n = 0;
+                    decimal oldTotal = 0;
                     decimal sumbalancestation = info.Balance;//会员余额
 
                     decimal carriagetotal = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(txtCarriageTotal.Text, 0);//总运费
 
                     if (cmd == "update")
                     {
-                        var v = FreightBill_PreService.Instance.FindSingle("BillID='" + txtBillID.Text.Replace("'", "''") + "'");
-                        if (v != null)
+                        var oldBill = FreightBill_PreService.Instance.FindSingle("BillID='" + txtBillID.Text.Replace("'", "''") + "'");
+                        if (oldBill != null)
                         {
-                            if (v.Payment == "储值")
+                            if (oldBill.Payment == "储值")
                             {
-                                n = v.CarriageTotal;
+                                oldTotal = oldBill.CarriageTotal;
                             }
                         }
                     }
-                    if (sumbalancestation + n < carriagetotal)
+                    if (sumbalancestation + oldTotal < carriagetotal)
                     {
                         MessageDxUtil.ShowTips("会员卡余额不足，请充值");
                         return false;
