@@ -211,10 +211,10 @@ namespace Zendator.LMS.UI
             if (txtSCardNum.Text.Trim() == "") bHYMustBF = true;
             else
             {
-                var o = MemberSService.Instance.FindSingle("MemberID='" + txtSCardNum.Text.Trim().Replace("'", "''") + "'");
-                if (o != null)
+                var member = MemberSService.Instance.FindSingle("MemberID='" + txtSCardNum.Text.Trim().Replace("'", "''") + "'");
+                if (member != null)
                 {
-                    bHYMustBF = o.MustBF == "0" ? false : true;
+                    bHYMustBF = member.MustBF == "0" ? false : true;
                 }
                 else bHYMustBF = true;
             }
