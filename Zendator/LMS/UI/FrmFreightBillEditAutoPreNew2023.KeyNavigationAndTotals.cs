@@ -31,7 +31,7 @@ namespace Zendator.LMS.UI
             {
                 if (spayment != "")
                 {
-                    bool IsChange = false;
+                    bool exists = false;
                     string strPayment = spayment;
                     // A payment value that is not a row of dtPayment falls back to "提付", so the
                     // lookup never holds a value outside its list. When dtPayment is null, the
@@ -42,11 +42,11 @@ namespace Zendator.LMS.UI
                         {
                             if (strPayment == this.dtPayment.Rows[i]["payment"].ToString())
                             {
-                                IsChange = true;
+                                exists = true;
                                 break;
                             }
                         }
-                        if (!IsChange)
+                        if (!exists)
                         {
                             strPayment = "提付";
                         }
