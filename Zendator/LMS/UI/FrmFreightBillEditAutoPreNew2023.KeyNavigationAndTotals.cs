@@ -591,12 +591,12 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void SumYFHJ()
         {
-            decimal t = 0;
-            decimal.TryParse(this.labBFValue.Text, out t);
+            decimal bfValue = 0;
+            decimal.TryParse(this.labBFValue.Text, out bfValue);
             // Unparsable parts count as 0. For example, carriage 100, txtSHFValue 20 and
             // labBFValue 5 give a total of 125.
             this.txtCarriageTotal.Text = (this.txtCarriage.Text.ToDecimal(0M)
-                + this.txtSHFValue.Text.ToDecimal(0M) + t).ToString();
+                + this.txtSHFValue.Text.ToDecimal(0M) + bfValue).ToString();
         }
 
         /// <summary>
