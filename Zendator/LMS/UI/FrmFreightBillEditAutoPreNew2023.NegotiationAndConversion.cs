@@ -244,10 +244,10 @@ namespace Zendator.LMS.UI
                 Dictionary<string, string> parms = new Dictionary<string, string>();
                 parms.Add("@IDNumber", txtIDCard.Text.Trim());
                 billinfo.FP_Type = "5";     // 微机开票类型是5
-                string s = CallerFactory<IFreightBillService>.Instance.BillInsert(billinfo, direct, events, null, consume, memberPoint, "0", LoginUserInfo.SType, parms, null, ID);
-                if (s.Substring(0, 5) != "error")
+                string retID = CallerFactory<IFreightBillService>.Instance.BillInsert(billinfo, direct, events, null, consume, memberPoint, "0", LoginUserInfo.SType, parms, null, ID);
+                if (retID.Substring(0, 5) != "error")
                 {
-                    billinfo.BillID = txtBillID.Text = s;
+                    billinfo.BillID = txtBillID.Text = retID;
                     MessageDxUtil.ShowTips("开票成功");
                     string enddres = billinfo.EndStation;
                     //开单成功后 起始站也有可能改变
@@ -265,13 +265,13 @@ namespace Zendator.LMS.UI
                             print.PrintLabel(billinfo.BillID, txtPrintNum.Text, null);
                         }
                     }
-                    result = s;
+                    result = retID;
                 }
                 else
                 {
                     result = "";
-                    LogTextHelper.Error(s);
-                    MessageDxUtil.ShowError("开票失败:" + s.Remove(0, 6));
+                    LogTextHelper.Error(retID);
+                    MessageDxUtil.ShowError("开票失败:" + retID.Remove(0, 6));
                 }
             }
             catch (Exception ex)
