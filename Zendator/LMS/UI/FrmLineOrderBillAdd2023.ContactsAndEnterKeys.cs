@@ -31,10 +31,10 @@ namespace Zendator.LMS.UI
         {
             if (txtEndStation_New.EditValue != null && txtEndStation_New.EditValue.ToString() != "")
             {
-                string SubCity = txtEndStation_New.EditValue.ToString();
+                string strStation = txtEndStation_New.EditValue.ToString();
                 // Past receivers are looked up by the sender card number, the sender phone and the
                 // destination station, so a destination is needed before this lookup.
-                dtENameInfo = new MELNEMEX.WareHouseMis.UI.downLoad().GetENameInfo(txtSCardNum.Text.Trim(), txtSPhone.Text.Trim(), SubCity);
+                dtENameInfo = new MELNEMEX.WareHouseMis.UI.downLoad().GetENameInfo(txtSCardNum.Text.Trim(), txtSPhone.Text.Trim(), strStation);
                 if (dtENameInfo.Rows.Count > 0)
                 {
                     if (dtENameInfo.Rows.Count == 1)
@@ -58,7 +58,7 @@ namespace Zendator.LMS.UI
                     }
                     else if (dtENameInfo.Rows.Count > 1)
                     {
-                        FrmSendNameSelect frm = new FrmSendNameSelect("2", dtENameInfo, "1", SubCity);
+                        FrmSendNameSelect frm = new FrmSendNameSelect("2", dtENameInfo, "1", strStation);
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             this.txtEName.Text = frm.sendname;
@@ -98,7 +98,7 @@ namespace Zendator.LMS.UI
                     }
                     // ControlCommision runs after either the single match or the picker, even when
                     // the picker was cancelled.
-                    ControlCommision(SubCity);
+                    ControlCommision(strStation);
 
                 }
                 else
@@ -190,8 +190,8 @@ namespace Zendator.LMS.UI
         {
             if (txtEndStation_New.EditValue != null && txtEndStation_New.EditValue.ToString() != "")
             {
-                string SubCity = txtEndStation_New.EditValue.ToString();
-                dtENameInfo = new MELNEMEX.WareHouseMis.UI.downLoad().GetReceiverInfo("到货", txtEPhone.Text.Trim(), SubCity);
+                string strStation = txtEndStation_New.EditValue.ToString();
+                dtENameInfo = new MELNEMEX.WareHouseMis.UI.downLoad().GetReceiverInfo("到货", txtEPhone.Text.Trim(), strStation);
                 if (dtENameInfo.Rows.Count == 1)
                 {
                     this.txtEName.Text = dtENameInfo.Rows[0]["Reveiver"].ToString();
@@ -210,7 +210,7 @@ namespace Zendator.LMS.UI
                 }
                 else if (dtENameInfo.Rows.Count > 1)
                 {
-                    FrmSendNameSelect frm = new FrmSendNameSelect("2", dtENameInfo, "2", SubCity);
+                    FrmSendNameSelect frm = new FrmSendNameSelect("2", dtENameInfo, "2", strStation);
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         this.txtEName.Text = frm.sendname;
