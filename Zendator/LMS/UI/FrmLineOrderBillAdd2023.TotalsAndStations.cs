@@ -40,13 +40,13 @@ namespace Zendator.LMS.UI
 
         private void SumYFHJ()
         {
-            decimal xfValue = 0;
-            decimal.TryParse(labBFValue.Text, out xfValue);
+            decimal bfValue = 0;
+            decimal.TryParse(labBFValue.Text, out bfValue);
             if (labStartStationIsOutside.Text == "0" && labEndStationIsOutside.Text == "0")
             {
                 SetCostValue();
             }
-            txtCarriageTotal.Text = (txtCarriage.Text.ToDecimal(0) + txtSHFValue.Text.ToDecimal(0) + xfValue).ToString();
+            txtCarriageTotal.Text = (txtCarriage.Text.ToDecimal(0) + txtSHFValue.Text.ToDecimal(0) + bfValue).ToString();
         }
 
         private void SumBDYS()
