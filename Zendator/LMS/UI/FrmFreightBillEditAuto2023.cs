@@ -284,7 +284,7 @@ namespace Zendator.LMS.UI
             InitializeComponent();
             // Read once when the form is built; a null transaction means the query runs on its
             // own.
-            HaveNewCorpRatio = Zendator.LMS.DALSQL.SysCommon.HaveNewCorpRatio((System.Data.Common.DbTransaction)null);
+            HaveNewCorpRatio = Zendator.LMS.DALSQL.SysCommon.HaveNewCorpRatio(null);
 
             // Quick send can only be ticked when the login station supports fastest shipping.
             txtIsQuickSend.Enabled = base.LoginUserInfo.SSupportFastest == "1";
