@@ -319,7 +319,7 @@ namespace Zendator.LMS.UI
                 // filter.
                 dtPayment = CallerFactory<ICityPaymentService>.Instance.FindByView2("TM_CityPayment", "StationId='" + base.LoginUserInfo.StationID.Replace("'", "''") + "'", "ID");
                 // The lookup defaults to "提付" for new negotiated bills.
-                txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付", default(int?));
+                txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
                 txtTransType.Focus();
             }
             else if (type == "3")
