@@ -503,7 +503,7 @@ namespace Zendator.LMS.UI
         {
             List<string> billids = new List<string>();
             this.selectCount = 0;
-            bool flag = true;
+            bool canReprint = true;
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 string s = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
@@ -517,7 +517,7 @@ namespace Zendator.LMS.UI
                     // A single POSTIL-state row blocks the reprint of the whole selection.
                     if (state == FreightState.GetDescription(FreightState.States.POSTIL))
                     {
-                        flag = false;
+                        canReprint = false;
                     }
                     this.selectCount++;
                 }
@@ -536,7 +536,7 @@ namespace Zendator.LMS.UI
                     return;
                 }
 
-                if (!flag)
+                if (!canReprint)
                 {
                     MessageDxUtil.ShowTips("选中的记录有不符合补打的记录，请重新选择。");
                 }
