@@ -236,13 +236,13 @@ left join TM_CityList d on a.EndStation=d.StationID left join t_wx_user e on a.E
                             if (isWX == 1)
                             {
                                 //微信这时候开启了
-                                decimal shfvalue = new decimal();
+                                decimal shfvalue = 0;
 
                                 // A chat push happens only when the consignee has an OpenID and
                                 // TFSHF, SHFValue, PSFee and CXPSFee add up to exactly zero. Any
                                 // delivery or pickup charge means no chat push for that row.
-                                if (data.Rows[0]["OpenID"].ToString() != "" && row["TFSHF"].ToString().ToDecimal(new decimal())
-                                    + row["SHFValue"].ToString().ToDecimal(new decimal()) + row["PSFee"].ToString().ToDecimal(new decimal()) + row["CXPSFee"].ToString().ToDecimal(new decimal()) == new decimal())
+                                if (data.Rows[0]["OpenID"].ToString() != "" && row["TFSHF"].ToString().ToDecimal(0)
+                                    + row["SHFValue"].ToString().ToDecimal(0) + row["PSFee"].ToString().ToDecimal(0) + row["CXPSFee"].ToString().ToDecimal(0) == 0)
                                 {
                                     if (row["Payment"].ToString() == "提付")
                                     {
@@ -250,9 +250,9 @@ left join TM_CityList d on a.EndStation=d.StationID left join t_wx_user e on a.E
                                         // owes the freight. With Carriage 100, BFValue 2 and both
                                         // fees 0, this adds 102. Adding TFSHF 0 and Commision 500
                                         // below gives 602.
-                                        shfvalue = shfvalue + row["Carriage"].ToString().ToDecimal(new decimal()) + row["BFValue"].ToString().ToDecimal(new decimal()) + row["CXPSFee"].ToString().ToDecimal(new decimal()) + row["PSFee"].ToString().ToDecimal(new decimal());
+                                        shfvalue = shfvalue + row["Carriage"].ToString().ToDecimal(0) + row["BFValue"].ToString().ToDecimal(0) + row["CXPSFee"].ToString().ToDecimal(0) + row["PSFee"].ToString().ToDecimal(0);
                                     }
-                                    shfvalue = shfvalue + row["TFSHF"].ToString().ToDecimal(new decimal()) + row["Commision"].ToString().ToDecimal(new decimal());
+                                    shfvalue = shfvalue + row["TFSHF"].ToString().ToDecimal(0) + row["Commision"].ToString().ToDecimal(0);
                                     // The title is BillID and FreightNum joined by a dash, for
                                     // example "A123-5". The grid's data source must contain a TelE
                                     // column, or this line throws.
