@@ -88,11 +88,11 @@ namespace Zendator.LMS.UI
                 // needs a reason instead of being refused. Without a matching sub-city, or with a
                 // baseline of 0 or less, the limit stays at 100.
                 decimal percent = 100;
-                var facade1 = CallerFactory<ISubCityService>.Instance.FindSingle(
+                var subCity = CallerFactory<ISubCityService>.Instance.FindSingle(
                                     "subcityname='" + txtSubCity.Text.Trim().Replace("'", "''") + "'");
-                if (facade1 != null)
+                if (subCity != null)
                 {
-                    percent = facade1.ZZFBaseline > 0 ? facade1.ZZFBaseline * 100 : 100;
+                    percent = subCity.ZZFBaseline > 0 ? subCity.ZZFBaseline * 100 : 100;
                 }
                 // Cancelling the reason dialog aborts the whole confirmation. Any other result
                 // continues, with strReasonType and strReason saved on the model further down.
@@ -320,9 +320,9 @@ namespace Zendator.LMS.UI
                     // or not pickup was settled. Matching valid records for this carrier and
                     // sub-city get the new phone and address, and if none match a new record is
                     // inserted.
-                    var flag = CallerFactory<ISubTransferCompanyService>.Instance.IsExistRecord(
+                    var companyExists = CallerFactory<ISubTransferCompanyService>.Instance.IsExistRecord(
                                  " EnterpriseCode='" + txtZZCompany.EditValue.ToString().Replace("'", "''") + "' and SubCity='" + txtSubCityCode.Text.Trim().Replace("'", "''") + "' and IsValid='1'");
-                    if (flag)
+                    if (companyExists)
                     {
                         var list = CallerFactory<ISubTransferCompanyService>.Instance.Find(
                                  " EnterpriseCode='" + txtZZCompany.EditValue.ToString().Replace("'", "''") + "' and SubCity='" + txtSubCityCode.Text.Trim().Replace("'", "''") + "' and IsValid='1'");
