@@ -259,12 +259,12 @@ namespace Zendator.LMS.UI
             // Only valid carriers that belong to the logged-in station are offered. Single quotes
             // are doubled so that the station ID stays inside the SQL literal.
             Belong = CallerFactory<ICityListService>.Instance.SqlTable("select EnterpriseName,EnterpriseCode from dbo.TM_LogisticsEnterprise where BelongStationID='" + (LoginUserInfo.StationID ?? "").Replace("'", "''") + "' and IsValid='1' ");
-            CListItem[] obj = new CListItem[Belong.Rows.Count];
+            CListItem[] carrierItems = new CListItem[Belong.Rows.Count];
             for (int i = 0; i < Belong.Rows.Count; i++)
             {
-                obj[i] = new CListItem(Belong.Rows[i]["EnterpriseName"].ToString(), Belong.Rows[i]["EnterpriseCode"].ToString());
+                carrierItems[i] = new CListItem(Belong.Rows[i]["EnterpriseName"].ToString(), Belong.Rows[i]["EnterpriseCode"].ToString());
             }
-            ExtensionMethod.BindCustomGridLookUpEdit(txtZZCompany, obj);
+            ExtensionMethod.BindCustomGridLookUpEdit(txtZZCompany, carrierItems);
             txtZZCompany.Properties.PopupFormSize = new Size(200, 50);
             txtZZpayType.Enabled = false;
             CreateTable();
