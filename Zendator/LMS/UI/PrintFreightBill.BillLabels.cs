@@ -42,20 +42,20 @@ namespace Zendator.LMS.UI
                     return;
                 }
 
-                DataTable ddd = new DataTable();
+                DataTable dtBill = new DataTable();
                 #region 获取运单打印进度
 
                  // The bill id is embedded in the SQL text with single quotes doubled, so an id
                  // like a'b is searched as the literal a'b, and a null id searches for ''.
                  string sql = "select v.*,b.LineName,b.PlatCode,(case when v.EAddress<>SubCity and SubCity<>'' then '>'+v.EAddress+' >'+SubCity else (case when isnull(a.PStationID,'')<>'' then (case when a.IsOutSide='1' then '>'+g.StationName+' >'+a.StationName else '>'+a.StationName end) else '>'+a.StationName end )end) Router from v_FreightBillInfo v left join TM_CityList a on v.EndStation=a.StationID left join TT_LineMain b on a.LineID=b.ID left join tm_Citylist g on a.PStationID=g.StationID where billid='" + (BillID ?? "").Replace("'", "''") + "'";
 
-                ddd = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
+                dtBill = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
 
                 #endregion
 
                 // An unknown bill id prints the sample label rather than failing, with empty k and
                 // z so the sample uses its default barcode widths.
-                if (ddd.Rows.Count == 0)
+                if (dtBill.Rows.Count == 0)
                 {
                     
                     PrintLabelTest(labelModel, labelPortName, labelPort, "", "");
@@ -66,7 +66,7 @@ namespace Zendator.LMS.UI
                     
                     // Only the first matching row is printed. Extra rows for the same bill id are
                     // ignored.
-                    DataRow r = ddd.Rows[0];
+                    DataRow r = dtBill.Rows[0];
                     if (labelModel == "博思得QX/Q8")
                     {
                         //批量打印
