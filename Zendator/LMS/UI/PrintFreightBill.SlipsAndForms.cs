@@ -31,7 +31,7 @@ namespace Zendator.LMS.UI
         {
             // The pickup date is read from the database server's clock rather than the
             // workstation's, so every slip in one batch carries the same server date.
-            DateTime date = ((IBaseService<CommonFunctionInfo>)CallerFactory<ICommonFunctionService>.Instance).SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
+            DateTime date = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
 
             string PrintName = RegistryHelper.GetValue("FrmPrintSet_BillPrtName");
             for (int i = 0; i < dt.Rows.Count; i++)
