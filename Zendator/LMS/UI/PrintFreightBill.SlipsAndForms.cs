@@ -482,13 +482,13 @@ namespace Zendator.LMS.UI
             string strconn = cfg.ConnectionStrings.ConnectionStrings[connListKey].ConnectionString;
             // The string is rebuilt one segment at a time. Empty segments are dropped, and every
             // kept segment gets a trailing ';'.
-            string[] aa = strconn.Split(';');
+            string[] segments = strconn.Split(';');
             strconn = "";
-            foreach (string ss in aa)
+            foreach (string segment in segments)
             {
                 // Matching uses Contains, so any segment with this text is replaced, whatever its
                 // spacing or value.
-                if (ss.Contains("Initial Catalog"))
+                if (segment.Contains("Initial Catalog"))
                 {
 
                     // conValue holds server and catalog separated by '^'. For example, "srv01^LMS"
@@ -496,12 +496,12 @@ namespace Zendator.LMS.UI
                     // index 1 throw.
                     strconn += "Initial Catalog=" + dt.Rows[0]["conValue"].ToString().Split('^')[1] + ";";
                 }
-                else if (ss.Contains("Data Source"))
+                else if (segment.Contains("Data Source"))
                 {
                     strconn += "Data Source=" + dt.Rows[0]["conValue"].ToString().Split('^')[0] + ";";
                 }
                 else
-                { if (ss.Trim() != "") { strconn += ss + ";"; } }
+                { if (segment.Trim() != "") { strconn += segment + ";"; } }
             }
             cfg.ConnectionStrings.ConnectionStrings[connListKey].ConnectionString = strconn;
             // The change is written back to the application's own .config file on disk.
