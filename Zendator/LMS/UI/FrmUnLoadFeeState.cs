@@ -156,10 +156,10 @@ namespace Zendator.LMS.UI
 			// CityListDataTable; an ID with no match keeps its raw text.
 			if (e.Column.FieldName == "startstation".ToUpper() || e.Column.FieldName == "endstation".ToUpper())
 			{
-				DataRow[] array = base.CityListDataTable.Select("StationID='" + e.Value + "'");
-				if (array.Length > 0)
+				DataRow[] stationRows = base.CityListDataTable.Select("StationID='" + e.Value + "'");
+				if (stationRows.Length > 0)
 				{
-					e.DisplayText = array[0]["StationName"].ToString();
+					e.DisplayText = stationRows[0]["StationName"].ToString();
 				}
 			}
 			else if (e.Column.FieldName == "UNLOADFEESTATE")
@@ -177,8 +177,8 @@ namespace Zendator.LMS.UI
 						// an empty auditor name shows it as not needing audit, otherwise as
 						// audited.
 						DataRow dataRow = this.dtImport.Rows[e.ListSourceRowIndex];
-						string text = dataRow["UNLOADFEEAUDITER"].ToString();
-						if (text == "")
+						string auditer = dataRow["UNLOADFEEAUDITER"].ToString();
+						if (auditer == "")
 						{
 							e.DisplayText = "免审核";
 						}
@@ -232,24 +232,24 @@ namespace Zendator.LMS.UI
 			this.txtDate2.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 			// Each list item takes the name as display text and the code as value. So EditValue
 			// holds the code that GetConditionSql filters on.
-			DataTable dataTable = CallerFactory<IWorkersService>.Instance.SqlTable("select WorderCode,WorkerName from TT_Workers");
-			List<CListItem> list = new List<CListItem>();
-			int num = 0;
-			while (num < dataTable.Rows.Count)
+			DataTable workerTable = CallerFactory<IWorkersService>.Instance.SqlTable("select WorderCode,WorkerName from TT_Workers");
+			List<CListItem> workerItems = new List<CListItem>();
+			int i = 0;
+			while (i < workerTable.Rows.Count)
 			{
-				list.Add(new CListItem(dataTable.Rows[num]["WorkerName"].ToString(), dataTable.Rows[num]["WorderCode"].ToString()));
-				num++;
+				workerItems.Add(new CListItem(workerTable.Rows[i]["WorkerName"].ToString(), workerTable.Rows[i]["WorderCode"].ToString()));
+				i++;
 			}
-			this.txtWorkCode.BindDictItems(list, "");
-			DataTable dataTable2 = CallerFactory<IWorkgroupService>.Instance.SqlTable("select GroupCode,GroupName from TT_Workgroup");
-			List<CListItem> list2 = new List<CListItem>();
-			int num2 = 0;
-			while (num2 < dataTable2.Rows.Count)
+			this.txtWorkCode.BindDictItems(workerItems, "");
+			DataTable groupTable = CallerFactory<IWorkgroupService>.Instance.SqlTable("select GroupCode,GroupName from TT_Workgroup");
+			List<CListItem> groupItems = new List<CListItem>();
+			int j = 0;
+			while (j < groupTable.Rows.Count)
 			{
-				list2.Add(new CListItem(dataTable2.Rows[num2]["GroupName"].ToString(), dataTable2.Rows[num2]["GroupCode"].ToString()));
-				num2++;
+				groupItems.Add(new CListItem(groupTable.Rows[j]["GroupName"].ToString(), groupTable.Rows[j]["GroupCode"].ToString()));
+				j++;
 			}
-			this.txtGroupCode.BindDictItems(list2, "");
+			this.txtGroupCode.BindDictItems(groupItems, "");
 			this.txtEAddress.BindData();
 		}
 
@@ -289,10 +289,10 @@ namespace Zendator.LMS.UI
 					// are already audited, so two users auditing the same row change it only once.
 					// Quotes are doubled in both values so they stay inside the SQL string
 					// literals.
-					int num = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update tf_stationTruck set UnloadFeeState='1',UnloadFeeAuditer='" + auditer + "',UnloadFeeAuditDate=getdate() where UnloadFeeState='0' and id='" + focusedRowCellDisplayText.Replace("'", "''") + "'", null);
+					int updatedRows = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update tf_stationTruck set UnloadFeeState='1',UnloadFeeAuditer='" + auditer + "',UnloadFeeAuditDate=getdate() where UnloadFeeState='0' and id='" + focusedRowCellDisplayText.Replace("'", "''") + "'", null);
 					// A count of zero means the row was already audited or is gone. Returning here
 					// skips the reload, so the grid keeps what the user saw.
-					if (num > 0)
+					if (updatedRows > 0)
 					{
 						MessageDxUtil.ShowTips("审核成功！");
 					}
@@ -373,20 +373,19 @@ namespace Zendator.LMS.UI
 			// BuildConditionSql begins with "Where", but BindData adds its own " where ", so the
 			// keyword is stripped here. The worker, date and station clauses below all start with
 			// " and ".
-			string text = searchCondition.BuildConditionSql().Replace("Where", "");
+			string conditionSql = searchCondition.BuildConditionSql().Replace("Where", "");
 			if (this.txtWorkCode.EditValue != null && this.txtWorkCode.EditValue.ToString() != "")
 			{
 				// Both the code and the stored list are wrapped in commas, so only a whole entry
 				// matches. Example: code 12 matches ",3,12,5," but not ",112,".
-				text = text + " and charindex('," + this.txtWorkCode.EditValue.ToString().Replace("'", "''") + ",',','+WorkerCode+',' )>0";
+				conditionSql = conditionSql + " and charindex('," + this.txtWorkCode.EditValue.ToString().Replace("'", "''") + ",',','+WorkerCode+',' )>0";
 			}
 			string startDate = this.txtDate1.Text.Replace("'", "''");
 			if (this.txtType.Text == "装车")
 			{
-				string text2 = text;
-				text = string.Concat(new string[]
+				conditionSql = string.Concat(new string[]
 				{
-					text2,
+					conditionSql,
 					" and LDate>='",
 					startDate,
 					"' and LDate<'",
@@ -397,15 +396,14 @@ namespace Zendator.LMS.UI
 				// station. This matches the label switch in txtType_SelectedIndexChanged.
 				if (this.txtEAddress.CustomStationValue != "")
 				{
-					text = text + " and ArriveStation='" + this.txtEAddress.CustomStationValue.Replace("'", "''") + "'";
+					conditionSql = conditionSql + " and ArriveStation='" + this.txtEAddress.CustomStationValue.Replace("'", "''") + "'";
 				}
 			}
 			else if (this.txtType.Text == "卸车")
 			{
-				string text2 = text;
-				text = string.Concat(new string[]
+				conditionSql = string.Concat(new string[]
 				{
-					text2,
+					conditionSql,
 					" and SignDate>='",
 					startDate,
 					"' and SignDate<'",
@@ -414,15 +412,14 @@ namespace Zendator.LMS.UI
 				});
 				if (this.txtEAddress.CustomStationValue != "")
 				{
-					text = text + " and SendStation='" + this.txtEAddress.CustomStationValue.Replace("'", "''") + "'";
+					conditionSql = conditionSql + " and SendStation='" + this.txtEAddress.CustomStationValue.Replace("'", "''") + "'";
 				}
 			}
 			else
 			{
-				string text2 = text;
-				text = string.Concat(new string[]
+				conditionSql = string.Concat(new string[]
 				{
-					text2,
+					conditionSql,
 					" and SignDate>='",
 					startDate,
 					"' and SignDate<'",
@@ -431,18 +428,18 @@ namespace Zendator.LMS.UI
 				});
 				if (this.txtType.Text == "转运费")
 				{
-					text += " and FeeType='ZYF'";
+					conditionSql += " and FeeType='ZYF'";
 				}
 				else if (this.txtType.Text == "装车费新")
 				{
-					text += " and FeeType='ZCF'";
+					conditionSql += " and FeeType='ZCF'";
 				}
 				else
 				{
-					text += " and FeeType='XCF'";
+					conditionSql += " and FeeType='XCF'";
 				}
 			}
-			return text;
+			return conditionSql;
 		}
 
 		/// <summary>
@@ -494,9 +491,9 @@ namespace Zendator.LMS.UI
 				return;
 			}
 			string conditionSql = this.GetConditionSql();
-			string text = "";
-			string text2 = "";
-			string text3 = "TruckNum";
+			string selectColumns = "";
+			string fromTables = "";
+			string orderBy = "TruckNum";
 			string cmdText = "";
 			if (this.txtType.Text == "装车")
 			{
@@ -504,17 +501,17 @@ namespace Zendator.LMS.UI
 				{
 					// When WorkerNum is 0, pjfee is the whole fee, so there is no divide by zero.
 					// Example: fee 300 with 3 workers gives 100, and with 0 workers gives 300.
-					text = "'装车' as type,LDate,'' as SignDate,TruckNum,TruckCard,SendStation as startstation,ArriveStation as endstation,TruckCard,a.FeeTotal as Carriage,a.SignCheckCarriage,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,FactLoadFee as FactFee,case WorkerNum when 0 then FactLoadFee else FactLoadFee/WorkerNum end as pjfee,Remark,FactLoadFee2 as FactFee2";
+					selectColumns = "'装车' as type,LDate,'' as SignDate,TruckNum,TruckCard,SendStation as startstation,ArriveStation as endstation,TruckCard,a.FeeTotal as Carriage,a.SignCheckCarriage,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,FactLoadFee as FactFee,case WorkerNum when 0 then FactLoadFee else FactLoadFee/WorkerNum end as pjfee,Remark,FactLoadFee2 as FactFee2";
 				}
 				else if (this.txtSearchType.Text == "网点汇总")
 				{
-					text = "'装车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactLoadFee) as FactFee,sum(FactLoadFee2) as FactFee2";
+					selectColumns = "'装车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactLoadFee) as FactFee,sum(FactLoadFee2) as FactFee2";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					text = "'装车' as type,convert(varchar(10),LDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactLoadFee) as FactFee,sum(FactLoadFee2) as FactFee2";
+					selectColumns = "'装车' as type,convert(varchar(10),LDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactLoadFee) as FactFee,sum(FactLoadFee2) as FactFee2";
 				}
-				text2 = "TF_HQTruck a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
+				fromTables = "TF_HQTruck a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
 			else if (this.txtType.Text == "卸车")
 			{
@@ -523,69 +520,68 @@ namespace Zendator.LMS.UI
 					// For unloading detail, FactFee and FactFee2 count only once UnloadFeeState is
 					// '1'. The pjfee average uses the fee whatever the state. The WorkerNum 0 case
 					// returns the whole fee, so there is no divide by zero.
-					text = "'卸车' as type,LDate,SignDate,trucknum,TruckCard,SendStation as startstation,ArriveStation as endstation,TruckCard,a.FeeTotal as Carriage,a.SignCheckCarriage,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,Case when UnloadFeeState = '1' then FactUnloadFee else 0 end as FactFee,case WorkerNum when 0 then FactUnloadFee else FactUnloadFee/WorkerNum end as pjfee,Remark,Case when UnloadFeeState = '1' then FactUnloadFee2 else 0 end as FactFee2,UnloadFeeState,a.ID,a.Driver,UnloadFeeAuditDate,UnloadFeeAuditer,IsPayCash,PayBillCode";
+					selectColumns = "'卸车' as type,LDate,SignDate,trucknum,TruckCard,SendStation as startstation,ArriveStation as endstation,TruckCard,a.FeeTotal as Carriage,a.SignCheckCarriage,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,Case when UnloadFeeState = '1' then FactUnloadFee else 0 end as FactFee,case WorkerNum when 0 then FactUnloadFee else FactUnloadFee/WorkerNum end as pjfee,Remark,Case when UnloadFeeState = '1' then FactUnloadFee2 else 0 end as FactFee2,UnloadFeeState,a.ID,a.Driver,UnloadFeeAuditDate,UnloadFeeAuditer,IsPayCash,PayBillCode";
 				}
 				else if (this.txtSearchType.Text == "网点汇总")
 				{
-					text = "'卸车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
+					selectColumns = "'卸车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					text = "'卸车' as type,convert(varchar(10),SignDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
+					selectColumns = "'卸车' as type,convert(varchar(10),SignDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
 				}
-				text2 = "TF_StationTruck a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
+				fromTables = "TF_StationTruck a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
 			else if (this.txtType.Text == "转运费")
 			{
 				if (this.txtSearchType.Text == "明细查询")
 				{
-					text = "'转运费' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
+					selectColumns = "'转运费' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					text = "'转运费' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
+					selectColumns = "'转运费' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
 				}
-				text2 = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
+				fromTables = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
 			else if (this.txtType.Text == "装车费新")
 			{
 				if (this.txtSearchType.Text == "明细查询")
 				{
-					text = "'装车费新' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
+					selectColumns = "'装车费新' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					text = "'装车费新' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
+					selectColumns = "'装车费新' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
 				}
-				text2 = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
+				fromTables = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
 			else if (this.txtType.Text == "卸车费新")
 			{
 				if (this.txtSearchType.Text == "明细查询")
 				{
-					text = "'卸车费新' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
+					selectColumns = "'卸车费新' as type,trucknum,SignDate,WorkgroupID,GroupName,WorkerNum,WorkerCode,WorkersName,SumUnloadFee as FactFee2,SumUnloadFee/WorkerNum as pjfee";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					text = "'卸车费新' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
+					selectColumns = "'卸车费新' as type,convert(varchar(10),SignDate,121) LDate,WorkgroupID,GroupName,sum(SumUnloadFee) as FactFee2";
 				}
-				text2 = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
+				fromTables = "TFin_StationTruckScanFee a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
 			if (this.txtSearchType.Text == "明细查询")
 			{
 				this.searchtype = "明细查询";
-				string left = cmdText;
 				cmdText = string.Concat(new string[]
 				{
-					left,
+					cmdText,
 					"select ",
-					text,
+					selectColumns,
 					" from ",
-					text2,
+					fromTables,
 					" where ",
 					conditionSql,
 					" order by ",
-					text3,
+					orderBy,
 					" desc"
 				});
 			}
@@ -594,19 +590,18 @@ namespace Zendator.LMS.UI
 				this.searchtype = "网点汇总";
 				// Rows are grouped per sending/arriving station and work group, then ordered by
 				// sending station and group.
-				text3 = "SendStation,WorkgroupID";
-				string left = cmdText;
+				orderBy = "SendStation,WorkgroupID";
 				cmdText = string.Concat(new string[]
 				{
-					left,
+					cmdText,
 					"select ",
-					text,
+					selectColumns,
 					" from ",
-					text2,
+					fromTables,
 					" where ",
 					conditionSql,
 					" group by SendStation,ArriveStation,WorkgroupID,GroupName order by ",
-					text3,
+					orderBy,
 					" desc"
 				});
 			}
@@ -615,14 +610,13 @@ namespace Zendator.LMS.UI
 				this.searchtype = "日期汇总";
 				if (this.txtType.Text == "装车")
 				{
-					string left = cmdText;
 					cmdText = string.Concat(new string[]
 					{
-						left,
+						cmdText,
 						"select ",
-						text,
+						selectColumns,
 						" from ",
-						text2,
+						fromTables,
 						" where ",
 						conditionSql,
 						" group by convert(varchar(10),LDate,121),WorkgroupID,GroupName order by convert(varchar(10),LDate,121),WorkgroupID desc"
@@ -630,14 +624,13 @@ namespace Zendator.LMS.UI
 				}
 				else if (this.txtType.Text == "卸车")
 				{
-					string left = cmdText;
 					cmdText = string.Concat(new string[]
 					{
-						left,
+						cmdText,
 						"select ",
-						text,
+						selectColumns,
 						" from ",
-						text2,
+						fromTables,
 						" where ",
 						conditionSql,
 						" group by convert(varchar(10),SignDate,121),WorkgroupID,GroupName order by convert(varchar(10),SignDate,121),WorkgroupID desc"
@@ -645,14 +638,13 @@ namespace Zendator.LMS.UI
 				}
 				else
 				{
-					string left = cmdText;
 					cmdText = string.Concat(new string[]
 					{
-						left,
+						cmdText,
 						"select ",
-						text,
+						selectColumns,
 						" from ",
-						text2,
+						fromTables,
 						" where ",
 						conditionSql,
 						" group by convert(varchar(10),SignDate,121),WorkgroupID,GroupName order by convert(varchar(10),SignDate,121),WorkgroupID desc"
@@ -856,8 +848,8 @@ namespace Zendator.LMS.UI
 		{
 			// The suggested file name carries today's date as yyyyMMdd. An empty result means the
 			// save dialog was cancelled.
-			string text = FileDialogHelper.SaveExcel(string.Format("{0}.xls", "装卸费统计-" + DateTime.Now.ToString("yyyyMMdd")));
-			if (!string.IsNullOrEmpty(text))
+			string fileName = FileDialogHelper.SaveExcel(string.Format("{0}.xls", "装卸费统计-" + DateTime.Now.ToString("yyyyMMdd")));
+			if (!string.IsNullOrEmpty(fileName))
 			{
 				// This branches on searchtype from the last query, not the current combo box, so
 				// the export layout matches the columns actually in dtImport.
@@ -866,14 +858,14 @@ namespace Zendator.LMS.UI
 					if (this.dtImport != null && this.dtImport.Columns.Contains("Carriage"))
 					{
 						DataTable dataTable = DataTableHelper.CreateTable("序号|int,类型,出库日期,回签日期,单号,车牌号,起运站,到达站,本单运费,手核运费,装卸组,名称,人数,工号,装卸人员,装卸费,平均每人装卸费,单据备注,装卸费2");
-						int num = 1;
+						int serialNo = 1;
 						// With no rows, no file is written and nothing is reported.
 						if (this.dtImport != null && this.dtImport.Rows.Count > 0)
 						{
 							for (int i = 0; i < this.dtImport.Rows.Count; i++)
 							{
 								DataRow dataRow = dataTable.NewRow();
-								dataRow["序号"] = num++;
+								dataRow["序号"] = serialNo++;
 								dataRow["类型"] = this.dtImport.Rows[i]["type"].ToString();
 								dataRow["出库日期"] = this.dtImport.Rows[i]["LDate"].ToString();
 								dataRow["回签日期"] = this.dtImport.Rows[i]["SignDate"].ToString();
@@ -881,15 +873,15 @@ namespace Zendator.LMS.UI
 								dataRow["车牌号"] = this.dtImport.Rows[i]["TruckCard"].ToString();
 								// Station IDs are exported as names, as in the grid. An unknown ID
 								// leaves the cell empty.
-								DataRow[] array = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["startstation"].ToString() + "'");
-								if (array.Length > 0)
+								DataRow[] startStationRows = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["startstation"].ToString() + "'");
+								if (startStationRows.Length > 0)
 								{
-									dataRow["起运站"] = array[0]["StationName"].ToString();
+									dataRow["起运站"] = startStationRows[0]["StationName"].ToString();
 								}
-								DataRow[] array2 = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["endstation"].ToString() + "'");
-								if (array2.Length > 0)
+								DataRow[] endStationRows = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["endstation"].ToString() + "'");
+								if (endStationRows.Length > 0)
 								{
-									dataRow["到达站"] = array2[0]["StationName"].ToString();
+									dataRow["到达站"] = endStationRows[0]["StationName"].ToString();
 								}
 								dataRow["本单运费"] = this.dtImport.Rows[i]["Carriage"].ToString();
 								dataRow["手核运费"] = this.dtImport.Rows[i]["SignCheckCarriage"].ToString();
@@ -906,15 +898,15 @@ namespace Zendator.LMS.UI
 							}
 							try
 							{
-								string text2 = "";
-								AsposeExcelTools.DataTableToExcel2(dataTable, text, out text2);
-								if (!string.IsNullOrEmpty(text2))
+								string errorMessage = "";
+								AsposeExcelTools.DataTableToExcel2(dataTable, fileName, out errorMessage);
+								if (!string.IsNullOrEmpty(errorMessage))
 								{
-									MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", text2));
+									MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", errorMessage));
 								}
 								else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
 								{
-									Process.Start(text);
+									Process.Start(fileName);
 								}
 							}
 							catch (Exception ex)
@@ -930,13 +922,13 @@ namespace Zendator.LMS.UI
 						// The new fee types have no FactFee or freight columns, so their FactFee2
 						// goes into the 装卸费 column.
 						DataTable dataTable = DataTableHelper.CreateTable("序号|int,类型,回签日期,单号,装卸组,名称,人数,工号,装卸人员,装卸费,平均每人装卸费");
-						int num = 1;
+						int serialNo = 1;
 						if (this.dtImport != null && this.dtImport.Rows.Count > 0)
 						{
 							for (int i = 0; i < this.dtImport.Rows.Count; i++)
 							{
 								DataRow dataRow = dataTable.NewRow();
-								dataRow["序号"] = num++;
+								dataRow["序号"] = serialNo++;
 								dataRow["类型"] = this.dtImport.Rows[i]["type"].ToString();
 								dataRow["回签日期"] = this.dtImport.Rows[i]["SignDate"].ToString();
 								dataRow["单号"] = this.dtImport.Rows[i]["trucknum"].ToString();
@@ -951,15 +943,15 @@ namespace Zendator.LMS.UI
 							}
 							try
 							{
-								string text2 = "";
-								AsposeExcelTools.DataTableToExcel2(dataTable, text, out text2);
-								if (!string.IsNullOrEmpty(text2))
+								string errorMessage = "";
+								AsposeExcelTools.DataTableToExcel2(dataTable, fileName, out errorMessage);
+								if (!string.IsNullOrEmpty(errorMessage))
 								{
-									MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", text2));
+									MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", errorMessage));
 								}
 								else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
 								{
-									Process.Start(text);
+									Process.Start(fileName);
 								}
 							}
 							catch (Exception ex)
@@ -974,22 +966,22 @@ namespace Zendator.LMS.UI
 				else if (this.searchtype == "网点汇总")
 				{
 					DataTable dataTable = DataTableHelper.CreateTable("序号|int,起运站,到达站,本单运费,手核运费,装卸组,名称,装卸费,装卸费2");
-					int num = 1;
+					int serialNo = 1;
 					if (this.dtImport != null && this.dtImport.Rows.Count > 0)
 					{
 						for (int i = 0; i < this.dtImport.Rows.Count; i++)
 						{
 							DataRow dataRow = dataTable.NewRow();
-							dataRow["序号"] = num++;
-							DataRow[] array = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["startstation"].ToString() + "'");
-							if (array.Length > 0)
+							dataRow["序号"] = serialNo++;
+							DataRow[] startStationRows = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["startstation"].ToString() + "'");
+							if (startStationRows.Length > 0)
 							{
-								dataRow["起运站"] = array[0]["StationName"].ToString();
+								dataRow["起运站"] = startStationRows[0]["StationName"].ToString();
 							}
-							DataRow[] array2 = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["endstation"].ToString() + "'");
-							if (array2.Length > 0)
+							DataRow[] endStationRows = base.CityListDataTable.Select("StationID='" + this.dtImport.Rows[i]["endstation"].ToString() + "'");
+							if (endStationRows.Length > 0)
 							{
-								dataRow["到达站"] = array2[0]["StationName"].ToString();
+								dataRow["到达站"] = endStationRows[0]["StationName"].ToString();
 							}
 							dataRow["本单运费"] = this.dtImport.Rows[i]["Carriage"].ToString();
 							dataRow["手核运费"] = this.dtImport.Rows[i]["SignCheckCarriage"].ToString();
@@ -1001,15 +993,15 @@ namespace Zendator.LMS.UI
 						}
 						try
 						{
-							string text2 = "";
-							AsposeExcelTools.DataTableToExcel2(dataTable, text, out text2);
-							if (!string.IsNullOrEmpty(text2))
+							string errorMessage = "";
+							AsposeExcelTools.DataTableToExcel2(dataTable, fileName, out errorMessage);
+							if (!string.IsNullOrEmpty(errorMessage))
 							{
-								MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", text2));
+								MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", errorMessage));
 							}
 							else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
 							{
-								Process.Start(text);
+								Process.Start(fileName);
 							}
 						}
 						catch (Exception ex)
@@ -1023,13 +1015,13 @@ namespace Zendator.LMS.UI
 				else if (this.searchtype == "日期汇总")
 				{
 					DataTable dataTable = DataTableHelper.CreateTable("序号|int,日期,本单运费,手核运费,装卸组,名称,装卸费,装卸费2");
-					int num = 1;
+					int serialNo = 1;
 					if (this.dtImport != null && this.dtImport.Rows.Count > 0)
 					{
 						for (int i = 0; i < this.dtImport.Rows.Count; i++)
 						{
 							DataRow dataRow = dataTable.NewRow();
-							dataRow["序号"] = num++;
+							dataRow["序号"] = serialNo++;
 							// DataTable column lookup ignores case when there is no exact match,
 							// so "Ldate" finds the LDate alias.
 							dataRow["日期"] = this.dtImport.Rows[i]["Ldate"].ToString();
@@ -1049,15 +1041,15 @@ namespace Zendator.LMS.UI
 						}
 						try
 						{
-							string text2 = "";
-							AsposeExcelTools.DataTableToExcel2(dataTable, text, out text2);
-							if (!string.IsNullOrEmpty(text2))
+							string errorMessage = "";
+							AsposeExcelTools.DataTableToExcel2(dataTable, fileName, out errorMessage);
+							if (!string.IsNullOrEmpty(errorMessage))
 							{
-								MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", text2));
+								MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", errorMessage));
 							}
 							else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
 							{
-								Process.Start(text);
+								Process.Start(fileName);
 							}
 						}
 						catch (Exception ex)
