@@ -422,24 +422,24 @@ namespace Zendator.LMS.UI
 
         private bool InputCheck()
         {
-            bool flag = true;
+            bool isValid = true;
             if (this.txtClaimType.Text == "")
             {
                 MessageDxUtil.ShowTips("请选择赔付类型");
-                flag = false;
+                isValid = false;
             }
             // A total of zero is rejected because a payout needs a payment or a reduction amount.
             if (this.lblshzrje.Text.ToDecimal() == 0)
             {
                 MessageDxUtil.ShowTips("请输入赔付金额或减免金额");
-                flag = false;
+                isValid = false;
             }
             // A claimant type is required only when a payment amount (as opposed to only a
             // reduction) is present.
             if (this.txtClaimCost.Text.ToDecimal() > 0 && this.txtClaimantType.Text == "")
             {
                 MessageDxUtil.ShowTips("请选择赔付客户类型");
-                flag = false;
+                isValid = false;
             }
             //判断责任人数据合计
             decimal DutyCost_Total = 0;
@@ -456,9 +456,9 @@ namespace Zendator.LMS.UI
             if (DutyCost_Total != Convert.ToDecimal(this.lblshzrje.Text))
             {
                 MessageDxUtil.ShowTips("责任人金额合计与总金额不等");
-                flag = false;
+                isValid = false;
             }
-            return flag;
+            return isValid;
         }
 
         private void btnAddPay_Click(object sender, EventArgs e)
@@ -485,9 +485,9 @@ namespace Zendator.LMS.UI
                 directsInfo.OperStation = LoginUserInfo.StationID;
                 directsInfo.DirectName = "快速理赔生成赔付单";
                 directsInfo.Description = "";
-                bool flag = CallerFactory<IClaimsService>.Instance.CreateClaim(claiminfo, directsInfo, this.lblBillID.Text);
+                bool created = CallerFactory<IClaimsService>.Instance.CreateClaim(claiminfo, directsInfo, this.lblBillID.Text);
 
-                if (flag)
+                if (created)
                 {
                     lblAuditStateRecord.Text = "理赔结束";
                     lblAuditStateRecord.ForeColor = System.Drawing.Color.Green;
@@ -511,9 +511,9 @@ namespace Zendator.LMS.UI
                 directsInfo.OperStation = LoginUserInfo.StationID;
                 directsInfo.DirectName = "复核生成赔付单";
                 directsInfo.Description = "";
-                bool flag = CallerFactory<IClaimsService>.Instance.CreateClaim(claiminfo, directsInfo, this.lblBillID.Text);
+                bool created = CallerFactory<IClaimsService>.Instance.CreateClaim(claiminfo, directsInfo, this.lblBillID.Text);
 
-                if (flag)
+                if (created)
                 {
                     lblAuditStateRecord.Text = "理赔单已审核通过";
                     lblAuditStateRecord.ForeColor = System.Drawing.Color.Green;
@@ -610,9 +610,9 @@ namespace Zendator.LMS.UI
                 {
                     d.Add("@Type", "SHQuick");
                 }
-                bool flag = CallerFactory<IClaimsService>.Instance.AuditClaimPic(d, directsInfo);
+                bool audited = CallerFactory<IClaimsService>.Instance.AuditClaimPic(d, directsInfo);
 
-                if (flag)
+                if (audited)
                 {
                     bizAttachmentPic.ShowUpload = bizAttachmentPic.ShowDelete = false;
                     MessageDxUtil.ShowTips("资料审核成功");
@@ -903,7 +903,7 @@ namespace Zendator.LMS.UI
             info.OperStation = LoginUserInfo.StationID;
             info.DirectName = "理赔备注";
             info.Description = this.txtClaimDirect.Text;
-            bool flag = CallerFactory<IFreightClaimDirectsService>.Instance.Insert(info);
+            CallerFactory<IFreightClaimDirectsService>.Instance.Insert(info);
             this.txtClaimDirect.Text = "";
             BindData3();
         }

@@ -93,16 +93,16 @@ namespace Zendator.LMS.UI
             else
             {
                 DataRow dr = null;
-                bool flag = true;
+                bool isChecked = true;
                 if (SelectIndex == 0)
                 {
                     dr = winGridView1.GridView1.GetDataRow(winGridView1.GridView1.FocusedRowHandle);
-                    flag = Convert.ToBoolean(winGridView1.GridView1.GetRowCellValue(winGridView1.GridView1.FocusedRowHandle, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1]));
+                    isChecked = Convert.ToBoolean(winGridView1.GridView1.GetRowCellValue(winGridView1.GridView1.FocusedRowHandle, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1]));
                 }
                 else
                 {
                     dr = winGridView1.GridView1.GetDataRow(SelectIndex);
-                    flag = Convert.ToBoolean(winGridView1.GridView1.GetRowCellValue(SelectIndex, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1]));
+                    isChecked = Convert.ToBoolean(winGridView1.GridView1.GetRowCellValue(SelectIndex, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1]));
                 }
                 if (Type == "WK")
                 { 
@@ -112,14 +112,14 @@ namespace Zendator.LMS.UI
                         dr = winGridView1.GridView1.GetDataRow(i); 
                         if (transNo == dr["TransBillCode"].ToString())
                         {
-                            winGridView1.GridView1.SetRowCellValue(i, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1], flag);
+                            winGridView1.GridView1.SetRowCellValue(i, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1], isChecked);
                         }
                     }
                     GetStateInfo();
                 }
                 else
                 {
-                    if (flag)//勾选
+                    if (isChecked)//勾选
                     {
                         count = 1;
                         oldComm = Convert.ToDecimal(dr["Commision"].ToString());
@@ -128,7 +128,7 @@ namespace Zendator.LMS.UI
                         factComm = Convert.ToDecimal(dr["TCommison"].ToString()); 
                         GetStateInfo(dt);
                     }
-                    else if (flag == false)//取消
+                    else if (isChecked == false)//取消
                     {
                         count = -1;
                         oldComm = -Convert.ToDecimal(dr["Commision"].ToString());
@@ -568,7 +568,7 @@ namespace Zendator.LMS.UI
                 #region 回车选中
                 if (txtBillID.Text.Trim() != "")
                 {
-                    bool flag = false;
+                    bool found = false;
                     SelectIndex = 0;
                     int index = winGridView1.gridView1.FocusedRowHandle;
                     for (int i = 0; i < winGridView1.GridView1.RowCount; i++)
@@ -578,7 +578,7 @@ namespace Zendator.LMS.UI
                         if (Convert.ToString(dr2["BillID"].ToString()) == txtBillID.Text.Trim())
                         {
                             SelectIndex = i;
-                            flag = true;
+                            found = true;
                             winGridView1.gridView1.UnselectRow(index);
                             winGridView1.gridView1.SelectRow(i);
                             winGridView1.gridView1.FocusedRowHandle = winGridView1.gridView1.LocateByDisplayText(0, winGridView1.gridView1.Columns["BillID"], txtBillID.Text.Trim());
@@ -589,7 +589,7 @@ namespace Zendator.LMS.UI
                         }
                     }
                     SelectIndex = 0;
-                    if (!flag)
+                    if (!found)
                     {
                         MessageDxUtil.ShowTips("未找到票据信息"); 
                     }
@@ -640,11 +640,11 @@ namespace Zendator.LMS.UI
                     if (!string.IsNullOrEmpty(strFile))
                     {
                         DataTable dtOut = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable("序号,银行卡号,会员名称,转账金额,票号,备注");
-                        int num = 1;
+                        int serialNo = 1;
                         for (int i = 0; i < dtDown.Rows.Count; i++)
                         {
                             DataRow drExport = dtOut.NewRow();
-                            drExport["序号"] = num++;
+                            drExport["序号"] = serialNo++;
                             drExport["银行卡号"] = dtDown.Rows[i]["BankCard"].ToString();
                             drExport["会员名称"] = dtDown.Rows[i]["MemberName"].ToString();
                             drExport["转账金额"] = dtDown.Rows[i]["TCommison"].ToString();
@@ -683,14 +683,14 @@ namespace Zendator.LMS.UI
                     {
                         DataTable dtOut = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable("银行卡号,转账金额,会员名称,序号,票号");
                         //第一行列头
-                        int num = 1;
+                        int serialNo = 1;
                         for (int i = 0; i < dtDown.Rows.Count; i++)
                         {
                             DataRow drExport = dtOut.NewRow(); 
                             drExport["银行卡号"] = dtDown.Rows[i]["BankCard"].ToString();
                             drExport["转账金额"] = dtDown.Rows[i]["TCommison"].ToString();
                             drExport["会员名称"] = dtDown.Rows[i]["MemberName"].ToString();
-                            drExport["序号"] = num++;
+                            drExport["序号"] = serialNo++;
                             drExport["票号"] ="创新"+ dtDown.Rows[i]["BillID"].ToString();
                             dtOut.Rows.Add(drExport);
                         }
@@ -726,7 +726,6 @@ namespace Zendator.LMS.UI
                     {
                         DataTable dtMble = CallerFactory<IMemberSService>.Instance.SqlTable("select Tel,MemberID from tc_members where bankname='兴业' ");
                         DataTable dtOut = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable("序号,收款户名,收款账户,金额,运单号,手机号码（非必输）,备注(非必输)");
-                        int num = 1;
                         for (int i = 0; i < dtDown.Rows.Count; i++)
                         {
                             DataRow drExport = dtOut.NewRow();
@@ -786,11 +785,11 @@ namespace Zendator.LMS.UI
                         drExport["金额"] = dtDown.Compute("sum(TCommison)","").ToString();
 
                         dtOut.Rows.Add(drExport);
-                        int num = 1;
+                        int serialNo = 1;
                         for (int i = 0; i < dtDown.Rows.Count; i++)
                         {
                             drExport = dtOut.NewRow();
-                            drExport["编号"] = num++;
+                            drExport["编号"] = serialNo++;
                             drExport["姓名"] = dtDown.Rows[i]["MemberName"].ToString();
                             drExport["账号"] = dtDown.Rows[i]["BankCard"].ToString();
                             drExport["金额"] = dtDown.Rows[i]["TCommison"].ToString();
@@ -851,7 +850,6 @@ namespace Zendator.LMS.UI
                         DataTable dtMble = CallerFactory<IMemberSService>.Instance.SqlTable("select Tel,MemberID from tc_members where bankname='兴业' ");
                         DataTable dtOut = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable("序号,是否兴业银行账户,收款账号,收款户名,收款银行及营业网点,是否同城,汇入地址,转账金额,转账用途");
                       
-                        int num = 1;
                         for (int i = 0; i < dtDown.Rows.Count; i++)
                         {
                             DataRow drExport = dtOut.NewRow();

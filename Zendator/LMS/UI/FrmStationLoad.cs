@@ -575,8 +575,8 @@ namespace Zendator.LMS.UI
                         // "0" means load onto the trip and "1" means take off the trip. Any result
                         // of zero or below is reported as the trip having been deleted, and the
                         // lists are left unchanged.
-                        int num = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "0", billid);
-                        if (num <= 0)
+                        int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "0", billid);
+                        if (loadResult <= 0)
                         {
                             MessageDxUtil.ShowTips("车次已被删除，不能进行操作！");
                         }
@@ -664,8 +664,8 @@ namespace Zendator.LMS.UI
                         directInfo.OperType = "系统";
                         // "1" reverses the load for this waybill and logs it under the undo
                         // description.
-                        int num = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "1", billid);
-                        if (num <= 0)
+                        int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "1", billid);
+                        if (loadResult <= 0)
                         {
                             MessageDxUtil.ShowTips("车次已被删除，不能进行操作！");
                         }
@@ -758,19 +758,19 @@ namespace Zendator.LMS.UI
                         directInfo.Description = strDescript + ":" + this.txtTruckNum.Text;
                         directInfo.IfPublic = "0";
                         directInfo.OperType = "系统";
-                        int num = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "0", strBillID);
+                        int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "0", strBillID);
                         // The result is 1 for moved, 0 for nothing to operate on, and -1 for a
                         // deleted trip. Other values only refresh the totals.
-                        if (num == 1)
+                        if (loadResult == 1)
                         {
                             dtRight.Rows.InsertAt(row, 0);
                             dtLeft.Rows.RemoveAt(rowhandle);
                         }
-                        else if (num == 0)
+                        else if (loadResult == 0)
                         {
                             MessageDxUtil.ShowTips("没有货物可供操作！");
                         }
-                        else if (num == -1)
+                        else if (loadResult == -1)
                         {
                             MessageDxUtil.ShowTips("车次已被删除，不能进行操作！");
                         }
@@ -844,17 +844,17 @@ namespace Zendator.LMS.UI
                         directInfo.OperType = "系统";
                         // This undoes the load of one waybill. On success the row goes to the top
                         // of the waiting list.
-                        int num = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "1", strBillID);
-                        if (num == 1)
+                        int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(stationtruckInfo, directInfo, "1", strBillID);
+                        if (loadResult == 1)
                         {
                             dtLeft.Rows.InsertAt(row, 0);
                             dtRight.Rows.RemoveAt(rowhandle);
                         }
-                        else if (num == 0)
+                        else if (loadResult == 0)
                         {
                             MessageDxUtil.ShowTips("没有货物可供操作！");
                         }
-                        else if (num == -1)
+                        else if (loadResult == -1)
                         {
                             MessageDxUtil.ShowTips("车次已被删除，不能进行操作！");
                         }
@@ -908,8 +908,8 @@ namespace Zendator.LMS.UI
                 // The whole waiting list is sent in one call, with "0" for load. Only a result of
                 // 1 moves rows locally. A 0 means some waybill was already loaded elsewhere, and
                 // -1 means the trip was deleted.
-                int num = CallerFactory<IStationTruckService>.Instance.StationLoadBatch(dtLeft, directInfo, this.txtTruckNum.Text, "0", StruckID);
-                if (num == 1)
+                int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadBatch(dtLeft, directInfo, this.txtTruckNum.Text, "0", StruckID);
+                if (loadResult == 1)
                 {
                     for (int i = 0; i < rows.Length; i++)
                     {
@@ -939,11 +939,11 @@ namespace Zendator.LMS.UI
 
 
                 }
-                else if (num == 0)
+                else if (loadResult == 0)
                 {
                     MessageDxUtil.ShowTips("有货物已经被操作装车，不能进行批量装车！");
                 }
-                else if (num == -1)
+                else if (loadResult == -1)
                 {
                     MessageDxUtil.ShowTips("车次已被删除，不能进行批量装车！");
                 }
@@ -994,7 +994,7 @@ namespace Zendator.LMS.UI
             frm.directs.OperType = "系统";
             frm.carriage = this.txtCarriage2.Text;
             List<string> just = new List<string>();
-            int num = 0;//件数
+            int pieceCount = 0;//件数
             // Two counts are built here. The number of waybills counts each BillID once, and the
             // number of pieces adds up FreightNum over every row. For example, rows (A,3), (A,2),
             // (B,4) give 2 waybills and 9 pieces. A FreightNum that is not numeric counts as 0.
@@ -1004,9 +1004,9 @@ namespace Zendator.LMS.UI
                 {
                     just.Add(dtRight.Rows[i]["BillID"].ToString());//过滤单号票key
                 }
-                num = num + dtRight.Rows[i]["FreightNum"].ToString().ToInt32(0);
+                pieceCount = pieceCount + dtRight.Rows[i]["FreightNum"].ToString().ToInt32(0);
             }
-            frm.count = num.ToString();
+            frm.count = pieceCount.ToString();
             frm.freightcount = just.Count.ToString();
             frm.startstation = this.txtSaddress.Text;
             frm.dtDetail = dtRight;
@@ -1045,8 +1045,8 @@ namespace Zendator.LMS.UI
                 directInfo.OperType = "系统";
                 // This undoes the load of every loaded waybill in one call, with "1" for unload.
                 // It uses the same result codes as the bulk load.
-                int num = CallerFactory<IStationTruckService>.Instance.StationLoadBatch(dtRight, directInfo, this.txtTruckNum.Text, "1", StruckID);
-                if (num == 1)
+                int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadBatch(dtRight, directInfo, this.txtTruckNum.Text, "1", StruckID);
+                if (loadResult == 1)
                 {
                     for (int i = 0; i < rows.Length; i++)
                     {
@@ -1074,11 +1074,11 @@ namespace Zendator.LMS.UI
 
 
                 }
-                else if (num == 0)
+                else if (loadResult == 0)
                 {
                     MessageDxUtil.ShowTips("有货物已经被操作撤消装车，不能进行批量取消！");
                 }
-                else if (num == -1)
+                else if (loadResult == -1)
                 {
                     MessageDxUtil.ShowTips("车次已被删除，不能进行批量装车！");
                 }
