@@ -176,7 +176,7 @@ namespace Zendator.LMS.UI
                 // these columns by name, so renaming a column here means renaming it in every row
                 // block. 行号 is the only int column.
                 DataTable newdt = DataTableHelper.CreateTable("会计期间,凭证类别字,凭证类别排序号,凭证编号,行号|int,制单日期,附单据数,制单人,审核人,记账人,记账标志,出纳人,凭证标志,凭证头自定义项1,凭证头自定义项2,摘要,科目编码,币种,借方金额,贷方金额,外币借方金额,外币贷方金额,汇率,数量借方,数量贷方,结算方式编码,票号,票号发生日期,部门编码,职员编码,客户编码,供应商编码,项目大类编码,业务员,对方科目编码,银行帐两清标志,往来帐两清标志,是否核销,外部凭证帐套号,外部凭证会计年度,外部凭证系统名称,外部凭证系统版本号,外部凭证制单日期,外部凭证会计期间,外部凭证业务类型,外部凭证业务号,日期,标志,外部凭证单据号,凭证是否可修改,凭证分录是否可增删,凭证合计金额是否保值,分录数值是否可修改,分录科目是否可修改,分录受控科目可用状态,分录往来项是否可修改,分录部门是否可修改,分录项目是否可修改,分录往来项是否必输,自定义字段1,自定义字段2,自定义字段3,自定义字段4,自定义字段5,自定义字段6,自定义字段7,自定义字段8,自定义字段9,自定义字段10,现金项目编号,现金借方,现金贷方");
-                int num = 1;
+                int lineNo = 1;
                 // The two return-transfer fee types write their single total line first, then one
                 // credit line per outlet. Every other type writes the detail lines first and the
                 // total after them.
@@ -201,9 +201,9 @@ namespace Zendator.LMS.UI
                     dr["凭证类别字"] = "记";
                     dr["凭证类别排序号"] = "1";
                     dr["凭证编号"] = "179";
-                    // num runs across every line of the file. All lines share voucher number 179
+                    // lineNo runs across every line of the file. All lines share voucher number 179
                     // and form one voucher, numbered 1, 2, 3 and so on in write order.
-                    dr["行号"] = num++;
+                    dr["行号"] = lineNo++;
                     dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                     dr["附单据数"] = "-1";
                     dr["制单人"] = "张三";
@@ -298,7 +298,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -404,7 +404,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -537,7 +537,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -677,7 +677,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -770,7 +770,7 @@ namespace Zendator.LMS.UI
                     dr22["凭证类别字"] = "记";
                     dr22["凭证类别排序号"] = "1";
                     dr22["凭证编号"] = "179";
-                    dr22["行号"] = num++;
+                    dr22["行号"] = lineNo++;
                     dr22["制单日期"] = systime.ToString("yyyy-MM-dd");
                     dr22["附单据数"] = "-1";
                     dr22["制单人"] = "张三";
@@ -860,7 +860,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -973,7 +973,7 @@ namespace Zendator.LMS.UI
                         dr["凭证类别字"] = "记";
                         dr["凭证类别排序号"] = "1";
                         dr["凭证编号"] = "179";
-                        dr["行号"] = num++;
+                        dr["行号"] = lineNo++;
                         dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                         dr["附单据数"] = "-1";
                         dr["制单人"] = "张三";
@@ -1081,7 +1081,7 @@ namespace Zendator.LMS.UI
                             dr["凭证类别字"] = "记";
                             dr["凭证类别排序号"] = "1";
                             dr["凭证编号"] = "179";
-                            dr["行号"] = num++;
+                            dr["行号"] = lineNo++;
                             dr["制单日期"] = systime.ToString("yyyy-MM-dd");
                             dr["附单据数"] = "-1";
                             dr["制单人"] = "张三";

@@ -1382,8 +1382,8 @@ from TF_FreightBill a left join  dbo.TF_ThirdFreightInfo ON dbo.TF_ThirdFreightI
                                 {
                                     freightDirects.DirectName = "撤销送转";
                                     freightDirects.Description = dlgCX.memo;
-                                    int flag = CallerFactory<IThirdFreightInfoService>.Instance.ThirdFreihtUndo(dt, freightDirects, _State, parameters);
-                                    if (flag > 0)
+                                    int undoResult = CallerFactory<IThirdFreightInfoService>.Instance.ThirdFreihtUndo(dt, freightDirects, _State, parameters);
+                                    if (undoResult > 0)
                                     {
                                         MessageDxUtil.ShowTips("撤销成功！");
                                         this.BindData();
@@ -1422,21 +1422,21 @@ from TF_FreightBill a left join  dbo.TF_ThirdFreightInfo ON dbo.TF_ThirdFreightI
                                     // Negative results mean the service refused: -1 money
                                     // collected on delivery already settled, -2 freight already
                                     // settled, -3 freight already written off outside.
-                                    int flag = CallerFactory<IThirdFreightInfoService>.Instance.ThirdFreihtUndo(dt, freightDirects, _State, parameters);
-                                    if (flag > 0)
+                                    int undoResult = CallerFactory<IThirdFreightInfoService>.Instance.ThirdFreihtUndo(dt, freightDirects, _State, parameters);
+                                    if (undoResult > 0)
                                     {
                                         MessageDxUtil.ShowTips("撤销成功！");
                                         this.BindData();
                                     }
-                                    else if (flag == -1)
+                                    else if (undoResult == -1)
                                     {
                                         MessageDxUtil.ShowTips("该票货款已公司交账！请先撤销");
                                     }
-                                    else if (flag == -2)
+                                    else if (undoResult == -2)
                                     {
                                         MessageDxUtil.ShowTips("该票运费已公司交账！请先撤销");
                                     }
-                                    else if (flag == -3)
+                                    else if (undoResult == -3)
                                     {
                                         MessageDxUtil.ShowTips("该票运费已外部核销！不能撤销中转");
                                     }
@@ -1486,17 +1486,17 @@ from TF_FreightBill a left join  dbo.TF_ThirdFreightInfo ON dbo.TF_ThirdFreightI
                                         freightDirects.Description = dlg.memo;
                                         // "5" is the operation code passed to TakeManage for
                                         // undoing a pickup.
-                                        int flag = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dt, freightDirects, null, "5", this.LoginUserInfo.StationName, null, VipState, parameters);
-                                        if (flag > 0)
+                                        int undoResult = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dt, freightDirects, null, "5", this.LoginUserInfo.StationName, null, VipState, parameters);
+                                        if (undoResult > 0)
                                         {
                                             MessageDxUtil.ShowTips("撤销成功！");
                                             this.BindData();
                                         }
-                                        else if (flag == -1)
+                                        else if (undoResult == -1)
                                         {
                                             MessageDxUtil.ShowTips("该票做过回单返回，不能撤销");
                                         }
-                                        else if (flag == -2)
+                                        else if (undoResult == -2)
                                         {
                                             MessageDxUtil.ShowTips("该票做过货款核销，不能撤销");
                                         }

@@ -252,9 +252,9 @@ namespace Zendator.LMS.UI
             }
             else
             {
-                CListItem[] list1 = new CListItem[1];
-                list1[0] = new CListItem("分理处", "0");
-                txtCityType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, list1, null, "", "", "", false, "", true, "0", null);
+                CListItem[] cityTypeItems = new CListItem[1];
+                cityTypeItems[0] = new CListItem("分理处", "0");
+                txtCityType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, cityTypeItems, null, "", "", "", false, "", true, "0", null);
                 
                 txtSaddress.CustomBelongHQ = LoginUserInfo.BelongHQ;
                 txtSaddress.BindData();
@@ -265,15 +265,15 @@ namespace Zendator.LMS.UI
             // The default range runs from yesterday to today.
             txtSendDate1.Text = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
             txtSendDate2.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            CListItem[] list = new CListItem[5];
-            list[0] = new CListItem("未发车", "未发车");
-            list[1] = new CListItem("已发车", "已发车"); 
-            list[2] = new CListItem("未回签", "未回签"); 
-            list[3] = new CListItem("已回签", "已回签"); 
-            list[4] =new CListItem("全部","全部"); 
+            CListItem[] carStateItems = new CListItem[5];
+            carStateItems[0] = new CListItem("未发车", "未发车");
+            carStateItems[1] = new CListItem("已发车", "已发车"); 
+            carStateItems[2] = new CListItem("未回签", "未回签"); 
+            carStateItems[3] = new CListItem("已回签", "已回签"); 
+            carStateItems[4] =new CListItem("全部","全部"); 
             // The status defaults to 已回签 and is disabled, so users cannot change it here.
             // btnLoad_Click still switches it to 未发车 after a new sheet is created.
-            txtCarState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, list, null, "", "", "状态", false, "", true, "已回签", null);
+            txtCarState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, carStateItems, null, "", "", "状态", false, "", true, "已回签", null);
             txtCarState.Enabled = false;
         }
         #endregion
@@ -555,18 +555,18 @@ namespace Zendator.LMS.UI
                 {
                     // Operation "3" removes the sheet. A result above 0 means success, -1 means it
                     // is already loaded and 0 means failure. Any other value shows no message.
-                    int flag = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(model, null, "3", "");
+                    int loadResult = CallerFactory<IStationTruckService>.Instance.StationLoadOperation(model, null, "3", "");
                      
-                    if (flag > 0)
+                    if (loadResult > 0)
                     {
                         MessageDxUtil.ShowTips("删除成功！");
                         this.BindData();
                     }
-                    else if (flag == -1)
+                    else if (loadResult == -1)
                     {
                         MessageDxUtil.ShowTips("已经装车的记录不能删除！");
                     }
-                    else if (flag == 0)
+                    else if (loadResult == 0)
                         MessageDxUtil.ShowTips("删除失败！");
                 }
             }
@@ -590,7 +590,7 @@ namespace Zendator.LMS.UI
         //检查当前单号
         private bool CheckBillUsed(string TruckNum)
         { 
-           bool flag = false;
+           bool inUse = false;
             // A sheet counts as occupied only when another machine (stored MAC differs from this
             // one) touched it within the configured "TruckTime" minutes plus one. Both times come
             // from the same database row, so the client clock plays no part. Example: ConValue 5,
@@ -613,13 +613,13 @@ namespace Zendator.LMS.UI
                         {
                             if ((cdate - lastdate).TotalMinutes < syc.ConValue.ToInt32() + 1)
                             {
-                                flag = true; 
+                                inUse = true; 
                             }
                         }
                     }
                 }
             }
-            return flag;
+            return inUse;
         }
 
         private void txtCityType_EditValueChanged(object sender, EventArgs e)
