@@ -75,8 +75,8 @@ namespace Zendator.LMS.UI
                     DataRow dr1 = this.winGridView1.gridView1.GetDataRow(i);
                     // The grid's last column is the check-mark column shown by ShowCheckBox, so
                     // its value read as text is "True" or "False".
-                    string flag = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
-                    if (flag == "True")
+                    string checkedText = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
+                    if (checkedText == "True")
                     {
                         dr = dt.NewRow();
                         dr["ID"] = Convert.ToString(dr1["ID"].ToString());
@@ -100,7 +100,7 @@ namespace Zendator.LMS.UI
                         lblcxpsfee.Text = Convert.ToDecimal(dr1["CXPSFee"].ToString()).ToString("f0");
                         GetStateInfo(dt);
                     }
-                    else if (flag == "False")
+                    else if (checkedText == "False")
                     {
                         GetStateInfo(dt);
                     }
@@ -633,9 +633,9 @@ namespace Zendator.LMS.UI
                 dt.Clear();
                 for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
                 {
-                    string flag = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
+                    string checkedText = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
                     DataRow dr1 = this.winGridView1.gridView1.GetDataRow(i);
-                    if (flag == "True")
+                    if (checkedText == "True")
                     {
                         dr = dt.NewRow();
                         dr["ID"] = Convert.ToString(dr1["ID"].ToString());
@@ -875,9 +875,9 @@ namespace Zendator.LMS.UI
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
 
-                string flag = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
+                string checkedText = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
                 DataRow dr1 = this.winGridView1.gridView1.GetDataRow(i);
-                if (flag == "True")
+                if (checkedText == "True")
                 {
                     dr = dt.NewRow();
                     dr["ID"] = Convert.ToString(dr1["ID"].ToString());
@@ -1003,9 +1003,9 @@ namespace Zendator.LMS.UI
                 for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
                 {
 
-                    string flag = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
+                    string checkedText = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
                     DataRow dr1 = this.winGridView1.gridView1.GetDataRow(i);
-                    if (flag == "True")
+                    if (checkedText == "True")
                     {
                         dr = dt.NewRow();
                         dr["ID"] = Convert.ToString(dr1["ID"].ToString());

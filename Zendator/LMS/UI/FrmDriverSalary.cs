@@ -243,8 +243,8 @@ namespace Zendator.LMS.UI
 				return;
 			}
 			string auditer = (base.LoginUserInfo.FullName ?? "").Replace("'", "''");
-			int num = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update tf_stationTruck set DriverFeeState='1',DriverFeeAuditer='" + auditer + "',DriverFeeAuditDate=getdate() where DriverFeeState='0' and id=" + focusedRowCellDisplayText);
-			if (num > 0)
+			int updatedRows = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update tf_stationTruck set DriverFeeState='1',DriverFeeAuditer='" + auditer + "',DriverFeeAuditDate=getdate() where DriverFeeState='0' and id=" + focusedRowCellDisplayText);
+			if (updatedRows > 0)
 			{
 				MessageDxUtil.ShowTips("审核成功！");
 			}
@@ -496,11 +496,11 @@ namespace Zendator.LMS.UI
 			if (searchtype == "明细查询")
 			{
 				DataTable dataTable = DataTableHelper.CreateTable("序号|int,发车时间,发车网点编码,发车网点名称,车次编号,车牌号,司机工号,司机姓名,电话,车费结算,总运值,计算运值,盘货费,司机提成,备注");
-				int num = 1;
+				int serialNo = 1;
 				for (int i = 0; i < dtinfo.Rows.Count; i++)
 				{
 					DataRow dataRow = dataTable.NewRow();
-					dataRow["序号"] = num++;
+					dataRow["序号"] = serialNo++;
 					dataRow["发车时间"] = dtinfo.Rows[i]["LDate"].ToString();
 					dataRow["发车网点编码"] = dtinfo.Rows[i]["SendStation"].ToString();
 					for (int j = 0; j < CityListDataTable.Rows.Count; j++)
@@ -543,37 +543,37 @@ namespace Zendator.LMS.UI
 			}
 			else
 			{
-				DataTable dataTable2 = DataTableHelper.CreateTable("序号|int,司机工号,司机姓名,电话,总运值,计算运值,盘货费,司机提成");
-				int num2 = 1;
+				DataTable summaryTable = DataTableHelper.CreateTable("序号|int,司机工号,司机姓名,电话,总运值,计算运值,盘货费,司机提成");
+				int serialNo = 1;
 				for (int k = 0; k < dtinfo.Rows.Count; k++)
 				{
-					DataRow dataRow2 = dataTable2.NewRow();
-					dataRow2["序号"] = num2++;
-					dataRow2["司机工号"] = dtinfo.Rows[k]["Driver"].ToString();
-					dataRow2["司机姓名"] = dtinfo.Rows[k]["DriverName"].ToString();
-					dataRow2["电话"] = dtinfo.Rows[k]["DriverPhone"].ToString();
-					dataRow2["总运值"] = dtinfo.Rows[k]["FeeTotal"].ToString();
-					dataRow2["计算运值"] = dtinfo.Rows[k]["FeeC"].ToString();
-					dataRow2["盘货费"] = dtinfo.Rows[k]["TruckFee"].ToString();
-					dataRow2["司机提成"] = dtinfo.Rows[k]["DriverRoyalty"].ToString();
-					dataTable2.Rows.Add(dataRow2);
+					DataRow summaryRow = summaryTable.NewRow();
+					summaryRow["序号"] = serialNo++;
+					summaryRow["司机工号"] = dtinfo.Rows[k]["Driver"].ToString();
+					summaryRow["司机姓名"] = dtinfo.Rows[k]["DriverName"].ToString();
+					summaryRow["电话"] = dtinfo.Rows[k]["DriverPhone"].ToString();
+					summaryRow["总运值"] = dtinfo.Rows[k]["FeeTotal"].ToString();
+					summaryRow["计算运值"] = dtinfo.Rows[k]["FeeC"].ToString();
+					summaryRow["盘货费"] = dtinfo.Rows[k]["TruckFee"].ToString();
+					summaryRow["司机提成"] = dtinfo.Rows[k]["DriverRoyalty"].ToString();
+					summaryTable.Rows.Add(summaryRow);
 				}
 				try
 				{
-					AsposeExcelTools.DataTableToExcel2(dataTable2, filePath, out var msg2);
-					if (!string.IsNullOrEmpty(msg2))
+					AsposeExcelTools.DataTableToExcel2(summaryTable, filePath, out var msg);
+					if (!string.IsNullOrEmpty(msg))
 					{
-						MessageDxUtil.ShowError($"导出Excel出现错误：{msg2}");
+						MessageDxUtil.ShowError($"导出Excel出现错误：{msg}");
 					}
 					else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
 					{
 						Process.Start(filePath);
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					LogTextHelper.Error(ex2);
-					MessageDxUtil.ShowError(ex2.Message);
+					LogTextHelper.Error(ex);
+					MessageDxUtil.ShowError(ex.Message);
 				}
 			}
 		}

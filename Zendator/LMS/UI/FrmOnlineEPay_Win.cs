@@ -325,17 +325,17 @@ namespace Zendator.LMS.UI
             int nbytes = 0;
             for (int i = 0; i < str.Length; i++)
             {
-                int num = 0;
+                int byteValue = 0;
                 if (str[i] == "")
                 {
                     continue;
                 }
                 // A token that is not valid hex throws here, outside the try block below. Only
                 // values above 255 reach the "byte out of range" message.
-                num = Convert.ToInt32(str[i], 16);
+                byteValue = Convert.ToInt32(str[i], 16);
                 try
                 {
-                    buffer[nbytes] = Convert.ToByte(num);
+                    buffer[nbytes] = Convert.ToByte(byteValue);
                 }
                 catch (System.Exception)
                 {
