@@ -241,15 +241,15 @@ namespace Zendator.LMS.UI
                 }
 
                 /*重复性检查机*/
-                bool flag = CallerFactory<IWorkgroupService>.Instance.IsExistKey("GroupCode", info.GroupCode);
-                if (flag == true)
+                bool exists = CallerFactory<IWorkgroupService>.Instance.IsExistKey("GroupCode", info.GroupCode);
+                if (exists == true)
                 {
                     MessageDxUtil.ShowTips("指定的【装卸组编码】已经存在，不能重复添加，请修改");
                     txtGroupCode.Focus();
                     return false;
                 }
-                 flag = CallerFactory<IWorkgroupService>.Instance.IsExistKey("GroupName", info.GroupName);
-                if (flag == true)
+                 exists = CallerFactory<IWorkgroupService>.Instance.IsExistKey("GroupName", info.GroupName);
+                if (exists == true)
                 {
                     MessageDxUtil.ShowTips("指定的【装卸组名称】已经存在，不能重复添加，请修改");
                     txtGroupName.Focus();
@@ -311,8 +311,8 @@ namespace Zendator.LMS.UI
             if (info != null)
             {
                 SetInfo(info);
-                bool flag = CallerFactory<IWorkgroupService>.Instance.IsExistRecord("GroupName='" + info.GroupName.Replace("'", "''") + "' and id!=" + ID);
-                if (flag == true)
+                bool exists = CallerFactory<IWorkgroupService>.Instance.IsExistRecord("GroupName='" + info.GroupName.Replace("'", "''") + "' and id!=" + ID);
+                if (exists == true)
                 {
                     MessageDxUtil.ShowTips("指定的【装卸组名称】已经存在，不能重复添加，请修改");
                     txtGroupName.Focus();
@@ -322,8 +322,8 @@ namespace Zendator.LMS.UI
                 {
                     try
                     {
-                        bool flag2 = CallerFactory<IWorkgroupService>.Instance.Update(info, ID);
-                        if (flag2)
+                        bool updated = CallerFactory<IWorkgroupService>.Instance.Update(info, ID);
+                        if (updated)
                         {
                             return true;
                         }

@@ -310,8 +310,8 @@ namespace Zendator.LMS.UI
             info.Recorder = this.LoginUserInfo.FullName;
             try
             {
-                int flag = CallerFactory<IOilCardDetailService>.Instance.OilCardManage(info, 1);//保存info中的数据
-                if (flag > 0)
+                int saveResult = CallerFactory<IOilCardDetailService>.Instance.OilCardManage(info, 1);//保存info中的数据
+                if (saveResult > 0)
                 {
                     // The new record's ID is not returned by OilCardManage, so it is looked up
                     // again by its field values to print it. Cost and Amount are compared as
@@ -360,8 +360,8 @@ namespace Zendator.LMS.UI
                 {
                     // Update does not re-run the balance or mileage rules; only the card's active
                     // state is checked again.
-                    bool flag = CallerFactory<IOilCardDetailService>.Instance.Update(info, info.ID);//保存info中的数据
-                    if (flag)
+                    bool updated = CallerFactory<IOilCardDetailService>.Instance.Update(info, info.ID);//保存info中的数据
+                    if (updated)
                     {
                         return true;
                     }
@@ -561,8 +561,8 @@ namespace Zendator.LMS.UI
             // Disabled before the service call so a second click cannot post the same refuelling
             // twice; every path after the call re-enables it or closes the form.
             btnSave.Enabled = false;
-            int flag = CallerFactory<IOilCardDetailService>.Instance.OilCardManage(info, 1);//保存info中的数据
-            if (flag > 0)
+            int saveResult = CallerFactory<IOilCardDetailService>.Instance.OilCardManage(info, 1);//保存info中的数据
+            if (saveResult > 0)
             {
                 // Same look-up as in SaveAddNew; the print dialog is modal, so the form closes
                 // only after printing is dismissed.
@@ -617,8 +617,8 @@ namespace Zendator.LMS.UI
                     // state must be assigned by the caller before showing it.
                     btnCZ.Enabled = false;
 
-                    bool flag = CallerFactory<IOilCardDetailService>.Instance.OilCardCZ(this.ID);
-                    if (flag)
+                    bool reversed = CallerFactory<IOilCardDetailService>.Instance.OilCardCZ(this.ID);
+                    if (reversed)
                     {
                         MessageDxUtil.ShowTips("冲正成功");
                         this.DialogResult = DialogResult.OK;

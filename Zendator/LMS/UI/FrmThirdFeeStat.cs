@@ -729,7 +729,7 @@ namespace Zendator.LMS.UI
         {
             if (e.KeyCode == Keys.Return)
             {
-                bool flag = false;
+                bool found = false;
                 //查询票号是否存在
                 if (txtBillidcheck.Text.Trim() != "" && winGridView1.gridView1.RowCount > 0)
                 {
@@ -739,11 +739,11 @@ namespace Zendator.LMS.UI
                         string bill = winGridView1.gridView1.GetRowCellValue(i, "BILLID").ToString();
                         if (bill == txtBillidcheck.Text.Trim())
                         {
-                            string flag2 =
+                            string checkedText =
                                 Convert.ToString(winGridView1.gridView1.GetRowCellValue(i,
                                     winGridView1.gridView1.Columns[winGridView1.gridView1.Columns.Count - 1]));
                             //判断是否勾选
-                            if (flag2 == "False")
+                            if (checkedText == "False")
                             {
                                 winGridView1.gridView1.UnselectRow(rowhandlenow);
                                 winGridView1.gridView1.SelectRow(i);
@@ -752,7 +752,7 @@ namespace Zendator.LMS.UI
                                 winGridView1.gridView1.FocusedRowHandle = winGridView1.gridView1.LocateByDisplayText(0,
                                     winGridView1.gridView1.Columns["BILLID"], bill);
                             }
-                            flag = true;
+                            found = true;
                         }
                     }
                 }
@@ -764,11 +764,11 @@ namespace Zendator.LMS.UI
                         string bill = winGridView2.gridView1.GetRowCellValue(i, "BILLID").ToString();
                         if (bill == txtBillidcheck.Text.Trim())
                         {
-                            string flag2 =
+                            string checkedText =
                                 Convert.ToString(winGridView2.gridView1.GetRowCellValue(i,
                                     winGridView2.gridView1.Columns[winGridView2.gridView1.Columns.Count - 1]));
                             //判断是否勾选
-                            if (flag2 == "False")
+                            if (checkedText == "False")
                             {
                                 winGridView2.gridView1.UnselectRow(rowhandlenow);
                                 winGridView2.gridView1.SelectRow(i);
@@ -778,11 +778,11 @@ namespace Zendator.LMS.UI
                                     winGridView2.gridView1.Columns["BILLID"], bill);
 
                             }
-                            flag = true;
+                            found = true;
                         }
                     }
                 }
-                if (!flag)
+                if (!found)
                 {
                     MessageDxUtil.ShowTips("查询不到相对应的票号");
                 }
