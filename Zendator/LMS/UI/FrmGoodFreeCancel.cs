@@ -523,7 +523,7 @@ namespace Zendator.LMS.UI
         private void btnUndoFreeze_Click(object sender, EventArgs e)
         {
             string ids = "";
-            int num = 0;
+            int selectedCount = 0;
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 // Same selection rule as the cancel-delivery action: the last column must hold
@@ -534,10 +534,10 @@ namespace Zendator.LMS.UI
                 {
                     DataRow dr = winGridView1.gridView1.GetDataRow(i);
                     ids += dr["ID"].ToString() + ",";
-                    num++;
+                    selectedCount++;
                 }
             }
-            if (num <= 0)
+            if (selectedCount <= 0)
             {
                 MessageDxUtil.ShowTips("没有选择记录，不能进行操作");
                 return;
@@ -582,7 +582,7 @@ namespace Zendator.LMS.UI
         private void btnQXFH_Click(object sender, EventArgs e)
         {
             string ids = "";
-            int num = 0;
+            int selectedCount = 0;
             string pkid = "";
             string state = "";
             string id = "";
@@ -609,17 +609,17 @@ namespace Zendator.LMS.UI
                         MessageDxUtil.ShowTips("状态【" + state + "】，不能取消发货！");
                         return;
                     }
-                    num++;
+                    selectedCount++;
                 }
             }
             // Exactly one selected row is allowed, so pkid and id always come from that single row
             // when the dialog opens.
-            if (num == 0)
+            if (selectedCount == 0)
             {
                 MessageDxUtil.ShowTips("请选择记录！");
                 return;
             }
-            else if (num > 1)
+            else if (selectedCount > 1)
             {
                 MessageDxUtil.ShowTips("取消发货只能针对一条记录操作！");
                 return;

@@ -1104,7 +1104,7 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
         {
             dtSelect.Clear();
             string IsBTWF = "0";
-            int num = 0;
+            int selectedCount = 0;
             string billProperty = "";
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
@@ -1117,15 +1117,15 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
                     starstation = Convert.ToString(dr["StartStation"].ToString());
                     IsBTWF = dr["IsBTWF"].ToString();
                     billProperty = dr["BillProperty"].ToString();
-                    num++;
+                    selectedCount++;
                 }
             }
-            if (num == 0)
+            if (selectedCount == 0)
             {
                 MessageDxUtil.ShowTips("请选择记录！");
                 return;
             }
-            else if (num > 1)
+            else if (selectedCount > 1)
             {
                 MessageDxUtil.ShowTips("原返操作只能针对一条记录操作！");
                 return;

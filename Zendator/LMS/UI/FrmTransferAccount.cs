@@ -86,17 +86,17 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnCheckBoxSelectionChanged(object sender, EventArgs e)
         {
-            decimal num = new decimal(0);
+            decimal selectedSum = new decimal(0);
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 DataRow dataRow = this.winGridView1.gridView1.GetDataRow(i);
                 string s = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
                 if (s == "True")
                 {
-                    num += dataRow["CostFee"].ToString().ToDecimal(new decimal(0));
+                    selectedSum += dataRow["CostFee"].ToString().ToDecimal(new decimal(0));
                 }
             }
-            labSelectSum.Text = num.ToString();
+            labSelectSum.Text = selectedSum.ToString();
         }
         private void gridView1_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
@@ -218,9 +218,9 @@ namespace Zendator.LMS.UI
                     MessageDxUtil.ShowTips("只能单条删除!");
                     return;
                 }
-                foreach (int num2 in selectedRows)
+                foreach (int rowHandle in selectedRows)
                 {
-                    string id = this.winGridView1.GridView1.GetRowCellDisplayText(num2, "ID");
+                    string id = this.winGridView1.GridView1.GetRowCellDisplayText(rowHandle, "ID");
                     TransferAccountInfo info = CallerFactory<ITransferAccountService>.Instance.FindByID(id);
                     if (info.State == "0")
                     {
@@ -414,11 +414,11 @@ namespace Zendator.LMS.UI
                 {
                     DataTable table2 = DataTableHelper.CreateTable("序号|int,费用类型,单位类型,合同号,单位名称,财务编码,类型编码," +
                         "类型名称,金额,科目编码,科目名称,费用说明,操作人,操作日期,状态,复核人,复核日期");
-                    int num2 = 1;
+                    int serialNo = 1;
                     for (int j = 0; j < table1.Rows.Count; j++)
                     {
                         DataRow row = table2.NewRow();
-                        row["序号"] = num2++;
+                        row["序号"] = serialNo++;
                         if (table1.Rows[j]["FeeType"].ToString() == "0")
                         {
                             row["费用类型"] = "分成记账";
