@@ -43,8 +43,8 @@ namespace Zendator.LMS.UI
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int num = txtPrintNum.Text.Trim().ToInt32(0);
-            if (num <= 0)
+            int labelCount = txtPrintNum.Text.Trim().ToInt32(0);
+            if (labelCount <= 0)
             {
                 MessageDxUtil.ShowTips("请输入打印张数");
                 txtPrintNum.Focus();
@@ -54,11 +54,11 @@ namespace Zendator.LMS.UI
             bool terminal = Convert.ToString(rgLabelType.EditValue) == "1";
             if (terminal)
             {
-                print.PrintDHKLabel(billid, num.ToString());
+                print.PrintDHKLabel(billid, labelCount.ToString());
             }
             else
             {
-                print.PrintLabel(billid, num.ToString(), null);
+                print.PrintLabel(billid, labelCount.ToString(), null);
             }
             if (recorddir == "1")
             {
@@ -68,7 +68,7 @@ namespace Zendator.LMS.UI
                 directs.OperFullName = DialogCommon.OperFullName(LoginUserInfo);
                 directs.OperStation = LoginUserInfo.StationID;
                 directs.DirectName = "补打标签";
-                directs.Description = (terminal ? "终端标签" : "运单标签") + num + "张";
+                directs.Description = (terminal ? "终端标签" : "运单标签") + labelCount + "张";
                 directs.OperType = "系统";
                 directs.IfPublic = "0";
                 CallerFactory<IFreightDirectsService>.Instance.Insert(directs);

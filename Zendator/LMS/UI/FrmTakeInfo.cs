@@ -186,14 +186,14 @@ namespace Zendator.LMS.UI
             noticeDirectInfo.IfPublic = "1";
             noticeDirectInfo.OperType = "系统";
 
-            string flag = "";
+            string notifySender = "";
             if (checkBox2.Checked)
             {
-                flag = "1";
+                notifySender = "1";
             }
             else
             {
-                flag = "0";
+                notifySender = "0";
             }
             int result = 0;
             Dictionary<string, string> rs = new Dictionary<string, string>();
@@ -201,11 +201,11 @@ namespace Zendator.LMS.UI
             // failure message.
             if (Type == 1)
             {
-                  result = CallerFactory<IFreightTakeBalanceService>.Instance.    TakeManage(dtInfo, directInfo, takeBalanceInfo, "1", flag, noticeDirectInfo, VIPState,rs);
+                  result = CallerFactory<IFreightTakeBalanceService>.Instance.    TakeManage(dtInfo, directInfo, takeBalanceInfo, "1", notifySender, noticeDirectInfo, VIPState,rs);
             }
             else if(Type==6)
             { 
-                result = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, directInfo, takeBalanceInfo, "6", flag, noticeDirectInfo, VIPState, rs); 
+                result = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, directInfo, takeBalanceInfo, "6", notifySender, noticeDirectInfo, VIPState, rs); 
             }
 
             // A positive result means the pickup was recorded. A result of -1 means some bill is

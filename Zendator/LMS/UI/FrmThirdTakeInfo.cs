@@ -183,23 +183,23 @@ namespace Zendator.LMS.UI
             info.OperType = "系统";
             #endregion
             string TakeBillID = "0";
-            int flag = 0;
+            int takeResult = 0;
             Dictionary<string, string> dc = new Dictionary<string, string>();
             dc.Add("@Recorder", base.LoginUserInfo.Name);
             //1 提货  2中转提货
             if (Type == 1)
             {
-                flag = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, fdinfo, objFreightTakeBalanceInfo,
+                takeResult = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, fdinfo, objFreightTakeBalanceInfo,
                     "8", TakeBillID, info, VIPState, dc);
             }
             else if (Type == 2)
             {
-                flag = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, fdinfo, objFreightTakeBalanceInfo,
+                takeResult = CallerFactory<IFreightTakeBalanceService>.Instance.TakeManage(dtInfo, fdinfo, objFreightTakeBalanceInfo,
                     "10", TakeBillID,info , VIPState, dc);
             }
-            // A positive flag means the pickup was saved. -1 means some bill needs the consignee's
+            // A positive takeResult means the pickup was saved. -1 means some bill needs the consignee's
             // ID number; any other value is a general failure.
-            if (flag > 0)
+            if (takeResult > 0)
             {
                 string strBillIDs = "";
                 string wheresql = "";
@@ -280,7 +280,7 @@ namespace Zendator.LMS.UI
             }
             else
             {
-                if (flag == -1)
+                if (takeResult == -1)
                 {
                     MessageDxUtil.ShowTips("存在通知放货的票据，请输入收货人证件号！");
                     return;
