@@ -166,7 +166,7 @@ namespace Zendator.LMS.UI
                 // matches, the raw value is shown unchanged.
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
-                    if (((object)e.Value).ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
+                    if (e.Value.ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
                     {
                         e.DisplayText = this.CityListDataTable.Rows[i]["StationName"].ToString();
                         break;
@@ -176,7 +176,7 @@ namespace Zendator.LMS.UI
             else if (e.Column.FieldName == "IsDSCarriage".ToUpper() || e.Column.FieldName == "ISBackTicket".ToUpper() || e.Column.FieldName == "IsBTWF".ToUpper() || e.Column.FieldName == "ISWaitInform".ToUpper())
             {
                 if (e.Value != null)
-                    if (((object)e.Value).ToString() == "1")
+                    if (e.Value.ToString() == "1")
                     {
                         e.DisplayText = "√";
                     }
@@ -415,7 +415,7 @@ namespace Zendator.LMS.UI
                     this.btnQuick.Enabled = true;
                 }
             }
-            bool flag = false;
+            bool allowFreeAndCommission = false;
 
             // Reads, in this order, start station, end station, both stations' HQs, and the
             // station holding an open exception freeze on this bill. Later code reads the first
@@ -438,7 +438,7 @@ namespace Zendator.LMS.UI
                     {
                         if (DT.Rows[i][0].ToString() == this.LoginUserInfo.Name)
                         {
-                            flag = true;
+                            allowFreeAndCommission = true;
                             break;
                         }
                     }
@@ -461,12 +461,12 @@ namespace Zendator.LMS.UI
                 // SType 2 gets free and commission rights even without a station match.
                 if (this.LoginUserInfo.SType == 2)
                 {
-                    flag = true;
+                    allowFreeAndCommission = true;
                 }
             }
             // Enabled state is decided here. Visibility is set separately below by IsTake and
             // type, so a button can be enabled yet hidden.
-            if (flag)
+            if (allowFreeAndCommission)
             {
                 btnFree.Enabled = true;
                 btnCommision.Enabled = true;
@@ -586,7 +586,7 @@ namespace Zendator.LMS.UI
                 // Maps a station ID to its name. An unmatched ID displays as is.
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
-                    if (((object)e.Value).ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
+                    if (e.Value.ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
                     {
                         e.DisplayText = this.CityListDataTable.Rows[i]["StationName"].ToString();
                         break;
@@ -665,7 +665,7 @@ namespace Zendator.LMS.UI
             {
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
-                    if (((object)e.Value).ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
+                    if (e.Value.ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
                     {
                         e.DisplayText = this.CityListDataTable.Rows[i]["StationName"].ToString();
                         break;
@@ -740,7 +740,7 @@ namespace Zendator.LMS.UI
             {
                 for (int i = 0; i < this.CityListDataTable.Rows.Count; i++)
                 {
-                    if (((object)e.Value).ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
+                    if (e.Value.ToString() == this.CityListDataTable.Rows[i]["StationID"].ToString())
                     {
                         e.DisplayText = this.CityListDataTable.Rows[i]["StationName"].ToString();
                         break;
