@@ -131,7 +131,6 @@ namespace Zendator.LMS.UI
                     Trucktype = dr[0]["Trucktype"].ToString();
                     cartrucktype = dr[0]["CarType"].ToString();
 
-                    bool flag = false;
                     // The driver is fixed to the truck's owner, so the driver box is locked and
                     // holds that single entry.
                     txtDriver.Enabled = false;
@@ -244,7 +243,7 @@ namespace Zendator.LMS.UI
             //发往运营部
             string tranferHQ = "发往" + LoginUserInfo.BelongHQName;
             DataTable dtmainbill = dtSelectBill;
-            int flag = 0;
+            int sendResult = 0;
             entity1.DriverRoyalty = 0;
             Dictionary<string, string> dicother = new Dictionary<string, string>();
             dicother.Add("@belong", LoginUserInfo.BelongHQ);
@@ -281,9 +280,9 @@ namespace Zendator.LMS.UI
           // The service writes the whole dispatch using both entities, the direction record, the
           // bill table and the extra parameters; a positive return means success and fills
           // entity1.TruckNum.
-          flag = CallerFactory<IStationTruckService>.Instance.StationAllSend(entity1, fdi, "1", tranferHQ, dtmainbill, entity, "6", LoginUserInfo.FullName, dicother);
+          sendResult = CallerFactory<IStationTruckService>.Instance.StationAllSend(entity1, fdi, "1", tranferHQ, dtmainbill, entity, "6", LoginUserInfo.FullName, dicother);
 
-            if (flag > 0)
+            if (sendResult > 0)
             {
 
                 txtTruckNum.Text = entity1.TruckNum;

@@ -673,7 +673,7 @@ namespace Zendator.LMS.UI
         {
             if (e.KeyCode == Keys.Enter)
             {
-                bool flag = false;
+                bool found = false;
                 if (txtBillidcheck.Text.Trim() != "")
                 {
                     if (winGridView1.gridView1.RowCount > 0)
@@ -684,15 +684,15 @@ namespace Zendator.LMS.UI
                             string val = winGridView1.gridView1.GetRowCellValue(i, "BILLID").ToString();
                             if (val == txtBillidcheck.Text.Trim())
                             {
-                                string val11 = Convert.ToString(winGridView1.gridView1.GetRowCellValue(i, winGridView1.gridView1.Columns[winGridView1.gridView1.Columns.Count - 1]));
-                                if (val11 == "False")
+                                string checkedText = Convert.ToString(winGridView1.gridView1.GetRowCellValue(i, winGridView1.gridView1.Columns[winGridView1.gridView1.Columns.Count - 1]));
+                                if (checkedText == "False")
                                 {
                                     winGridView1.gridView1.UnselectRow(Curr_RowIndex);//把原来的选中状态去掉
                                     winGridView1.gridView1.SelectRow(i);  //选中查询到的行
                                     winGridView1.GridView1.SetRowCellValue(i, winGridView1.GridView1.Columns[winGridView1.GridView1.Columns.Count - 1], true);
                                     winGridView1.gridView1.FocusedRowHandle = winGridView1.gridView1.LocateByDisplayText(0, winGridView1.gridView1.Columns["BILLID"], val);
                                 }
-                                flag = true;
+                                found = true;
                             }
                            
                         }
@@ -705,21 +705,21 @@ namespace Zendator.LMS.UI
                             string val = winGridView2.gridView1.GetRowCellValue(i, "BILLID").ToString();
                             if (val == txtBillidcheck.Text.Trim())
                             {
-                                string val11 = Convert.ToString(winGridView2.gridView1.GetRowCellValue(i, winGridView2.gridView1.Columns[winGridView2.gridView1.Columns.Count - 1]));
-                                if (val11 == "False")
+                                string checkedText = Convert.ToString(winGridView2.gridView1.GetRowCellValue(i, winGridView2.gridView1.Columns[winGridView2.gridView1.Columns.Count - 1]));
+                                if (checkedText == "False")
                                 {
                                     winGridView2.gridView1.UnselectRow(Curr_RowIndex);//把原来的选中状态去掉
                                     winGridView2.gridView1.SelectRow(i);  //选中查询到的行
                                     winGridView2.GridView1.SetRowCellValue(i, winGridView2.GridView1.Columns[winGridView2.GridView1.Columns.Count - 1], true);
                                     winGridView2.gridView1.FocusedRowHandle = winGridView2.gridView1.LocateByDisplayText(0, winGridView2.gridView1.Columns["BILLID"], val);
                                 }
-                                flag = true;
+                                found = true;
                             }
                         }
                     }
                 }
 
-                if(!flag)
+                if(!found)
                 {
                     MessageDxUtil.ShowTips("查询不到相对应的票号");
                 }

@@ -291,8 +291,8 @@ namespace Zendator.LMS.UI
             eventinfo.OperStation = base.LoginUserInfo.StationID;
             eventinfo.DirectName = "白票有卡审核";
             eventinfo.Description = "白票有卡审核";
-            int num = CallerFactory<IFreightBillService>.Instance.BillStateChange(billid, eventinfo, "0", base.LoginUserInfo.FullName);
-            if (num <= 0)
+            int changeResult = CallerFactory<IFreightBillService>.Instance.BillStateChange(billid, eventinfo, "0", base.LoginUserInfo.FullName);
+            if (changeResult <= 0)
             {
                 MessageDxUtil.ShowTips("操作失败");
                 return;
@@ -345,8 +345,8 @@ namespace Zendator.LMS.UI
             eventinfo.OperStation = base.LoginUserInfo.StationID;
             eventinfo.DirectName = "白票有卡审核撤消";
             eventinfo.Description = "白票有卡审核撤消";
-            int num = CallerFactory<IFreightBillService>.Instance.BillStateChange(billid, eventinfo, "1", base.LoginUserInfo.FullName);
-            if (num <= 0)
+            int changeResult = CallerFactory<IFreightBillService>.Instance.BillStateChange(billid, eventinfo, "1", base.LoginUserInfo.FullName);
+            if (changeResult <= 0)
             {
                 MessageDxUtil.ShowTips("操作失败");
                 return;

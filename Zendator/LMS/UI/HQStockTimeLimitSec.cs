@@ -670,12 +670,12 @@ namespace Zendator.LMS.UI
                 DataTable dt = DataTableHelper.CreateTable("序号|int,票号,货号,外联单号,发货日期,起运站编号,到达站编号,终到站,运输类别(普运/快运),会员卡,签回单,等通知放货,发货人,发货电话,收货人,收货电话,货名,包装,件数,重量,体积,货物类型(取值3种:空，轻货，重货),备注,货物状态,打印次数,票种:0手工1微机,2移动,相关联票号,票据属性，0正常票，1返程票，2回单票,运费,运费方式,接货费,送货费,送货费方式,保价,保价率,保费,代收款,短途费,发票类型(取值3种: 空，普通，增值),税金,制单员,制单日期,内部号,开票公司,开票部门,开票网点");
                 dt.Columns["票种:0手工1微机"].ColumnName = "票种:0手工1微机,2移动";
                 dt.Columns.Remove("2移动");
-                int num = 1;
+                int serialNo = 1;
                 for (int i = 0; i < listInfo.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
                     // Row numbers start at 1.
-                    dr["序号"] = num++;
+                    dr["序号"] = serialNo++;
                     dr["票号"] = listInfo[i].BillID;
                     dr["货号"] = listInfo[i].BillCode;
                     dr["外联单号"] = listInfo[i].ExtBillID;
