@@ -485,12 +485,12 @@ namespace Zendator.LMS.UI
                 if (!dtinfo.Columns.Contains("billcount"))
                 {
                     DataTable dtInfo = DataTableHelper.CreateTable("序号|int,提货日期,票号,货号,起运站,到达站,会员号,发货人,发货电话,货物名称,备注");
-                    int num = 1;
+                    int serialNo = 1;
                     for (int i = 0; i < dtinfo.Rows.Count; i++)
                     {
                         DataRow dr = dtInfo.NewRow();
 
-                        dr["序号"] = num++;
+                        dr["序号"] = serialNo++;
                         dr["提货日期"] = dtinfo.Rows[i]["takeDate"].ToString();
                         dr["票号"] = dtinfo.Rows[i]["BillID"].ToString();
                         dr["货号"] = dtinfo.Rows[i]["BillCode"].ToString();
@@ -532,12 +532,12 @@ namespace Zendator.LMS.UI
                 else
                 {
                     DataTable dtInfo = DataTableHelper.CreateTable("序号|int,到达站,票数");
-                    int num = 1;
+                    int serialNo = 1;
                     for (int i = 0; i < dtinfo.Rows.Count; i++)
                     {
                         DataRow dr = dtInfo.NewRow();
 
-                        dr["序号"] = num++;
+                        dr["序号"] = serialNo++;
                         dr["到达站"] = CityListDataTable.Select("stationid='" + dtinfo.Rows[i]["endstation"].ToString() + "'")[0]["stationname"].ToString();
                         // billcount only exists in the summary query, so this branch needs the
                         // last query to have been a summary query.

@@ -194,13 +194,13 @@ namespace Zendator.LMS.UI
             CListItem other1 = new CListItem("", "");
             otherList.Add(other1);
             DataTable TCitys = CallerFactory<ICityListService>.Instance.SqlTable("select stationid,stationname from TM_citylist where stype in('0','1','3')");
-            List<CListItem> list1 = new List<CListItem>();
+            List<CListItem> stationItems = new List<CListItem>();
             for (int i = 0; i < TCitys.Rows.Count; i++)
             {
-                list1.Add(new CListItem(TCitys.Rows[i]["stationname"].ToString(), TCitys.Rows[i]["stationid"].ToString()));
+                stationItems.Add(new CListItem(TCitys.Rows[i]["stationname"].ToString(), TCitys.Rows[i]["stationid"].ToString()));
             }
-            txtStartStation.BindDictItems(list1);
-            txtEndStation.BindDictItems(list1);
+            txtStartStation.BindDictItems(stationItems);
+            txtEndStation.BindDictItems(stationItems);
 
 
             #region 加载制单人 带权限

@@ -35,20 +35,20 @@ namespace Zendator.LMS.UI
         /// </summary>
         public override bool CheckInput()
         {
-            bool flag = true;
+            bool isValid = true;
             if (this.txtCustomerCode.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("请输入客户编码");
                 this.txtCustomerCode.Focus();
-                flag = false;
+                isValid = false;
             }
             if (this.txtCustomerName.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("请输入公司名称");
                 this.txtCustomerName.Focus();
-                flag = false;
+                isValid = false;
             }
-            return flag;
+            return isValid;
         }
 
         private void FrmEditCityCustomer_Activated(object sender, EventArgs e)

@@ -460,11 +460,11 @@ namespace Zendator.LMS.UI
                 if (SearchType == "mx")
                 {
                     var table = DataTableHelper.CreateTable("序号|int,类别,急发,货区,线路,发货日期,入库日期,票号,货号,货物名称,起运站,到达站,运费,手核运费");
-                    int num = 1;
+                    int serialNo = 1;
                     for (int i = 0; i < dtSouse.Rows.Count; i++)
                     {
                         DataRow newRow = table.NewRow();
-                        newRow["序号"] = num++;
+                        newRow["序号"] = serialNo++;
                         newRow["类别"] = dtSouse.Rows[i]["TransType"].ToString();
                         newRow["急发"] = dtSouse.Rows[i]["IsQuickSend"].ToString() == "1" ? "急发" : (dtSouse.Rows[i]["IsQuickSend"].ToString() == "2" ? "特快" : "");
                         newRow["货区"] = dtSouse.Rows[i]["PlatCode"].ToString();
@@ -516,11 +516,11 @@ namespace Zendator.LMS.UI
                 else
                 {
                     var table = DataTableHelper.CreateTable("序号|int,货区,线路,到达站,运费,手核运费");
-                    int num = 1;
+                    int serialNo = 1;
                     for (int i = 0; i < dtSouse.Rows.Count; i++)
                     {
                         DataRow newRow = table.NewRow();
-                        newRow["序号"] = num++;
+                        newRow["序号"] = serialNo++;
                         newRow["货区"] = dtSouse.Rows[i]["PlatCode"].ToString();
                         newRow["线路"] = dtSouse.Rows[i]["LineName"].ToString();
                         for (int j = 0; j < this.CityListDataTable.Rows.Count; j++)
