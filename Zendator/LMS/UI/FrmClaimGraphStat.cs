@@ -102,27 +102,27 @@ namespace Zendator.LMS.UI
         /// </summary>
         public static DataTable Col2Row(DataTable src, int columnHead)
         {
-            DataTable dataTable = new DataTable();
-            DataColumn dataColumn = src.Columns[columnHead];
-            dataTable.Columns.Add(dataColumn.ColumnName);
+            DataTable result = new DataTable();
+            DataColumn headColumn = src.Columns[columnHead];
+            result.Columns.Add(headColumn.ColumnName);
             for (int i = 0; i < src.Rows.Count; i++)
             {
-                dataTable.Columns.Add(src.Rows[i][dataColumn].ToString());
+                result.Columns.Add(src.Rows[i][headColumn].ToString());
             }
-            foreach (DataColumn dataColumn2 in src.Columns)
+            foreach (DataColumn column in src.Columns)
             {
-                if (dataColumn2 != dataColumn)
+                if (column != headColumn)
                 {
-                    object[] array = new object[src.Rows.Count + 1];
-                    array[0] = dataColumn2.ColumnName;
+                    object[] rowValues = new object[src.Rows.Count + 1];
+                    rowValues[0] = column.ColumnName;
                     for (int i = 0; i < src.Rows.Count; i++)
                     {
-                        array[i + 1] = src.Rows[i][dataColumn2];
+                        rowValues[i + 1] = src.Rows[i][column];
                     }
-                    dataTable.Rows.Add(array);
+                    result.Rows.Add(rowValues);
                 }
             }
-            return dataTable;
+            return result;
         }
         private void FrmClaimGraphStat_Load(object sender, EventArgs e)
         {

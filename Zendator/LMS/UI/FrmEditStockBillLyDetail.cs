@@ -89,15 +89,15 @@ namespace Zendator.LMS.UI
                 MessageDxUtil.ShowTips("请选择物品和批次");
                 return;
             }
-            int num;
-            if (!int.TryParse(txtNum.Text.Trim(), out num) || num <= 0)
+            int quantity;
+            if (!int.TryParse(txtNum.Text.Trim(), out quantity) || quantity <= 0)
             {
                 MessageDxUtil.ShowTips("请输入领用数量");
                 txtNum.Focus();
                 return;
             }
             int available = batch["可用数量"].ToString().ToInt32(0);
-            if (batch["ID"].ToString() != itembatchid && num > available)
+            if (batch["ID"].ToString() != itembatchid && quantity > available)
             {
                 MessageDxUtil.ShowTips("领用数量不能大于可用数量" + available);
                 txtNum.Focus();
@@ -114,7 +114,7 @@ namespace Zendator.LMS.UI
             gii.ID = item["ID"].ToString().ToInt32(0);
             gii.GoodsName = item["GoodsName"].ToString();
             gii.Unit = item["Unit"].ToString();
-            gii.StockNum = num;
+            gii.StockNum = quantity;
             gii.CKPrice = price;
             gii.RKPrice = batch["入库单价"].ToString().ToDecimal(0);
             gii.Remark = "^" + batch["批次号"].ToString();

@@ -1045,8 +1045,8 @@ namespace Zendator.LMS.UI
                     // Mode "5" attaches the selected rows to the trip without departing. A
                     // positive result means success, after which the lock is released and the
                     // screen is reset.
-                    int flag = CallerFactory<IHQTruckService>.Instance.HqLoadOperation(hq, directs, HqTruckId, "5", dt, null);
-                    if (flag > 0)
+                    int loadResult = CallerFactory<IHQTruckService>.Instance.HqLoadOperation(hq, directs, HqTruckId, "5", dt, null);
+                    if (loadResult > 0)
                     {
                         MessageDxUtil.ShowTips("挂单成功！");
                         SetTime("clear");
@@ -1093,8 +1093,8 @@ namespace Zendator.LMS.UI
             else
             {
                 string sqlStr = "delete from TF_HQtruck where   TruckNum='" + EscapeSql(txtTruckNum.Text.Trim()) + "'";
-                int flag = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(sqlStr);
-                if (flag > 0)
+                int deletedRows = CallerFactory<ICommonFunctionService>.Instance.SQLExecute(sqlStr);
+                if (deletedRows > 0)
                 {
                     MessageDxUtil.ShowTips("删除成功！");
                     this.txtTruckNum.Text = "";

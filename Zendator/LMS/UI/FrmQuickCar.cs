@@ -148,13 +148,13 @@ namespace Zendator.LMS.UI
             if (LoginUserInfo.ZFStations != "")
             {
                 string[] strAllzfStation = LoginUserInfo.ZFStations.Split(',');
-                int num = strAllzfStation.Length + 1;
+                int itemCount = strAllzfStation.Length + 1;
                 DataRow[] CityRow = null;
                 // Every slot must be filled because the lookup is bound to the whole array. That
                 // is why stations missing from CityListDataTable get an empty item instead.
-                aa = new CListItem[num];
+                aa = new CListItem[itemCount];
                 aa[0] = new CListItem(this.LoginUserInfo.BelongHQName, this.LoginUserInfo.BelongHQ);
-                for (int i = 1; i < num; i++)
+                for (int i = 1; i < itemCount; i++)
                 {
                     CityRow = this.CityListDataTable.Select("StationID='" + strAllzfStation[i - 1] + "'");
                     if (CityRow != null && CityRow.Length > 0)
