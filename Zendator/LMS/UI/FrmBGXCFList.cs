@@ -170,7 +170,7 @@ namespace Zendator.LMS.UI
             foreach (int i in selectIndexArray)
             {
                 var pkID = winGridView1.GridView1.GetRowCellDisplayText(i, "ID");
-                CallerFactory<IHQTruckService>.Instance.Delete((object)pkID);
+                CallerFactory<IHQTruckService>.Instance.Delete(pkID);
             }
 
             BindData();
@@ -460,7 +460,7 @@ Remark,BalanceTruckFee,FeeTotal,IsSend,
         private void btnAudit_Click(object sender, EventArgs e)
         {
             string ids = "";
-            int num1 = 0;
+            int selectedCount = 0;
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 string selected = Convert.ToString(winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
@@ -473,12 +473,12 @@ Remark,BalanceTruckFee,FeeTotal,IsSend,
                         return;
                     }
                     ids += dr["ID"].ToString() + ",";
-                    num1 = num1 + 1;
+                    selectedCount = selectedCount + 1;
 
                 }
             }
             ids = ids.TrimEnd(',');
-            if (num1 > 0)
+            if (selectedCount > 0)
             {
                 FrmBGXCFFH frm = new FrmBGXCFFH();
                 frm.IDS = ids;

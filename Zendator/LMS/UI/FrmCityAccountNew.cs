@@ -334,7 +334,7 @@ namespace Zendator.LMS.UI
 
                 // The basic filter uses the station selected in txtStationID; an empty picker keeps
                 // the logged-in user's station.
-                condition.AddCondition("a.StationID", (object)(string.IsNullOrEmpty(this.txtStationID.CustomStationValue) ? base.LoginUserInfo.StationID : this.txtStationID.CustomStationValue), SqlOperator.Equal);
+                condition.AddCondition("a.StationID", string.IsNullOrEmpty(this.txtStationID.CustomStationValue) ? base.LoginUserInfo.StationID : this.txtStationID.CustomStationValue, SqlOperator.Equal);
 
                 // Any choice other than entry date filters on audit date.
                 if (this.txtDateType.Text == "录入日期")

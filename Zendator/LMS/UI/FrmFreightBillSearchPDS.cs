@@ -122,7 +122,7 @@ namespace Zendator.LMS.UI
             {
                 // Fees are shown rounded to whole units, so 12.6 shows as "13". An unrecognised
                 // value keeps the grid's default text.
-                if (e.Value != null) e.DisplayText = Convert.ToDecimal((object)e.Value).ToString("f0");
+                if (e.Value != null) e.DisplayText = Convert.ToDecimal(e.Value).ToString("f0");
             }
 
             if (e.Column.FieldName == "BillType")

@@ -107,7 +107,7 @@ namespace Zendator.LMS.UI
                 var fieldName = e.Column.FieldName;
                 if (e.Value != null)
                 {
-                    if ((object)e.Value == DBNull.Value || Convert.ToDateTime(e.Value) <= Convert.ToDateTime("1900-1-1"))
+                    if (e.Value == DBNull.Value || Convert.ToDateTime(e.Value) <= Convert.ToDateTime("1900-1-1"))
                     {
                         e.DisplayText = "";
                     }
@@ -119,7 +119,7 @@ namespace Zendator.LMS.UI
             }
             else if (e.Column.FieldName == "Commision".ToUpper() || e.Column.FieldName == "SHFValue".ToUpper())
             {
-                if (((object)e.Value).ToString().ToDecimal() == 0)
+                if (e.Value.ToString().ToDecimal() == 0)
                 {
                     e.DisplayText = "";
                 }
@@ -128,11 +128,11 @@ namespace Zendator.LMS.UI
                 || e.Column.FieldName == "IsThreePassPlus".ToUpper() || e.Column.FieldName == "IsBreakablePlus".ToUpper()
                 || e.Column.FieldName == "IsPreBill".ToUpper())
             {
-                if (e.Value != null && ((object)e.Value).ToString() == "1")
+                if (e.Value != null && e.Value.ToString() == "1")
                 {
                     e.DisplayText = "急";
                 }
-                else if (e.Value != null && ((object)e.Value).ToString() == "2")
+                else if (e.Value != null && e.Value.ToString() == "2")
                 {
                     e.DisplayText = "特";
                 }
@@ -364,7 +364,6 @@ namespace Zendator.LMS.UI
         private bool ExcelData_OnDataSave(DataRow dr)
         {
             bool blret = false;
-            bool flag = false;
 
             //定义时间类型的最小值
             DateTime minDate = Convert.ToDateTime("1900-01-01");
