@@ -431,7 +431,6 @@ namespace Zendator.LMS.UI
         {
 
             bool rev = false;
-            bool flag = false;
             DateTime minDateTime = Convert.ToDateTime("1900-01-01");
             DateTime myDateTime;
             CityRemitanceInfo task = new CityRemitanceInfo();
@@ -532,8 +531,8 @@ namespace Zendator.LMS.UI
             sql = sql.Remove(0, 1);
             cityid = cityid.Remove(0, 1);
             sum = sum.Remove(0, 1);
-            bool flag = CallerFactory<ICityRemitanceService>.Instance.Audit(sql, this.LoginUserInfo.FullName, cityid, sum);
-            if (flag)
+            bool audited = CallerFactory<ICityRemitanceService>.Instance.Audit(sql, this.LoginUserInfo.FullName, cityid, sum);
+            if (audited)
             {
                 MessageDxUtil.ShowTips("复核完成");
                 BindData(false);

@@ -430,7 +430,6 @@ namespace Zendator.LMS.UI
         private bool ExcelData_OnDataSave(DataRow dr)
         {
             bool result = false;
-            bool flag = false;
             DateTime dtmax = Convert.ToDateTime("1900-01-01");
             DateTime dtmp;
             CostAccountInfo info = new CostAccountInfo();
@@ -469,7 +468,6 @@ namespace Zendator.LMS.UI
             else
             {
                 string IDslist = "";
-                bool flag = true;
                 for (int i = 0; i < winGridView1.gridView1.RowCount; i++)
                 {
                     DataRow dr = winGridView1.gridView1.GetDataRow(i);
@@ -607,7 +605,6 @@ namespace Zendator.LMS.UI
             else
             {
                 string IDslist = "";
-                bool flag = true;
                 //复核记录
                 for (int i = 0; i < winGridView1.gridView1.RowCount; i++)
                 {

@@ -555,7 +555,6 @@ namespace Zendator.LMS.UI
         bool ExcelData_OnDataSave(DataRow dr)
         {
             bool result = false;
-            bool flag = false;
             // Imported dates at or before 1900-01-01 are skipped, so the entity keeps its own
             // default.
             var defdate = Convert.ToDateTime("1900-01-01");

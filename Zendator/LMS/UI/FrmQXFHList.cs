@@ -765,7 +765,6 @@ namespace Zendator.LMS.UI
         {
             selectCount = 0;
             ids = "";
-            bool flag = true;
             string lpstate = "";
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
@@ -811,7 +810,6 @@ namespace Zendator.LMS.UI
             selectCount = 0;
             ids = "";
             string idfh = "";
-            bool flag = true;
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 // As in the release handler, selection is read from the last column. billid and
