@@ -355,7 +355,7 @@ namespace Zendator.LMS.UI
 
         bool ExcelData_OnDataSave(DataRow dr)
         {
-            bool flag = false;
+            bool inserted = false;
 
             bool isnumber = false;
             DateTime dtdefault = Convert.ToDateTime("1900-01-01");
@@ -399,8 +399,8 @@ namespace Zendator.LMS.UI
                 o.BalanceDate = dt;
             }
 
-            flag = CallerFactory<IHQTruckService>.Instance.Insert(o);
-            return flag;
+            inserted = CallerFactory<IHQTruckService>.Instance.Insert(o);
+            return inserted;
         }
 
         private void btnExport_Click(object sender, EventArgs e)

@@ -331,7 +331,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private bool ExcelData_OnDataSave(DataRow dr)
         {
-            bool flag = false;
+            bool inserted = false;
 
 
 
@@ -390,9 +390,9 @@ namespace Zendator.LMS.UI
             {
                 info.HYXDate = time;
             }
-            flag = CallerFactory<ITruckInfoService>.Instance.Insert(info);
+            inserted = CallerFactory<ITruckInfoService>.Instance.Insert(info);
 
-            return flag;
+            return inserted;
         }
 
         #region 高级查询按钮事件

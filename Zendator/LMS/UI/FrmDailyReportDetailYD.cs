@@ -1464,7 +1464,7 @@ namespace Zendator.LMS.UI
 
         private bool ExcelData_OnDataSave(DataRow dr)
         {
-            bool flag = false;
+            bool inserted = false;
             DateTime minDate = Convert.ToDateTime("1900-01-01");
             DateTime tempDate;
             FreightBillInfo entity = new FreightBillInfo();
@@ -1521,8 +1521,8 @@ namespace Zendator.LMS.UI
             entity.FillCorp = dr["开票公司"].ToString();
             entity.FillDept = dr["开票部门"].ToString();
             entity.FillStation = dr["开票网点"].ToString();
-            flag = CallerFactory<IFreightBillService>.Instance.Insert(entity);
-            return flag;
+            inserted = CallerFactory<IFreightBillService>.Instance.Insert(entity);
+            return inserted;
         }
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)

@@ -488,7 +488,7 @@ namespace Zendator.LMS.UI
 
         private bool ExcelData_OnDataSave(DataRow dr)
         {
-            bool flag = false;
+            bool inserted = false;
             bool b = false;
             // Imported dates that fail to parse, or fall on or before 1900-01-01, leave the field
             // unset.
@@ -550,9 +550,9 @@ namespace Zendator.LMS.UI
 
             // Each spreadsheet row is inserted on its own, and the result is returned to the
             // import form for that row.
-            flag = CallerFactory<IFreightBillService>.Instance.Insert(ent);
+            inserted = CallerFactory<IFreightBillService>.Instance.Insert(ent);
 
-            return flag;
+            return inserted;
         }
 
         private void btnExport_Click(object sender, EventArgs e)

@@ -245,7 +245,7 @@ namespace Zendator.LMS.UI
         bool ExcelData_OnDataSave(DataRow dr)
         {
             //定义是否保存成功
-            bool flag = false;
+            bool inserted = false;
             DateTime defaultDate = Convert.ToDateTime("1900-01-01");
 
             DateTime date;
@@ -289,9 +289,9 @@ namespace Zendator.LMS.UI
             }
             info.OriTicketNo = dr["OriTicketNo"].ToString();
 
-            flag = CallerFactory<ITicketService>.Instance.Insert(info);
+            inserted = CallerFactory<ITicketService>.Instance.Insert(info);
 
-            return flag;
+            return inserted;
 
         }
 

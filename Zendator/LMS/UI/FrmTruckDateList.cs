@@ -302,7 +302,7 @@ namespace Zendator.LMS.UI
             // name, so the spreadsheet headers must match these strings exactly, including the
             // trailing space in the type header. A missing column throws instead of returning
             // false.
-            bool flag = false;
+            bool inserted = false;
             bool isNull = false;
             // A date is stored only if it parses and is later than 1900-01-01. Otherwise the
             // entity property keeps its default, so blank or invalid cells never overwrite it with
@@ -368,8 +368,8 @@ namespace Zendator.LMS.UI
             }
             // Every row is inserted, even when the same plate already exists. The return value
             // reports whether the insert succeeded.
-            flag = CallerFactory<ITruckInfoService>.Instance.Insert(entity);
-            return flag;
+            inserted = CallerFactory<ITruckInfoService>.Instance.Insert(entity);
+            return inserted;
         }
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
