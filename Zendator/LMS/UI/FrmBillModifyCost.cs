@@ -87,9 +87,9 @@ namespace Zendator.LMS.UI
         //检查输入
         public override bool CheckInput()
         {
-            bool flag = true;
+            bool isValid = true;
 
-            return flag;
+            return isValid;
         }
 
         void InitDictItem()

@@ -46,14 +46,14 @@ namespace Zendator.LMS.UI
         /// </summary>
         public override bool CheckInput()
         {
-            bool flag = true;
+            bool isValid = true;
             if (this.txtTruckCode.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("请输入车牌号");
                 this.txtTruckCode.Focus();
-                flag = false;
+                isValid = false;
             }
-            return flag;
+            return isValid;
         }
 
         private void InitDictItem()

@@ -242,9 +242,9 @@ namespace Zendator.LMS.UI
             if (string.IsNullOrEmpty(this.ID))
             {
                 //添加新纪录时，自动生成工号
-                int num = CallerFactory<IWorkerInfoService>.Instance.GetRecordCount();
-                string str2 = (num + 1).ToString().PadLeft(3, '0');
-                info.WorkerNumber = txtstationId.EditValue.ToString().Trim() + str2;
+                int recordCount = CallerFactory<IWorkerInfoService>.Instance.GetRecordCount();
+                string numberSuffix = (recordCount + 1).ToString().PadLeft(3, '0');
+                info.WorkerNumber = txtstationId.EditValue.ToString().Trim() + numberSuffix;
 
                 DataTable dataTable = CallerFactory<IWorkerInfoService>.Instance.FindToDataTable("WorkerNumber='" + EscapeSqlValue(info.WorkerNumber.Trim()) + "'");
                 if (dataTable.Rows.Count > 0)

@@ -65,8 +65,8 @@ namespace Zendator.LMS.UI
             // twice. The user has to close it and query again.
             this.btnSave.Enabled = false;
             this.eventInfo.Description = this.txtMemo.Text;
-            bool flag = CallerFactory<IFreightBillService>.Instance.FFJKUpdate(this.ids, this.eventInfo, this.opertype);
-            if (flag)
+            bool updated = CallerFactory<IFreightBillService>.Instance.FFJKUpdate(this.ids, this.eventInfo, this.opertype);
+            if (updated)
             {
                 MessageDxUtil.ShowTips("操作成功");
                 base.DialogResult = DialogResult.OK;

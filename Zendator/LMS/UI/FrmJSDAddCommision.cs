@@ -869,8 +869,8 @@ and ArriveStation='" + SqlText(txtStation.CustomStationValue) + "' and IsSend>=1
                 }
                 if (MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowYesNoAndTips("您确定复核该记录么？") == System.Windows.Forms.DialogResult.No) return;
                 
-                int flag = CallerFactory<ICommonFunctionService>.Instance.AuditJSDCommision(JSDID, LoginUserInfo.FullName);
-                if (flag > 0)
+                int auditResult = CallerFactory<ICommonFunctionService>.Instance.AuditJSDCommision(JSDID, LoginUserInfo.FullName);
+                if (auditResult > 0)
                 {
                     MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("复核成功");
                     DialogResult = DialogResult.OK;

@@ -433,11 +433,11 @@ namespace Zendator.LMS.UI
                 {
                     dt = DataTableHelper.CreateTable("序号|int,网点名称,票数,总运费,总货款");
                 }
-                int num = 1;
+                int serialNo = 1;
                 for (int i = 0; i < dtinfo.Rows.Count; i++)
                 {
                     System.Data.DataRow row = dt.NewRow();
-                    row["序号"] = num++;
+                    row["序号"] = serialNo++;
                     if (SearchType == "明细查询")
                     {
                         row["发货日期"] = dtinfo.Rows[i]["SendDate"].ToString();
