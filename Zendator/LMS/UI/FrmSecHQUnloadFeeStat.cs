@@ -150,13 +150,13 @@ namespace Zendator.LMS.UI
             this.txtLDate2.Text = System.DateTime.Now.ToString("yyyy-MM-dd");
             bHasDisplayMoney = HasFunction("FrmSecHQUnloadFeeStat/DisplayMoney");
 
-            CListItem[] array =
+            CListItem[] summaryTypeItems =
             {
                 new CListItem("按线路汇总", "1"),
                 new CListItem("按操作员汇总", "2"),
                 new CListItem("明细", "0")
             };
-            this.txtHZtype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, array, null, "", "", "", false, "", true, "1");
+            this.txtHZtype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, summaryTypeItems, null, "", "", "", false, "", true, "1");
         }
 
         /// <summary>

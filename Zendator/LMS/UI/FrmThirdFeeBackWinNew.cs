@@ -93,8 +93,8 @@ namespace Zendator.LMS.UI
 			eventInfo.Description = txtMemo.Text;
 			// Only chkHKBack is sent; chkYF and chkHKGSJZ are display-only here. A return of 1
 			// means success; any other value is treated as failure.
-			int num = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<Zendator.LMS.Facade.IFreightBillService>.Instance.BackStateUpdateNew(ids, idsYF, fcids, czids, eventInfo, opertype, base.LoginUserInfo.StationID, dtList, chkHKBack.Checked);
-			if (num == 1)
+			int updateResult = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<Zendator.LMS.Facade.IFreightBillService>.Instance.BackStateUpdateNew(ids, idsYF, fcids, czids, eventInfo, opertype, base.LoginUserInfo.StationID, dtList, chkHKBack.Checked);
+			if (updateResult == 1)
 			{
 				MessageDxUtil.ShowTips("操作成功");
 				base.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -116,7 +116,7 @@ namespace Zendator.LMS.UI
 			{
 				// -2 is the one failure code told apart: the bill was already returned, so the
 				// original cannot be un-written-off.
-				if (num == -2)
+				if (updateResult == -2)
 				{
 					MessageDxUtil.ShowTips("票据已原返，不能对原单进行撤销核销");
 				}

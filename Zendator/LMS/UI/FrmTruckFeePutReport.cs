@@ -195,12 +195,12 @@ namespace Zendator.LMS.UI
 			// power row.
 			var sql = "select a.Name,a.FullName,isnull(c.stationlist,'') stationlist from T_ACL_User a left join TM_UserPower c on a.Name=c.Useraccount,t_acl_ou b where a.Dept_ID=b.ID and b.handno like((select left(handno,7) from t_acl_ou where id=" + LoginUserInfo.DeptId.ToString().Replace("'", "''") + ")+'%') ";
 			userdt = CallerFactory<ICityListService>.Instance.SqlTable(sql);
-			List<CListItem> list1 = new List<CListItem>();
+			List<CListItem> userItems = new List<CListItem>();
 			for(var i= 0; i < userdt.Rows.Count; i++)
 			{
-				list1.Add(new CListItem(userdt.Rows[i]["FullName"].ToString(), userdt.Rows[i]["Name"].ToString()));
+				userItems.Add(new CListItem(userdt.Rows[i]["FullName"].ToString(), userdt.Rows[i]["Name"].ToString()));
 			}
-			this.txtUser.BindDictItems(list1);
+			this.txtUser.BindDictItems(userItems);
 			txtUser.EditValue = LoginUserInfo.Name;
 		}
         #endregion

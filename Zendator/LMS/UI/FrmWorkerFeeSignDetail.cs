@@ -671,7 +671,7 @@ namespace Zendator.LMS.UI
             {
                 if (this.txtAccountName.Text.Trim() != "")
                 {
-                    bool flag = false;
+                    bool found = false;
                     SelectIndex = 0;
                     int rowFocused = this.winGridView1.gridView1.FocusedRowHandle;
                     for (int rows = 0; rows < this.winGridView1.GridView1.RowCount; rows++)
@@ -680,7 +680,7 @@ namespace Zendator.LMS.UI
                         if (Convert.ToString(drBill["AccountName"].ToString()) == this.txtAccountName.Text.Trim())
                         {
                             SelectIndex = rows;
-                            flag = true;
+                            found = true;
                             this.winGridView1.gridView1.UnselectRow(rowFocused);
                             this.winGridView1.gridView1.SelectRow(rows);
                             this.winGridView1.gridView1.FocusedRowHandle = this.winGridView1.gridView1.LocateByDisplayText(0, this.winGridView1.gridView1.Columns["AccountName"], this.txtAccountName.Text.Trim());
@@ -690,7 +690,7 @@ namespace Zendator.LMS.UI
                         }
                     }
                     SelectIndex = 0;
-                    if (!flag)
+                    if (!found)
                     {
                         MessageDxUtil.ShowTips("未找到户名信息");
                     }

@@ -777,7 +777,7 @@ namespace Zendator.LMS.UI
                 #region 键盘输入票号，鼠标选中票号所在一行
                 if (this.txtBillidcheck.Text.Trim() != "" && this.winGridView1.gridView1.RowCount > 0)
                 {
-                    bool flag = false; //标记是否匹配行号  （键盘和鼠标在同一行时，按下键盘不会产生选中样式）
+                    bool matched = false; //标记是否匹配行号  （键盘和鼠标在同一行时，按下键盘不会产生选中样式）
 
                     for (int i = 0; i < this.winGridView1.GridView1.RowCount; i++)
                     {
@@ -788,7 +788,7 @@ namespace Zendator.LMS.UI
 
                             this.winGridView1.gridView1.SelectRow(i);    //选中匹配的行
 
-                            flag = true;    //标记匹配到行
+                            matched = true;    //标记匹配到行
 
                             seletRow = i;   //记录选中的行，用于判断是否更改 某行的复选框的值 确保鼠标和键盘只会让一行的复选框由false变为true
                             KeySelect = "keyDown";  //用于判断是键盘还是鼠标操作表格，确保行切换时获取的票号和选中的一致
@@ -806,7 +806,7 @@ namespace Zendator.LMS.UI
                     }
 
                     //匹配不到给出提示信息
-                    if (!flag)
+                    if (!matched)
                     {
                         MessageDxUtil.ShowTips("查询不到相对应的票号");
                     }
@@ -831,9 +831,9 @@ namespace Zendator.LMS.UI
                 #region 键盘输入货号，鼠标选中货号所在一行
                 if (this.txtBillCodecheck.Text.Trim() != "" && this.winGridView1.gridView1.RowCount > 0)
                 {
-                    bool flag = false; //标记是否匹配行号  （键盘和鼠标在同一行时，按下键盘不会产生选中样式）
+                    bool matched = false; //标记是否匹配行号  （键盘和鼠标在同一行时，按下键盘不会产生选中样式）
 
-                    int num = 0;    //标记匹配到货号行数， 方便用票号精确定位
+                    int matchCount = 0;    //标记匹配到货号行数， 方便用票号精确定位
 
                     for (int i = 0; i < this.winGridView1.GridView1.RowCount; i++)
                     {
@@ -844,7 +844,7 @@ namespace Zendator.LMS.UI
 
                             this.winGridView1.gridView1.SelectRow(i);    //选中匹配的行
 
-                            flag = true;    //标记匹配到行
+                            matched = true;    //标记匹配到行
 
                             seletRow = i;   //记录选中的行，用于判断是否更改 某行的复选框的值 确保鼠标和键盘只会让一行的复选框由false变为true
                             KeySelect = "keyDown";  //用于判断是键盘还是鼠标操作表格，确保行切换时获取的票号和选中的一致
@@ -859,19 +859,19 @@ namespace Zendator.LMS.UI
                                 this.winGridView1.GridView1.SetRowCellValue(i, this.winGridView1.GridView1.Columns[this.winGridView1.GridView1.Columns.Count - 1], false);
                             }
 
-                            num++;  //记录匹配到货号行数
+                            matchCount++;  //记录匹配到货号行数
                         }
                     }
 
 
                     //匹配不到给出提示信息
-                    if (!flag)
+                    if (!matched)
                     {
                         MessageDxUtil.ShowTips("查询不到相对应的货号");
                     }
 
                     //找到对应货号的行数大于1 仍给出提示信息
-                    if (num > 1)
+                    if (matchCount > 1)
                     {
                         MessageDxUtil.ShowTips("该货号匹配到多行，请用票号查询");
 
@@ -885,7 +885,7 @@ namespace Zendator.LMS.UI
 
                                 this.winGridView1.gridView1.SelectRow(i);    //选中匹配的行
 
-                                flag = true;    //标记匹配到行
+                                matched = true;    //标记匹配到行
 
                                 seletRow = i;   //记录选中的行，用于判断是否更改 某行的复选框的值 确保鼠标和键盘只会让一行的复选框由false变为true
                                 KeySelect = "keyDown";  //用于判断是键盘还是鼠标操作表格，确保行切换时获取的票号和选中的一致
