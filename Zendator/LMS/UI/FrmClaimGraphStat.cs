@@ -35,36 +35,36 @@ namespace Zendator.LMS.UI
                 object[] rowValues = new object[sourceTable.Columns.Count];
                 for (int j = 0; j < sourceTable.Columns.Count; j++)
                 {
-                    string str2 = sourceTable.Rows[i][0].ToString();
-                    if (j == 0 && str2 == "WD")
+                    string categoryCode = sourceTable.Rows[i][0].ToString();
+                    if (j == 0 && categoryCode == "WD")
                     {
                         rowValues[0] = "网点";
                     }
-                    else if (j == 0 && str2 == "FJZX")
+                    else if (j == 0 && categoryCode == "FJZX")
                     {
                         rowValues[0] = "分拣中心";
                     }
-                    else if (j == 0 && str2 == "ZXBZ")
+                    else if (j == 0 && categoryCode == "ZXBZ")
                     {
                         rowValues[0] = "装卸班组";
                     }
-                    else if (j == 0 && str2 == "YSCL")
+                    else if (j == 0 && categoryCode == "YSCL")
                     {
                         rowValues[0] = "运输车辆";
                     }
-                    else if (j == 0 && str2 == "QT")
+                    else if (j == 0 && categoryCode == "QT")
                     {
                         rowValues[0] = "其他";
                     }
-                    else if (j == 0 && str2 == "HS")
+                    else if (j == 0 && categoryCode == "HS")
                     {
                         rowValues[0] = "货损";
                     }
-                    else if (j == 0 && str2 == "HD")
+                    else if (j == 0 && categoryCode == "HD")
                     {
                         rowValues[0] = "货丢";
                     }
-                    else if (j == 0 && str2 == "LPLXQT")
+                    else if (j == 0 && categoryCode == "LPLXQT")
                     {
                         rowValues[0] = "其他";
                     }
@@ -81,11 +81,11 @@ namespace Zendator.LMS.UI
                     {
                         // The order of rows in resultDT follows the column order of dtdata, not
                         // this list, and CreateChart reads them by fixed index.
-                        if (this.sType == "按责任方" && (str2 == "WD" || str2 == "FJZX" || str2 == "ZXBZ" || str2 == "YSCL" || str2 == "QT"))
+                        if (this.sType == "按责任方" && (categoryCode == "WD" || categoryCode == "FJZX" || categoryCode == "ZXBZ" || categoryCode == "YSCL" || categoryCode == "QT"))
                         {
                             resultDT.Rows.Add(rowValues);
                         }
-                        else if (this.sType == "按理赔类型" && (str2 == "HS" || str2 == "HD" || str2 == "LPLXQT"))
+                        else if (this.sType == "按理赔类型" && (categoryCode == "HS" || categoryCode == "HD" || categoryCode == "LPLXQT"))
                         {
                             resultDT.Rows.Add(rowValues);
                         }

@@ -164,8 +164,8 @@ namespace Zendator.LMS.UI
 					else if (e.ListSourceRowIndex >= 0)
 					{
 						DataRow dataRow = dtinfo.Rows[e.ListSourceRowIndex];
-						string text = dataRow["DRIVERFEEAUDITER"].ToString();
-						if (text == "")
+						string auditer = dataRow["DRIVERFEEAUDITER"].ToString();
+						if (auditer == "")
 						{
 							e.DisplayText = "免审核";
 						}
@@ -210,13 +210,13 @@ namespace Zendator.LMS.UI
 		{
 			txtDate1.Text = DateTime.Now.AddMonths(-1).ToString("yyyy-MM-01 08:00:00");
 			txtDate2.Text = DateTime.Now.ToString("yyyy-MM-01 08:00:00");
-			DataTable dataTable = CallerFactory<ITruckInfoService>.Instance.SqlTable("select TruckType,TruckCode,stationname,Owner,DriverPhone,CarType from tt_TruckInfo a left join tm_citylist b on a.StationID=b.StationID where ((TruckType='分拣中心' and CarType='盘货车') or (CarType='长途车扣网点'))");
-			List<CListItem> list = new List<CListItem>();
-			for (int i = 0; i < dataTable.Rows.Count; i++)
+			DataTable truckTable = CallerFactory<ITruckInfoService>.Instance.SqlTable("select TruckType,TruckCode,stationname,Owner,DriverPhone,CarType from tt_TruckInfo a left join tm_citylist b on a.StationID=b.StationID where ((TruckType='分拣中心' and CarType='盘货车') or (CarType='长途车扣网点'))");
+			List<CListItem> truckItems = new List<CListItem>();
+			for (int i = 0; i < truckTable.Rows.Count; i++)
 			{
-				list.Add(new CListItem(dataTable.Rows[i]["TruckCode"].ToString(), dataTable.Rows[i]["stationname"].ToString()));
+				truckItems.Add(new CListItem(truckTable.Rows[i]["TruckCode"].ToString(), truckTable.Rows[i]["stationname"].ToString()));
 			}
-			txtTruckCard.BindCarItems(list, "");
+			txtTruckCard.BindCarItems(truckItems, "");
 		}
 
 		private void winGridView1_OnRefresh(object sender, EventArgs e)

@@ -235,8 +235,8 @@ namespace Zendator.LMS.UI
             string str = "0";
             str = radWokState.EditValue.ToString().Trim();
 
-            string str1 = "0";
-            str1 = radState.EditValue.ToString().Trim();
+            string state = "0";
+            state = radState.EditValue.ToString().Trim();
 
             info.WorkerName = txtWorkerName.Text;
             if (string.IsNullOrEmpty(this.ID))
@@ -270,7 +270,7 @@ namespace Zendator.LMS.UI
             info.OtherName = txtOtherName.Text;
             info.OtheTel = txtOtheTel.Text;
             info.Memo = txtMemo.Text;
-            info.State = str1.Trim();
+            info.State = state.Trim();
             info.AddName = txtAddName.Text;
             info.AddDate = txtAddDate.DateTime;
             info.IsDelete = "0";

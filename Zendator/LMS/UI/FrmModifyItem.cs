@@ -132,10 +132,10 @@ namespace Zendator.LMS.UI
                 // type "2" the new value is the company's display text rather than its code.
                 // Example: "修改中转站电话:123修改为456。" followed by the note.
                 fevent.Description = "修改" + chineseType + ":" + this.txtOldContext.Text + "修改为" + ((this.txtStype.EditValue.ToString() == "2") ? this.txtZZCompany.Text : this.txtNewContext.Text) + "。" + this.memoEdit1.Text.Trim();
-                string str2;
+                string modifyResult;
                 try
                 {
-                    str2 = CallerFactory<IThirdFreightInfoService>.Instance.ThirdModiftyInfo(Stypedic, fevent);
+                    modifyResult = CallerFactory<IThirdFreightInfoService>.Instance.ThirdModiftyInfo(Stypedic, fevent);
                 }
                 finally
                 {
@@ -143,7 +143,7 @@ namespace Zendator.LMS.UI
                 }
                 // Only an empty string counts as success. Any other return value, including a
                 // message, is reported as a failure and the dialog stays open.
-                if (str2 != "")
+                if (modifyResult != "")
                 {
                     MessageDxUtil.ShowTips("修改失败");
                 }

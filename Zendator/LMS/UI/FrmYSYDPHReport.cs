@@ -426,8 +426,8 @@ namespace Zendator.LMS.UI
         private void txtSendDate1_EditValueChanged(object sender, EventArgs e)
         {
             DataTable dt = CallerFactory<ICityListService>.Instance.SqlTable("select getdate()");
-            DateTime str1 = dt.Rows[0][0].ToString().ToDateTime();
-            if (Convert.ToDateTime(txtSendDate1.EditValue) >= str1.ToString("yyyy-MM-dd").ToDateTime())
+            DateTime serverNow = dt.Rows[0][0].ToString().ToDateTime();
+            if (Convert.ToDateTime(txtSendDate1.EditValue) >= serverNow.ToString("yyyy-MM-dd").ToDateTime())
             {
                 this.txtSendDate1.EditValue = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
 
@@ -437,8 +437,8 @@ namespace Zendator.LMS.UI
         private void txtSendDate2_EditValueChanged(object sender, EventArgs e)
         {
             DataTable dt = CallerFactory<ICityListService>.Instance.SqlTable("select getdate()");
-            DateTime str1 = dt.Rows[0][0].ToString().ToDateTime();
-            if (Convert.ToDateTime(txtSendDate2.EditValue) >= str1.ToString("yyyy-MM-dd").ToDateTime())
+            DateTime serverNow = dt.Rows[0][0].ToString().ToDateTime();
+            if (Convert.ToDateTime(txtSendDate2.EditValue) >= serverNow.ToString("yyyy-MM-dd").ToDateTime())
             {
                 this.txtSendDate2.EditValue = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
 
