@@ -172,8 +172,8 @@ namespace Zendator.LMS.UI
                 // The result is "0" when the whole operation fails. Any other value is treated as
                 // a comma-separated list of failed BillIDs ending in a comma, or as empty when
                 // none failed.
-                string str1 = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
-                if (str1 != "0")
+                string failedBillIds = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
+                if (failedBillIds != "0")
                 {
                     lblState.Text = "已发放";
                     lblState.ForeColor = System.Drawing.Color.Blue;
@@ -187,21 +187,21 @@ namespace Zendator.LMS.UI
                     {
                         // Shows the failed BillIDs in the failure box that sits next to the
                         // success count.
-                        memoEdit1.Text = str1.Substring(0, str1.Length - 1);
+                        memoEdit1.Text = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     { }
 
                     try
                     {
-                        str1 = str1.Substring(0, str1.Length - 1);
+                        failedBillIds = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     {
                     }
                     // Split always returns at least one element, so an empty result gives a single
                     // empty BillID that matches no row.
-                    string[] strBillIDNo = str1.Split(',');
+                    string[] strBillIDNo = failedBillIds.Split(',');
                     DataTable tb = new DataTable();
                     DataColumn mcn = new DataColumn("ID", System.Type.GetType("System.String"));
                     tb.Columns.Add(mcn);
@@ -320,8 +320,8 @@ namespace Zendator.LMS.UI
                 download.CommisonObject = "1";
                 download.DownBillStation = LoginUserInfo.StationID;
 
-                string str1 = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
-                if (str1 != "0")
+                string failedBillIds = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
+                if (failedBillIds != "0")
                 {
                     lblState.Text = "已发放";
                     lblState.ForeColor = System.Drawing.Color.Blue;
@@ -329,18 +329,18 @@ namespace Zendator.LMS.UI
                     btnPrint.Enabled = true;
                     try
                     {
-                        memoEdit1.Text = str1.Substring(0, str1.Length - 1);
+                        memoEdit1.Text = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     { }
                     try
                     {
-                        str1 = str1.Substring(0, str1.Length - 1);
+                        failedBillIds = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     {
                     }
-                    string[] strBillIDNo = str1.Split(',');
+                    string[] strBillIDNo = failedBillIds.Split(',');
                     DataTable tb = new DataTable();
                     DataColumn mcn = new DataColumn("ID", System.Type.GetType("System.String"));
                     tb.Columns.Add(mcn);
@@ -459,26 +459,26 @@ namespace Zendator.LMS.UI
                 download.CommisonObject = "0";
                 download.DownBillStation = LoginUserInfo.StationID;
 
-                string str1 = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
-                if (str1 != "0")
+                string failedBillIds = CallerFactory<ISCardDownloadService>.Instance.CreateCommisionDown(dictionary, freightEvent, download, dtBind, null);
+                if (failedBillIds != "0")
                 {
                     lblState.Text = "已发放";
                     lblState.ForeColor = System.Drawing.Color.Blue;
                     btnPrint.Enabled = true;
                     try
                     {
-                        memoEdit1.Text = str1.Substring(0, str1.Length - 1);
+                        memoEdit1.Text = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     { }
                     try
                     {
-                        str1 = str1.Substring(0, str1.Length - 1);
+                        failedBillIds = failedBillIds.Substring(0, failedBillIds.Length - 1);
                     }
                     catch
                     {
                     }
-                    string[] strBillIDNo = str1.Split(',');
+                    string[] strBillIDNo = failedBillIds.Split(',');
                     DataTable tb = new DataTable();
                     DataColumn mcn = new DataColumn("ID", System.Type.GetType("System.String"));
                     tb.Columns.Add(mcn);

@@ -224,8 +224,8 @@ namespace Zendator.LMS.UI
             List<string> lists = new List<string>();
             for (int i = 0; i < winGridView1.gridView1.RowCount; i++)
             {
-                string val1 = this.winGridView1.GridView1.GetRowCellDisplayText(i, "ID");
-                lists.Add(val1);
+                string id = this.winGridView1.GridView1.GetRowCellDisplayText(i, "ID");
+                lists.Add(id);
             }
             if (!string.IsNullOrEmpty(value))
             {

@@ -296,8 +296,7 @@ namespace Zendator.LMS.UI
 
         private void ClearQRScreen()
         {
-            string str1 = "AA 04 80 00 2E";
-            btnSend_Click(str1);
+            btnSend_Click("AA 04 80 00 2E");
         }
 
         private void btnSend_Click(string desstr)
@@ -307,12 +306,11 @@ namespace Zendator.LMS.UI
                 MessageBox.Show("请先打开串口！", "Error");
                 return;
             }
-            string str1 = desstr;
 
             // Accepts commas (ASCII or full-width), spaces and optional 0x prefixes as separators.
             // Repeated separators leave empty entries, which are counted out before the buffer is
             // sized.
-            string[] str = str1.Trim().Replace(',', ' ').Replace('，', ' ').Replace("0x", "").Replace("0X", "").Split(' ');
+            string[] str = desstr.Trim().Replace(',', ' ').Replace('，', ' ').Replace("0x", "").Replace("0X", "").Split(' ');
             int length = str.Length;
             for (int i = 0; i < str.Length; i++)
             {

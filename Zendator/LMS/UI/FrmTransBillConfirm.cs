@@ -216,8 +216,8 @@ namespace Zendator.LMS.UI
 
             // Single quotes are doubled because the code is placed inside a SQL string literal in
             // the filter.
-            int i2 = CallerFactory<ITransAcountNoCardService>.Instance.GetRecordCount2("TransBillCode = '" + billid.Replace("'", "''") + "'");
-            if (i2 > 0)
+            int recordCount = CallerFactory<ITransAcountNoCardService>.Instance.GetRecordCount2("TransBillCode = '" + billid.Replace("'", "''") + "'");
+            if (recordCount > 0)
             {
                 // The next receipt code is the highest nine-character code plus one, padded back
                 // to nine digits. For example, 000001234 gives 000001235, and an empty table gives

@@ -528,8 +528,8 @@ namespace Zendator.LMS.UI
                 }
                 str = str.Substring(0, str.Length - 1);
                 string auditer = (base.LoginUserInfo.FullName ?? "").Replace("'", "''");
-                int i1 = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update TFin_TransferAccount set State='1',Auditer='"+auditer+"',AuditDate=getdate() where ID in(" + str + ") and State='0'");
-                if (i1 > 0)
+                int updatedRows = CallerFactory<ICommonFunctionService>.Instance.SQLExecute("update TFin_TransferAccount set State='1',Auditer='"+auditer+"',AuditDate=getdate() where ID in(" + str + ") and State='0'");
+                if (updatedRows > 0)
                 {
                     MessageDxUtil.ShowTips("审核完成!");
                     this.BindData(false);

@@ -78,8 +78,8 @@ namespace Zendator.LMS.UI
 
         private void gridView1_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            string val1 = this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "SIGNSTATE").ToString();
-            if (val1 == "B")
+            string signState = this.winGridView1.gridView1.GetRowCellValue(e.RowHandle, "SIGNSTATE").ToString();
+            if (signState == "B")
             {
                 e.Appearance.ForeColor = System.Drawing.Color.Red;
             }

@@ -518,11 +518,11 @@ namespace Zendator.LMS.UI
                     dtExport = DataTableHelper.CreateTable("序号|int,到达站编码,到达站,货台,线路,线路名称,总余运费,总余代收,总余票数,天数,平均余运费,平均余代收,平均余票数");
                 }
 
-                int i1 = 1;
+                int serialNo = 1;
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     DataRow newdr = dtExport.NewRow();
-                    newdr["序号"] = i1++;
+                    newdr["序号"] = serialNo++;
 
                     if (txtSearchType.Text == "汇总查询")
                     {
