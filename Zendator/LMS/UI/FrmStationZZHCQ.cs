@@ -278,7 +278,7 @@ namespace Zendator.LMS.UI
             }
 
             string sql = condition.BuildConditionSql().Replace("Where", "");
-            sql += " and a.State in ('" + Zendator.LMS.DALSQL.FreightState.GetDescription((Zendator.LMS.DALSQL.FreightState.States)2) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription((Zendator.LMS.DALSQL.FreightState.States)16) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription((Zendator.LMS.DALSQL.FreightState.States)15) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription((Zendator.LMS.DALSQL.FreightState.States)4) + "')";//运单状态：到达;提货/返货中;拒收货(向总部退货中);已提货
+            sql += " and a.State in ('" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.ZDDZ) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.YZZ) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.YCK) + "','" + Zendator.LMS.DALSQL.FreightState.GetDescription(Zendator.LMS.DALSQL.FreightState.States.YT) + "')";//运单状态：到达;提货/返货中;拒收货(向总部退货中);已提货
             sql += " and a.FP_Type<>'1' and (a.SubCity<>b.StationName and a.SubCity<>'') and a.Commision>0 and isnull(HKJZState,'0')!='1'";
             sql += " and a.billproperty='0' and isnull(RelationBillID,'')=''";
 
