@@ -166,24 +166,24 @@ namespace Zendator.LMS.UI
             querylist.Add("@PosName", searchrow[0]["PosName"].ToString());
 
             string str = CallerFactory<IEPay_RecordService>.Instance.CreateEPay_Record(entity, null, querylist);
-            JObject obj = JObject.Parse(str);
+            JObject response = JObject.Parse(str);
             // The service returns JSON. A "success" value of false carries a "message"; otherwise
             // "qrcode" and "orderid" are read.
-            if (obj["success"].ToString().ToLower() == "false")
+            if (response["success"].ToString().ToLower() == "false")
             {
-                MessageDxUtil.ShowWarning(obj["message"].ToString());
+                MessageDxUtil.ShowWarning(response["message"].ToString());
             }
             else
             {
-                pictureEdit1.Image = ZXingHelper.CreateQR(obj["qrcode"].ToString(), 231, 231);
+                pictureEdit1.Image = ZXingHelper.CreateQR(response["qrcode"].ToString(), 231, 231);
 
-                lblOrderID.Text = obj["orderid"].ToString();
+                lblOrderID.Text = response["orderid"].ToString();
                 lblPayState.Text = "待支付";
 
                 //发送二维码屏
                 if (bHaveQRScreen)
                 {
-                    btnSend_Click(TransStringToQR(obj["qrcode"].ToString()));
+                    btnSend_Click(TransStringToQR(response["qrcode"].ToString()));
                 }
 
                 // Polling starts only after an order exists, so timer1_Tick always has an order id

@@ -132,15 +132,15 @@ namespace Zendator.LMS.UI
                     dtUser.Columns.Add(new DataColumn("ID", typeof(string)));
                     // One buffer array is reused for every row; Rows.Add copies its values, so
                     // overwriting it on the next pass does not change rows already added.
-                    object[] obj = new object[5];
+                    object[] rowValues = new object[5];
                     for (int i = 0; i < dtSendPerson.Rows.Count; i++)
                     {
-                        obj[0] = dtSendPerson.Rows[i]["Reveiver"].ToString();
-                        obj[1] = dtSendPerson.Rows[i]["Tel"].ToString();
-                        obj[2] = dtSendPerson.Rows[i]["LastFreightName"].ToString();
-                        obj[3] = dtSendPerson.Rows[i]["LastPack"].ToString();
-                        obj[4] = dtSendPerson.Rows[i]["ID"].ToString();
-                        dtUser.Rows.Add(obj);
+                        rowValues[0] = dtSendPerson.Rows[i]["Reveiver"].ToString();
+                        rowValues[1] = dtSendPerson.Rows[i]["Tel"].ToString();
+                        rowValues[2] = dtSendPerson.Rows[i]["LastFreightName"].ToString();
+                        rowValues[3] = dtSendPerson.Rows[i]["LastPack"].ToString();
+                        rowValues[4] = dtSendPerson.Rows[i]["ID"].ToString();
+                        dtUser.Rows.Add(rowValues);
                     }
                 }
                 else if(sytype=="1")
@@ -149,14 +149,14 @@ namespace Zendator.LMS.UI
                     dtUser.Columns.Add(new DataColumn("发货电话", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("货名", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("包装", typeof(string)));
-                    object[] obj = new object[4];
+                    object[] rowValues = new object[4];
                     for (int i = 0; i < dtSendPerson.Rows.Count; i++)
                     {
-                        obj[0] = dtSendPerson.Rows[i]["SendName"].ToString();
-                        obj[1] = dtSendPerson.Rows[i]["SendPhone"].ToString();
-                        obj[2] = dtSendPerson.Rows[i]["LastFreightName"].ToString();
-                        obj[3] = dtSendPerson.Rows[i]["LastPack"].ToString();
-                        dtUser.Rows.Add(obj);
+                        rowValues[0] = dtSendPerson.Rows[i]["SendName"].ToString();
+                        rowValues[1] = dtSendPerson.Rows[i]["SendPhone"].ToString();
+                        rowValues[2] = dtSendPerson.Rows[i]["LastFreightName"].ToString();
+                        rowValues[3] = dtSendPerson.Rows[i]["LastPack"].ToString();
+                        dtUser.Rows.Add(rowValues);
                     }
                 }
             }
@@ -169,15 +169,15 @@ namespace Zendator.LMS.UI
                     dtUser.Columns.Add(new DataColumn("ID", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("地址", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("坐标", typeof(string)));
-                    object[] obj = new object[5];
+                    object[] rowValues = new object[5];
                     for (int i = 0; i < dtEName.Rows.Count; i++)
                     {
-                        obj[0] = dtEName.Rows[i]["Reveiver"].ToString();
-                        obj[1] = dtEName.Rows[i]["Tel"].ToString();
-                        obj[2] = dtEName.Rows[i]["ID"].ToString();
-                        obj[3] = dtEName.Rows[i]["Address"].ToString();
-                        obj[4] = dtEName.Rows[i]["PLocation"].ToString();
-                        dtUser.Rows.Add(obj);
+                        rowValues[0] = dtEName.Rows[i]["Reveiver"].ToString();
+                        rowValues[1] = dtEName.Rows[i]["Tel"].ToString();
+                        rowValues[2] = dtEName.Rows[i]["ID"].ToString();
+                        rowValues[3] = dtEName.Rows[i]["Address"].ToString();
+                        rowValues[4] = dtEName.Rows[i]["PLocation"].ToString();
+                        dtUser.Rows.Add(rowValues);
                     }
                 }
                 else if (sytype == "1")
@@ -186,14 +186,14 @@ namespace Zendator.LMS.UI
                     dtUser.Columns.Add(new DataColumn("收货电话", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("地址", typeof(string)));
                     dtUser.Columns.Add(new DataColumn("坐标", typeof(string)));
-                    object[] obj = new object[4];
+                    object[] rowValues = new object[4];
                     for (int i = 0; i < dtEName.Rows.Count; i++)
                     {
-                        obj[0] = dtEName.Rows[i]["Reveiver"].ToString();
-                        obj[1] = dtEName.Rows[i]["Tel"].ToString();
-                        obj[2] = dtEName.Rows[i]["Address"].ToString();
-                        obj[3] = dtEName.Rows[i]["PLocation"].ToString();
-                        dtUser.Rows.Add(obj);
+                        rowValues[0] = dtEName.Rows[i]["Reveiver"].ToString();
+                        rowValues[1] = dtEName.Rows[i]["Tel"].ToString();
+                        rowValues[2] = dtEName.Rows[i]["Address"].ToString();
+                        rowValues[3] = dtEName.Rows[i]["PLocation"].ToString();
+                        dtUser.Rows.Add(rowValues);
                     }
                 }
             }

@@ -69,14 +69,14 @@ namespace Zendator.LMS.UI
             sbParas.Append("&data=");
             sbParas.Append(HttpUtility.UrlEncode(GetAESEncryption(sbData.ToString())) ?? "");
             string json = PostPolice(url + "qyxx/upload", sbParas.ToString().Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("+", "%2B"));
-            Dictionary<string, object> obj = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
-            object state = obj["state"]; //上传状态是否成功
-            string msg = obj["msg"].ToString(); //上传返回的信息可能是错误信息或成功
+            Dictionary<string, object> response = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
+            object state = response["state"]; //上传状态是否成功
+            string msg = response["msg"].ToString(); //上传返回的信息可能是错误信息或成功
             if (state.ToString() == "0")
             {
-                string resultJson = obj["result"].ToString(); //获取公安的网点编码
-                Dictionary<string, object> obj2 = JsonConvert.DeserializeObject<Dictionary<string, object>>(resultJson);
-                string wdbm = obj2["wdbm"].ToString();
+                string resultJson = response["result"].ToString(); //获取公安的网点编码
+                Dictionary<string, object> resultData = JsonConvert.DeserializeObject<Dictionary<string, object>>(resultJson);
+                string wdbm = resultData["wdbm"].ToString();
                 result = "true|" + wdbm;
             }
             else
@@ -102,9 +102,9 @@ namespace Zendator.LMS.UI
             sbParas.Append(HttpUtility.UrlEncode(GetAESEncryption(sbData.ToString())) ?? "");
 
             string json = PostPolice(url + "qyxx/del", sbParas.ToString().Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("+", "%2B"));
-            Dictionary<string, object> obj = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
-            object state = obj["state"];//上传状态是否成功
-            string msg = obj["msg"].ToString();//上传返回的信息可能是错误信息或成功
+            Dictionary<string, object> response = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
+            object state = response["state"];//上传状态是否成功
+            string msg = response["msg"].ToString();//上传返回的信息可能是错误信息或成功
 
             if (state.ToString() == "0")
             {
@@ -139,9 +139,9 @@ namespace Zendator.LMS.UI
             sbParas.Append(HttpUtility.UrlEncode(GetAESEncryption(sbData.ToString())) ?? "");
 
             string json = PostPolice(url + "cyry/upload", sbParas.ToString().Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("+", "%2B"));
-            Dictionary<string, object> obj = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
-            object state = obj["state"];//上传状态是否成功
-            string msg = obj["msg"].ToString();//上传返回的信息可能是错误信息或成功
+            Dictionary<string, object> response = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
+            object state = response["state"];//上传状态是否成功
+            string msg = response["msg"].ToString();//上传返回的信息可能是错误信息或成功
 
             if (state.ToString() == "0")
             {
@@ -171,9 +171,9 @@ namespace Zendator.LMS.UI
             sbParas.Append(HttpUtility.UrlEncode(GetAESEncryption(sbData.ToString())) ?? "");
 
             string json = PostPolice(url + "cyry/del", sbParas.ToString().Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("+", "%2B"));
-            Dictionary<string, object> obj = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
-            object state = obj["state"];//上传状态是否成功
-            string msg = obj["msg"].ToString();//上传返回的信息可能是错误信息或成功
+            Dictionary<string, object> response = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
+            object state = response["state"];//上传状态是否成功
+            string msg = response["msg"].ToString();//上传返回的信息可能是错误信息或成功
 
             if (state.ToString() == "0")
             {
@@ -247,9 +247,9 @@ where a.ID in (" + BuildIdList(strIDs) + ")";
                 sbParas.Append("&data=");
                 sbParas.Append(HttpUtility.UrlEncode(GetAESEncryption(sbData.ToString())) ?? "");
                 string json = PostPolice(url + "upload", sbParas.ToString().Replace("\r", "").Replace("\n", "").Replace(" ", "").Replace("+", "%2B"));
-                Dictionary<string, object> obj = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
-                object state = obj["state"];//上传状态是否成功
-                string msg = obj["msg"].ToString();//上传返回的信息可能是错误信息或成功
+                Dictionary<string, object> response = JsonConvert.DeserializeObject<Dictionary<string, object>>(json);
+                object state = response["state"];//上传状态是否成功
+                string msg = response["msg"].ToString();//上传返回的信息可能是错误信息或成功
                 if (state.ToString() == "0")
                 {
                     sucNum++;
