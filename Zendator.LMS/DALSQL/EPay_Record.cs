@@ -156,14 +156,14 @@ namespace Zendator.LMS.DALSQL
                         throw new Exception();
                     }
                     JObject json_o = JObject.Parse(responseMsg);
-                    bool success = ((object)json_o["success"]).ToString().ToBoolean();
+                    bool success = json_o["success"].ToString().ToBoolean();
                     if (!success)
                     {
-                        result = "{\"success\":\"false\",\"message\":\"" + ((object)json_o["message"]).ToString() + "\"}";
+                        result = "{\"success\":\"false\",\"message\":\"" + json_o["message"].ToString() + "\"}";
                         throw new Exception();
                     }
 
-                    result = "{\"success\":\"true\",\"message\":\"\",\"orderid\":\"" + info.OrderID + "\",\"qrcode\":\"" + ((object)json_o["qrcode"]).ToString() + "\"}";
+                    result = "{\"success\":\"true\",\"message\":\"\",\"orderid\":\"" + info.OrderID + "\",\"qrcode\":\"" + json_o["qrcode"].ToString() + "\"}";
 
                     tran.Commit();
                 }
@@ -205,24 +205,24 @@ namespace Zendator.LMS.DALSQL
                     else
                     {
                         JObject json_o = JObject.Parse(responseMsg);
-                        bool success = ((object)json_o["success"]).ToString().ToBoolean();
+                        bool success = json_o["success"].ToString().ToBoolean();
                         if (!success)
                         {
                             rurnObj.success = false;
-                            rurnObj.message = ((object)json_o["message"]).ToString().Trim() == "" ? "无查询结果" : ((object)json_o["message"]).ToString(); ;
+                            rurnObj.message = json_o["message"].ToString().Trim() == "" ? "无查询结果" : json_o["message"].ToString(); ;
                         }
                         else
                         {
                             EPay_RecordInfo model = Instance.FindSingle("OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "'", tran);
-                            if (((object)json_o["status"]).ToString() == "1")//支付成功
+                            if (json_o["status"].ToString() == "1")//支付成功
                             {
                                 rurnObj = JsonConvert.DeserializeObject<EPay_QueryObject>(responseMsg);
 
-                                model.PayState = ((object)json_o["status"]).ToString();
-                                model.PayChannel = ((object)json_o["payMode"]).ToString();
-                                model.PayTime = ((object)json_o["tradeTime"]).ToString().ToDateTime();
-                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(((object)json_o["status"]).ToString()) + "',PayChannel='" + EscapeSql(((object)json_o["payMode"]).ToString()) +
-                                    "',PayTime='" + ((object)json_o["tradeTime"]).ToString().ToDateTime() + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
+                                model.PayState = json_o["status"].ToString();
+                                model.PayChannel = json_o["payMode"].ToString();
+                                model.PayTime = json_o["tradeTime"].ToString().ToDateTime();
+                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(json_o["status"].ToString()) + "',PayChannel='" + EscapeSql(json_o["payMode"].ToString()) +
+                                    "',PayTime='" + json_o["tradeTime"].ToString().ToDateTime() + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
                                 if (Instance.Update(CommandType.Text, sql_upd, tran))
                                 {
                                     DateTime sysDt = Instance.SqlTable("select getdate()", tran).Rows[0][0].ToString().ToDateTime();
@@ -256,19 +256,19 @@ namespace Zendator.LMS.DALSQL
                                     rurnObj.message = "支付状态已更新";
                                 }
                             }
-                            else if (((object)json_o["status"]).ToString() == "-1")//支付超过60秒以后再查询是未支付，提示超时未支付
+                            else if (json_o["status"].ToString() == "-1")//支付超过60秒以后再查询是未支付，提示超时未支付
                             {
-                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(((object)json_o["status"]).ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2' and datediff(SECOND,TimeOut,getdate())>60";
+                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(json_o["status"].ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2' and datediff(SECOND,TimeOut,getdate())>60";
                                 bool blRes = Instance.Update(CommandType.Text, sql_upd, tran);
                                 rurnObj.success = false;
                                 rurnObj.message = blRes ? "超时未支付" : "未支付";
                             }
-                            else if (((object)json_o["status"]).ToString() == "0")//sts=0 直接判断为支付失败
+                            else if (json_o["status"].ToString() == "0")//sts=0 直接判断为支付失败
                             {
-                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(((object)json_o["status"]).ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
+                                string sql_upd = "update EPay_Record set PayState='" + EscapeSql(json_o["status"].ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
                                 Instance.Update(CommandType.Text, sql_upd, tran);
                                 rurnObj.success = false;
-                                rurnObj.message = ((object)json_o["message"]).ToString().Trim() == "" ? "支付失败" : ((object)json_o["message"]).ToString();
+                                rurnObj.message = json_o["message"].ToString().Trim() == "" ? "支付失败" : json_o["message"].ToString();
                             }
                         }
                     }
@@ -342,11 +342,11 @@ namespace Zendator.LMS.DALSQL
                         throw new Exception();
                     }
                     JObject json_o = JObject.Parse(responseMsg);
-                    bool success = ((object)json_o["success"]).ToString().ToBoolean();
+                    bool success = json_o["success"].ToString().ToBoolean();
                     if (!success)
                     {
                         Obj.success = false;
-                        Obj.message = ((object)json_o["message"]).ToString();
+                        Obj.message = json_o["message"].ToString();
                         throw new Exception();
                     }
                     Obj = JsonConvert.DeserializeObject<EPay_RefundObject>(responseMsg);
@@ -381,18 +381,18 @@ namespace Zendator.LMS.DALSQL
                         throw new Exception();
                     }
                     JObject json_o = JObject.Parse(responseMsg);
-                    bool success = ((object)json_o["success"]).ToString().ToBoolean();
+                    bool success = json_o["success"].ToString().ToBoolean();
                     if (!success)
                     {
                         rurnObj.success = false;
-                        rurnObj.message = ((object)json_o["message"]).ToString().Trim() == "" ? "无查询结果" : ((object)json_o["message"]).ToString(); ;
+                        rurnObj.message = json_o["message"].ToString().Trim() == "" ? "无查询结果" : json_o["message"].ToString(); ;
                         throw new Exception();
                     }
-                    if (((object)json_o["status"]).ToString() == "1")//退款申请成功
+                    if (json_o["status"].ToString() == "1")//退款申请成功
                     {
                         rurnObj = JsonConvert.DeserializeObject<EPay_QueryRefundObject>(responseMsg);
-                        string sql_upd = "update EPay_Record set PayState='" + EscapeSql(((object)json_o["status"]).ToString()) + "',PayChannel='" + EscapeSql(((object)json_o["payMode"]).ToString()) +
-                        "',PayTime='" + EscapeSql(((object)json_o["tradeTime"]).ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
+                        string sql_upd = "update EPay_Record set PayState='" + EscapeSql(json_o["status"].ToString()) + "',PayChannel='" + EscapeSql(json_o["payMode"].ToString()) +
+                        "',PayTime='" + EscapeSql(json_o["tradeTime"].ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "' and PayState='2'";
                         if (Instance.Update(CommandType.Text, sql_upd, tran))
                         {
                             //添加处理 同上面的做法  添加city表附近退款
@@ -403,9 +403,9 @@ namespace Zendator.LMS.DALSQL
                             string responseMsg1 = HttpClientHelper.HttpPostStatic(CCB_IFaceURL, requestJson1);
                             JObject json_o1 = JObject.Parse(responseMsg1);
 
-                            if (((object)json_o1["success"]).ToString().ToBoolean())
+                            if (json_o1["success"].ToString().ToBoolean())
                             {
-                                string sql_upd1 = "update EPay_Record set PayState='" + EscapeSql(((object)json_o1["status"]).ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='Pay' and PayState='1'";
+                                string sql_upd1 = "update EPay_Record set PayState='" + EscapeSql(json_o1["status"].ToString()) + "' where OrderID='" + EscapeSql(OrderID) + "' and TradeType='Pay' and PayState='1'";
                                 if (!Instance.Update(CommandType.Text, sql_upd1, tran))
                                 {
                                     throw new Exception();
@@ -419,7 +419,7 @@ namespace Zendator.LMS.DALSQL
                             EPay_RecordInfo model = Instance.FindSingle("OrderID='" + EscapeSql(OrderID) + "' and TradeType='" + TradeType + "'", tran);
                             CityRemitanceInfo cityRemitanceInfo = new CityRemitanceInfo();
                             cityRemitanceInfo.StationID = model.PayStatonID;
-                            cityRemitanceInfo.CreateDate = ((object)json_o["tradeTime"]).ToString().ToDateTime();
+                            cityRemitanceInfo.CreateDate = json_o["tradeTime"].ToString().ToDateTime();
                             cityRemitanceInfo.Type = "1";            //上缴/投保类型
                             cityRemitanceInfo.RType = "C";         //上缴方式：出纳
                             cityRemitanceInfo.RCarriage = model.PayMoney;        //上缴运费
@@ -481,19 +481,19 @@ namespace Zendator.LMS.DALSQL
                     }
                     JObject json_o = JObject.Parse(responseMsg);
 
-                    result = ((object)json_o["success"]).ToString().ToBoolean();
+                    result = json_o["success"].ToString().ToBoolean();
                     //当天交易为空时，接口返回false，错误信息message为"您请求的日期未发生交易，不生成商户对账单。"
                     if (!result)
                     {
-                        if (((object)json_o["message"]).ToString().Trim() == "您请求的日期未发生交易，不生成商户对账单。")
+                        if (json_o["message"].ToString().Trim() == "您请求的日期未发生交易，不生成商户对账单。")
                         {
                             query.success = false;
-                            query.message = ((object)json_o["message"]).ToString().Trim();
+                            query.message = json_o["message"].ToString().Trim();
                         }
                         else
                         {
                             query.success = false;
-                            query.message = ((object)json_o["message"]).ToString().Trim() == "" ? "无查询结果" : ((object)json_o["message"]).ToString();
+                            query.message = json_o["message"].ToString().Trim() == "" ? "无查询结果" : json_o["message"].ToString();
                             throw new Exception();
                         }
 
