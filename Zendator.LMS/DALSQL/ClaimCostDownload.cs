@@ -129,8 +129,8 @@ namespace Zendator.LMS.DALSQL
            DbTransaction tran = CreateTransaction();
            try
            {
-               int num = 0;
-               int num2 = 0;
+               int rowsAffected = 0;
+               int downloadId = 0;
                string downBillCode = "";
                string perFix = "";
                #region “下载”时产生下载单号，并修改代收状态为已转账
@@ -146,20 +146,20 @@ namespace Zendator.LMS.DALSQL
                                throw new Exception("");
                        }
 
-                       num2 =Instance.Insert2(objInfo, tran);
+                       downloadId =Instance.Insert2(objInfo, tran);
 
-                       if (num2 > 0)//生成下载主表
+                       if (downloadId > 0)//生成下载主表
                        {
                            DateTime timeNow = Convert.ToDateTime(SqlTable("select getdate()", tran).Rows[0][0]);
-                           downBillCode = perFix + timeNow.ToString("yyyyMMdd") + num2.ToString();
+                           downBillCode = perFix + timeNow.ToString("yyyyMMdd") + downloadId.ToString();
 
-                           string sql = "update TFin_ClaimCostDownload set DownBillCode='" + downBillCode + "' where ID=" + num2; //回写单号
-                           num = Instance.SqlExecute(sql, tran);
-                           if (num > 0)
+                           string sql = "update TFin_ClaimCostDownload set DownBillCode='" + downBillCode + "' where ID=" + downloadId; //回写单号
+                           rowsAffected = Instance.SqlExecute(sql, tran);
+                           if (rowsAffected > 0)
                            {
                                for (int i = 0; i < dt2.Rows.Count; i++)//生成下载明细表
                                {
-                                   sql = "insert into TFin_ClaimCostDownloadDetail(DownBillCode,BillPkid,ClaimId,ClaimantType,PutStation,TClaimCost,DownPerson,DownDate,SignState,BankName,Account,AccountName) values('" + num2 + "','"
+                                   sql = "insert into TFin_ClaimCostDownloadDetail(DownBillCode,BillPkid,ClaimId,ClaimantType,PutStation,TClaimCost,DownPerson,DownDate,SignState,BankName,Account,AccountName) values('" + downloadId + "','"
                                        + SafeSql(dt2.Rows[i]["BillPkid"].ToString()) + "','" + SafeSql(dt2.Rows[i]["ClaimId"].ToString()) + "','" + SafeSql(dt2.Rows[i]["ClaimantType"].ToString()) + "','" + SafeSql(dict["@StationId"].ToString()) + "','"
                                        + SafeSql(dt2.Rows[i]["ClaimCost"].ToString()) + "','" + SafeSql(dict["@User"].ToString()) + "',getdate(),'N','" + SafeSql(dt2.Rows[i]["PayBank"].ToString()) + "','" + SafeSql(dt2.Rows[i]["PayBankCard"].ToString()) + "','" + SafeSql(dt2.Rows[i]["PayCardName"].ToString()) + "')";
 
@@ -168,7 +168,7 @@ namespace Zendator.LMS.DALSQL
                                }
 
                                //更改理赔单转账状态
-                               sql = "update TC_Claims set TransState='2' where ClaimId in (select ClaimId from TFin_ClaimCostDownloadDetail where DownBillCode='" + num2 + "') and TransState='1'";
+                               sql = "update TC_Claims set TransState='2' where ClaimId in (select ClaimId from TFin_ClaimCostDownloadDetail where DownBillCode='" + downloadId + "') and TransState='1'";
                                if (Instance.SqlExecute(sql, tran) <= 0)
                                    throw new Exception("");
                                //生成运单流程
@@ -176,7 +176,7 @@ namespace Zendator.LMS.DALSQL
                                evenInfo.Description = "单号:" + downBillCode;
 
                                sql = "insert into TF_FreightClaimDirects(BillID,OperTime,OperFullName,OperStation,DirectName,Description)\r\n" +
-                                 " select BillID,getdate(),'" + SafeSql(evenInfo.OperFullName) + "','" + SafeSql(evenInfo.OperStation) + "','" + SafeSql(evenInfo.DirectName) + "','" + SafeSql(evenInfo.Description) + "' from TC_Claims where ClaimId in (select ClaimId from TFin_ClaimCostDownloadDetail where DownBillCode='" + num2 + "') ";//添加流程日志
+                                 " select BillID,getdate(),'" + SafeSql(evenInfo.OperFullName) + "','" + SafeSql(evenInfo.OperStation) + "','" + SafeSql(evenInfo.DirectName) + "','" + SafeSql(evenInfo.Description) + "' from TC_Claims where ClaimId in (select ClaimId from TFin_ClaimCostDownloadDetail where DownBillCode='" + downloadId + "') ";//添加流程日志
                                if (Instance.SqlExecute(sql, tran) <= 0)
                                    throw new Exception("");
                            }
