@@ -57,7 +57,7 @@ namespace Zendator.LMS.DALSQL
         protected override System.Collections.Hashtable GetHashByEntity(ActivityPrinceInfo obj)
         {
             // ID is excluded from saved columns so the key is never overwritten by a save.
-            ActivityPrinceInfo model = (ActivityPrinceInfo)obj;
+            ActivityPrinceInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("BeginDate", model.BeginDate);
             ht.Add("EndDate", model.EndDate);

@@ -35,7 +35,7 @@ namespace Zendator.LMS.DALSQL
 	}
 	protected override Hashtable GetHashByEntity(AreaInfo obj)
 	{
-		AreaInfo info = (AreaInfo)obj;
+		AreaInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		// Unlike the other classes, this map includes the key, so inserts and updates also send
 		// id.

@@ -55,7 +55,7 @@ namespace Zendator.LMS.DALSQL
         protected override System.Collections.Hashtable GetHashByEntity(Zendator.LMS.Entity.ArrangeInfo obj)
         {
             // ID is omitted so the key column is never written on insert or update.
-            Zendator.LMS.Entity.ArrangeInfo entity = (Zendator.LMS.Entity.ArrangeInfo)obj;
+            Zendator.LMS.Entity.ArrangeInfo entity = obj;
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
             ht.Add("ArrangeType", entity.ArrangeType);
             ht.Add("ArrangeDate", entity.ArrangeDate);

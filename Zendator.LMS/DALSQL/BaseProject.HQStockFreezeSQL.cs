@@ -59,7 +59,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(HQStockFreezeInfo obj)
         {
-            HQStockFreezeInfo hQStockFreeze = (HQStockFreezeInfo)obj;
+            HQStockFreezeInfo hQStockFreeze = obj;
             Hashtable hash = new Hashtable();
 
 			hash.Add("StationID",hQStockFreeze.StationID);

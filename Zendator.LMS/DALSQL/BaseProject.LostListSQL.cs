@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(LostListInfo obj)
         {
-            LostListInfo lostList = (LostListInfo)obj;
+            LostListInfo lostList = obj;
             Hashtable hash = new Hashtable();
 
 			hash.Add("BillPkid",lostList.BillPkid);

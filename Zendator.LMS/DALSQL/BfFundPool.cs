@@ -41,7 +41,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.BfFundPoolInfo obj)
 		{
-			Zendator.LMS.Entity.BfFundPoolInfo _obj = obj as Zendator.LMS.Entity.BfFundPoolInfo;
+			Zendator.LMS.Entity.BfFundPoolInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // Only the balance is written, so Update changes SumFund alone. Nothing here guards

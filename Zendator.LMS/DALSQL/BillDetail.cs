@@ -50,7 +50,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(BillDetailInfo obj)
 	{
-		BillDetailInfo info = (BillDetailInfo)obj;
+		BillDetailInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("BillPkid", info.BillPkid);
 		hashtable.Add("RowNO", info.RowNO);

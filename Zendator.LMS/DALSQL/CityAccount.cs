@@ -52,7 +52,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(CityAccountInfo obj)
 	{
-		CityAccountInfo info = (CityAccountInfo)obj;
+		CityAccountInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("StationID", info.StationID);
 		hashtable.Add("Code", info.Code);

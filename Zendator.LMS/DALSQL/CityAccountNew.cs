@@ -49,7 +49,7 @@ namespace Zendator.LMS.DALSQL
 	}
 	protected override Hashtable GetHashByEntity(CityAccountNewInfo obj)
 	{
-		CityAccountNewInfo info = (CityAccountNewInfo)obj;
+		CityAccountNewInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("StationID", info.StationID);
 		hashtable.Add("Code", info.Code);

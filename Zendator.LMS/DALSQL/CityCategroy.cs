@@ -40,7 +40,7 @@ namespace Zendator.LMS.DALSQL
 	}
 	protected override Hashtable GetHashByEntity(CityCategroyInfo obj)
 	{
-		CityCategroyInfo info = (CityCategroyInfo)obj;
+		CityCategroyInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("StationID", info.StationID);
 		hashtable.Add("ClassType", info.ClassType);

@@ -45,7 +45,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(CityCategroyNewInfo obj)
 	{
-		CityCategroyNewInfo info = (CityCategroyNewInfo)obj;
+		CityCategroyNewInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("StationID", info.StationID);
 		hashtable.Add("ClassType", info.ClassType);

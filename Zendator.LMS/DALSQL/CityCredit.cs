@@ -56,7 +56,7 @@ namespace Zendator.LMS.DALSQL
         protected override System.Collections.Hashtable GetHashByEntity(CityCreditInfo obj)
         {
             // ID is left out so a save never writes the key column.
-            CityCreditInfo model = (CityCreditInfo)obj;
+            CityCreditInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", model.StationID);
             ht.Add("CreditLimit", model.CreditLimit);

@@ -53,7 +53,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(CityCustomerInfo obj)
         {
-            CityCustomerInfo entity = obj as CityCustomerInfo;
+            CityCustomerInfo entity = obj;
             Hashtable ht = new Hashtable();
             // Only these three columns are written, and changing one here also needs the matching
             // reader line above.

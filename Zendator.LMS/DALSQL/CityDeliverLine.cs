@@ -40,7 +40,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(CityDeliverLineInfo obj)
 	{
-		CityDeliverLineInfo info = (CityDeliverLineInfo)obj;
+		CityDeliverLineInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("StationId", info.StationId);
 		hashtable.Add("LineName", info.LineName);

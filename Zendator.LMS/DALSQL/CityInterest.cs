@@ -60,7 +60,7 @@ namespace Zendator.LMS.DALSQL
         protected override System.Collections.Hashtable GetHashByEntity(CityInterestInfo obj)
         {
             // ID is not saved, so a save never changes the key.
-            CityInterestInfo model = (CityInterestInfo)obj;
+            CityInterestInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", model.StationID);
             ht.Add("Type", model.Type);

@@ -246,7 +246,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(CityListInfo obj)
         {
-            var info = (CityListInfo)obj;
+            var info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID",info.StationID);
             ht.Add("StationName",info.StationName);

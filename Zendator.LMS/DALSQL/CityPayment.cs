@@ -51,7 +51,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(CityPaymentInfo obj)
         {
-            CityPaymentInfo mCityPaymentInfo = (CityPaymentInfo)obj;
+            CityPaymentInfo mCityPaymentInfo = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", mCityPaymentInfo.StationID);
             ht.Add("Payment", mCityPaymentInfo.Payment);

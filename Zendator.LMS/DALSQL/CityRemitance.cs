@@ -68,7 +68,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(CityRemitanceInfo obj)
         {
             // Every field except ID is written on insert and update.
-            CityRemitanceInfo entity = (CityRemitanceInfo)obj;
+            CityRemitanceInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", entity.StationID);
             ht.Add("CreateDate", entity.CreateDate);

@@ -57,7 +57,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(CitySavingAccountInfo obj)
         {
             // Every field except ID is written on insert and update.
-            CitySavingAccountInfo entity = (CitySavingAccountInfo)obj;
+            CitySavingAccountInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", entity.StationID);
             ht.Add("OperDate", entity.OperDate);

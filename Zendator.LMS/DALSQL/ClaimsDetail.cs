@@ -34,7 +34,7 @@ namespace Zendator.LMS.DALSQL {
         }
 
         protected override Hashtable GetHashByEntity(ClaimsDetailInfo obj) {
-            ClaimsDetailInfo entity = obj as ClaimsDetailInfo;
+            ClaimsDetailInfo entity = obj;
             Hashtable ht = new Hashtable();
 			ht.Add("CliamsId",entity.CliamsId);
 			ht.Add("DutyType",entity.DutyType);
