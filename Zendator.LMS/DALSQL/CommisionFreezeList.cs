@@ -38,7 +38,7 @@ namespace Zendator.LMS.DALSQL {
         }
 
         protected override Hashtable GetHashByEntity(CommisionFreezeListInfo obj) {
-            CommisionFreezeListInfo entity = obj as CommisionFreezeListInfo;
+            CommisionFreezeListInfo entity = obj;
             Hashtable ht = new Hashtable();
 			ht.Add("BillPkid",entity.BillPkid);
 			ht.Add("FreezeDate",entity.FreezeDate);

@@ -52,7 +52,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(ComplaintsInfo obj)
 	{
-		ComplaintsInfo info = (ComplaintsInfo)obj;
+		ComplaintsInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("AddTime", info.AddTime);
 		hashtable.Add("AddOper", info.AddOper);

@@ -64,7 +64,7 @@ namespace Zendator.LMS.DALSQL
 		
 		protected override Hashtable GetHashByEntity(CorpRatioInfo obj)
         {
-			CorpRatioInfo objInfo = obj as CorpRatioInfo;		
+			CorpRatioInfo objInfo = obj;		
 			Hashtable hash = new Hashtable();
 			hash.Add("StartStation", objInfo.StartStation);
 			hash.Add("EndStation", objInfo.EndStation);

@@ -93,7 +93,7 @@ namespace Zendator.LMS.DALSQL
         //实体类--->哈希表
         protected override Hashtable GetHashByEntity(CorpRatio2022Info obj)
         {
-            CorpRatio2022Info entity = obj as CorpRatio2022Info;
+            CorpRatio2022Info entity = obj;
             Hashtable ht = new Hashtable();
             //起运站
             ht.Add("StartStation", entity.StartStation);

@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(CostAccountInfo obj)
         {
             // Every field except ID is written on insert and update.
-            CostAccountInfo entity = (CostAccountInfo)obj;
+            CostAccountInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("DeptType", entity.DeptType);
             ht.Add("StationID", entity.StationID);

@@ -66,7 +66,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(CostAccountSetInfo obj)
         {
-            CostAccountSetInfo entity = obj as CostAccountSetInfo;
+            CostAccountSetInfo entity = obj;
             Hashtable ht = new Hashtable();
             // ID is left out because the base class is given "ID" as the key column in the
             // constructor, so writes never set it.

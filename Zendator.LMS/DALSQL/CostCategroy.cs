@@ -61,7 +61,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is left out of the hashtable, so inserts and updates never write the key column
             // and the table is expected to assign it.
-            CostCategroyInfo model = (CostCategroyInfo)obj;
+            CostCategroyInfo model = obj;
             Hashtable ht = new Hashtable();
             // Every key here must be an exact column name of TFin_CostCategroy, because the keys
             // become column names in the generated SQL.

@@ -63,7 +63,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.DeductFeeRecordInfo obj)
 		{
-			Zendator.LMS.Entity.DeductFeeRecordInfo _obj = obj as Zendator.LMS.Entity.DeductFeeRecordInfo;
+			Zendator.LMS.Entity.DeductFeeRecordInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // ID is not added; Insert and Update take the key separately. Keys here must match the

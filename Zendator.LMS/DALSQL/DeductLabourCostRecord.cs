@@ -83,7 +83,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.DeductLabourCostRecordInfo obj)
 		{
-			Zendator.LMS.Entity.DeductLabourCostRecordInfo _obj = obj as Zendator.LMS.Entity.DeductLabourCostRecordInfo;
+			Zendator.LMS.Entity.DeductLabourCostRecordInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // ID is left out so that Insert and Update never overwrite the key. Each key must be a

@@ -65,7 +65,7 @@ namespace Zendator.LMS.DALSQL
         }
         protected override Hashtable GetHashByEntity(EPay_RecordInfo obj)
         {
-            EPay_RecordInfo model = (EPay_RecordInfo)obj;
+            EPay_RecordInfo model = obj;
 
             Hashtable ht = new Hashtable();
 

@@ -63,7 +63,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is omitted so saves do not overwrite the key; keys must match
             // TFin_FeeModifyDetails columns exactly.
-            FeeModifyDetailsInfo model = (FeeModifyDetailsInfo)obj;
+            FeeModifyDetailsInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("BillPkid", model.BillPkid);
             ht.Add("StationID", model.StationID);

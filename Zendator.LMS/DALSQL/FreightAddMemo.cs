@@ -52,7 +52,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.FreightAddMemoInfo obj)
 		{
-			Zendator.LMS.Entity.FreightAddMemoInfo _obj = obj as Zendator.LMS.Entity.FreightAddMemoInfo;
+			Zendator.LMS.Entity.FreightAddMemoInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // ID is left out so that the database keeps control of the key on insert.

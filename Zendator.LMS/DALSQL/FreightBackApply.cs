@@ -55,7 +55,7 @@ namespace Zendator.LMS.DALSQL
 		
 		protected override Hashtable GetHashByEntity(FreightBackApplyInfo obj)
         {
-			FreightBackApplyInfo objInfo = obj as FreightBackApplyInfo;		
+			FreightBackApplyInfo objInfo = obj;		
 			Hashtable hash = new Hashtable();
 			hash.Add("BillPkId", objInfo.BillPkId);
 			hash.Add("StartStation", objInfo.StartStation);

@@ -56,7 +56,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>HashTable</returns>
         protected override Hashtable GetHashByEntity(FreightBackCenterInfo obj)
         {
-            FreightBackCenterInfo entityT = obj as FreightBackCenterInfo;
+            FreightBackCenterInfo entityT = obj;
             Hashtable ht = new Hashtable();
             ht.Add("BillPkid", entityT.BillPkid);
             ht.Add("BackDate", entityT.BackDate);

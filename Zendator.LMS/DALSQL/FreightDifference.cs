@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(FreightDifferenceInfo obj)
 		{
-			FreightDifferenceInfo model=(FreightDifferenceInfo) obj;
+			FreightDifferenceInfo model=obj;
 			Hashtable ht=new Hashtable();
 			ht.Add("TruckType",model.TruckType);
 			ht.Add("TruckNum",model.TruckNum);

@@ -66,7 +66,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(FreightDirectsInfo obj)
 		{
-			FreightDirectsInfo model=(FreightDirectsInfo) obj;
+			FreightDirectsInfo model=obj;
 			Hashtable ht=new Hashtable();
 			ht.Add("BillID",model.BillID);
 			ht.Add("OperTime",model.OperTime);

@@ -63,7 +63,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(FreightEventInfo obj)
 		{
-			FreightEventInfo model=(FreightEventInfo) obj;
+			FreightEventInfo model=obj;
 			Hashtable ht=new Hashtable();
 			ht.Add("BillID",model.BillID);
 			ht.Add("OperTime",model.OperTime);

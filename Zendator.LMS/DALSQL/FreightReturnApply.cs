@@ -50,7 +50,7 @@ namespace Zendator.LMS.DALSQL
         #region 插入语句提取参数封装到Hash中，方方便调用
         protected override System.Collections.Hashtable GetHashByEntity(FreightReturnApplyInfo obj)
         {
-            FreightReturnApplyInfo objInfo = (FreightReturnApplyInfo)obj;
+            FreightReturnApplyInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("BillPkId", objInfo.BillPkId);
 			ht.Add("EndStation", objInfo.EndStation);

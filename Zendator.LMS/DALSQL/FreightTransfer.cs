@@ -93,7 +93,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(FreightTransferInfo obj)
         {
-            FreightTransferInfo info = (FreightTransferInfo)obj;
+            FreightTransferInfo info = obj;
             Hashtable ht = new Hashtable();
             // ID is left out because it is the key column given to the base constructor.
             ht.Add("BillPkid", info.BillPkid);

@@ -51,7 +51,7 @@ namespace Zendator.LMS.DALSQL
         {
             // A null obj would throw on the first Add, since the cast result is used without a
             // check.
-            GoodsClassInfo info = obj as GoodsClassInfo;
+            GoodsClassInfo info = obj;
 
             Hashtable ht = new Hashtable();
 
