@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(GoodsItemInfo obj)
         {
             // A null obj makes the first Add throw.
-            GoodsItemInfo info = obj as GoodsItemInfo;
+            GoodsItemInfo info = obj;
 
             Hashtable ht = new Hashtable();
 

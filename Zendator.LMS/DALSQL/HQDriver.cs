@@ -61,7 +61,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(HQDriverInfo obj)
         {
             // A null obj makes the first Add throw.
-            HQDriverInfo info = obj as HQDriverInfo;
+            HQDriverInfo info = obj;
 
             Hashtable ht = new Hashtable();
 

@@ -49,7 +49,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(HQRemarklModelInfo obj)
         {
             // A null obj makes the first Add throw.
-            HQRemarklModelInfo info = obj as HQRemarklModelInfo;
+            HQRemarklModelInfo info = obj;
 
             Hashtable ht = new Hashtable();
 

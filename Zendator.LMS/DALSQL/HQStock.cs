@@ -52,7 +52,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(HQStockInfo obj)
         {
-            HQStockInfo info = (HQStockInfo)obj;
+            HQStockInfo info = obj;
             Hashtable ht = new Hashtable();
             // ID is left out because it is the key column given to the base constructor.
             ht.Add("StationID", info.StationID);

@@ -57,7 +57,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(HQStockCancelInfo obj)
         {
             // A null obj makes the first Add throw.
-            HQStockCancelInfo info = obj as HQStockCancelInfo;
+            HQStockCancelInfo info = obj;
 
             Hashtable ht = new Hashtable();
 

@@ -55,7 +55,7 @@ namespace Zendator.LMS.DALSQL
 
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.HQTruckDetailInfo obj)
 		{
-			Zendator.LMS.Entity.HQTruckDetailInfo entity = (Zendator.LMS.Entity.HQTruckDetailInfo) obj;
+			Zendator.LMS.Entity.HQTruckDetailInfo entity = obj;
 
 			Hashtable ht = new Hashtable();
 

@@ -49,7 +49,7 @@ namespace Zendator.LMS.DALSQL
 	/// </summary>
 	protected override Hashtable GetHashByEntity(KFOperFeeInfo obj)
 	{
-		KFOperFeeInfo info = (KFOperFeeInfo)obj;
+		KFOperFeeInfo info = obj;
 		Hashtable hashtable = new Hashtable();
 		hashtable.Add("OperFeeType", info.OperFeeType);
 		hashtable.Add("OperTime", info.OperTime);

@@ -73,7 +73,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.KH_CityStandardInfo obj)
 		{
-			Zendator.LMS.Entity.KH_CityStandardInfo _obj = obj as Zendator.LMS.Entity.KH_CityStandardInfo;
+			Zendator.LMS.Entity.KH_CityStandardInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // ID is left out; SetStationTask copies the found ID onto the entity before it

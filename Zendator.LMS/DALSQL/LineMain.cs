@@ -46,7 +46,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(LineMainInfo obj)
 		{
-			LineMainInfo entityObj=(LineMainInfo)obj;
+			LineMainInfo entityObj=obj;
 			Hashtable hash=new Hashtable();
 			hash.Add("HQStationID",entityObj.HQStationID);
 			hash.Add("LineName",entityObj.LineName);

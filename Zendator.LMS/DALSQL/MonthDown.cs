@@ -64,7 +64,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(MonthDownInfo obj)
         {
-            MonthDownInfo model = (MonthDownInfo)obj;
+            MonthDownInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("MonthID", model.MonthID);
             ht.Add("DownDate", model.DownDate);

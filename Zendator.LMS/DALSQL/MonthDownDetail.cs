@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(MonthDownDetailInfo obj)
         {
-            MonthDownDetailInfo model = (MonthDownDetailInfo)obj;
+            MonthDownDetailInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("DPkid", model.DPkid);
             ht.Add("SendDate", model.SendDate);

@@ -44,7 +44,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(NoticeInfo obj)
 		{
-			NoticeInfo entityObj=(NoticeInfo)obj;
+			NoticeInfo entityObj=obj;
 			Hashtable hash=new Hashtable();
 			hash.Add("Title",entityObj.Title);
 			hash.Add("Content",entityObj.Content);

@@ -47,7 +47,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(OfficeInfo obj)
         {
-            OfficeInfo model = (OfficeInfo)obj;
+            OfficeInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("Type", model.Type);
             ht.Add("Cost", model.Cost);

@@ -44,7 +44,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(OfficeDetailInfo obj)
         {
-            OfficeDetailInfo model = (OfficeDetailInfo)obj;
+            OfficeDetailInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("ID", model.ID);
             ht.Add("StationId", model.StationId);

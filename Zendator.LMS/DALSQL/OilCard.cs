@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(OilCardInfo obj)
         {
-            OilCardInfo model = (OilCardInfo)obj;
+            OilCardInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationId", model.StationId);
             ht.Add("OilCard", model.OilCard);

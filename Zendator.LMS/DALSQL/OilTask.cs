@@ -48,7 +48,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(OilTaskInfo obj)
         {
-            OilTaskInfo objInfo = (OilTaskInfo)obj;
+            OilTaskInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("stationid", objInfo.stationid);
 			ht.Add("Lnumber", objInfo.Lnumber);

@@ -57,7 +57,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(OperFeeInfo obj)
         {
-            OperFeeInfo info = obj as OperFeeInfo;
+            OperFeeInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("OperFeeType", info.OperFeeType);
             ht.Add("OperTime", info.OperTime);

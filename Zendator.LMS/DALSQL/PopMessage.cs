@@ -54,7 +54,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(PopMessageInfo obj)
         {
-            PopMessageInfo info = obj as PopMessageInfo;
+            PopMessageInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("MPKID", info.Mpkid);
             ht.Add("EVENTTYPE", info.Eventtype);

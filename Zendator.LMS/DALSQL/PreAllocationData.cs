@@ -108,7 +108,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is left out so saves never write the key; this list has one entry for each column
             // read above except ID.
-            PreAllocationDataInfo model = (PreAllocationDataInfo)obj;
+            PreAllocationDataInfo model = obj;
             Hashtable ht = new Hashtable();
             ht.Add("BillID", model.BillID);
             ht.Add("BillPkid", model.BillPkid);

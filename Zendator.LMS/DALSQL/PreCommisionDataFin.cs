@@ -60,7 +60,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(PreCommisionDataFinInfo obj)
         {
-            PreCommisionDataFinInfo entity = obj as PreCommisionDataFinInfo;
+            PreCommisionDataFinInfo entity = obj;
             Hashtable ht = new Hashtable();
             // ID is omitted because it is the key column passed to the base constructor.
             ht.Add("BillID", entity.BillID);

@@ -47,7 +47,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(ProvinceInfo obj)
         {
-            ProvinceInfo mProvinceInfo = (ProvinceInfo)obj;
+            ProvinceInfo mProvinceInfo = obj;
             Hashtable ht = new Hashtable();
             ht.Add("ID", mProvinceInfo.ID);
             ht.Add("provinceID", mProvinceInfo.ProvinceID);
