@@ -67,7 +67,7 @@ namespace Zendator.LMS.DALSQL
 
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.ProvincesTruckInfo obj)
 		{
-			Zendator.LMS.Entity.ProvincesTruckInfo entity = (Zendator.LMS.Entity.ProvincesTruckInfo) obj;
+			Zendator.LMS.Entity.ProvincesTruckInfo entity = obj;
 
 			Hashtable ht = new Hashtable();
 

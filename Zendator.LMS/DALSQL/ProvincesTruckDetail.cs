@@ -50,7 +50,7 @@ namespace Zendator.LMS.DALSQL
 
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.ProvincesTruckDetailInfo obj)
 		{
-			Zendator.LMS.Entity.ProvincesTruckDetailInfo entity = (Zendator.LMS.Entity.ProvincesTruckDetailInfo) obj;
+			Zendator.LMS.Entity.ProvincesTruckDetailInfo entity = obj;
 
 			Hashtable ht = new Hashtable();
 

@@ -56,7 +56,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(QuestionBillInfo obj)
         {
-            QuestionBillInfo info = obj as QuestionBillInfo;
+            QuestionBillInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("QuestionBill", info.QuestionBill);
             ht.Add("Status", info.Status);

@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is left out on purpose so inserts and updates never write the key column; every
             // other mapped column must appear here or it is not saved.
-            Zendator.LMS.Entity.ReceiverInfo entity = (Zendator.LMS.Entity.ReceiverInfo)obj;
+            Zendator.LMS.Entity.ReceiverInfo entity = obj;
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
             ht.Add("EndStation", entity.EndStation);
             ht.Add("Reveiver", entity.Reveiver);

@@ -48,7 +48,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(RemitControledCityInfo obj)
         {
-            RemitControledCityInfo info = obj as RemitControledCityInfo;
+            RemitControledCityInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", info.StationID);
             ht.Add("BeginDate", info.BeginDate);

@@ -65,7 +65,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(RouteHQPriceInfo obj)
         {
-            RouteHQPriceInfo info = obj as RouteHQPriceInfo;
+            RouteHQPriceInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("SStation", info.SStation);
             ht.Add("EStation", info.EStation);

@@ -54,7 +54,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.RouterSiteToSiteInfo obj)
 		{
-			Zendator.LMS.Entity.RouterSiteToSiteInfo _obj = obj as Zendator.LMS.Entity.RouterSiteToSiteInfo;
+			Zendator.LMS.Entity.RouterSiteToSiteInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             // ID is left out. Nothing here stops two rows having the same SStation and EStation.

@@ -61,7 +61,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(RouterZDStationInfo obj)
         {
-            RouterZDStationInfo info = obj as RouterZDStationInfo;
+            RouterZDStationInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("SStation", info.SStation);
             ht.Add("EStation", info.EStation);

@@ -63,7 +63,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(SCardDownloadInfo obj)
         {
-            SCardDownloadInfo entity = obj as SCardDownloadInfo;
+            SCardDownloadInfo entity = obj;
             Hashtable ht=new Hashtable();
             ht.Add("HQStation",entity.HQStation);
             ht.Add("DownBillType",entity.DownBillType);

@@ -55,7 +55,7 @@ namespace Zendator.LMS.DALSQL
         {
             // The argument is already SHFPutOutInfo, so this cast never changes the type; a null
             // obj leaves info null and the first Add throws.
-            SHFPutOutInfo info = obj as SHFPutOutInfo;
+            SHFPutOutInfo info = obj;
 
             Hashtable ht = new Hashtable();
 

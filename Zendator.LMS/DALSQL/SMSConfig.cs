@@ -53,7 +53,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(SMSConfigInfo obj)
         {
-            SMSConfigInfo mSMSConfigInfo = (SMSConfigInfo)obj;
+            SMSConfigInfo mSMSConfigInfo = obj;
             Hashtable ht = new Hashtable();
             ht.Add("ID", mSMSConfigInfo.ID);
             ht.Add("DemoContent", mSMSConfigInfo.DemoContent);

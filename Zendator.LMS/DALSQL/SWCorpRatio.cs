@@ -66,7 +66,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(SWCorpRatioInfo obj)
         {
-           SWCorpRatioInfo entity = obj as SWCorpRatioInfo;
+           SWCorpRatioInfo entity = obj;
 		   Hashtable ht = new Hashtable();
                     ht.Add("StartStation",entity.StartStation)            ;                                                               
                     ht.Add("EndStation",entity.EndStation)            ;                                                               

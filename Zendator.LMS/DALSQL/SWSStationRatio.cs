@@ -73,7 +73,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(SWSStationRatioInfo obj)
         {
-            SWSStationRatioInfo entity = obj as SWSStationRatioInfo;
+            SWSStationRatioInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("SWCostType", entity.SWCostType);
             ht.Add("EndStation", entity.EndStation);

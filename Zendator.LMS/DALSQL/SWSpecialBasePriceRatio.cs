@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(SWSpecialBasePriceRatioInfo obj)
         {
-            SWSpecialBasePriceRatioInfo entity = obj as SWSpecialBasePriceRatioInfo;
+            SWSpecialBasePriceRatioInfo entity = obj;
             var ht = new Hashtable();
 
             ht.Add("SStation", entity.SStation);

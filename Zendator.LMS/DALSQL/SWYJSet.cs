@@ -85,7 +85,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(SWYJSetInfo obj)
 		{
-			SWYJSetInfo entity = (SWYJSetInfo) obj;
+			SWYJSetInfo entity = obj;
 			Hashtable htReturn = new Hashtable();
 
 			// Hashtable.Add throws on a duplicate key, so each column may appear here only once.

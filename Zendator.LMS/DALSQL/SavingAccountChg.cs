@@ -58,7 +58,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(SavingAccountChgInfo obj)
         {
-            SavingAccountChgInfo mSavingAccountChgInfo = (SavingAccountChgInfo)obj;
+            SavingAccountChgInfo mSavingAccountChgInfo = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StationID", mSavingAccountChgInfo.StationID);
             ht.Add("InCash", mSavingAccountChgInfo.InCash);

@@ -45,7 +45,7 @@ namespace Zendator.LMS.DALSQL
         protected override System.Collections.Hashtable GetHashByEntity(Zendator.LMS.Entity.SavingsChgInfo obj)
         {
             // ID is omitted so the key column is never written on insert or update.
-            Zendator.LMS.Entity.SavingsChgInfo entity = (Zendator.LMS.Entity.SavingsChgInfo)obj;
+            Zendator.LMS.Entity.SavingsChgInfo entity = obj;
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
             ht.Add("MemberID", entity.MemberID);
             ht.Add("InCash", entity.InCash);

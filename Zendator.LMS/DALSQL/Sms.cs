@@ -57,7 +57,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(SmsInfo obj)
         {
-            SmsInfo mSmsInfo = (SmsInfo)obj;
+            SmsInfo mSmsInfo = obj;
             Hashtable ht = new Hashtable();
             ht.Add("SendStation", mSmsInfo.SendStation);
             ht.Add("SendDate", mSmsInfo.SendDate);

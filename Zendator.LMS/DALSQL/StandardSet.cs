@@ -48,7 +48,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override System.Collections.Hashtable GetHashByEntity(StandardSetInfo obj)
         {
-            StandardSetInfo info = obj as StandardSetInfo;
+            StandardSetInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("StandardType", info.StandardType);
             ht.Add("StandardMonth", info.StandardMonth);

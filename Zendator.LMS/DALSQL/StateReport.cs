@@ -73,7 +73,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(StateReportInfo obj)
         {
-            StateReportInfo info = obj as StateReportInfo;
+            StateReportInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("ID", info.ID);
             return ht;
