@@ -73,7 +73,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StationFillManPriceInfo obj)
         {
-            StationFillManPriceInfo entity = obj as StationFillManPriceInfo;
+            StationFillManPriceInfo entity = obj;
             Hashtable ht = new Hashtable();
 
 

@@ -85,7 +85,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StationPriceInfo obj)
         {
-            StationPriceInfo entity = obj as StationPriceInfo;
+            StationPriceInfo entity = obj;
             Hashtable ht = new Hashtable();
 
 

@@ -69,7 +69,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StationPriceDiscountSetInfo obj)
         {
-            StationPriceDiscountSetInfo entity = obj as StationPriceDiscountSetInfo;
+            StationPriceDiscountSetInfo entity = obj;
             Hashtable ht = new Hashtable();
 
 

@@ -100,7 +100,7 @@ namespace Zendator.LMS.DALSQL
 			{
 					// The parameter is already typed, so this cast never yields null unless null
 					// was passed in, and then the first Add below throws.
-					StationPriceRouter2023Info m_StationPriceRouter2023Info=obj as StationPriceRouter2023Info;
+					StationPriceRouter2023Info m_StationPriceRouter2023Info=obj;
 				     Hashtable ht = new Hashtable();
 					// Keys must equal the column names read in DataReaderToEntity; a key added
 					// here with no matching column makes the generated statement fail.

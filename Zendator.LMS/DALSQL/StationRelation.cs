@@ -60,7 +60,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StationRelationInfo obj)
         {
-            StationRelationInfo entity = obj as StationRelationInfo;
+            StationRelationInfo entity = obj;
             Hashtable ht = new Hashtable();
 
 

@@ -59,7 +59,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StationSetInfo obj)
         {
-            StationSetInfo entity = obj as StationSetInfo;
+            StationSetInfo entity = obj;
             Hashtable ht = new Hashtable();
 
             ht.Add("StationID", entity.StationID); //需投票网点编码

@@ -65,7 +65,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is left out because it is the key column passed to the base constructor. Every
             // other mapped field is written on insert or update.
-            StationTruckDetailInfo entity = (StationTruckDetailInfo)obj;
+            StationTruckDetailInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("mpkid", entity.Mpkid);
             ht.Add("BillPkid", entity.BillPkid);

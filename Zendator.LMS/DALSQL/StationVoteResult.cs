@@ -44,7 +44,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(StationVoteResultInfo obj)
         {
-            StationVoteResultInfo info = (StationVoteResultInfo)obj;
+            StationVoteResultInfo info = obj;
             Hashtable ht = new Hashtable();
 
             ht.Add("VoteMonth", info.VoteMonth);

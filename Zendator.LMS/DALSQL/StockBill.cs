@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         protected override Hashtable GetHashByEntity(StockBillInfo obj)
         {
-            StockBillInfo entity = (StockBillInfo)obj;
+            StockBillInfo entity = obj;
 
             Hashtable ht = new Hashtable();
             ht.Add("OperateType", entity.OperateType);

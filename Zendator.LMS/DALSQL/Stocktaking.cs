@@ -38,7 +38,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(StocktakingInfo obj)
         {
-            StocktakingInfo info = (StocktakingInfo)obj;
+            StocktakingInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("SNum", info.SNum);
             ht.Add("OperDate", info.OperDate);

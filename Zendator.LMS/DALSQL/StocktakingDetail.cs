@@ -53,7 +53,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(StocktakingDetailInfo obj)
         {
-            StocktakingDetailInfo info = (StocktakingDetailInfo)obj;
+            StocktakingDetailInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("mpkid", info.Mpkid);
             ht.Add("ClassCode", info.ClassCode);

@@ -139,7 +139,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>哈希对象</returns>
         protected override Hashtable GetHashByEntity(SubCityInfo obj)
         {
-            SubCityInfo Info = (SubCityInfo)obj;
+            SubCityInfo Info = obj;
             Hashtable hash = new Hashtable();
             hash.Add("StationID", Info.StationID);
             hash.Add("SubCityName", Info.SubCityName);

@@ -42,7 +42,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(Entity.SubTransferCompanyInfo obj)
         {
-            Entity.SubTransferCompanyInfo info = (Entity.SubTransferCompanyInfo)obj;
+            Entity.SubTransferCompanyInfo info = obj;
             Hashtable ht = new Hashtable();
             ht.Add("EnterpriseCode", info.EnterpriseCode);
             ht.Add("Address", info.Address);

@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(Syn_CityListInfo obj)
 		{
-			Syn_CityListInfo entity = (Syn_CityListInfo) obj;
+			Syn_CityListInfo entity = obj;
 			Hashtable htReturn = new Hashtable();
 
 			htReturn.Add("branchId", entity.BranchId);

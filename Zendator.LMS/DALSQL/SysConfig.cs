@@ -50,7 +50,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(SysConfigInfo obj)
 		{
-			SysConfigInfo entityObj=(SysConfigInfo)obj;
+			SysConfigInfo entityObj=obj;
 			Hashtable hash=new Hashtable();
 			hash.Add("ConName",entityObj.ConName);
 			hash.Add("ConValue",entityObj.ConValue);

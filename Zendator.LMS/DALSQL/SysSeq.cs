@@ -46,7 +46,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(SysSeqInfo obj)
 		{
-			SysSeqInfo entityObj=(SysSeqInfo)obj;
+			SysSeqInfo entityObj=obj;
 			Hashtable hash=new Hashtable();
 			hash.Add("SeqType",entityObj.SeqType);
 			hash.Add("SeqDate",entityObj.SeqDate);

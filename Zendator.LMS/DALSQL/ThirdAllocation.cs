@@ -74,7 +74,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(ThirdAllocationInfo obj)
 		{
-			ThirdAllocationInfo entity = (ThirdAllocationInfo) obj;
+			ThirdAllocationInfo entity = obj;
 			Hashtable htReturn = new Hashtable();
 
 			htReturn.Add("MpkID", entity.MpkID);

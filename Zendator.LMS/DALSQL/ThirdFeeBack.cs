@@ -87,7 +87,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(ThirdFeeBackInfo obj)
 		{
-			ThirdFeeBackInfo entity = (ThirdFeeBackInfo) obj;
+			ThirdFeeBackInfo entity = obj;
 			Hashtable htReturn = new Hashtable();
 
 			htReturn.Add("BillPkid", entity.BillPkid);

@@ -98,7 +98,7 @@ namespace Zendator.LMS.DALSQL
         {
             // ID is left out of the table because it is the key column passed to the base
             // constructor. Insert and update must not write it.
-            ThirdFeeBackNewInfo entity = obj as ThirdFeeBackNewInfo;
+            ThirdFeeBackNewInfo entity = obj;
             Hashtable returnHashtable = new Hashtable();
             returnHashtable.Add("BillPkid", entity.BillPkid);
             returnHashtable.Add("EndStation", entity.EndStation);
