@@ -98,7 +98,7 @@ namespace Zendator.LMS.DALSQL
 	
 		protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.ThirdFeeBackNew_CZInfo obj)
 		{
-			Zendator.LMS.Entity.ThirdFeeBackNew_CZInfo _obj = obj as Zendator.LMS.Entity.ThirdFeeBackNew_CZInfo;
+			Zendator.LMS.Entity.ThirdFeeBackNew_CZInfo _obj = obj;
 			Hashtable hash = new Hashtable();
 
             hash.Add("OldID", _obj.OldID);

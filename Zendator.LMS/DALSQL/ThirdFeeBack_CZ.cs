@@ -87,7 +87,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(ThirdFeeBack_CZInfo obj)
 		{
-			ThirdFeeBack_CZInfo entity = (ThirdFeeBack_CZInfo) obj;
+			ThirdFeeBack_CZInfo entity = obj;
 			Hashtable htReturn = new Hashtable();
 
 			// Hashtable.Add throws on a repeated key, so OldID, BillPkid and the rest must each

@@ -70,7 +70,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(ThirdFreightInfoInfo obj)
         {
-            ThirdFreightInfoInfo entity = obj as ThirdFreightInfoInfo;
+            ThirdFreightInfoInfo entity = obj;
             Hashtable ht = new Hashtable();
             
             ht.Add("BillPkid", entity.BillPkid);

@@ -54,7 +54,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(ThirdModifyHKInfo obj)
         {
-            ThirdModifyHKInfo entity = obj as ThirdModifyHKInfo;
+            ThirdModifyHKInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("BillPkid", entity.BillPkid);
             ht.Add("OldCommision", entity.OldCommision);

@@ -62,7 +62,7 @@ namespace Zendator.LMS.DALSQL
 
         protected override Hashtable GetHashByEntity(TicketInfo obj)
         {
-            TicketInfo entity = obj as TicketInfo;
+            TicketInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("TicketNo", entity.TicketNo);
             ht.Add("Status", entity.Status);

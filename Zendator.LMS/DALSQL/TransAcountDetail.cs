@@ -84,7 +84,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override Hashtable GetHashByEntity(TransAcountDetailInfo obj)
         {
-            TransAcountDetailInfo entity = obj as TransAcountDetailInfo;
+            TransAcountDetailInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("TransBillID", entity.TransBillID);
             ht.Add("TransBillCode", entity.TransBillCode);

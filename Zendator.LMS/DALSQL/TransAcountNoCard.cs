@@ -99,7 +99,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>存储实体类的Hashtable</returns>
         protected override Hashtable GetHashByEntity(TransAcountNoCardInfo obj)
         {
-            TransAcountNoCardInfo entity = (TransAcountNoCardInfo)obj;
+            TransAcountNoCardInfo entity = obj;
             Hashtable ht = new Hashtable();
             // ID is left out so that inserts let the database assign the key and updates never
             // rewrite it.

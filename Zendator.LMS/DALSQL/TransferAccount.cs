@@ -73,7 +73,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>存储实体类的Hashtable</returns>
         protected override Hashtable GetHashByEntity(TransferAccountInfo obj)
         {
-            TransferAccountInfo entity = (TransferAccountInfo)obj;
+            TransferAccountInfo entity = obj;
             Hashtable ht = new Hashtable();
             // ID is left out so that inserts let the database assign the key and updates never
             // rewrite it.

@@ -61,7 +61,7 @@ namespace Zendator.LMS.DALSQL
 			/// </summary>
 			protected override Hashtable GetHashByEntity(TransferErrorInfo obj)
 			{
-					TransferErrorInfo m_TransferErrorInfo=obj as TransferErrorInfo;
+					TransferErrorInfo m_TransferErrorInfo=obj;
 				     Hashtable ht = new Hashtable();
 					ht.Add("BillID",m_TransferErrorInfo.BillID);
 					ht.Add("ErrorStation",m_TransferErrorInfo.ErrorStation);

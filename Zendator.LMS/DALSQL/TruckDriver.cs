@@ -52,7 +52,7 @@ namespace Zendator.LMS.DALSQL
 		/// </summary>
 		protected override Hashtable GetHashByEntity(TruckDriverInfo obj)
 		{
-			TruckDriverInfo entityObj=(TruckDriverInfo)obj;
+			TruckDriverInfo entityObj=obj;
 			Hashtable hash=new Hashtable();
 			hash.Add("TruckID",entityObj.TruckID);
 			hash.Add("Driver",entityObj.Driver);

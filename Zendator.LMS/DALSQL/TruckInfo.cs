@@ -112,7 +112,7 @@ namespace Zendator.LMS.DALSQL
          /// </summary>
          protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.TruckInfoInfo obj)
          {
-             Zendator.LMS.Entity.TruckInfoInfo model = (Zendator.LMS.Entity.TruckInfoInfo)obj;
+             Zendator.LMS.Entity.TruckInfoInfo model = obj;
              // Hashtable.Add throws on a repeated key, so each column may be added only once.
              Hashtable ht = new Hashtable();
              ht.Add("HQStationID",model.HQStationID);

@@ -50,7 +50,7 @@ namespace Zendator.LMS.DALSQL
         protected override Hashtable GetHashByEntity(TruckSeqInfo obj)
         {
             // Only these three columns are written. ID stays as the key.
-            TruckSeqInfo entity = (TruckSeqInfo)obj;
+            TruckSeqInfo entity = obj;
             Hashtable ht = new Hashtable();
             ht.Add("TruckType", entity.TruckType);
             ht.Add("StationID", entity.StationID);

@@ -65,7 +65,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>存储实体类的Hashtable</returns>
         protected override Hashtable GetHashByEntity(UserStationRelationInfo obj)
         {
-            UserStationRelationInfo entity = (UserStationRelationInfo)obj;
+            UserStationRelationInfo entity = obj;
             Hashtable ht = new Hashtable();
             // ID is left out so that inserts let the database assign the key.
             ht.Add("CStationID",entity.CStationID);

@@ -90,7 +90,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(WX_OrderInfo obj)
         {
-            WX_OrderInfo objInfo = (WX_OrderInfo)obj;
+            WX_OrderInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("UserID", objInfo.UserID);
 			ht.Add("OrderNo", objInfo.OrderNo);

@@ -55,7 +55,7 @@ namespace Zendator.LMS.DALSQL
 			/// </summary>
 			protected override Hashtable GetHashByEntity(WorkerBankCardInfoInfo obj)
 			{
-					WorkerBankCardInfoInfo m_WorkerBankCardInfoInfo=obj as WorkerBankCardInfoInfo;
+					WorkerBankCardInfoInfo m_WorkerBankCardInfoInfo=obj;
 				     Hashtable ht = new Hashtable();
 					ht.Add("WorkerName",m_WorkerBankCardInfoInfo.WorkerName);
 					ht.Add("LinkPhone",m_WorkerBankCardInfoInfo.LinkPhone);

@@ -64,7 +64,7 @@ namespace Zendator.LMS.DALSQL
 			/// </summary>
 			protected override Hashtable GetHashByEntity(WorkerDownDetailInfo obj)
 			{
-					WorkerDownDetailInfo m_WorkerDownDetailInfo=obj as WorkerDownDetailInfo;
+					WorkerDownDetailInfo m_WorkerDownDetailInfo=obj;
 				     Hashtable ht = new Hashtable();
 					ht.Add("DownBillCode",m_WorkerDownDetailInfo.DownBillCode);
 					ht.Add("WorkerFeeRID",m_WorkerDownDetailInfo.WorkerFeeRID);

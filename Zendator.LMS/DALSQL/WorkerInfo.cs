@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(WorkerInfoInfo obj)
         {
-            WorkerInfoInfo objInfo = (WorkerInfoInfo)obj;
+            WorkerInfoInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("WorkerName", objInfo.WorkerName);
 			ht.Add("WorkerNumber", objInfo.WorkerNumber);

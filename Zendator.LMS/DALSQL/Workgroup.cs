@@ -71,7 +71,7 @@ namespace Zendator.LMS.DALSQL
          /// </summary>
          protected override Hashtable GetHashByEntity(Zendator.LMS.Entity.WorkgroupInfo obj)
          {
-             Zendator.LMS.Entity.WorkgroupInfo model = (Zendator.LMS.Entity.WorkgroupInfo)obj;
+             Zendator.LMS.Entity.WorkgroupInfo model = obj;
              Hashtable ht = new Hashtable();
              ht.Add("HQStationID",model.HQStationID);
              ht.Add("GroupCode",model.GroupCode);

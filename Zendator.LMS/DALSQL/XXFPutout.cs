@@ -48,7 +48,7 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         protected override System.Collections.Hashtable GetHashByEntity(XXFPutoutInfo obj)
         {
-            XXFPutoutInfo objInfo = (XXFPutoutInfo)obj;
+            XXFPutoutInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("BillPkid", objInfo.BillPkid);
 			ht.Add("PutoutStation", objInfo.PutoutStation);

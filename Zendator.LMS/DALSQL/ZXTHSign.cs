@@ -45,7 +45,7 @@ namespace Zendator.LMS.DALSQL
         #region 插入语句提取参数封装到Hash中，方方便调用
         protected override System.Collections.Hashtable GetHashByEntity(ZXTHSignInfo obj)
         {
-            ZXTHSignInfo objInfo = (ZXTHSignInfo)obj;
+            ZXTHSignInfo objInfo = obj;
 			System.Collections.Hashtable ht = new System.Collections.Hashtable();
 			ht.Add("BillPkid", objInfo.BillPkid);
 			ht.Add("Payee", objInfo.Payee);
