@@ -19,8 +19,7 @@ namespace Zendator.LMS.DALSQL
         {
             get
             {
-                object obj = new OilCardDetail();
-                return (OilCardDetail)obj;
+                return new OilCardDetail();
             }
         }
         #region 构造器

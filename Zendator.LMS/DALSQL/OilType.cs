@@ -19,8 +19,7 @@ namespace Zendator.LMS.DALSQL
         {
             get
             {
-                object obj = new OilType();
-                return (OilType)obj;
+                return new OilType();
             }
         }
         #region 构造器

@@ -18,8 +18,7 @@ namespace Zendator.LMS.DALSQL
         {
             get
             {
-                object obj = new PreCommisionData();
-                return (PreCommisionData)obj;
+                return new PreCommisionData();
             }
         }
         #region 构造器
