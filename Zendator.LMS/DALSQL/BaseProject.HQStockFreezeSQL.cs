@@ -166,7 +166,7 @@ namespace Zendator.LMS.DALSQL
                 if (!IsIdList(ids)) throw new Exception();
                 // Duplicate ids are counted here but matched only once by IN, so a list with a
                 // repeat always fails the check below.
-                int num =ids.Split(',').Length;
+                int idCount =ids.Split(',').Length;
                 // Only bills still in the sorting state or at this hub are frozen. The FreezeDate
                 // comes from the server clock, not from info.
                 string sql = @"insert into TF_HQStockFreeze (StationID,BillPkid,FreezeDate,FreezeOper,State,FreezeMemo)
@@ -175,7 +175,7 @@ namespace Zendator.LMS.DALSQL
                 // If fewer rows were inserted than ids were given, some bill changed state
                 // meanwhile, and the whole batch rolls back. For example, 5 ids with 4 eligible
                 // bills gives 4 != 5, so nothing is frozen.
-                if (reInt != num) throw new Exception("状态已改变");//如果不等于  则回滚
+                if (reInt != idCount) throw new Exception("状态已改变");//如果不等于  则回滚
 
                 sql = "delete from tf_hqStock where Billpkid in (" + ids + ")";//删库
                 int resultone = Instance.SqlExecute(sql, tran);

@@ -120,10 +120,10 @@ namespace Zendator.LMS.DALSQL
                 string memberId = (info.MemberID ?? string.Empty).Replace("'", "''");
                 // Sets SumBalance to info.Balance outright, not adding to it; the caller must
                 // supply the new total, for example old 100 plus top-up 50 gives Balance 150.
-                int num = MemberS.Instance.SqlExecute("update TC_MemberS set SumBalance=" + info.Balance + " where MemberID='" + memberId + "'", tran);            
+                int rowsAffected = MemberS.Instance.SqlExecute("update TC_MemberS set SumBalance=" + info.Balance + " where MemberID='" + memberId + "'", tran);            
                 // Zero affected rows, meaning no matching member, counts as failure and undoes the
                 // inserted record.
-                re = num > 0;
+                re = rowsAffected > 0;
                 if (!re)
                 {
                     throw new Exception();

@@ -412,13 +412,13 @@ namespace Zendator.LMS.DALSQL
         /// </summary>
         public bool DeleteCity(string StationID)
         {
-            bool flag1 = false;
+            bool deleted = false;
             string sql = "delete TM_SubCity where StationID='" + SqlSafe(StationID) + "'";
             if (Instance.SqlExecute(sql) > 0)
             {
-                flag1 = true;
+                deleted = true;
             }
-            return flag1;
+            return deleted;
         }
 
         public bool SetSubCityPrice(List<SubCityInfo> list, string strType)
