@@ -18,7 +18,7 @@ namespace Zendator.LMS.Entity
 		/// All stations for the record are held in one string; this class does no parsing of it.
 		/// </summary>
 		private string m_StationIDs;
-		private decimal m_DiscountRate = (decimal)0;
+		private decimal m_DiscountRate = 0;
 		/// <summary>
 		/// This is a string flag, "0" for a new instance; compare it as text.
 		/// </summary>

@@ -16,7 +16,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// 主建
         /// </summary>
-        private int m_ID = (int)0;
+        private int m_ID = 0;
         /// <summary>
         /// 转账时间
         /// </summary>

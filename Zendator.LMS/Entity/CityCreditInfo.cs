@@ -12,10 +12,10 @@ namespace Zendator.LMS.Entity
 	{
 		private int m_ID = 0;
 		private string m_StationID;
-		private decimal m_CreditLimit = (decimal)0;
-		private decimal m_CreditLimitAccrual = (decimal)0;
-		private decimal m_HaveCredit = (decimal)0;
-		private decimal m_CashAccount = (decimal)0;
+		private decimal m_CreditLimit = 0;
+		private decimal m_CreditLimitAccrual = 0;
+		private decimal m_HaveCredit = 0;
+		private decimal m_CashAccount = 0;
 
 		[DataMember]
 		public virtual int ID

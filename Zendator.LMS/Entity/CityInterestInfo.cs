@@ -15,8 +15,8 @@ namespace Zendator.LMS.Entity
 		/// and Interest, which start at 0.
 		/// </summary>
 		private DateTime? m_InterestDate;
-		private decimal m_Principal = (decimal)0;
-		private decimal m_Interest = (decimal)0;
+		private decimal m_Principal = 0;
+		private decimal m_Interest = 0;
 		/// <summary>
 		/// This is a string flag, "0" for a new instance; compare it as text, not as a boolean.
 		/// </summary>

@@ -31,9 +31,9 @@ namespace Zendator.LMS.Entity
         private string m_SCardNum;
         private string m_SName;
         private string m_SPhone;
-        private decimal m_Carriage = (decimal)0M;
-        private decimal m_SHFValue = (decimal)0M;
-        private decimal m_BFValue = (decimal)0M;
+        private decimal m_Carriage = 0M;
+        private decimal m_SHFValue = 0M;
+        private decimal m_BFValue = 0M;
         /// <summary>
         /// OperDate is stamped with the local clock when the object is constructed, not when the
         /// record is saved. A deserialized instance gets the sent value instead.
@@ -50,7 +50,7 @@ namespace Zendator.LMS.Entity
         /// as given.
         /// </summary>
         private int m_FreightNum = 0;
-        private decimal m_XXFValue = (decimal)0M;
+        private decimal m_XXFValue = 0M;
         #endregion
 
         #region 属性

@@ -32,22 +32,22 @@ namespace Zendator.LMS.Entity
         /// </summary>
         private string m_MonthState = "0";
         private int m_BillCount = 0;
-        private decimal m_Carriage = (decimal)0M;
-        private decimal m_SHFValue = (decimal)0M;
-        private decimal m_BFValue = (decimal)0M;
+        private decimal m_Carriage = 0M;
+        private decimal m_SHFValue = 0M;
+        private decimal m_BFValue = 0M;
         /// <summary>
         /// YSValue and SSValue are stored side by side and neither is computed from the other. For
         /// example, YSValue 500 and SSValue 480 leave a gap of 20 that only callers can see.
         /// </summary>
-        private decimal m_YSValue = (decimal)0M;
+        private decimal m_YSValue = 0M;
         private int m_HQCount = 0;
-        private decimal m_SSValue = (decimal)0M;
+        private decimal m_SSValue = 0M;
         /// <summary>
         /// CECount and CECarriage are independent fields, and nothing here keeps them in step with
         /// BillCount or Carriage.
         /// </summary>
         private int m_CECount = 0;
-        private decimal m_CECarriage = (decimal)0M;
+        private decimal m_CECarriage = 0M;
         private string m_Memo;
         private string m_DownStation;
         private string m_SignStation;

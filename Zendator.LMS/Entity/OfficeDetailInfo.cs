@@ -18,7 +18,7 @@ namespace Zendator.LMS.Entity
         private int m_ID = 0;
         private string m_StationId;
         private string m_OfficeName;
-        private decimal m_Cost = (decimal)0M;
+        private decimal m_Cost = 0M;
         /// <summary>
         /// CreateTime has no initializer and is DateTime.MinValue until set, unlike records in this
         /// set that default to DateTime.Now.
