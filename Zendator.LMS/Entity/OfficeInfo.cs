@@ -17,7 +17,7 @@ namespace Zendator.LMS.Entity
         /// </summary>
         private int m_ID = 0;
         private string m_Type;
-        private decimal m_Cost = (decimal)0M;
+        private decimal m_Cost = 0M;
         private string m_Object;
         /// <summary>
         /// StartTime and EndTime are not checked against each other, so EndTime may be earlier than

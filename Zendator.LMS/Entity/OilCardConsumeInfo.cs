@@ -24,14 +24,14 @@ namespace Zendator.LMS.Entity
         /// Cash and ConsumeFee are both kept on one row, and which one applies depends on
         /// ConsumeType.
         /// </summary>
-        private decimal m_Cash = (decimal)0M;
-        private decimal m_ConsumeFee = (decimal)0M;
+        private decimal m_Cash = 0M;
+        private decimal m_ConsumeFee = 0M;
         private string m_Remark;
         /// <summary>
         /// Balance is stored as given and not recomputed from Cash or ConsumeFee. For example, a
         /// balance of 100 with Cash 50 stays 100 until the caller writes 150.
         /// </summary>
-        private decimal m_Balance = (decimal)0M;
+        private decimal m_Balance = 0M;
         private string m_OperName;
         #endregion
 

@@ -18,7 +18,7 @@ namespace Zendator.LMS.Entity
         /// </summary>
         private int m_ID = 0;
         private string m_StationId;
-        private decimal m_Cost = (decimal)0M;
+        private decimal m_Cost = 0M;
         private string m_OilCard;
         private string m_CarCode;
         /// <summary>
@@ -33,8 +33,8 @@ namespace Zendator.LMS.Entity
         /// Amount is not derived from Price and Cost. For example, Price 7.50 and Cost 300 would
         /// suggest 40, but only what the caller stores is kept.
         /// </summary>
-        private decimal m_Price = (decimal)0M;
-        private decimal m_Amount = (decimal)0M;
+        private decimal m_Price = 0M;
+        private decimal m_Amount = 0M;
         /// <summary>
         /// Mileage is an int and is not checked for being non-negative or increasing.
         /// </summary>

@@ -19,7 +19,7 @@ namespace Zendator.LMS.Entity
         /// </summary>
         private int m_ID = 0;
         private string m_StationId;
-        private decimal m_Cost = (decimal)0M;
+        private decimal m_Cost = 0M;
         private string m_OilCard;
         private string m_TruckCard;
         private int m_State;

@@ -18,7 +18,7 @@ namespace Zendator.LMS.Entity
         /// </summary>
         private int m_ID = 0;
         private string m_OilType;
-        private decimal m_Price = (decimal)0M;
+        private decimal m_Price = 0M;
         private string m_Recorder;
         /// <summary>
         /// CreateTime is DateTime.MinValue until it is assigned.

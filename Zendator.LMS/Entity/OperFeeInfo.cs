@@ -27,7 +27,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// OperFee is a decimal that defaults to 0, and its sign is not checked here.
         /// </summary>
-        private decimal m_OperFee = (decimal)0M;
+        private decimal m_OperFee = 0M;
         private string m_Remark;
         private string m_FreightBillID;
         /// <summary>

@@ -28,20 +28,20 @@ namespace Zendator.LMS.Entity
 		private string m_EndStation;
 		private string m_TakeStation;
 		private string m_CustomID;
-		private decimal m_Carriage = (decimal)0;
+		private decimal m_Carriage = 0;
 		private string m_Payment;
-		private decimal m_SHFValue = (decimal)0;
-		private decimal m_XXFValue = (decimal)0;
-		private decimal m_BFValue = (decimal)0;
-		private decimal m_BalanceCarriage = (decimal)0;
-        private decimal m_TaxValue = (decimal)0;
+		private decimal m_SHFValue = 0;
+		private decimal m_XXFValue = 0;
+		private decimal m_BFValue = 0;
+		private decimal m_BalanceCarriage = 0;
+        private decimal m_TaxValue = 0;
 		private string m_FreightType;
-		private decimal m_SFee = (decimal)0;
-		private decimal m_EFee = (decimal)0;
-		private decimal m_CorpFee = (decimal)0;
-		private decimal m_CorpFee2 = (decimal)0;
-		private decimal m_LoadFee = (decimal)0;
-		private decimal m_UnloadFee = (decimal)0;
+		private decimal m_SFee = 0;
+		private decimal m_EFee = 0;
+		private decimal m_CorpFee = 0;
+		private decimal m_CorpFee2 = 0;
+		private decimal m_LoadFee = 0;
+		private decimal m_UnloadFee = 0;
 		/// <summary>
 		/// Both flags are strings, not booleans. A new instance starts with IfAllocation "0" and
 		/// IsValid "1", and comparisons must match these text values.
@@ -59,31 +59,31 @@ namespace Zendator.LMS.Entity
 		/// deserialized object carries the sent value instead.
 		/// </summary>
 		private DateTime m_AddTime = System.DateTime.Now;
-		private decimal m_CheckCarriage = (decimal)0;
-		private decimal m_OutSideFee = (decimal)0;
-		private decimal m_OutSideFeeZB = (decimal)0;
-        private decimal m_ZZCostValue = (decimal)0;
-        private decimal m_HQMFeeValue = (decimal)0;
+		private decimal m_CheckCarriage = 0;
+		private decimal m_OutSideFee = 0;
+		private decimal m_OutSideFeeZB = 0;
+        private decimal m_ZZCostValue = 0;
+        private decimal m_HQMFeeValue = 0;
 		private string m_SWXXFPay;
-		private decimal m_BackSFee = (decimal)0;
-		private decimal m_SWXXF = (decimal)0;
+		private decimal m_BackSFee = 0;
+		private decimal m_SWXXF = 0;
 		private DateTime m_FCInHQDate;
 		private string m_FHPStationID;
-		private decimal m_FHPProfit = (decimal)0;
+		private decimal m_FHPProfit = 0;
 		private string m_DHPStationID;
-		private decimal m_DHPProfit = (decimal)0;
-		private decimal m_ZBXXFValue = (decimal)0;
-		private decimal m_YKUnloadFee = (decimal)0;
+		private decimal m_DHPProfit = 0;
+		private decimal m_ZBXXFValue = 0;
+		private decimal m_YKUnloadFee = 0;
 		private string m_PreFPType;
-		private decimal m_HYXXFValue = (decimal)0;
-		private decimal m_PSFee = (decimal)0;
-        private decimal m_YDCommision = (decimal)0;
+		private decimal m_HYXXFValue = 0;
+		private decimal m_PSFee = 0;
+        private decimal m_YDCommision = 0;
 		/// <summary>
 		/// This is an int, unlike the decimal fee fields around it, so it holds whole numbers only.
 		/// </summary>
 		private int m_CXPSFee = 0;
 		private string m_CXPSStation;
-		private decimal m_TransferFee = (decimal)0;
+		private decimal m_TransferFee = 0;
 
 		[DataMember]
         public virtual decimal ZZCostValue

@@ -29,7 +29,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// DSKValue is a decimal that defaults to 0, and it is not validated as positive.
         /// </summary>
-        private decimal m_DSKValue = (decimal)0M;
+        private decimal m_DSKValue = 0M;
         /// <summary>
         /// YS_Date has no initializer and is DateTime.MinValue until it is set.
         /// </summary>
