@@ -42,7 +42,7 @@ namespace Zendator.Tests
     }
 
     /// <summary>
-    /// Issue 9: the DAL methods that no class implemented (bill entry, 2023 pricing, station loading),
+    /// The DAL methods that no class implemented (bill entry, 2023 pricing, station loading),
     /// called through CallerFactory as their forms call them.
     /// </summary>
     public class BusinessLogicTests : SeedingTest

@@ -6,7 +6,7 @@ using Zendator.LMS.Facade;
 
 namespace Zendator.Tests
 {
-    /// <summary>Issue 3: the parts reach the database through CallerFactory, as the forms do.</summary>
+    /// <summary>The parts reach the database through CallerFactory, as the forms do.</summary>
     public class CityListTests
     {
         [Fact]

@@ -12,7 +12,7 @@ using Zendator.LMS.Facade;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 4: the parts' own data methods (through their callers) run the T-SQL they write against MariaDB.
+    /// The parts' own data methods (through their callers) run the T-SQL they write against MariaDB.
     /// Each test names the T-SQL constructs its method's SQL holds.
     /// </summary>
     public class DataAccessTests : IDisposable

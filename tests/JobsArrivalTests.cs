@@ -8,7 +8,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 15: arrival, pickup and returns work from the menu — arrival signing of hub trucks, the pickup and delivery
+    /// Arrival, pickup and returns work from the menu — arrival signing of hub trucks, the pickup and delivery
     /// workbench (cash and QR payment, delivery slip, undo, SMS notice through the notice service stand-in, original
     /// return), the pickup statistics and the return screens. Bills arrive at 洛阳分公司 (201, user ly201); each test adds
     /// its own bills (HubBills, Arrived) and trucks (Trips) and removes them.
@@ -551,7 +551,7 @@ namespace Zendator.Tests
             finally { HubBills.Remove(a); }
         }
 
-        // ------------------------------------------------------------------ dialogs of issue 8: late trucks, undo reasons, drill-downs
+        // ------------------------------------------------------------------ dialogs: late trucks, undo reasons, drill-downs
 
         [Fact]
         public void LateTruck_TheStationReportsTheDelay_TheCentreApprovesIt()

@@ -12,7 +12,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 12: bill query and tracking work from the menu — waybill query (filters, ID-card right, export), goods-number
+    /// Bill query and tracking work from the menu — waybill query (filters, ID-card right, export), goods-number
     /// and big-customer queries, single-bill lookup (urgent / cancel / restore, database switch), the waybill information
     /// window opened from a bill grid, the lost-bill report and the police upload (through the stand-in service).
     /// Bills come from HubBills (JobsHubStockTests.cs): a bill from 101 to 201 with the bill number as goods number.

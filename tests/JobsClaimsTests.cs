@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Zendator.Tests
 {
-    /// <summary>Issue 19: the claim screens opened from the menu (as admin, station 900) and their jobs.</summary>
+    /// <summary>The claim screens opened from the menu (as admin, station 900) and their jobs.</summary>
     public class JobsClaimsTests
     {
         private const string Ui = "Zendator.LMS.UI.";

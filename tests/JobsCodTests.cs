@@ -8,7 +8,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 17: COD (代收货款) payout and bank transfers opened from the menu: 洛阳分公司 (201, user ly201) pays its senders' COD
+    /// COD (代收货款) payout and bank transfers opened from the menu: 洛阳分公司 (201, user ly201) pays its senders' COD
     /// itself; the head office (admin) downloads member-card COD for the banks, signs the transfers back and audits receipts.
     /// Bills are sent by 201 to 101 and taken there (COD received, CommisionState 1) unless a test says otherwise.
     /// </summary>

@@ -10,7 +10,7 @@ using Zendator.LMS.UI;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 11: freight bill entry and modification, run through the forms as the menu opens them.
+    /// Freight bill entry and modification, run through the forms as the menu opens them.
     /// Bill entry is a station job: the tests log in as the seeded station user zz101 (郑州二七分理处, 101) and log admin back in at the end.
     /// </summary>
     public class JobsFreightBillTests

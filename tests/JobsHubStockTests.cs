@@ -16,7 +16,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 13: hub stock and exceptions work from the menu — exception store, cancelled-shipment store, undo of a hub
+    /// Hub stock and exceptions work from the menu — exception store, cancelled-shipment store, undo of a hub
     /// inbound, stock ageing and its actions, remainder lists, exception lists, central sorting marks, leftover and
     /// dispatch statistics. Each test adds its own bills (HubBills) and removes them; the sorting centre is 800 (郑州分拣).
     /// </summary>
@@ -683,7 +683,7 @@ namespace Zendator.Tests
     }
 
     /// <summary>
-    /// Bills in the states the hub screens look for (used by the issue 12 and 13 tests): a bill from 101 with its transfer
+    /// Bills in the states the hub screens look for (used by the bill query and hub stock tests): a bill from 101 with its transfer
     /// row and a valid pre-allocation, optionally in hub stock / the exception store / the cancelled-shipment store / the
     /// second hub and on a station truck. Remove deletes the bill and what the screens wrote for it.
     /// </summary>

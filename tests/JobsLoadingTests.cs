@@ -8,7 +8,7 @@ using Zendator.LMS.UI;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 14: truck loading and dispatch work from the menu — hub outbound loading and its departure audit, station,
+    /// Truck loading and dispatch work from the menu — hub outbound loading and its departure audit, station,
     /// head-office, quick and full-truck loading, the trip reports and the vehicles. Each test adds its own bills
     /// (HubBills) and trucks (Trips) and removes them and what the screens wrote; the sorting centre is 800 (郑州分拣).
     /// </summary>

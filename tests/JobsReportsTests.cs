@@ -10,7 +10,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 21: the reports opened from the menu, each run on bills and trucks the test adds on a day no other data uses
+    /// The reports opened from the menu, each run on bills and trucks the test adds on a day no other data uses
     /// (2021-04-06), between 郑州金水分理处 102 (分理处) and 开封分公司 202 (分公司); the rows are removed afterwards.
     /// </summary>
     public class JobsReportsTests : IDisposable

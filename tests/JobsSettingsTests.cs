@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Zendator.Tests
 {
-    /// <summary>Issue 22 (and issue 5's check): the settings screens opened from the menu and their jobs.</summary>
+    /// <summary>The settings screens opened from the menu and their jobs.</summary>
     public class JobsSettingsTests
     {
         private const string Ui = "Zendator.LMS.UI.";

@@ -9,7 +9,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 20: members, staff, loading fees and pay, oil cards and tickets, each opened from the menu (or its list screen)
+    /// Members, staff, loading fees and pay, oil cards and tickets, each opened from the menu (or its list screen)
     /// and run on rows the test adds (removed afterwards); admin works at the head office 900 of the sorting centre 800.
     /// </summary>
     public class JobsStaffTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Zendator.Tests
 {
-    /// <summary>Issue 6: the start logs the seeded admin in through the security module and fills LoginUserInfo.</summary>
+    /// <summary>The start logs the seeded admin in through the security module and fills LoginUserInfo.</summary>
     public class LoginTests
     {
         [Fact]

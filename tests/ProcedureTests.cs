@@ -8,7 +8,7 @@ using Zendator.LMS.Facade;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 9: the stored procedures of db/procedures.sql, each run by the caller that runs it in the program
+    /// The stored procedures of db/procedures.sql, each run by the caller that runs it in the program
     /// (a service method, or the "exec …" text its form sends through SqlTable). p_GetSWSStationRatio and
     /// sp_NetGoodState are run in DataAccessTests.Procedures_CalledByExecTextAndByCommandReturnTheirRows.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace Zendator.Tests
 {
     /// <summary>
-    /// Issue 10: every call of the WareHouseMis callers (WinformCaller) through CallerFactory, against the WM_* tables;
+    /// Every call of the WareHouseMis callers (WinformCaller) through CallerFactory, against the WM_* tables;
     /// and the purge of the local SQLite waybill cache (fywlnew.db) that FrmFreightBill's timer runs.
     /// </summary>
     public class WareHouseMisTests : SeedingTest
