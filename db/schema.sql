@@ -5218,7 +5218,7 @@ CREATE TABLE `TW_WXOrder` (
   PRIMARY KEY (`ID`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- WareHouseMis tables (issue 10): the warehouse module's entities (Zendator/MELNEMEX/WareHouseMis/Entity),
+-- WareHouseMis tables: the warehouse module's entities (Zendator/MELNEMEX/WareHouseMis/Entity),
 -- one table per DALSQL class (base("WM_X", "ID")), columns = the entity's properties.
 -- Replaces the WM_PurchaseDetail / WM_PurchaseHeader tables already in db/schema.sql (same columns plus more).
 -- OperationType of WM_PurchaseHeader: '入库' or '出库'. ReportType of WM_ReportMonthlyHeader: MonthlyReportType (int).

@@ -4,7 +4,7 @@
 SET NAMES utf8mb4;
 
 -- =============================================================================================
--- 1. Security: organisation, users, role, functions (T_ACL_*)
+-- Security: organisation, users, role, functions (T_ACL_*)
 -- =============================================================================================
 -- OU tree: PID -1 = root. A company's HandNo has 7 characters (the screens use left(handno,7));
 -- the departments of OU 3 are listed by FrmEditStockBillLy (PID='3').
@@ -135,7 +135,7 @@ INSERT INTO T_ACL_OperationLogSetting (TableName, InsertLog, UpdateLog, DeleteLo
 
 
 -- =============================================================================================
--- 2. Settings (TM_SysConfig): every ConName the code reads
+-- Settings (TM_SysConfig): every ConName the code reads
 -- =============================================================================================
 INSERT INTO TM_SysConfig (ConName, ConValue, Memo, IsUse, `Default`, Remark, Description) VALUES
 -- weight/bulk bands of the station share (ConValue <= x < Memo, Remark = formula 1/2/3)
@@ -233,7 +233,7 @@ INSERT INTO TM_SysConfig (ConName, ConValue, Memo, IsUse, `Default`, Remark, Des
   ('POS_JJKRation_XY', '0.005', '', '1', '', '', 'POS借记卡费率（兴业）');
 
 -- =============================================================================================
--- 3. Dictionaries (TB_DictType / TB_DictData)
+-- Dictionaries (TB_DictType / TB_DictData)
 -- =============================================================================================
 INSERT INTO TB_DictType (ID, PID, Name, Remark, Seq) VALUES
   (1, -1, '特殊货物类型', '', '01'), (2, -1, '省外纯分成提成类型', '', '02'), (3, -1, '赔付类型', '', '03'),
@@ -262,7 +262,7 @@ INSERT INTO TB_DictData (DictType_ID, Name, Value, Remark, Seq) VALUES
   (16, '城区', '城区', '', '01'), (16, '县乡', '县乡', '', '02');
 
 -- =============================================================================================
--- 4. Master data: provinces, areas, lines, stations, sub-cities, work groups, trucks
+-- Master data: provinces, areas, lines, stations, sub-cities, work groups, trucks
 -- =============================================================================================
 INSERT INTO TM_Province (ID, provinceID, province) VALUES
   (1, '41', '河南省'), (2, '11', '北京市'), (3, '42', '湖北省'), (4, '13', '河北省');
@@ -476,12 +476,12 @@ INSERT INTO TM_OutsidePersonPower (UserAccount, StationList, UserDept, `date`) V
   ('admin', '501', '信息部', NOW());
 
 -- =============================================================================================
--- 5. Sequences: TM_BillIDSeq (bill numbers) and TF_TruckSeq (truck numbers) are created by the code
+-- Sequences: TM_BillIDSeq (bill numbers) and TF_TruckSeq (truck numbers) are created by the code
 --    on first use (insert when missing, then increment); TM_SysSeq has no caller. Nothing to seed.
 -- =============================================================================================
 
 -- =============================================================================================
--- 6. Menus (T_ACL_Menu: PID -1 = top level, WinformType = form class, SystemType_ID = 'LMS')
+-- Menus (T_ACL_Menu: PID -1 = top level, WinformType = form class, SystemType_ID = 'LMS')
 --    One top-level menu per business area, one child per top-level screen; WinformType = the form class.
 -- =============================================================================================
 DELETE FROM T_ACL_Menu;
@@ -671,7 +671,7 @@ INSERT INTO T_ACL_Menu (ID, PID, Name, Icon, Seq, FunctionId, WinformType, Visib
 (326, 9, '物资领用', NULL, 27, NULL, 'Zendator.LMS.UI.FrmEditStockBillLy', 1, 'LMS', 0);
 
 -- =============================================================================================
--- 7. Bills for the query, tracking and hub-stock screens (issues 12 and 13): IDs 1201-1209, BillIDs EQ1201xx / JS1201xx.
+-- Bills for the query, tracking and hub-stock screens: IDs 1201-1209, BillIDs EQ1201xx / JS1201xx.
 --    The sorting centre 800 (郑州分拣) holds 1201/1202/1208 in stock (TF_HQStock; 1202 urgent, 1208 out of province), 1203 in the exception
 --    store (TF_HQStockFreeze State 异常), 1204 in the cancelled-shipment store (TF_HQStockCancel, state 取消发货);
 --    1205 is on station truck ST120101 to the centre (the truck brought 1201/1202/1208 in), 1206 taken at 202 (COD frozen),
@@ -778,7 +778,7 @@ INSERT INTO TFin_TicketHQLeftDetail (TicketTime, BillID, Carriage, TicketMoney, 
   WHERE a.ID = 1201;
 
 -- =============================================================================================
--- 8. Finance (issue 18): rows the finance screens need to be tried (admin works at the head office 900)
+-- Finance: rows the finance screens need to be tried (admin works at the head office 900)
 -- =============================================================================================
 -- POS terminals of the stations: the POS / QR-code statement imports match a row's terminal number to POSCode
 UPDATE TM_CityList SET POSCode = '10100001,10100002' WHERE StationID = '101';
@@ -855,7 +855,7 @@ INSERT INTO TFin_CostAccount (DeptType, StationID, Code, CostFee, Remark, OperNa
   ('网点', '101', '003001', -50, '理赔冲账金额50', '系统管理员', NOW(), '1', '系统管理员', NOW(), '0', '');
 
 -- =============================================================================================
--- 16. Third-party transfer (中转, issue 16): bills at 洛阳分公司 (201, log in as ly201), sub-city 伊川 (20101),
+-- Third-party transfer (中转): bills at 洛阳分公司 (201, log in as ly201), sub-city 伊川 (20101),
 -- sent from 郑州二七分理处 (101). IDs 1601-1699. Bills that reached 201 before NewFeeBackBeginDate (2023-01-01)
 -- belong to the old screens (中转管理(旧), 中转核销(旧), 已核销查询(旧)), later ones to the new screens.
 --   620160001 在到达站 提付 with COD      -> 中转管理: 到货中转 (FrmThirdTransferEdit2023), 代收预警
@@ -941,7 +941,7 @@ INSERT INTO TFin_ThirdFeeBack (BillPkid, EndStation, Payment, AllCarriage, ZZCar
   (1613, '201', '提付', 70, 20, 0, 50, 0, 0, '1', NOW(), '洛阳分公司经理', 0, '1', NOW(), '洛阳分公司经理', '1', '1', '洛阳顺达物流', '13700000001', '2022-12-17 09:00:00', 'SD161103', '2022-12-17 09:00:00');
 
 -- =============================================================================================
--- Claims (理赔): bills LP19xx (ID 19001-19007) and one claim in each state the claim screens look for (issue 19).
+-- Claims (理赔): bills LP19xx (ID 19001-19007) and one claim in each state the claim screens look for.
 -- ClaimId = the report time yyyyMMddHHmmss as the code makes it; dates are relative to the load
 -- so the screens' default ranges (last month / today) show them. RegionFZR = admin's full name.
 -- =============================================================================================
@@ -1031,7 +1031,7 @@ INSERT INTO TFin_DeductLabourCostRecord (FeeType, HappenTime, BillID, SumMoney, 
   WorkGroupID, WorkerNames, WorkerCodes, WorkerNum, AvgMoney, ZXType, WagesTime) VALUES
   ('XCF', DATE_SUB(NOW(), INTERVAL 1 DAY), 'LP1905', 8, '102', 4, '800', 0, '201', 4, 'T0001', 'G002', '陈组长', 'W003', 1, 8, '卸车', DATE_SUB(NOW(), INTERVAL 1 DAY));
 -- =============================================================================================
--- 14. Bills and trucks for the loading and dispatch screens (issue 14): IDs 1401-1419, BillIDs EQ1401xx.
+-- Bills and trucks for the loading and dispatch screens: IDs 1401-1419, BillIDs EQ1401xx.
 --    1401/1402 wait in the sorting centre's stock for 洛阳分公司 (FrmHqLoad: create trip, hang, confirm outbound).
 -- =============================================================================================
 INSERT INTO TF_FreightBill (ID, BillID, BillCode, SendDate, StartStation, EndStation, SubCity, TransType, SCardNum,
@@ -1148,7 +1148,7 @@ INSERT INTO TF_HQTruckDetail (mpkid, BillPkid, EAddress, Payment, Carriage, Comm
   (1403, 1409, '北京朝阳网点', '提付', 180, 0, 0, 2, 'N', 'N', 0, 0, 30);
 -- end of 14
 -- =============================================================================================
--- 15. Arrival, pickup and returns (issue 15): IDs 1501-1519, BillIDs EQ1501xx; 洛阳分公司 (201, log in as ly201) receives.
+-- Arrival, pickup and returns: IDs 1501-1519, BillIDs EQ1501xx; 洛阳分公司 (201, log in as ly201) receives.
 --    Hub truck 1501 (FJ150101) left the sorting centre yesterday for 201 and is late (应到车时间 passed): 1501/1502 for 201,
 --    1503 for its sub-city 伊川 (转 20101); 到货签收 signs them (FrmArriveTruckList → FrmArriveConfirm).
 -- =============================================================================================
@@ -1280,7 +1280,7 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) SELECT 2, ID FROM T_ACL_F
 -- end of 15
 
 -- =============================================================================================
--- Members, staff, fees, oil cards, tickets (issue 20) and reports (issue 21): bills 2001-2002 (EQ2001xx), station trucks
+-- Members, staff, fees, oil cards, tickets and reports: bills 2001-2002 (EQ2001xx), station trucks
 -- 2001-2005 (ZC2001xx), hub truck 2001 (FC200101). Dates are relative to the load so the screens' default ranges show
 -- them (this month / yesterday / last month as each screen starts).
 -- =============================================================================================
@@ -1399,7 +1399,7 @@ INSERT INTO TFin_DailyReport (ReportDate, StationId, StationName, ArriveMoney, S
   (DATE(DATE_SUB(NOW(), INTERVAL 2 DAY)), '101', '郑州二七分理处', 0, 80, 0);
 
 -- =============================================================================================
--- 17. COD payout and bank transfers (issue 17): bills sent by 洛阳分公司 (201, log in as ly201; it pays its
+-- COD payout and bank transfers: bills sent by 洛阳分公司 (201, log in as ly201; it pays its
 -- senders' COD itself, IsCommisionPut '0') to 郑州二七分理处 (101), taken there and the COD received
 -- (TF_FreightTakeBalance.CommisionState '1'). IDs 1701-1799.
 --   620170001 提付, COD 1000, no card       -> 网点货款发放 (未发放): 发放; 未发货款; 无卡转账申请
@@ -1526,7 +1526,7 @@ INSERT INTO TF_FreightTakeBalance (BillPkid, AddTime, TakeDate, TakeStation, Tak
   FROM TF_FreightBill WHERE ID IN (1721, 1722);
 
 -- =============================================================================================
--- Bill entry and modification (issue 11): a hub bill to change in 费用修改 / 临调路由 (提付, 在郑州分拣, its valid
+-- Bill entry and modification: a hub bill to change in 费用修改 / 临调路由 (提付, 在郑州分拣, its valid
 -- pre-allocation), an out-of-province cost bill at the hub (货物类型修改), and a hand-written member bill with COD
 -- waiting for 白票审核 (BillType 0, SNZD, WhiteAuditState 0).
 -- =============================================================================================
