@@ -661,9 +661,9 @@ namespace Zendator.LMS.DALSQL
                     throw new Exception();
                 }
                 // An empty list inserts no payment rows but still lets the station be created.
-                foreach (var char1 in list)
+                foreach (var payment in list)
                 {
-                    returnvalue = CityPayment.Instance.Insert(char1,trans);
+                    returnvalue = CityPayment.Instance.Insert(payment,trans);
                     if (!returnvalue)
                     {
                         throw new Exception();
@@ -747,9 +747,9 @@ namespace Zendator.LMS.DALSQL
                 // station with no payment rows. The result of the delete is not checked.
                 returnvalue = CityPayment.Instance.DeleteByCondition("StationID='" + SqlEscape(info.StationID) + "'", trans);
 
-                foreach (var char1 in list)
+                foreach (var payment in list)
                 {
-                    returnvalue = CityPayment.Instance.Insert(char1, trans);
+                    returnvalue = CityPayment.Instance.Insert(payment, trans);
                     if (!returnvalue)
                     {
                         throw new Exception();
