@@ -49,7 +49,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>存储参数对照表</returns>
         protected override Hashtable GetHashByEntity(GoodsClassInfo obj)
         {
-            // A null obj would throw on the first Add, since the cast result is used without a
+            // A null obj would throw on the first Add, since info is used without a
             // check.
             GoodsClassInfo info = obj;
 

@@ -53,8 +53,7 @@ namespace Zendator.LMS.DALSQL
         /// <returns>存储参数对照表</returns>
         protected override Hashtable GetHashByEntity(SHFPutOutInfo obj)
         {
-            // The argument is already SHFPutOutInfo, so this cast never changes the type; a null
-            // obj leaves info null and the first Add throws.
+            // A null obj leaves info null and the first Add throws.
             SHFPutOutInfo info = obj;
 
             Hashtable ht = new Hashtable();

@@ -98,8 +98,7 @@ namespace Zendator.LMS.DALSQL
 			/// </summary>
 			protected override Hashtable GetHashByEntity(StationPriceRouter2023Info obj)
 			{
-					// The parameter is already typed, so this cast never yields null unless null
-					// was passed in, and then the first Add below throws.
+					// If null is passed in, the first Add below throws.
 					StationPriceRouter2023Info m_StationPriceRouter2023Info=obj;
 				     Hashtable ht = new Hashtable();
 					// Keys must equal the column names read in DataReaderToEntity; a key added
