@@ -18,7 +18,7 @@ namespace Zendator.LMS.DALSQL
     {
         public int FreightBillModify(int ID, CommonFunction.CmdType cmdtype, FreightEventInfo evenInfo, string newValue, string type, string oldValue, Dictionary<string, string> dict)
         {
-            bool flag = false;
+            bool ok = false;
             string sql = "";
             DataTable dt = new DataTable();
             DbTransaction tran = CreateTransaction();
@@ -122,13 +122,13 @@ namespace Zendator.LMS.DALSQL
                         }
                     }
                     //修改预分配到达部门
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -227,13 +227,13 @@ namespace Zendator.LMS.DALSQL
                     }
                     #endregion
                     //修改预分配信息
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -337,19 +337,19 @@ namespace Zendator.LMS.DALSQL
                         }
 
 
-                        flag = CommonFunction.Instance.EditPreCommisionData(ID.ToString(), "update", newValue.ToDecimal(), "", preallocationtype, tran);//预返款
-                        if (!flag)
+                        ok = CommonFunction.Instance.EditPreCommisionData(ID.ToString(), "update", newValue.ToDecimal(), "", preallocationtype, tran);//预返款
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
-                        flag = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", preallocationtype, tran);//预返款
-                        if (!flag)
+                        ok = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", preallocationtype, tran);//预返款
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
                         #endregion
-                        flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                        if (!flag)
+                        ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
@@ -368,13 +368,13 @@ namespace Zendator.LMS.DALSQL
                                 throw new Exception("");
                             }
 
-                            flag = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", "XGHK", tran);
-                            if (!flag)
+                            ok = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", "XGHK", tran);
+                            if (!ok)
                             {
                                 throw new Exception("");
                             }
-                            flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                            if (!flag)
+                            ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                            if (!ok)
                             {
                                 throw new Exception("");
                             }
@@ -456,8 +456,8 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -533,8 +533,8 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -627,19 +627,19 @@ namespace Zendator.LMS.DALSQL
                         preallocationtype = "ZXZF";
                     }
 
-                    flag = CommonFunction.Instance.EditPreCommisionData(ID.ToString(), "update", newValue.ToDecimal(), "", preallocationtype, tran);//预返款
-                    if (!flag)
+                    ok = CommonFunction.Instance.EditPreCommisionData(ID.ToString(), "update", newValue.ToDecimal(), "", preallocationtype, tran);//预返款
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", preallocationtype, tran);//预返款
-                    if (!flag)
+                    ok = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "update", newValue, oldValue, "", preallocationtype, tran);//预返款
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
                     #endregion
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -724,14 +724,14 @@ namespace Zendator.LMS.DALSQL
                     }
                     //修改预分配送货费
 
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
 
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -833,28 +833,28 @@ namespace Zendator.LMS.DALSQL
                     //修改预分配信息
                     if (BillProperty == "1" && FP_Type != "1")
                     {
-                        flag = CommonFunction.Instance.AgainPreAllocationData(ID, CommonFunction.CmdType.LTLY, newValue, tran);
-                        if (!flag)
+                        ok = CommonFunction.Instance.AgainPreAllocationData(ID, CommonFunction.CmdType.LTLY, newValue, tran);
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
                     }
                     else
                     {
-                        flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                        if (!flag)
+                        ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
                     }
 
-                    flag = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "updateeaddress", newValue, dt.Rows[0]["EndStation"].ToString(), "", "GDDZ", tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.EditPreCommisionDataFin(dt.Rows[0]["BillID"].ToString(), "updateeaddress", newValue, dt.Rows[0]["EndStation"].ToString(), "", "GDDZ", tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -876,8 +876,8 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception("");
                     }
-                    flag = true;
-                    if (flag)
+                    ok = true;
+                    if (ok)
                     {
                         sql = @"update tf_freightbill set ScardNum='" + EscapeSqlText(newValue) + @"' where Id=" + ID + @" and ScardNum='" + EscapeSqlText(oldValue)+"'";
                         int umlm = StationTruckDetail.Instance.SqlExecute(sql, tran);
@@ -893,8 +893,8 @@ namespace Zendator.LMS.DALSQL
                         StationTruckDetail.Instance.SqlExecute(sql, tran);
                         if (state != FreightState.GetDescription(FreightState.States.YT) && state != FreightState.GetDescription(FreightState.States.JZ))
                         {
-                            flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);//修改预分配信息
-                            if (!flag)
+                            ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);//修改预分配信息
+                            if (!ok)
                             {
                                 throw new Exception("");
                             }
@@ -1017,8 +1017,8 @@ namespace Zendator.LMS.DALSQL
                     if (copyCount > 0)
                     {
                         CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                        flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                        if (!flag)
+                        ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                        if (!ok)
                         {
                             throw new Exception("");
                         }
@@ -1053,9 +1053,9 @@ namespace Zendator.LMS.DALSQL
                         throw new Exception("");
                     }
 
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
 
-                    if (!flag)
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -1084,14 +1084,14 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);//修改预分配信息
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);//修改预分配信息
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
 
-                    if (!flag)
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -1133,13 +1133,13 @@ namespace Zendator.LMS.DALSQL
                     }
                    
                     //修改预分配信息
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
@@ -1193,14 +1193,14 @@ namespace Zendator.LMS.DALSQL
                     }
 
                     //修改预分配信息
-                    flag = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AgainPreAllocationData(ID, cmdtype, newValue, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
 
-                    flag = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
-                    if (!flag)
+                    ok = CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
+                    if (!ok)
                     {
                         throw new Exception("");
                     }
