@@ -880,8 +880,8 @@ namespace Zendator.LMS.DALSQL
                     if (ok)
                     {
                         sql = @"update tf_freightbill set ScardNum='" + EscapeSqlText(newValue) + @"' where Id=" + ID + @" and ScardNum='" + EscapeSqlText(oldValue)+"'";
-                        int umlm = StationTruckDetail.Instance.SqlExecute(sql, tran);
-                        if (umlm > 0)
+                        int rowCount = StationTruckDetail.Instance.SqlExecute(sql, tran);
+                        if (rowCount > 0)
                         {
                             CommonFunction.Instance.AddFreightEvent(evenInfo, tran);
                         }
@@ -902,7 +902,7 @@ namespace Zendator.LMS.DALSQL
                         else
                         {
                             sql = "update TFin_PreAllocationData set CustomID='" + EscapeSqlText(newValue) + "' where billpkid=" + ID + " and IsValid='1'";
-                            int tm = SqlExecute(sql, tran);
+                            SqlExecute(sql, tran);
                         }
                         #region//操作费
                         if (dt.Rows[0]["SType"].ToString() == "0" && dt.Rows[0]["Interval"].ToString().ToInt16() > 0 && evenInfo.OperStation == "900")//提货时
