@@ -534,8 +534,8 @@ namespace Zendator.LMS.DALSQL
                     // back.
                     MemberPointList.Instance.Insert(point, tran);
                     string strMemberSql = "update TC_MemberS set SumPoints +=" + point.Points + " where MemberId='" + EscapeSqlText(point.MemberId.ToString()) + "'";
-                    int flag = Instance.SqlExecute(strMemberSql, tran);
-                    if (flag <= 0)
+                    int updated = Instance.SqlExecute(strMemberSql, tran);
+                    if (updated <= 0)
                         throw new Exception();
 
                 }
