@@ -492,7 +492,7 @@ namespace Zendator.LMS.DALSQL
                             if (subcity != null)
                             {
                                 var cxpsfee = Math.Ceiling(newValue.ToDecimal(0) * subcity.CXPSRatio);
-                                newcxpsfee = (cxpsfee > (decimal)subcity.CXPSStartPrice ? cxpsfee : (decimal)subcity.CXPSStartPrice).ToString("f0");
+                                newcxpsfee = (cxpsfee > subcity.CXPSStartPrice ? cxpsfee : subcity.CXPSStartPrice).ToString("f0");
 
                             }
                         }
