@@ -399,14 +399,14 @@ namespace Zendator.LMS.DALSQL
         {
             // Any entry that is not a whole number makes this throw, and the caller's catch turns
             // that into a rollback. An empty value fails too, since an empty part does not parse.
-            string text = Convert.ToString(value);
-            foreach (string part in text.Split(','))
+            string ids = Convert.ToString(value);
+            foreach (string part in ids.Split(','))
             {
                 long id;
                 if (!long.TryParse(part.Trim(), out id))
                     throw new ArgumentException("ID格式不正确");
             }
-            return text;
+            return ids;
         }
 
         #endregion
