@@ -139,8 +139,8 @@ namespace Zendator.LMS.DALSQL
                 decimal carriage = sumdt.Compute("sum(Carriage)", "").ToString().ToDecimal(0);
                 decimal balancecarriage = sumdt.Compute("sum(BalanceCarriage)", "").ToString().ToDecimal(0);
                 decimal outsidecarriage = sumdt.Compute("sum(OutSideFee)", "").ToString().ToDecimal(0);
-                int num = sumdt.Compute("sum(FreightNum)", "").ToString().ToInt32(0);
-                transfersql = "update tf_StationTruck set LDate=getdate(),IsSend=1,IsAllSend='1',BalanceType='网点付',Driver='" + info.Driver + "',DriverPhone='" + info.DriverPhone + "',FeeTotal=" + carriage + ",Total=" + num + ",Remark='" + info.Remark + "',BalanceCarriage='" + balancecarriage + "',TruckFee='0',BalanceTruckFee='0',BalanceDate=getdate(),OutSideFeeTotal='" + outsidecarriage + "' where TruckNum='" + info.TruckNum + "' and IsSend=0";
+                int freightNum = sumdt.Compute("sum(FreightNum)", "").ToString().ToInt32(0);
+                transfersql = "update tf_StationTruck set LDate=getdate(),IsSend=1,IsAllSend='1',BalanceType='网点付',Driver='" + info.Driver + "',DriverPhone='" + info.DriverPhone + "',FeeTotal=" + carriage + ",Total=" + freightNum + ",Remark='" + info.Remark + "',BalanceCarriage='" + balancecarriage + "',TruckFee='0',BalanceTruckFee='0',BalanceDate=getdate(),OutSideFeeTotal='" + outsidecarriage + "' where TruckNum='" + info.TruckNum + "' and IsSend=0";
                 if (StationTruckDetail.Instance.SqlExecute(transfersql, dbTran) <= 0)
                 {
                     throw (new Exception());
