@@ -280,7 +280,7 @@ namespace Zendator.LMS.DALSQL
                     truckNo = truckType + stationId + nextSeqNo.ToString();
                     truckNo = truckNo.Trim();
 
-                    int flag = 0;
+                    int inserted = 0;
                     if (type == "6")
                     {
                         //进港车次
@@ -298,16 +298,16 @@ namespace Zendator.LMS.DALSQL
                                + SqlSafe(truckNo) + "','" + SqlSafe(stationId) + "','" + SqlSafe(info.ArriveStation) + "','" + SqlSafe(info.TruckCard) + "','" + SqlSafe(info.Driver)
                         + "','" + SqlSafe(info.DriverPhone) + "',0,'" + SqlSafe(opername) + "',getdate(),'" + SqlSafe(info.BalanceType) + "')";
 
-                        flag = Instance.SqlExecute(strSql, tran);
+                        inserted = Instance.SqlExecute(strSql, tran);
 
                         // The sequence moves forward only after exactly one trip row was inserted.
                         // That keeps the sequence and the trip table in step.
-                        if (flag == 1)
+                        if (inserted == 1)
                         {
                             // Only the row for this station and trip type is advanced. The new
                             // value is written as a quoted literal.
                             string sqlseq = "update tf_truckseq set seqNo='" + nextSeqNo + "' where StationId='" + SqlSafe(stationId) + "' and TruckType='" + SqlSafe(type) + "'";
-                            int flag1 = Instance.SqlExecute(sqlseq, tran);
+                            Instance.SqlExecute(sqlseq, tran);
                         }
                         else
                         {
@@ -334,12 +334,12 @@ namespace Zendator.LMS.DALSQL
                                 + SqlSafe(truckNo) + "','" + SqlSafe(info.SendStation) + "','" + SqlSafe(stationId) + "',getdate(),'" + SqlSafe(info.TruckCard) + "','" + SqlSafe(info.Driver)
                                 + "','" + SqlSafe(info.DriverPhone) + "',0 ,'" + SqlSafe(opername) + "',getdate()," + info.TruckFee + ",'" + SqlSafe(info.BalanceType) + "')";
 
-                            flag = Instance.SqlExecute(strSql, tran);
+                            inserted = Instance.SqlExecute(strSql, tran);
 
-                            if (flag == 1)
+                            if (inserted == 1)
                             {
                                 string sqlseq = "update tf_truckseq set seqNo='" + nextSeqNo + "' where StationId='" + SqlSafe(stationId) + "' and TruckType='" + SqlSafe(type) + "'";
-                                int flag1 = Instance.SqlExecute(sqlseq, tran);
+                                Instance.SqlExecute(sqlseq, tran);
                             }
                             else
                             {
@@ -372,14 +372,14 @@ namespace Zendator.LMS.DALSQL
                               + SqlSafe(truckNo) + "','" + SqlSafe(stationId) + "','" + SqlSafe(info.ArriveStation) + "','" + SqlSafe(info.TruckCard) + "','" + SqlSafe(info.Driver)
                             + "','" + SqlSafe(info.DriverPhone) + "',0,'" + SqlSafe(opername) + "',getdate(),'" + SqlSafe(info.BalanceType) + "')";
 
-                            int flag = Instance.SqlExecute(strSql, tran);
+                            int inserted = Instance.SqlExecute(strSql, tran);
 
-                            if (flag == 1)
+                            if (inserted == 1)
                             {
                                 // The new sequence row is created already holding 1, so the next
                                 // call produces sequence 2.
                                 string sqlseq = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('" + SqlSafe(type) + "','" + SqlSafe(info.SendStation) + "',1)";
-                                int flag1 = Instance.SqlExecute(sqlseq, tran);
+                                Instance.SqlExecute(sqlseq, tran);
                             }
                             else
                             {
@@ -406,14 +406,14 @@ namespace Zendator.LMS.DALSQL
                                       + SqlSafe(truckNo) + "','" + SqlSafe(info.SendStation) + "','" + SqlSafe(stationId) + "',getdate(),'" + SqlSafe(info.TruckCard) + "','" + SqlSafe(info.Driver)
                                       + "','" + SqlSafe(info.DriverPhone) + "',0 ,'" + SqlSafe(opername) + "',getdate()," + info.TruckFee + ",'" + SqlSafe(info.BalanceType) + "')";
 
-                                int flag = Instance.SqlExecute(strSql, tran);
+                                int inserted = Instance.SqlExecute(strSql, tran);
 
-                                if (flag == 1)
+                                if (inserted == 1)
                                 {
                                     // The outbound sequence row is keyed by the arriving station,
                                     // the same key used for the lookup above.
                                     string sqlseq = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('" + SqlSafe(type) + "','" + SqlSafe(stationId) + "',1)";
-                                    int flag1 = Instance.SqlExecute(sqlseq, tran);
+                                    Instance.SqlExecute(sqlseq, tran);
                                 }
                                 else
                                 {
