@@ -56,7 +56,7 @@ namespace Zendator.LMS.DALSQL
                         if (i > 0)
                         {
                             string addseqsql = "update tf_truckseq set seqNo='" + seqno_new + "' where StationId='" + belong + "' and TruckType='" + Createtype + "'";
-                            int k = Instance.SqlExecute(addseqsql, dbTran);
+                            Instance.SqlExecute(addseqsql, dbTran);
                         }
                     }
                     else
@@ -79,7 +79,7 @@ namespace Zendator.LMS.DALSQL
                             if (i > 0)
                             {
                                 string addseqsql = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('" + Createtype + "','" + Createinfo.SendStation + "',1)";
-                                int k = Instance.SqlExecute(addseqsql, dbTran);
+                                Instance.SqlExecute(addseqsql, dbTran);
                             }
                         }
                     }
@@ -299,7 +299,7 @@ namespace Zendator.LMS.DALSQL
                     if (i == 1)
                     {
                         string addseqsql = "update tf_truckseq set seqNo='" + seqno_new + "' where StationId='" + belong + "' and TruckType='8'";
-                        int k = Instance.SqlExecute(addseqsql, dbTran);
+                        Instance.SqlExecute(addseqsql, dbTran);
                     }
                     else
                     {
@@ -325,7 +325,7 @@ namespace Zendator.LMS.DALSQL
                         if (Instance.SqlExecute(addsql, dbTran) == 1)
                         {
                             string addseqsql = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('8','" + belong + "',1)";
-                            int k = Instance.SqlExecute(addseqsql, dbTran);
+                            Instance.SqlExecute(addseqsql, dbTran);
                         }
                         else
                         {
