@@ -114,7 +114,7 @@ namespace Zendator.LMS.DALSQL
 
                     //发车操作时，更新Station中数据 
                     string c5 = "select Payment,Carriage,Commision,Deliver,BalanceCarriage,CheckCarriage,FreightNum,BF,OutSideFee from tf_stationTruckDetail where mpkid='" + info.ID + "'";
-                    DataTable his = (DataTable)StationTruckDetail.Instance.SqlTable(c5, tran);
+                    DataTable his = StationTruckDetail.Instance.SqlTable(c5, tran);
 
                     decimal feeTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(Carriage)", "").ToString());
                     decimal passTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(BalanceCarriage)", "").ToString());
@@ -188,7 +188,7 @@ namespace Zendator.LMS.DALSQL
 
                     //修改车次费用
                     string c5 = "select Carriage,BalanceCarriage,FreightNum from tf_stationTruckDetail where mpkid='" + dtBillPkidStr.Rows[0]["mpkid"].ToString() + "'";
-                    DataTable his = (DataTable)StationTruckDetail.Instance.SqlTable(c5, tran);
+                    DataTable his = StationTruckDetail.Instance.SqlTable(c5, tran);
 
                     decimal feeTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(Carriage)", "").ToString());
                     decimal passTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(BalanceCarriage)", "").ToString());
@@ -252,7 +252,7 @@ namespace Zendator.LMS.DALSQL
                     Instance.SqlExecute(d11, tran);
 
                     string dc5 = "select Payment,Carriage,Commision,Deliver,BalanceCarriage,CheckCarriage,FreightNum,BF from tf_stationTruckDetail where mpkid='" + info.ID + "'";
-                    DataTable dhis = (DataTable)StationTruckDetail.Instance.SqlTable(dc5, tran);
+                    DataTable dhis = StationTruckDetail.Instance.SqlTable(dc5, tran);
 
                     decimal dfeeTotal = StringExtensionMethod.ToDecimal(dhis.Compute("Sum(Carriage)", "").ToString());
                     decimal dpassTotal = StringExtensionMethod.ToDecimal(dhis.Compute("Sum(BalanceCarriage)", "").ToString());
