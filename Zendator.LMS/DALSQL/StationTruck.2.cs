@@ -144,7 +144,7 @@ namespace Zendator.LMS.DALSQL
                     }
                     //删除车次
                     string dcc4 = "delete  tf_stationTruck  where TruckNum='" + SqlText(info.TruckNum) + "' ";
-                    int dcv4 = StationTruckDetail.Instance.SqlExecute(dcc4, tran);
+                    StationTruckDetail.Instance.SqlExecute(dcc4, tran);
                 }
                 else if (type == "4")
                 {
