@@ -370,11 +370,11 @@ namespace Zendator.LMS.DALSQL
                         model1.BankCard = worker[ii].BankCard;
                         if (ii == worker.Count - 1)
                         {
-                            model1.FactMoney = model1.SumMoney - Math.Round(model1.SumMoney / (decimal)worker.Count, 2, MidpointRounding.AwayFromZero) * (decimal)(worker.Count - 1);
+                            model1.FactMoney = model1.SumMoney - Math.Round(model1.SumMoney / worker.Count, 2, MidpointRounding.AwayFromZero) * (worker.Count - 1);
                         }
                         else
                         {
-                            model1.FactMoney = Math.Round(model1.SumMoney / (decimal)worker.Count, 2, MidpointRounding.AwayFromZero);
+                            model1.FactMoney = Math.Round(model1.SumMoney / worker.Count, 2, MidpointRounding.AwayFromZero);
                         }
                         
                         WorkerFeeRecord.Instance.Insert(model1, tran);
