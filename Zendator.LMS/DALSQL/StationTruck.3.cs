@@ -409,7 +409,7 @@ namespace Zendator.LMS.DALSQL
                         sql+=" where TruckNum='" + trucknum.Replace("'", "''") + "' and FeeType='XCF'";
 
 
-                        int isFinThird = StationTruckDetail.Instance.SqlExecute(sql, tran);
+                        StationTruckDetail.Instance.SqlExecute(sql, tran);
                     }
                     DataTable cardDt = SqlTable("select a.*,b.TruckType,b.CarType from tf_stationTruck a left join TT_TruckInfo b on a.TruckCard=b.TruckCode  where TruckNum='" + trucknum.Replace("'", "''") + "'", tran);
 
