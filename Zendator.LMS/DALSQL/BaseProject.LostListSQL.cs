@@ -115,11 +115,11 @@ namespace Zendator.LMS.DALSQL
                 string CommisionState="0";
                 // A commission state below 2 (unset, 0 or 1) counts as not paid out; 2 or more
                 // means paid out. Text that does not parse counts as 0.
-                if (StringExtensionMethod.ToInt32(dt.Rows[0]["CommisionState"].ToString(), 0)<2)
+                if (dt.Rows[0]["CommisionState"].ToString().ToInt32(0)<2)
                 {
                     CommisionState = "0";
                 }
-                else if (StringExtensionMethod.ToInt32(dt.Rows[0]["CommisionState"].ToString(), 0) >= 2)
+                else if (dt.Rows[0]["CommisionState"].ToString().ToInt32(0) >= 2)
                 {
                     CommisionState = "1";
                 }
@@ -140,7 +140,7 @@ namespace Zendator.LMS.DALSQL
                     {
                         KFOperFeeInfo model = new KFOperFeeInfo();
                         model.OperFeeType = "4";
-                        model.BillPkid = StringExtensionMethod.ToInt32(Id, 0);
+                        model.BillPkid = Id.ToInt32(0);
                         model.OperStation = evenInfo.OperStation;
                         // OperFullName is split on '-' and must have at least two parts: [1] is
                         // the department and the last part is the operator. For example,
@@ -167,7 +167,7 @@ namespace Zendator.LMS.DALSQL
                     {
                         KFOperFeeInfo model = new KFOperFeeInfo();
                         model.OperFeeType = "4";
-                        model.BillPkid = StringExtensionMethod.ToInt32(Id, 0);
+                        model.BillPkid = Id.ToInt32(0);
                         model.OperStation = evenInfo.OperStation;
                         model.OperDept = evenInfo.OperFullName.Split('-')[1];
                         model.OperName = evenInfo.OperFullName.Split('-')[evenInfo.OperFullName.Split('-').Length - 1].ToString();

@@ -107,7 +107,7 @@ public bool UpdateAudit(DataTable dt,Dictionary<string,string> dict)
                 // Single quotes in the reviewer's name are doubled so the name stays inside the
                 // SQL string literal.
                 string auditer =dict["@OperName"].ToString();
-               int rowCount=StringExtensionMethod.ToInt32(dict["@RowCount"].ToString(),0);
+               int rowCount=dict["@RowCount"].ToString().ToInt32(0);
                // The State='0' filter skips rows that were already reviewed, so a reviewed row
                // lowers the count and forces a rollback.
                int result = Instance.SqlExecute("update TFin_CityAccountNew set State='1',Auditer='" + auditer.Replace("'", "''") + "',AuditDate=getdate() where ID in (" + ids + ") and State='0'", tran);

@@ -214,7 +214,7 @@ namespace Zendator.LMS.DALSQL
                        if (clmidsString != "")
                        {
                            string[] arrclm = clmidsString.TrimEnd(',').Split(',');
-                           DateTime nowTime = StringExtensionMethod.ToDateTime(ClaimCostDownload.Instance.SqlTable("select getdate()").Rows[0][0].ToString());
+                           DateTime nowTime = ClaimCostDownload.Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
                            BfFundRecordInfo BfFundRecordInfo = null;
                            for (int i = 0; i < arrclm.Length; i++)
                            {

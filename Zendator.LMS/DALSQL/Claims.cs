@@ -377,7 +377,7 @@ namespace Zendator.LMS.DALSQL
                 {
                     if (dtClaims.Rows[0][1].ToString() == "0" || dtClaims.Rows[0][1].ToString() == "-2")
                     {
-                        int ClaimsID = StringExtensionMethod.ToInt32(dtClaims.Rows[0][0].ToString());
+                        int ClaimsID = dtClaims.Rows[0][0].ToString().ToInt32();
                         #region 如果存在该理赔，则理赔种类，理赔地点，预扣人员及金额
 
                         sql = "update TC_Claims set state=0,SurveyResult=isnull(SurveyResult,'')+'" + SqlText(info.SurveyResult) + "',SurveyTime=getdate(),ClaimType='" + SqlText(info.ClaimType) + "',ClaimPlace='" + SqlText(info.ClaimPlace) + "',ClaimantType='" + SqlText(info.ClaimantType) + "',ClaimCost='" + info.ClaimCost + "',ReverseStation='" + SqlText(info.ReverseStation) + "',ReverseMoney='" + info.ReverseMoney + "',DeclareMoney='" + info.DeclareMoney + "'";
@@ -449,7 +449,7 @@ namespace Zendator.LMS.DALSQL
                 else
                 {
                     DataTable dtClaim = this.SqlTable("select count(1) from TC_Claims where billid ='" + SqlText(info.BillId) + "' and state!='-1'");
-                    if (StringExtensionMethod.ToInt32(dtClaim.Rows[0][0].ToString()) > 0)
+                    if (dtClaim.Rows[0][0].ToString().ToInt32() > 0)
                     {
                         throw new Exception("该票存在未处理赔付");
                     }
@@ -458,7 +458,7 @@ namespace Zendator.LMS.DALSQL
                     int ClaimsId = 0;
                     if (dcover)
                     {
-                        info.DCOverTime = StringExtensionMethod.ToDateTime(Instance.SqlTable("select getdate()").Rows[0][0].ToString());
+                        info.DCOverTime = Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
                     }
                     if (overruled)
                     {
@@ -494,7 +494,7 @@ namespace Zendator.LMS.DALSQL
                 if (list.Count > 0 && dowithFinance != false && isUpdateDoubleWithFinance)
                 {
                     directsinfo.DirectName = "理赔预扣";
-                    directsinfo.Description = "预扣" + StringExtensionMethod.ToDateTime(info.ReportTime.ToString()).ToString("yyyy年MM月") + "工资";
+                    directsinfo.Description = "预扣" + info.ReportTime.ToString().ToDateTime().ToString("yyyy年MM月") + "工资";
                     if (!FreightClaimDirects.Instance.Insert(directsinfo, tran))
                         throw new Exception("理赔预扣流向插入失败");
                 }
@@ -560,7 +560,7 @@ namespace Zendator.LMS.DALSQL
                 {
                     strQuick = "快速理赔";
                     sqlClaimUpdate = "update TC_Claims set State='2',ClaimTime=getdate() where ClaimId='" + SqlText(info.ClaimId) + "' and state='0'";
-                    DateTime now = StringExtensionMethod.ToDateTime(Instance.SqlTable("select getdate()").Rows[0][0].ToString());
+                    DateTime now = Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
                     //理赔单生成时，退回基金
                     BfFundRecordInfo bfInfo = new BfFundRecordInfo();
                     bfInfo.AddTime = now;

@@ -32,7 +32,7 @@ namespace Zendator.LMS.DALSQL
             data.StartStation = bill.StartStation;
             data.EndStation = bill.EndStation;
             data.CustomID = bill.SCardNum;
-            data.Carriage = StringExtensionMethod.ToDecimal(bill.Carriage.ToString("f2"));
+            data.Carriage = bill.Carriage.ToString("f2").ToDecimal();
             data.Payment = bill.Payment;
             data.SHFValue = bill.SHFValue;
             // Offline-origin bills must start from a zero info fee so the recalculation does not
@@ -59,7 +59,7 @@ namespace Zendator.LMS.DALSQL
                 // 0. A FreightNum of zero throws here.
                 if (bill.StartStation == "371441")
                 {
-                    if ((bill.Carriage / StringExtensionMethod.ToDecimal(bill.FreightNum.ToString())) >= 7)
+                    if ((bill.Carriage / bill.FreightNum.ToString().ToDecimal()) >= 7)
                     {
                         //此处计算与前面计算相同
 
@@ -394,7 +394,7 @@ namespace Zendator.LMS.DALSQL
                 {
                     // Resets the end-side receivable date to the unposted marker. This runs after
                     // the date refresh above, so the reset is the value that is kept.
-                    cminfo.E_YSDate = StringExtensionMethod.ToDateTime("1900-01-01");
+                    cminfo.E_YSDate = "1900-01-01".ToDateTime();
 
                     hdinfo.RedWordType = cminfo.RedWordType = "SECHC";
                 }
@@ -408,8 +408,8 @@ namespace Zendator.LMS.DALSQL
 
                     // Replaces the old added value with the new one inside SFee. Example: SFee
                     // 100, old ZZCostValue 10, new value 25 gives SFee 100 - (25 - 10) = 85.
-                    cminfo.SFee = cminfo.SFee - (StringExtensionMethod.ToDecimal(cmdvalue) - cminfo.ZZCostValue);//配载收入 应该为 配载收入 - 增值金额 + 增值金额
-                    cminfo.ZZCostValue = StringExtensionMethod.ToDecimal(cmdvalue);
+                    cminfo.SFee = cminfo.SFee - (cmdvalue.ToDecimal() - cminfo.ZZCostValue);//配载收入 应该为 配载收入 - 增值金额 + 增值金额
+                    cminfo.ZZCostValue = cmdvalue.ToDecimal();
                 }
                 else if (cmdtype == CmdType.DY)
                 {

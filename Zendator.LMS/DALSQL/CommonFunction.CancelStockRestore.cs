@@ -96,7 +96,7 @@ namespace Zendator.LMS.DALSQL
                             preAllocationDatainfo.RedWordType = "QXFHT"; //取消发货提货
                             DateTime now = Convert.ToDateTime(SqlTable("select getdate()", cmd).Rows[0][0]);
                             preAllocationDatainfo.YF_VoucherID = preAllocationDatainfo.FP_VoucherID = 0;
-                            preAllocationDatainfo.FP_Date = StringExtensionMethod.ToDateTime("1900-01-01");
+                            preAllocationDatainfo.FP_Date = "1900-01-01".ToDateTime();
                             string S_YSDate = preAllocationData.S_YSDate.ToString("yyyy-MM-dd");
                             if (!string.IsNullOrEmpty(S_YSDate) && S_YSDate != "1900-01-01")
                             {
@@ -247,7 +247,7 @@ namespace Zendator.LMS.DALSQL
                 newpreAllocationData.TransferFee = -preAllocationData.TransferFee;
                 DateTime now = Convert.ToDateTime(SqlTable("select getdate()", tran).Rows[0][0]);
                 newpreAllocationData.YF_VoucherID = newpreAllocationData.FP_VoucherID = 0;
-                newpreAllocationData.FP_Date = StringExtensionMethod.ToDateTime("1900-01-01");
+                newpreAllocationData.FP_Date = "1900-01-01".ToDateTime();
                 string S_YSDate = preAllocationData.S_YSDate.ToString("yyyy-MM-dd");
                 if (!string.IsNullOrEmpty(S_YSDate) && S_YSDate != "1900-01-01")
                 {
@@ -388,19 +388,19 @@ namespace Zendator.LMS.DALSQL
         /// <returns></returns>
         public int GetBarcodeMinNum(string freightnum)
         {
-            int barcodeMinNum = StringExtensionMethod.ToInt32(freightnum, 0);
-            string sqlwhere = "select top 1 * from TM_SysConfig where ConName='BillPrintBarcode' and IsUse='1' and ConValue<=" + StringExtensionMethod.ToDecimal(freightnum, 0).ToString(CultureInfo.InvariantCulture) + " order by ConValue desc";
+            int barcodeMinNum = freightnum.ToInt32(0);
+            string sqlwhere = "select top 1 * from TM_SysConfig where ConName='BillPrintBarcode' and IsUse='1' and ConValue<=" + freightnum.ToDecimal(0).ToString(CultureInfo.InvariantCulture) + " order by ConValue desc";
             DataTable dtConfig = CommonFunction.Instance.SqlTable(sqlwhere);
             if (dtConfig.Rows.Count == 1)
             {
-                int mag = (StringExtensionMethod.ToInt32(Math.Ceiling(StringExtensionMethod.ToDecimal(freightnum) * StringExtensionMethod.ToDecimal(dtConfig.Rows[0]["Memo"].ToString())).ToString(), 0));
-                if (mag > StringExtensionMethod.ToInt32(dtConfig.Rows[0]["Remark"].ToString(), 0))
+                int mag = (Math.Ceiling(freightnum.ToDecimal() * dtConfig.Rows[0]["Memo"].ToString().ToDecimal()).ToString().ToInt32(0));
+                if (mag > dtConfig.Rows[0]["Remark"].ToString().ToInt32(0))
                 {
                     barcodeMinNum = mag;
                 }
                 else
                 {
-                    barcodeMinNum = StringExtensionMethod.ToInt32(dtConfig.Rows[0]["Remark"].ToString(), 0);
+                    barcodeMinNum = dtConfig.Rows[0]["Remark"].ToString().ToInt32(0);
                 }
             }
             else

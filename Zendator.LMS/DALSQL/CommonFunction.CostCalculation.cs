@@ -63,7 +63,7 @@ namespace Zendator.LMS.DALSQL
                         // the result is 400. When the config row is missing, BulkToWeight stays 0,
                         // so the weight-based loading and unloading fees fall back to their
                         // minimums.
-                        Decimal TempBulkToWeight = Bulk * StringExtensionMethod.ToDecimal(sysconfig.ConValue, 0M);
+                        Decimal TempBulkToWeight = Bulk * sysconfig.ConValue.ToDecimal(0M);
                         if (TempBulkToWeight > Weight)
                         {
                             BulkToWeight = TempBulkToWeight;
@@ -74,12 +74,12 @@ namespace Zendator.LMS.DALSQL
                         }
                     }
                     /*部分零担  超过一定重量  且票数大于等于2 或者是多票的情况下不计算录入重量  重量和体积都按免一票计算*/
-                    if (isbackticket && StringExtensionMethod.ToInt32(freightnum, 0) >= 2 && StringExtensionMethod.ToInt32(freightnum, 0) <= 4)
+                    if (isbackticket && freightnum.ToInt32(0) >= 2 && freightnum.ToInt32(0) <= 4)
                     {
                         // For a back ticket with 2 to 4 pieces, one piece is dropped from the
                         // count. So 3 pieces are priced as 2, while 1 piece or 5 or more pieces
                         // are left unchanged.
-                        freightnum = (StringExtensionMethod.ToInt32(freightnum, 0) - 1).ToString();
+                        freightnum = (freightnum.ToInt32(0) - 1).ToString();
                     }
 
                     Decimal StartPrice = 0, WeightPrice1 = 0, WeightPrice2 = 0, WeightPrice3 = 0, BulkPrice1 = 0, BulkPrice2 = 0, BulkPrice3 = 0, XJcost = 0;
@@ -213,7 +213,7 @@ namespace Zendator.LMS.DALSQL
                     dt = Instance.SqlTable(strsql);
                     if (dt.Rows.Count > 0)
                     {
-                        DZCKJ = StringExtensionMethod.ToDecimal(dt.Rows[0]["DiscountRatio"].ToString(), 0);
+                        DZCKJ = dt.Rows[0]["DiscountRatio"].ToString().ToDecimal(0);
                     }
                     #endregion
 
@@ -236,9 +236,9 @@ namespace Zendator.LMS.DALSQL
                     // XJNumber pieces. For example, with a start price of 50, an XJcost of 10 and
                     // an XJNumber of 4, 3 pieces give 70 and 6 pieces give 80. A piece count of 0
                     // or an unparsable count subtracts one XJcost.
-                    if (StringExtensionMethod.ToInt32(freightnum, 0) <= XJNumber)
+                    if (freightnum.ToInt32(0) <= XJNumber)
                     {
-                        StartChangePrice = StartPrice + XJcost * (StringExtensionMethod.ToInt32(freightnum, 0) - 1);
+                        StartChangePrice = StartPrice + XJcost * (freightnum.ToInt32(0) - 1);
                     }
                     else
                     {
@@ -266,7 +266,7 @@ namespace Zendator.LMS.DALSQL
                         // so the range is half-open. Remark selects the formula, and only the
                         // first matching row is used. When no row matches, the weight price stays
                         // 0.
-                        if (Weight >= StringExtensionMethod.ToDecimal(wr[i]["ConValue"].ToString(), 0M) && Weight < StringExtensionMethod.ToDecimal(wr[i]["Memo"].ToString(), 0M))
+                        if (Weight >= wr[i]["ConValue"].ToString().ToDecimal(0M) && Weight < wr[i]["Memo"].ToString().ToDecimal(0M))
                         {
                             string wprice = wr[i]["Remark"].ToString();
                             if (wprice == "1")
@@ -304,7 +304,7 @@ namespace Zendator.LMS.DALSQL
                     }
                     for (int i = 0; i < br.Length; i++)
                     {
-                        if (Bulk >= StringExtensionMethod.ToDecimal(br[i]["ConValue"].ToString(), 0M) && Bulk < StringExtensionMethod.ToDecimal(br[i]["Memo"].ToString(), 0M))
+                        if (Bulk >= br[i]["ConValue"].ToString().ToDecimal(0M) && Bulk < br[i]["Memo"].ToString().ToDecimal(0M))
                         {
                             string bprice = br[i]["Remark"].ToString();
                             if (bprice == "1")
@@ -342,9 +342,9 @@ namespace Zendator.LMS.DALSQL
                     {
                         CBJ = BulkChangePrice * DZCKJ;
                     }
-                    if (FreightNumPrice * StringExtensionMethod.ToDecimal(freightnum, 0) > CBJ)
+                    if (FreightNumPrice * freightnum.ToDecimal(0) > CBJ)
                     {
-                        CBJ = FreightNumPrice * StringExtensionMethod.ToDecimal(freightnum, 0);
+                        CBJ = FreightNumPrice * freightnum.ToDecimal(0);
                     }
                     #endregion
                     decimal XHMFactor = 1, TSHJASFactor = 1;
@@ -383,7 +383,7 @@ namespace Zendator.LMS.DALSQL
                                 wr = cordt.Select("ConName like 'CorpWeight%'");
                                 for (int i = 0; i < wr.Length; i++)
                                 {
-                                    if (Weight >= StringExtensionMethod.ToDecimal(wr[i]["ConValue"].ToString(), 0M) && Weight < StringExtensionMethod.ToDecimal(wr[i]["Memo"].ToString(), 0M))
+                                    if (Weight >= wr[i]["ConValue"].ToString().ToDecimal(0M) && Weight < wr[i]["Memo"].ToString().ToDecimal(0M))
                                     {
                                         string wprice = wr[i]["Remark"].ToString();
                                         if (wprice == "1")
@@ -406,7 +406,7 @@ namespace Zendator.LMS.DALSQL
                                 br = cordt.Select("ConName like 'CorpBulk%'");
                                 for (int i = 0; i < br.Length; i++)
                                 {
-                                    if (Bulk >= StringExtensionMethod.ToDecimal(br[i]["ConValue"].ToString(), 0M) && Bulk < StringExtensionMethod.ToDecimal(br[i]["Memo"].ToString(), 0M))
+                                    if (Bulk >= br[i]["ConValue"].ToString().ToDecimal(0M) && Bulk < br[i]["Memo"].ToString().ToDecimal(0M))
                                     {
                                         string bprice = br[i]["Remark"].ToString();
                                         if (bprice == "1")
@@ -436,7 +436,7 @@ namespace Zendator.LMS.DALSQL
                                 }
                                 // The piece cost is min(pieces, KDXJNum) × KDXJCost. For example,
                                 // 6 pieces with a cap of 4 at 5 each gives 20.
-                                decimal freightNumCost = (StringExtensionMethod.ToInt32(freightnum, 0) > fillManPrice.KDXJNum ? fillManPrice.KDXJNum : StringExtensionMethod.ToInt32(freightnum, 0)) * fillManPrice.KDXJCost;
+                                decimal freightNumCost = (freightnum.ToInt32(0) > fillManPrice.KDXJNum ? fillManPrice.KDXJNum : freightnum.ToInt32(0)) * fillManPrice.KDXJCost;
                                 if (freightNumCost > QYZZJ)
                                 {
                                     QYZZJ = freightNumCost;
@@ -453,9 +453,9 @@ namespace Zendator.LMS.DALSQL
                             if (leafStation != null)
                             {
                                 decimal leafPrice = leafStation.StartPrice;
-                                if (StringExtensionMethod.ToInt32(freightnum, 0) <= leafStation.XJNumber)
+                                if (freightnum.ToInt32(0) <= leafStation.XJNumber)
                                 {
-                                    leafPrice = leafStation.StartPrice + leafStation.XJcost * (StringExtensionMethod.ToInt32(freightnum, 0) - 1);
+                                    leafPrice = leafStation.StartPrice + leafStation.XJcost * (freightnum.ToInt32(0) - 1);
                                 }
                                 else
                                 {
@@ -471,7 +471,7 @@ namespace Zendator.LMS.DALSQL
                                 br = cordt.Select("ConName like 'CorpBulk%'");
                                 for (int i = 0; i < wr.Length; i++)
                                 {
-                                    if (Weight >= StringExtensionMethod.ToDecimal(wr[i]["ConValue"].ToString(), 0M) && Weight < StringExtensionMethod.ToDecimal(wr[i]["Memo"].ToString(), 0M))
+                                    if (Weight >= wr[i]["ConValue"].ToString().ToDecimal(0M) && Weight < wr[i]["Memo"].ToString().ToDecimal(0M))
                                     {
                                         string wprice = wr[i]["Remark"].ToString();
                                         if (wprice == "1")
@@ -494,7 +494,7 @@ namespace Zendator.LMS.DALSQL
                                 br = cordt.Select("ConName like 'CorpBulk%'");
                                 for (int i = 0; i < br.Length; i++)
                                 {
-                                    if (Bulk >= StringExtensionMethod.ToDecimal(br[i]["ConValue"].ToString(), 0M) && Bulk < StringExtensionMethod.ToDecimal(br[i]["Memo"].ToString(), 0M))
+                                    if (Bulk >= br[i]["ConValue"].ToString().ToDecimal(0M) && Bulk < br[i]["Memo"].ToString().ToDecimal(0M))
                                     {
                                         string bprice = br[i]["Remark"].ToString();
                                         if (bprice == "1")
@@ -563,7 +563,7 @@ namespace Zendator.LMS.DALSQL
                         DataTable spge = Instance.SqlTable(value);
                         if (spge.Rows.Count > 0)
                         {
-                            SPFactor = StringExtensionMethod.ToDecimal(spge.Rows[0]["Value"].ToString(), 0);
+                            SPFactor = spge.Rows[0]["Value"].ToString().ToDecimal(0);
                         }
                     }
                     else
@@ -573,9 +573,9 @@ namespace Zendator.LMS.DALSQL
                             var value = SysConfig.Instance.FindSingle("ConName='SpecialGoodsPlus'");
                             if (value != null)
                             {
-                                if (StringExtensionMethod.ToDecimal(value.ConValue, 0M) > SPFactor)
+                                if (value.ConValue.ToDecimal(0M) > SPFactor)
                                 {
-                                    SPFactor = StringExtensionMethod.ToDecimal(value.ConValue, 0M);
+                                    SPFactor = value.ConValue.ToDecimal(0M);
                                 }
                             }
                         }
@@ -584,9 +584,9 @@ namespace Zendator.LMS.DALSQL
                             var value = SysConfig.Instance.FindSingle("ConName='ThreePassPlus'");
                             if (value != null)
                             {
-                                if (StringExtensionMethod.ToDecimal(value.ConValue, 0M) > SPFactor)
+                                if (value.ConValue.ToDecimal(0M) > SPFactor)
                                 {
-                                    SPFactor = StringExtensionMethod.ToDecimal(value.ConValue, 0M);
+                                    SPFactor = value.ConValue.ToDecimal(0M);
                                 }
                             }
                         }
@@ -595,9 +595,9 @@ namespace Zendator.LMS.DALSQL
                             var value = SysConfig.Instance.FindSingle("ConName='BreakablePlus'");
                             if (value != null)
                             {
-                                if (StringExtensionMethod.ToDecimal(value.ConValue, 0M) > SPFactor)
+                                if (value.ConValue.ToDecimal(0M) > SPFactor)
                                 {
-                                    SPFactor = StringExtensionMethod.ToDecimal(value.ConValue, 0M);
+                                    SPFactor = value.ConValue.ToDecimal(0M);
                                 }
                             }
                         }
@@ -625,7 +625,7 @@ namespace Zendator.LMS.DALSQL
                         var value = SysConfig.Instance.FindSingle("ConName='ExpressRaise'");
                         if (value != null)
                         {
-                            SpecialRaide = StringExtensionMethod.ToDecimal(value.ConValue, 0);
+                            SpecialRaide = value.ConValue.ToDecimal(0);
                         }
                     }
                     if (SpecialRaide > 0)
@@ -696,18 +696,18 @@ namespace Zendator.LMS.DALSQL
                 // These values are rounded to two places through a string round trip. In the
                 // branch where FP_Type is "1" every value is still zero, so the result is all
                 // zeros with a CKJ of 0, not -1.
-                info.CKJ = StringExtensionMethod.ToDecimal(CKJ.ToString("f2"), 0);
-                info.CBJ = StringExtensionMethod.ToDecimal(DZcost.ToString("f2"), 0);
-                info.DZJ = StringExtensionMethod.ToDecimal(DZcost.ToString("f2"), 0);
-                info.GLF = StringExtensionMethod.ToDecimal(XWLcost.ToString("f2"), 0);
-                info.XCF = StringExtensionMethod.ToDecimal(XCF.ToString("f2"), 0);
-                info.ZCF = StringExtensionMethod.ToDecimal(ZCF.ToString("f2"), 0);
-                info.GSCB = StringExtensionMethod.ToDecimal(GSCBJ.ToString("f2"), 0);
-                info.DDZCB = StringExtensionMethod.ToDecimal(DDZCBJ.ToString("f2"), 0);
-                info.ZZF = StringExtensionMethod.ToDecimal(ZZF.ToString("f2"), 0);
-                info.QYZZJ = StringExtensionMethod.ToDecimal(QYZZJ.ToString("f2"), 0);
-                info.FHPProfit = StringExtensionMethod.ToDecimal(FHPProfit.ToString("f2"), 0);
-                info.BalanceWeight = StringExtensionMethod.ToInt32(BulkToWeight.ToString("f0"), 0);
+                info.CKJ = CKJ.ToString("f2").ToDecimal(0);
+                info.CBJ = DZcost.ToString("f2").ToDecimal(0);
+                info.DZJ = DZcost.ToString("f2").ToDecimal(0);
+                info.GLF = XWLcost.ToString("f2").ToDecimal(0);
+                info.XCF = XCF.ToString("f2").ToDecimal(0);
+                info.ZCF = ZCF.ToString("f2").ToDecimal(0);
+                info.GSCB = GSCBJ.ToString("f2").ToDecimal(0);
+                info.DDZCB = DDZCBJ.ToString("f2").ToDecimal(0);
+                info.ZZF = ZZF.ToString("f2").ToDecimal(0);
+                info.QYZZJ = QYZZJ.ToString("f2").ToDecimal(0);
+                info.FHPProfit = FHPProfit.ToString("f2").ToDecimal(0);
+                info.BalanceWeight = BulkToWeight.ToString("f0").ToInt32(0);
 
                 return info;
             }
@@ -716,7 +716,7 @@ namespace Zendator.LMS.DALSQL
                 // Hands off to CalulateCost2023 whenever newCostPrice is anything but the exact
                 // string "false". Weight is first rounded to a whole number with "f0", so 12.5
                 // becomes 13 and 12.4 becomes 12 before the newer calculation sees it.
-                return CalulateCost2023(StartStation, EndStation, SubCity, SCardNum, StringExtensionMethod.ToInt32(Weight.ToString("f0"), 0), Bulk, IsSpecialGoods, FP_Type, freightnum, isbackticket, UserName, IsThreePassPlus, IsBreakablePlus, TransType, SpecialGoodsType);
+                return CalulateCost2023(StartStation, EndStation, SubCity, SCardNum, Weight.ToString("f0").ToInt32(0), Bulk, IsSpecialGoods, FP_Type, freightnum, isbackticket, UserName, IsThreePassPlus, IsBreakablePlus, TransType, SpecialGoodsType);
             }
         }
 

@@ -224,7 +224,7 @@ namespace Zendator.LMS.DALSQL
                 decimal EC_ECentRatio = 0;
                 if (dt.Rows.Count > 0)
                 {
-                    EC_ECentRatio = StringExtensionMethod.ToDecimal(dt.Rows[0]["ECentRatio"].ToString(), 0);
+                    EC_ECentRatio = dt.Rows[0]["ECentRatio"].ToString().ToDecimal(0);
                 }
                 // Above the CKJ base, the origin gets SRatio of the excess, less the
                 // out-of-province unloading fee, plus QYZZJ and less tax. At or below it, the same
@@ -457,7 +457,7 @@ namespace Zendator.LMS.DALSQL
                 decimal EC_ECentRatio = 0;
                 if (dt.Rows.Count > 0)
                 {
-                    EC_ECentRatio = StringExtensionMethod.ToDecimal(dt.Rows[0]["ECentRatio"].ToString(), 0);
+                    EC_ECentRatio = dt.Rows[0]["ECentRatio"].ToString().ToDecimal(0);
                 }
                 if (bill.Carriage > costInfo.CKJ)
                 {
@@ -531,7 +531,7 @@ namespace Zendator.LMS.DALSQL
                 decimal EC_ECentRatio = 0;
                 if (dt.Rows.Count > 0)
                 {
-                    EC_ECentRatio = StringExtensionMethod.ToDecimal(dt.Rows[0]["ECentRatio"].ToString(), 0);
+                    EC_ECentRatio = dt.Rows[0]["ECentRatio"].ToString().ToDecimal(0);
                 }
                 data.BalanceCarriage = (bill.Carriage - bill.SWXXF - bill.TaxValue).ToString("f2").ToDecimal(0);//20150606 得到平衡运费 将平衡运费四舍五入 保留小数点后两位 否则导致点部平衡和站间平衡运费计算出现一分钱误差
                 // Each share is rounded to cents before subtracting, so SFee + CorpFee + UnloadFee

@@ -51,7 +51,7 @@ namespace Zendator.LMS.DALSQL
                     // Today's time is read from the database server, not the client clock, so
                     // every row written in this call shares one timestamp that matches the
                     // server's getdate().
-                    DateTime dtstrToday =StringExtensionMethod.ToDateTime(FreightBill.Instance.SqlTable("select getdate()").Rows[0][0].ToString());
+                    DateTime dtstrToday =FreightBill.Instance.SqlTable("select getdate()").Rows[0][0].ToString().ToDateTime();
                     string remark = eventinfo.Description;//备注用语
                     if (ids != "")
                     {

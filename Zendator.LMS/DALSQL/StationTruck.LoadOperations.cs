@@ -116,11 +116,11 @@ namespace Zendator.LMS.DALSQL
                     string c5 = "select Payment,Carriage,Commision,Deliver,BalanceCarriage,CheckCarriage,FreightNum,BF,OutSideFee from tf_stationTruckDetail where mpkid='" + info.ID + "'";
                     DataTable his = StationTruckDetail.Instance.SqlTable(c5, tran);
 
-                    decimal feeTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(Carriage)", "").ToString());
-                    decimal passTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(BalanceCarriage)", "").ToString());
-                    decimal outsideTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(OutSideFee)", "").ToString());
+                    decimal feeTotal = his.Compute("Sum(Carriage)", "").ToString().ToDecimal();
+                    decimal passTotal = his.Compute("Sum(BalanceCarriage)", "").ToString().ToDecimal();
+                    decimal outsideTotal = his.Compute("Sum(OutSideFee)", "").ToString().ToDecimal();
 
-                    int tNum = StringExtensionMethod.ToInt32(his.Compute("Sum(FreightNum)", "").ToString());
+                    int tNum = his.Compute("Sum(FreightNum)", "").ToString().ToInt32();
 
                     string d1 = "update tf_StationTruck set LDate=getdate(),IsSend=1,BalanceType='" + SqlText(info.BalanceType) + "',TruckCard='" + SqlText(info.TruckCard) + "',Driver='" + SqlText(info.Driver) + "',DriverPhone='" + SqlText(info.DriverPhone) + "',FeeTotal='" + feeTotal +
                        "',BalanceCarriage='" + passTotal + "',Total='" + tNum + "',Remark='" + SqlText(info.Remark) + "',TruckFee='" + info.TruckFee + "',BalanceTruckFee='" + info.TruckFee + "',BalanceDate=getdate(),OutSideFeeTotal='" + outsideTotal +
@@ -190,9 +190,9 @@ namespace Zendator.LMS.DALSQL
                     string c5 = "select Carriage,BalanceCarriage,FreightNum from tf_stationTruckDetail where mpkid='" + dtBillPkidStr.Rows[0]["mpkid"].ToString() + "'";
                     DataTable his = StationTruckDetail.Instance.SqlTable(c5, tran);
 
-                    decimal feeTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(Carriage)", "").ToString());
-                    decimal passTotal = StringExtensionMethod.ToDecimal(his.Compute("Sum(BalanceCarriage)", "").ToString());
-                    int tNum = StringExtensionMethod.ToInt32(his.Compute("Sum(FreightNum)", "").ToString());
+                    decimal feeTotal = his.Compute("Sum(Carriage)", "").ToString().ToDecimal();
+                    decimal passTotal = his.Compute("Sum(BalanceCarriage)", "").ToString().ToDecimal();
+                    int tNum = his.Compute("Sum(FreightNum)", "").ToString().ToInt32();
 
                     string d1 = "update tf_StationTruck set FeeTotal=" + feeTotal + ",BalanceCarriage=" + passTotal + ",Total=" + tNum +
                       " where TruckNum='" + SqlText(info.TruckNum) + "' and IsSend='1'";
@@ -254,9 +254,9 @@ namespace Zendator.LMS.DALSQL
                     string dc5 = "select Payment,Carriage,Commision,Deliver,BalanceCarriage,CheckCarriage,FreightNum,BF from tf_stationTruckDetail where mpkid='" + info.ID + "'";
                     DataTable dhis = StationTruckDetail.Instance.SqlTable(dc5, tran);
 
-                    decimal dfeeTotal = StringExtensionMethod.ToDecimal(dhis.Compute("Sum(Carriage)", "").ToString());
-                    decimal dpassTotal = StringExtensionMethod.ToDecimal(dhis.Compute("Sum(BalanceCarriage)", "").ToString());
-                    int dtNum = StringExtensionMethod.ToInt32(dhis.Compute("Sum(FreightNum)", "").ToString());
+                    decimal dfeeTotal = dhis.Compute("Sum(Carriage)", "").ToString().ToDecimal();
+                    decimal dpassTotal = dhis.Compute("Sum(BalanceCarriage)", "").ToString().ToDecimal();
+                    int dtNum = dhis.Compute("Sum(FreightNum)", "").ToString().ToInt32();
 
                     //跟据合单的子运输单计算合单的各种费用总计
                     decimal SignCarriage = 0;
@@ -284,20 +284,20 @@ namespace Zendator.LMS.DALSQL
                         "count(1) SignBillCount,sum(FreightNum) SignNum from tf_stationTruckDetail a,tf_stationTruck b where a.mpkid=b.id and TruckNum='" + SqlText(info.TruckNum) + "' and ReciveState in ('Y','T')", tran); ;
                     if (dhis.Rows.Count > 0)
                     {
-                        SignCarriage = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignCarriage"].ToString());
-                        SignCommision = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignCommision"].ToString());
-                        SignSHFValue = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignSHFValue"].ToString());
-                        SignBFValue = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignBFValue"].ToString());
-                        SignCheckCarriage = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignCheckCarriage"].ToString());
-                        SignBalanceCarriage = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignBalanceCarriage"].ToString()); ;
-                        SignFF = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignFF"].ToString());
-                        SignTF = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignTF"].ToString());
-                        SignYJ = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignYJ"].ToString());
-                        SignHDF = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignHDF"].ToString());
-                        SignDK = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignDK"].ToString());
-                        SignCZ = StringExtensionMethod.ToDecimal(dhis.Rows[0]["SignCZ"].ToString());
-                        SignNum = StringExtensionMethod.ToInt32(dhis.Rows[0]["SignNum"].ToString());
-                        SignBillCount = StringExtensionMethod.ToInt32(dhis.Rows[0]["SignBillCount"].ToString());
+                        SignCarriage = dhis.Rows[0]["SignCarriage"].ToString().ToDecimal();
+                        SignCommision = dhis.Rows[0]["SignCommision"].ToString().ToDecimal();
+                        SignSHFValue = dhis.Rows[0]["SignSHFValue"].ToString().ToDecimal();
+                        SignBFValue = dhis.Rows[0]["SignBFValue"].ToString().ToDecimal();
+                        SignCheckCarriage = dhis.Rows[0]["SignCheckCarriage"].ToString().ToDecimal();
+                        SignBalanceCarriage = dhis.Rows[0]["SignBalanceCarriage"].ToString().ToDecimal(); ;
+                        SignFF = dhis.Rows[0]["SignFF"].ToString().ToDecimal();
+                        SignTF = dhis.Rows[0]["SignTF"].ToString().ToDecimal();
+                        SignYJ = dhis.Rows[0]["SignYJ"].ToString().ToDecimal();
+                        SignHDF = dhis.Rows[0]["SignHDF"].ToString().ToDecimal();
+                        SignDK = dhis.Rows[0]["SignDK"].ToString().ToDecimal();
+                        SignCZ = dhis.Rows[0]["SignCZ"].ToString().ToDecimal();
+                        SignNum = dhis.Rows[0]["SignNum"].ToString().ToInt32();
+                        SignBillCount = dhis.Rows[0]["SignBillCount"].ToString().ToInt32();
                     }
 
                     string d12 = "update tf_StationTruck set LDate=getdate(),IsSend=2,Signer='" + SqlText(userName) + "',SignDate=getdate(),BalanceType='" + SqlText(info.BalanceType) + "',TruckCard='" + SqlText(info.TruckCard) + "',Driver='" + SqlText(info.Driver) + "',DriverPhone='" + SqlText(info.DriverPhone) + "',FeeTotal='" + dfeeTotal +

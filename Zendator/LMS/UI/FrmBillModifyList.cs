@@ -500,7 +500,7 @@ namespace Zendator.LMS.UI
                 // ("f0"), then compared with the same rounding of the stored value. Example: a
                 // display of 120.4 and a stored 120.40 both become 120, so cents-only differences
                 // never block the edit.
-                int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
+                int intCarriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage").ToDecimal(0).ToString("f0").ToInt32();
                 sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
@@ -542,7 +542,7 @@ namespace Zendator.LMS.UI
                     // This re-reads the stored charge and compares it with the charge shown when
                     // the row was loaded. A mismatch means someone else changed the bill in
                     // between, and the user must search again.
-                    int intCarriage1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0"), 0);
+                    int intCarriage1 = Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0").ToInt32(0);
                     if (intCarriage != intCarriage1)
                     {
                         MessageDxUtil.ShowTips("票据运费发生变化，请重新查询再进行修改！");
@@ -627,7 +627,7 @@ namespace Zendator.LMS.UI
 
                     // The stored amount is rounded as on the grid side, so only whole-unit changes
                     // count as a mismatch.
-                    int intCommision1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["Commision"]).ToString("f0"), 0);
+                    int intCommision1 = Convert.ToDecimal(dtBillInfo.Rows[0]["Commision"]).ToString("f0").ToInt32(0);
                     if (intCommision != intCommision1)
                     {
                         MessageDxUtil.ShowTips("票据货款已经发生变化，请核实后再进行修改！");
@@ -696,7 +696,7 @@ namespace Zendator.LMS.UI
                     }
                     // Same stale-data guard as for the freight charge: the delivery fee is rounded
                     // to whole units on both sides before comparing.
-                    int intSHFValue1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["SHFValue"]).ToString("f0"), 0);
+                    int intSHFValue1 = Convert.ToDecimal(dtBillInfo.Rows[0]["SHFValue"]).ToString("f0").ToInt32(0);
                     if (intSHFValue != intSHFValue1)
                     {
                         MessageDxUtil.ShowTips("票据送货费已经发生变化，请核实后再进行修改！");
@@ -1015,7 +1015,7 @@ namespace Zendator.LMS.UI
                     }
                     // The stored count goes through decimal and "f0" rounding so that it compares
                     // equal to the grid's integer.
-                    int FreightNum1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["FreightNum"]).ToString("f0"), 0);
+                    int FreightNum1 = Convert.ToDecimal(dtBillInfo.Rows[0]["FreightNum"]).ToString("f0").ToInt32(0);
                     if (intFreightNum != FreightNum1)
                     {
                         MessageDxUtil.ShowTips("票据件数已经发生变化，请核实后再进行修改！");
@@ -1052,7 +1052,7 @@ namespace Zendator.LMS.UI
                 try
                 {
                     string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
-                    decimal OutSideFee = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("OutSideFee"), 0);
+                    decimal OutSideFee = winGridView1.gridView1.GetFocusedRowCellDisplayText("OutSideFee").ToDecimal(0);
                     // The subqueries fetch the IsOutSide flag for the origin and the destination
                     // station. If both flags are "0", the bill has no out-of-province leg.
                     sql = "select State,BillProperty,OutSideFee,(select IsOutSide from TM_CityList where stationid=StartStation) souttype,(select IsOutSide from TM_CityList where stationid=EndStation) eouttype from tf_freightbill where ID='" + SqlEscape(id) + "'";
@@ -1237,7 +1237,7 @@ namespace Zendator.LMS.UI
             {
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
                 string Carriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage");
-                int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
+                int intCarriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage").ToDecimal(0).ToString("f0").ToInt32();
                 sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
@@ -1273,7 +1273,7 @@ namespace Zendator.LMS.UI
                         return;
                     }
                     // Compared in rounded whole units, like the ordinary carriage.
-                    int intCarriage1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0"), 0);
+                    int intCarriage1 = Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0").ToInt32(0);
                     if (intCarriage != intCarriage1)
                     {
                         MessageDxUtil.ShowTips("票据运费发生变化，请重新查询再进行修改！");
@@ -1302,7 +1302,7 @@ namespace Zendator.LMS.UI
             {
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
                 string Carriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage");
-                int intCarriage = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage"), 0).ToString("f0").ToInt32();
+                int intCarriage = winGridView1.gridView1.GetFocusedRowCellDisplayText("Carriage").ToDecimal(0).ToString("f0").ToInt32();
                 sql = "select State,BillProperty,Carriage,Payment,StartStation,EndStation,IsPreBill from tf_freightbill where ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
@@ -1335,7 +1335,7 @@ namespace Zendator.LMS.UI
                         return;
                     }
                     // Guards against a charge changed since the grid was loaded.
-                    int intCarriage1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0"), 0);
+                    int intCarriage1 = Convert.ToDecimal(dtBillInfo.Rows[0]["Carriage"]).ToString("f0").ToInt32(0);
                     if (intCarriage != intCarriage1)
                     {
                         MessageDxUtil.ShowTips("票据运费发生变化，请重新查询再进行修改！");
@@ -1368,7 +1368,7 @@ namespace Zendator.LMS.UI
             try
             {
                 string id = winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
-                int intPSFee = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(winGridView1.gridView1.GetFocusedRowCellDisplayText("PSFee"), 0).ToString("f0").ToInt32();
+                int intPSFee = winGridView1.gridView1.GetFocusedRowCellDisplayText("PSFee").ToDecimal(0).ToString("f0").ToInt32();
                 sql = "select State,BillProperty,PSFee,Payment,StartStation,EndStation,b.StationName,a.SubCity,a.FP_Type from tf_freightbill a left join TM_CityList b on a.EndStation=b.StationID where a.ID='" + SqlEscape(id) + "'";
                 dtBillInfo = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
                 if (dtBillInfo.Rows.Count > 0)
@@ -1408,7 +1408,7 @@ namespace Zendator.LMS.UI
                     }
                     // Same whole-unit comparison as the other fees, to catch changes made since
                     // the search.
-                    int intPSFee1 = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(Convert.ToDecimal(dtBillInfo.Rows[0]["PSFee"]).ToString("f0"), 0);
+                    int intPSFee1 = Convert.ToDecimal(dtBillInfo.Rows[0]["PSFee"]).ToString("f0").ToInt32(0);
                     if (intPSFee != intPSFee1)
                     {
                         MessageDxUtil.ShowTips("票据派送费发生变化，请重新查询再进行修改！");

@@ -195,7 +195,7 @@ namespace Zendator.LMS.UI
             {
                 de.DirectName = "运费方式修改";
                 de.Description = "运费方式由:" + this.txtPayment.Text.Trim() + "改为：" + this.txtPaymentNew.Text + "," + this.txtRemark.Text;
-                reval = CallerFactory<IFreightBillService>.Instance.FreightBillModify(StringExtensionMethod.ToInt32(ID, 0), CommonFunction.CmdType.ModifyPayment, de, this.txtPaymentNew.Text.ToString(), "1", txtPayment.Text.Trim(), extraFiels);
+                reval = CallerFactory<IFreightBillService>.Instance.FreightBillModify(ID.ToInt32(0), CommonFunction.CmdType.ModifyPayment, de, this.txtPaymentNew.Text.ToString(), "1", txtPayment.Text.Trim(), extraFiels);
             }
 
             else if (Type == "5")
@@ -219,7 +219,7 @@ namespace Zendator.LMS.UI
                             return;
                         }                         
                     }                        
-                    reval = CallerFactory<IFreightBillService>.Instance.FreightBillModify(StringExtensionMethod.ToInt32(ID, 0), CommonFunction.CmdType.ChangeToStation, de, txtPaymentNew.EditValue.ToString(), "5", txtPayment.EditValue.ToString(), extraFiels);
+                    reval = CallerFactory<IFreightBillService>.Instance.FreightBillModify(ID.ToInt32(0), CommonFunction.CmdType.ChangeToStation, de, txtPaymentNew.EditValue.ToString(), "5", txtPayment.EditValue.ToString(), extraFiels);
                 }
                 else
                 {

@@ -550,8 +550,8 @@ namespace Zendator.LMS.UI
         private void txtSendDate1_EditValueChanged(object sender, EventArgs e)
         {
             System.Data.DataTable dtTime = CallerFactory<ICityListService>.Instance.SqlTable("select getdate()");
-            DateTime dateNow = StringExtensionMethod.ToDateTime(dtTime.Rows[0][0].ToString());
-            if (Convert.ToDateTime(this.txtSendDate1.EditValue) >= StringExtensionMethod.ToDateTime(dateNow.ToString("yyyy-MM-dd")))
+            DateTime dateNow = dtTime.Rows[0][0].ToString().ToDateTime();
+            if (Convert.ToDateTime(this.txtSendDate1.EditValue) >= dateNow.ToString("yyyy-MM-dd").ToDateTime())
             {
                 // The reset value uses the local clock. Setting EditValue re-raises this handler,
                 // which then passes because yesterday is before today.
@@ -567,8 +567,8 @@ namespace Zendator.LMS.UI
         private void txtSendDate2_EditValueChanged(object sender, EventArgs e)
         {
             System.Data.DataTable dtTime = CallerFactory<ICityListService>.Instance.SqlTable("select getdate()");
-            DateTime dateNow = StringExtensionMethod.ToDateTime(dtTime.Rows[0][0].ToString());
-            if (Convert.ToDateTime(this.txtSendDate2.EditValue) >= StringExtensionMethod.ToDateTime(dateNow.ToString("yyyy-MM-dd")))
+            DateTime dateNow = dtTime.Rows[0][0].ToString().ToDateTime();
+            if (Convert.ToDateTime(this.txtSendDate2.EditValue) >= dateNow.ToString("yyyy-MM-dd").ToDateTime())
             {
                 txtSendDate2.EditValue = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
                 MessageDxUtil.ShowTips("只能选择今天之前日期！");

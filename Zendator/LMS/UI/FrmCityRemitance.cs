@@ -215,9 +215,9 @@ namespace Zendator.LMS.UI
             txtStationID.BindData();
             txtCreateDate1.Text = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).ToString("yyyy-MM-dd");
             txtCreateDate2.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            ExtensionMethod.BindLookUpEdit(txtRType, ExtensionMethod.DataSourceType.CListItem,
+            txtRType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,
                 new[] { new CListItem("现金", "X"), new CListItem("汇款", "H"), new CListItem("POS", "P"), new CListItem("银联POS", "U"), new CListItem("扫码", "E"), new CListItem("农信", "N"), new CListItem("建行聚合码", "C"), new CListItem("所有", "") });
-            ExtensionMethod.BindLookUpEdit(txtType, ExtensionMethod.DataSourceType.CListItem,
+            txtType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,
                  new[] { new CListItem("收入", "0"), new CListItem("支出", "1"), new CListItem("所有", "") });
 
         }

@@ -119,11 +119,11 @@ namespace Zendator.LMS.UI
                 string time = Convert.ToDateTime(winGridView1.gridView1.GetRowCellValue(e.RowHandle, "ReportTime".ToUpper()).ToString()).ToString("yyyyMMdd");
                 string blue = DateTime.Now.AddDays(-blueDay).ToString("yyyyMMdd");
                 string red = DateTime.Now.AddDays(-redDay).ToString("yyyyMMdd");
-                if (StringExtensionMethod.ToInt32(time,0) < StringExtensionMethod.ToInt32(blue,0) && StringExtensionMethod.ToInt32(time,0) >= StringExtensionMethod.ToInt32(red,0))
+                if (time.ToInt32(0) < blue.ToInt32(0) && time.ToInt32(0) >= red.ToInt32(0))
                 {
                     e.Appearance.ForeColor = System.Drawing.Color.Blue;
                 }
-                if (StringExtensionMethod.ToInt32(time, 0) < StringExtensionMethod.ToInt32(red, 0))
+                if (time.ToInt32(0) < red.ToInt32(0))
                 {
                     e.Appearance.ForeColor = System.Drawing.Color.Red;
                 }
@@ -241,8 +241,8 @@ namespace Zendator.LMS.UI
             this.txtUser.EditValue = LoginUserInfo.Name;
             string sqlset = "select Memo,ConValue from TM_SysConfig where conname='ClaimSet'";
             DataTable dtconfig = CallerFactory<IClaimsService>.Instance.SqlTable(sqlset);
-            blueDay = StringExtensionMethod.ToInt32(dtconfig.Select("Memo='5'")[0]["ConValue"].ToString(),0);
-            redDay = StringExtensionMethod.ToInt32(dtconfig.Select("Memo='7'")[0]["ConValue"].ToString(),0);
+            blueDay = dtconfig.Select("Memo='5'")[0]["ConValue"].ToString().ToInt32(0);
+            redDay = dtconfig.Select("Memo='7'")[0]["ConValue"].ToString().ToInt32(0);
         }
 
        

@@ -185,7 +185,7 @@ namespace Zendator.LMS.UI
                 new CListItem("有卡","YK"),
                 new CListItem("无卡","WK")
             };
-            ExtensionMethod.BindLookUpEdit(txtDownType, ExtensionMethod.DataSourceType.CListItem, zfDownType, null, "", "", "下载类型", false, "", true, "", 70);
+            txtDownType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, zfDownType, null, "", "", "下载类型", false, "", true, "", 70);
             this.txtDownType.EditValue = "YK";
 
             var downObj = new [] { 
@@ -194,7 +194,7 @@ namespace Zendator.LMS.UI
                 new CListItem("落货开发","3"),
                 new CListItem("  ","")
             };
-            ExtensionMethod.BindLookUpEdit(txtOption, ExtensionMethod.DataSourceType.CListItem, downObj, null, "", "", "发放对像", false, "", true, "", 70);
+            txtOption.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, downObj, null, "", "", "发放对像", false, "", true, "", 70);
 
             this.txtSendDate1.EditValue = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
 
@@ -205,7 +205,7 @@ namespace Zendator.LMS.UI
             dtConfig.Rows.InsertAt(dr, 0);
 
             
-            ExtensionMethod.BindLookUpEdit(TxtCommisionType, ExtensionMethod.DataSourceType.DataTable, null, dtConfig, "Memo", "ConValue", "运费方式", false);
+            TxtCommisionType.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtConfig, "Memo", "ConValue", "运费方式", false);
 
             dtConfig = CallerFactory<ISysConfigService>.Instance.FindToDataTable("ConName='HaveCardCount' and IsUse='1'");
             if (dtConfig.Rows.Count > 0)
@@ -318,7 +318,7 @@ namespace Zendator.LMS.UI
             {
                 if (txtSendDate1.Text != "")
                 {
-                    strWhere = strWhere + " and CONVERT(varchar(10),TakeDate,121)<='" + StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd") + "' ";
+                    strWhere = strWhere + " and CONVERT(varchar(10),TakeDate,121)<='" + txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd") + "' ";
                     strWhere += " and CONVERT(varchar(10),SendDate,121)>='2020-03-01' ";
                     if (txtChaoE.Checked)
                     {
@@ -360,11 +360,11 @@ namespace Zendator.LMS.UI
                 string strWhere = GetConditionSql();
                 stype = txtOption.EditValue.ToString();
                 CommisionType = TxtCommisionType.EditValue.ToString();
-                takedate = StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd");
+                takedate = txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd");
                 bankname = txtBankName.EditValue.ToString(); 
                 downcount = txtBillCount.Text.ToInt32(0);
 
-                searchsql = "select top " + StringExtensionMethod.ToInt32(txtBillCount.Text, 0) + " billpkid,BillID,StartStation,SAddress,EAddress,case when EAddress=SubCity then '' else SubCity end SubCity,SendDate,TakeDate,SName,SPhone,Payment,Carriage,SHFValue,Commision,Poundage,Poundage SumPoundage,StationPoundage,CenterPoundage,isnull(PutCommision,0) PutCommision,SCardNum,MemberName,BankCard,BankName,isnull(ThirdPoundage,0) ThirdPoundage,PLimit,MinusPoundage from TFin_SCardDown where " + strWhere;
+                searchsql = "select top " + txtBillCount.Text.ToInt32(0) + " billpkid,BillID,StartStation,SAddress,EAddress,case when EAddress=SubCity then '' else SubCity end SubCity,SendDate,TakeDate,SName,SPhone,Payment,Carriage,SHFValue,Commision,Poundage,Poundage SumPoundage,StationPoundage,CenterPoundage,isnull(PutCommision,0) PutCommision,SCardNum,MemberName,BankCard,BankName,isnull(ThirdPoundage,0) ThirdPoundage,PLimit,MinusPoundage from TFin_SCardDown where " + strWhere;
             }
             else
             {
@@ -400,7 +400,7 @@ namespace Zendator.LMS.UI
                                         + "StationPoundage,CenterPoundage,isnull(ThirdPoundage,0) ThirdPoundage,FactHitMoney PutCommision,BankCard,BankName ";
                 searchsql += @" from TFin_TransAcountDetail  d inner join TF_FreightTakeBalance t on d.BillPkid = t.BillPkid where t.CommisionState = '4' and d.TransState != '0'";
                 searchsql += " and TransBillID in (select b.ID from (select TransBillID,COUNT(*) billcount from ( ";
-                searchsql += "select top " + StringExtensionMethod.ToInt32(this.txtBillCount.Text, 0) + " a.TransBillCode,b.TransBillID FROM TFin_TransAcountNoCard a" +
+                searchsql += "select top " + this.txtBillCount.Text.ToInt32(0) + " a.TransBillCode,b.TransBillID FROM TFin_TransAcountNoCard a" +
                             " inner join TFin_TransAcountDetail b on a.ID = b.TransBillID left join TM_CityList c on b.StartStation=c.StationID where a.BillState = '1' and " + strWhere + " order by a.SignDate";
                 searchsql += @"  ) a group by TransBillID ) c inner join TFin_TransAcountNoCard b on c.TransBillID = b.ID where c.billcount = b.SumBill) order by TransBillID";
             }
@@ -446,9 +446,9 @@ namespace Zendator.LMS.UI
             if (DownType == "YK")
             {
                 SumDKCarriage = (
-                        StringExtensionMethod.ToDecimal(DtDown.Compute("sum(Carriage)", "").ToString(), 0) + StringExtensionMethod.ToDecimal(DtDown.Compute("sum(SHFValue)", "").ToString(), 0)).ToString();
+                        DtDown.Compute("sum(Carriage)", "").ToString().ToDecimal(0) + DtDown.Compute("sum(SHFValue)", "").ToString().ToDecimal(0)).ToString();
                 SumPutOut = (
-                        StringExtensionMethod.ToDecimal(DtDown.Compute("sum(Commision)", "").ToString(), 0) - StringExtensionMethod.ToDecimal(DtDown.Compute("sum(Carriage)", "").ToString(), 0) - StringExtensionMethod.ToDecimal(DtDown.Compute("sum(SHFValue)", "").ToString(), 0) - StringExtensionMethod.ToDecimal(DtDown.Compute("sum(SumPoundage)", "").ToString(), 0)).ToString();
+                        DtDown.Compute("sum(Commision)", "").ToString().ToDecimal(0) - DtDown.Compute("sum(Carriage)", "").ToString().ToDecimal(0) - DtDown.Compute("sum(SHFValue)", "").ToString().ToDecimal(0) - DtDown.Compute("sum(SumPoundage)", "").ToString().ToDecimal(0)).ToString();
             }
             else
             {

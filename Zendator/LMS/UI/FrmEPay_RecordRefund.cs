@@ -222,9 +222,9 @@ namespace Zendator.LMS.UI
             items3[3] = new CListItem("交易失败", "0");
             items3[4] = new CListItem("已超时", "-1");
 
-            ExtensionMethod.BindLookUpEdit(this.txtEPayType, ExtensionMethod.DataSourceType.CListItem, items1);
-            ExtensionMethod.BindLookUpEdit(this.txtDeviceType, ExtensionMethod.DataSourceType.CListItem, items2);
-            ExtensionMethod.BindLookUpEdit(this.txtPayState, ExtensionMethod.DataSourceType.CListItem, items3, null, "", "", "", false, "", true, "1");
+            this.txtEPayType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items1);
+            this.txtDeviceType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items2);
+            this.txtPayState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items3, null, "", "", "", false, "", true, "1");
             this.txtPayStatonID.BindData();
             // Users whose SType is neither -1 nor 2 are fixed to their own station and cannot
             // change it.

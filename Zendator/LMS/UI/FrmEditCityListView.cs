@@ -24,37 +24,37 @@ namespace Zendator.LMS.UI
             // The type codes are 0, 1 and 3, with no 2 in the list. Code 2 is the value given to
             // gisDeliverArea.SType in DisplayData.
             CListItem[] items = new CListItem[] { new CListItem("分理处", "0"), new CListItem("分公司", "1"),new CListItem("落货开发", "3") };
-            ExtensionMethod.BindLookUpEdit(txtSType,ExtensionMethod.DataSourceType.CListItem,items, null, "","","网点类型",false,"",false,"");
+            txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","网点类型",false,"",false,"");
 
 
             items = new CListItem[] { new CListItem("返程库", "0"), new CListItem("起运站卸", "1"),new CListItem("自卸", "2"),new CListItem("集中分拣", "3") };
-            ExtensionMethod.BindLookUpEdit(txtIsWorkgrooupUnload,ExtensionMethod.DataSourceType.CListItem,items, null, "","","卸货方式",false,"",true,"0");
+            txtIsWorkgrooupUnload.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","卸货方式",false,"",true,"0");
 
 
             items = new CListItem[] { new CListItem("分拣", "0"), new CListItem("自装", "1"), new CListItem("线路", "2") };
-            ExtensionMethod.BindLookUpEdit(txtLoadTruckType,ExtensionMethod.DataSourceType.CListItem,items, null, "","","装货方式",false,"",true,"0");
+            txtLoadTruckType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","装货方式",false,"",true,"0");
 
           
             // The empty-text entry with value "0" is the default, so an unset unload-fee owner
             // shows as a blank choice rather than no selection.
             items = new CListItem[] { new CListItem("分拨", "1"), new CListItem("起运站", "2"), new CListItem("", "0") };
-            ExtensionMethod.BindLookUpEdit(cbIsUnloadFeeBelong,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"0");
+            cbIsUnloadFeeBelong.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"0");
           
           
             items = new CListItem[] { new CListItem("A", "A"), new CListItem("B", "B") };
-            ExtensionMethod.BindLookUpEdit(txtParkNo,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"A");
+            txtParkNo.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"A");
 
             // The column aliases are the display/value member names handed to the lookup below.
             // Renaming one side without the other breaks the binding.
             DataTable dt = CallerFactory<IProvinceService>.Instance.GetSpecialFieldsData("provinceID as 省份编码,province as 名称", "");
             // Province defaults to 410000 when the record gives no value.
-            ExtensionMethod.BindLookUpEdit(txtProvinceID,ExtensionMethod.DataSourceType.DataTable,null, dt, "名称","省份编码","省份名称",false,"",true,"410000");
+            txtProvinceID.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable,null, dt, "名称","省份编码","省份名称",false,"",true,"410000");
           
 
 
             // Only valid rows with SType = -1 are offered as the owning sorting centre.
             DataTable dtCompany = CallerFactory<ICityListService>.Instance.GetSpecialFieldsData("StationID as 站点ID,StationName as 站点名称", " SType=-1 and IsValid='1'");
-            ExtensionMethod.BindLookUpEdit(txtBelongHQ,ExtensionMethod.DataSourceType.DataTable,null, dtCompany, "站点名称","站点ID","所属分拣中心",false,"",false,"");
+            txtBelongHQ.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable,null, dtCompany, "站点名称","站点ID","所属分拣中心",false,"",false,"");
            
             //绑定线路班次
             DataTable dtLinePlat = CallerFactory<ILineMainService>.Instance.SqlTable("select distinct platcode from tt_linemain");
@@ -71,7 +71,7 @@ namespace Zendator.LMS.UI
             {
                 items[i] = new CListItem(linedt.Rows[i]["LineName"].ToString(), linedt.Rows[i]["id"].ToString());
             }
-            ExtensionMethod.BindLookUpEdit(txtline,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
+            txtline.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
         
           
 
@@ -82,8 +82,8 @@ namespace Zendator.LMS.UI
             {
                 items[i] = new CListItem(dtWorkGroupcode.Rows[i]["GroupName"].ToString(), dtWorkGroupcode.Rows[i]["GroupCode"].ToString());
             }
-            ExtensionMethod.BindLookUpEdit(txtUnloadGroupCode,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
-            ExtensionMethod.BindLookUpEdit(txtLoadGroupCode,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
+            txtUnloadGroupCode.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
+            txtLoadGroupCode.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",false,"");
             // The load and unload work-group pickers start disabled here. DisplayData only fills
             // their values.
             txtUnloadGroupCode.Enabled = false;
@@ -94,8 +94,8 @@ namespace Zendator.LMS.UI
 
             //绑定设置提成比率
             DataTable dtCommision = CallerFactory<ISysConfigService>.Instance.FindToDataTable("ConName='CommisionRate' and IsUse='1'");
-            ExtensionMethod.BindLookUpEdit(txtCommisionRate,ExtensionMethod.DataSourceType.DataTable,null, dtCommision, "Memo","ConValue","",false,"",true,"2");
-            ExtensionMethod.BindLookUpEdit(txtCommisionRateSW,ExtensionMethod.DataSourceType.DataTable,null, dtCommision, "Memo","ConValue","",false,"",true,"2");
+            txtCommisionRate.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable,null, dtCommision, "Memo","ConValue","",false,"",true,"2");
+            txtCommisionRateSW.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable,null, dtCommision, "Memo","ConValue","",false,"",true,"2");
 
             // The custom station pickers take their current width before BindData. The back-to
             // station picker filters on type "0" and the commission station picker on type "1".
@@ -126,7 +126,7 @@ namespace Zendator.LMS.UI
                 items[i + 1] = new CListItem(dtSys.Rows[i]["SysName"].ToString(), dtSys.Rows[i]["SysID"].ToString());
             }
             // The default is the empty entry, meaning no external system.
-            ExtensionMethod.BindLookUpEdit(txtExtSysID,ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"");
+            txtExtSysID.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,items, null, "","","",false,"",true,"");
         }
 
         /// <summary>

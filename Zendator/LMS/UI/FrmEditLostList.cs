@@ -264,11 +264,11 @@ namespace Zendator.LMS.UI
                 this.btnSave.Enabled = false;
                 LostListInfo info = new LostListInfo();
                 // An empty or non-numeric lblId becomes 0 rather than throwing.
-                info.BillPkid = StringExtensionMethod.ToInt32(this.lblId.Text, 0);
+                info.BillPkid = this.lblId.Text.ToInt32(0);
                 // The report date comes from the database server clock, not the workstation, so it
                 // sorts the same as other server-stamped records. labelControl21 only shows the
                 // local date.
-                info.LostDate = StringExtensionMethod.ToDateTime(CallerFactory<ICityListService>.Instance.SqlTable("select getdate()").Rows[0][0].ToString());
+                info.LostDate = (CallerFactory<ICityListService>.Instance.SqlTable("select getdate()").Rows[0][0].ToString()).ToDateTime();
                 info.Loster = this.txtLoster.Text;
                 info.Oper = this.LoginUserInfo.FullName;
                 info.Remark = this.txtRemark.Text.Trim();
@@ -324,7 +324,7 @@ namespace Zendator.LMS.UI
                     // Tickets with a yellow-ticket recovery row (HPState 'Y') in the card download
                     // detail are refused even when no loss report exists yet. The key is the
                     // numeric bill id, and it becomes 0 if lblId is empty.
-                    cSql = @"select * from TFin_SCardDownloadDetail where billpkid="+StringExtensionMethod.ToInt32(this.lblId.Text, 0)+
+                    cSql = @"select * from TFin_SCardDownloadDetail where billpkid="+this.lblId.Text.ToInt32(0)+
                            " and HPState='Y'";
                     DataTable dt2 = CallerFactory<ICommonFunctionService>.Instance.SqlTable(cSql);
                     if (dt2.Rows.Count>0)

@@ -76,9 +76,9 @@ namespace Zendator.LMS.UI
             string[] ms = this.lblmoneys.Text.Split(',');
             for (int i = 0; i < ms.Length; i++)
             {
-                sum += StringExtensionMethod.ToDecimal(ms[i],0);
+                sum += ms[i].ToDecimal(0);
             }
-            if (sum != StringExtensionMethod.ToDecimal(this.txtSumMoney.Text, 0))
+            if (sum != this.txtSumMoney.Text.ToDecimal(0))
             {
                 MessageDxUtil.ShowTips("网点分摊金额和总金额不相等");
                 return false;
@@ -263,7 +263,7 @@ namespace Zendator.LMS.UI
                     {
                         decimal CKPrice0 =Convert.ToDecimal( dt.Rows[i]["CKPrice"]);//原始价格
                         // A cost price that does not parse becomes 0.
-                        decimal RKPrice = StringExtensionMethod.ToDecimal(dt.Rows[i]["RKPrice"].ToString(), 0);
+                        decimal RKPrice = dt.Rows[i]["RKPrice"].ToString().ToDecimal(0);
                         GoodsItemInfo gii = new GoodsItemInfo();
                         gii.ID = Convert.ToInt32(dt.Rows[i]["id"]);
                         gii.GoodsName = dt.Rows[i]["GoodsName"].ToString();
@@ -324,7 +324,7 @@ namespace Zendator.LMS.UI
             info.HandNo = this.txtHandNo.Text;
             info.OperName = base.LoginUserInfo.FullName;
             info.Remark = this.txtRemark.Text;
-            info.SumMoney = StringExtensionMethod.ToDecimal(this.txtSumMoney.Text, 0);
+            info.SumMoney = this.txtSumMoney.Text.ToDecimal(0);
             if (txtUseDeptType.EditValue != null)
             {
                 if ( txtUseDeptType.EditValue.ToString()== "分公司" ||  txtUseDeptType.EditValue.ToString() == "分部"||  txtUseDeptType.EditValue.ToString() == "落货开发")
@@ -347,7 +347,7 @@ namespace Zendator.LMS.UI
                 info.CostCategroy = txtCostCategroy.EditValue.ToString();
             // A cleared truck lookup is saved as an empty string.
             info.TruckCode = this.txtTruckCode.EditValue == null ? "" : this.txtTruckCode.EditValue.ToString();
-            info.SumCostMoney = StringExtensionMethod.ToDecimal(this.txtSumCostMoney.Text, 0);
+            info.SumCostMoney = this.txtSumCostMoney.Text.ToDecimal(0);
 
         }
 
@@ -402,8 +402,8 @@ namespace Zendator.LMS.UI
                         Amount = gii.StockNum,//数量
                         CKPrice = gii.CKPrice,//出库价格
                         BatchNo = lvwDetail.Items[i].SubItems[5].Text.ToString(),//批次号
-                        RKPrice = StringExtensionMethod.ToDecimal(lvwDetail.Items[i].SubItems[6].Text.ToString(), 0),//入库价格
-                        BatchID = StringExtensionMethod.ToInt32(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0),//供应商流水号
+                        RKPrice = lvwDetail.Items[i].SubItems[6].Text.ToString().ToDecimal(0),//入库价格
+                        BatchID = lvwDetail.Items[i].SubItems[8].Text.ToString().ToInt32(0),//供应商流水号
                     };
                     sbdList.Add(sdb);
                 }
@@ -466,8 +466,8 @@ namespace Zendator.LMS.UI
                         Amount = gii.StockNum,//数量
                         CKPrice = gii.CKPrice,//出库价格
                         BatchNo = lvwDetail.Items[i].SubItems[5].Text.ToString(),//批次号
-                        RKPrice = StringExtensionMethod.ToDecimal(lvwDetail.Items[i].SubItems[6].Text.ToString(), 0),//入库价格
-                        BatchID = StringExtensionMethod.ToInt32(lvwDetail.Items[i].SubItems[8].Text.ToString(), 0)//供应商流水号
+                        RKPrice = lvwDetail.Items[i].SubItems[6].Text.ToString().ToDecimal(0),//入库价格
+                        BatchID = lvwDetail.Items[i].SubItems[8].Text.ToString().ToInt32(0)//供应商流水号
                     };
                     sbdList.Add(sdb);
                 }
@@ -694,7 +694,7 @@ namespace Zendator.LMS.UI
             fsbls.stationids = this.lblStationIDs.Text;
             fsbls.stationnames = this.txtStationNames.Text;
             fsbls.moneys = this.lblmoneys.Text;
-            fsbls.summoneyly = StringExtensionMethod.ToDecimal(this.txtSumMoney.Text,0);
+            fsbls.summoneyly = this.txtSumMoney.Text.ToDecimal(0);
             if(fsbls.ShowDialog()== System.Windows.Forms.DialogResult.OK)
             {
                 // Clearing the lookup first lets its change handler wipe the labels before the

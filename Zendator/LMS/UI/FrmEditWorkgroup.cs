@@ -109,7 +109,7 @@ namespace Zendator.LMS.UI
             cStation[0] = new CListItem("线路", "XL");
             cStation[1] = new CListItem("分拣", "FJ");
             cStation[2] = new CListItem("机动", "JD");
-            ExtensionMethod.BindLookUpEdit(txtGroupType, ExtensionMethod.DataSourceType.CListItem, cStation, null, "", "", "", false, "", true, "FJ");
+            txtGroupType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, cStation, null, "", "", "", false, "", true, "FJ");
 
             radline.Properties.Items.Clear();
             List<LineMainInfo> lines = CallerFactory<ILineMainService>.Instance.Find("IsValid='1'");
@@ -295,13 +295,13 @@ namespace Zendator.LMS.UI
                 string groupCode = txtGroupCode.Text.Replace("'", "''");
                 DataTable table=CallerFactory<ICityListService>.Instance.SqlTable("select count(1) from tm_citylist where UnloadGroupCode='"+groupCode+
                     "' or LoadGroupCode='"+groupCode+"'");
-                if (StringExtensionMethod.ToInt32(table.Rows[0][0].ToString()) > 0)
+                if (table.Rows[0][0].ToString().ToInt32() > 0)
                 {
                     MessageDxUtil.ShowTips("有网点正在使用该班组，无法禁用");
                     return false;
                 }
                 table = CallerFactory<IWorkersService>.Instance.SqlTable("select count(1) from tt_workers where GroupCode='" + groupCode + "'");
-                if (StringExtensionMethod.ToInt32(table.Rows[0][0].ToString()) > 0)
+                if (table.Rows[0][0].ToString().ToInt32() > 0)
                 {
                     MessageDxUtil.ShowTips("该班组下面有装卸工，无法禁用");
                     return false;

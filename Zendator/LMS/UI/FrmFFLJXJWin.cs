@@ -123,10 +123,10 @@ namespace Zendator.LMS.UI
             // less the rebate. For example, with freight 100, delivery 20, insurance 5, dispatch
             // 0, town-and-country 10 and rebate 15, the net due is 120. Each part is read back
             // from its label text, and text that fails to convert counts as 0.
-            this.lblSumXJ.Text = (((((StringExtensionMethod.ToDecimal(this.lblCarriage.Text, 0M) + StringExtensionMethod.ToDecimal(this.lblSHFValue.Text, 0M)) + StringExtensionMethod.ToDecimal(this.lblBFValue.Text, 0M)) + StringExtensionMethod.ToDecimal(this.lblPSFee.Text, 0M)) + StringExtensionMethod.ToDecimal(this.lblCXPSFee.Text, 0M)) - StringExtensionMethod.ToDecimal(this.lblSWXXF.Text, 0M)).ToString();
+            this.lblSumXJ.Text = (((((this.lblCarriage.Text.ToDecimal(0M) + this.lblSHFValue.Text.ToDecimal(0M)) + this.lblBFValue.Text.ToDecimal(0M)) + this.lblPSFee.Text.ToDecimal(0M)) + this.lblCXPSFee.Text.ToDecimal(0M)) - this.lblSWXXF.Text.ToDecimal(0M)).ToString();
             // Only a positive net due turns blue. A zero or negative net due keeps the designer's
             // red colour.
-            if (StringExtensionMethod.ToDecimal(this.lblSumXJ.Text, 0M) > 0)
+            if (this.lblSumXJ.Text.ToDecimal(0M) > 0)
             {
                 this.lblSumXJ.ForeColor = Color.Blue;
             }

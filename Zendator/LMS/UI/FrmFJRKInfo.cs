@@ -98,11 +98,11 @@ namespace Zendator.LMS.UI
                 string inTime = Convert.ToDateTime(winGridView1.gridView1.GetRowCellValue(e.RowHandle, "HQOUTDATE").ToString()).ToString("yyyyMMdd");
                 string blueTime = DateTime.Now.AddDays(-blueDay).ToString("yyyyMMdd");
                 string redTime = DateTime.Now.AddDays(-redDay).ToString("yyyyMMdd");
-                if (StringExtensionMethod.ToInt32(inTime,0) < StringExtensionMethod.ToInt32(blueTime, 0) && StringExtensionMethod.ToInt32(inTime, 0) > StringExtensionMethod.ToInt32(redTime, 0))
+                if (inTime.ToInt32(0) < blueTime.ToInt32(0) && inTime.ToInt32(0) > redTime.ToInt32(0))
                 {
                     e.Appearance.ForeColor = Color.Blue;
                 }
-                if (StringExtensionMethod.ToInt32(inTime, 0) <= StringExtensionMethod.ToInt32(redTime, 0))
+                if (inTime.ToInt32(0) <= redTime.ToInt32(0))
                 {
                     e.Appearance.ForeColor = Color.Red;
                 }

@@ -284,15 +284,15 @@ namespace Zendator.LMS.UI
             string sql = condition.BuildConditionSql().Replace("Where", "");
             if (txtSearchType.Text == "可发日期")
             {
-                sql = sql + " and convert(varchar(10),CanPutDate,121)>=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate1.Text).ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),CanPutDate,121)<=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate2.Text).ToString("yyyy-MM-dd") + "',121) ";
+                sql = sql + " and convert(varchar(10),CanPutDate,121)>=convert(varchar(10),'" + txtLDate1.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),CanPutDate,121)<=convert(varchar(10),'" + txtLDate2.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) ";
             }
             else if (txtSearchType.Text == "发放日期")
             {
-                sql = sql + " and convert(varchar(10),LingKuanDate,121)>=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate1.Text).ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),LingKuanDate,121)<=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate2.Text).ToString("yyyy-MM-dd") + "',121) ";
+                sql = sql + " and convert(varchar(10),LingKuanDate,121)>=convert(varchar(10),'" + txtLDate1.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),LingKuanDate,121)<=convert(varchar(10),'" + txtLDate2.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) ";
             }
             else if (txtSearchType.Text == "复核日期")
             {
-                sql = sql + " and convert(varchar(10),FuHeDate,121)>=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate1.Text).ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),FuHeDate,121)<=convert(varchar(10),'" + MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtLDate2.Text).ToString("yyyy-MM-dd") + "',121) ";
+                sql = sql + " and convert(varchar(10),FuHeDate,121)>=convert(varchar(10),'" + txtLDate1.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) and convert(varchar(10),FuHeDate,121)<=convert(varchar(10),'" + txtLDate2.Text.ToDateTime().ToString("yyyy-MM-dd") + "',121) ";
             }
             return sql;
         }

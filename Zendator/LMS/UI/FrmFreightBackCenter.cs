@@ -123,7 +123,7 @@ namespace Zendator.LMS.UI
 
         private void InitDictItem()
         {
-            ExtensionMethod.BindLookUpEdit(this.txtState, ExtensionMethod.DataSourceType.CListItem, new CListItem[] { 
+            this.txtState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[] { 
                 new CListItem("未签收","0"),
                 new CListItem("在沉淀库","1"),
                 new CListItem("已销账","2"),

@@ -548,7 +548,7 @@ namespace Zendator.LMS.UI
             DataRow dr = dtDBPayment.NewRow(); dr["ConValue"] = ""; dr["Memo"] = "";
             dtDBPayment.Rows.Add(dr);
 
-            ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtDBPayment, "ConValue", "ConValue", "运费方式", false, "", false, "", null);
+            txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtDBPayment, "ConValue", "ConValue", "运费方式", false, "", false, "", null);
             // For SType -1 or 2, the station lookup is skipped and IsDisableAddBill stays "0".
             if (LoginUserInfo.SType == -1 || LoginUserInfo.SType == 2)
             {
@@ -576,7 +576,7 @@ namespace Zendator.LMS.UI
             myList.Add(new CListItem("已入分拨", "已入分拨"));
             // The status filter defaults to "待运", so the first load shows only waybills still
             // waiting for transport.
-            ExtensionMethod.BindLookUpEdit(txtState,ExtensionMethod.DataSourceType.CListItem,myList.ToArray(), null, "", "", "货物状态", false, "",true, "待运", null);
+            txtState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,myList.ToArray(), null, "", "", "货物状态", false, "",true, "待运", null);
             
             radBillType.Properties.Items.Clear();
             radBillType.Properties.ValueMember = "Value";
@@ -591,7 +591,7 @@ namespace Zendator.LMS.UI
             myList.Add(new CListItem("已打印", "1"));
             myList.Add(new CListItem("未打印", "2"));
             // The print-state values 0, 1 and 2 stand for all, printed and unprinted.
-            ExtensionMethod.BindLookUpEdit(txtPrintState, ExtensionMethod.DataSourceType.CListItem, myList.ToArray(), null, "", "", "打印方式", false, "", true, "0", null);
+            txtPrintState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, myList.ToArray(), null, "", "", "打印方式", false, "", true, "0", null);
 
             //公安上传查询
             myList = new List<CListItem>();
@@ -601,7 +601,7 @@ namespace Zendator.LMS.UI
             myList.Add(new CListItem("上传失败", "F"));
             // The police-state values "1", "0" and "F" match the codes displayed in the
             // HasUploadPolice column.
-            ExtensionMethod.BindLookUpEdit(txtPoliceState, ExtensionMethod.DataSourceType.CListItem, myList.ToArray(), null, "", "", "公安上传", false, "", true, "全部", null);
+            txtPoliceState.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, myList.ToArray(), null, "", "", "公安上传", false, "", true, "全部", null);
 
 
             //开单员下拉菜单

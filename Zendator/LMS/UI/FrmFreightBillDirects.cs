@@ -1332,7 +1332,7 @@ namespace Zendator.LMS.UI
                 string saddress = dt.Rows[0]["Saddress"].ToString();
                 string eaddress = dt.Rows[0]["Eaddress"].ToString();
                 // A non-numeric piece count becomes 0.
-                int freightnum = StringExtensionMethod.ToInt32(dt.Rows[0]["FreightNum"].ToString(), 0);
+                int freightnum = dt.Rows[0]["FreightNum"].ToString().ToInt32(0);
                 string billProperty = dt.Rows[0]["BillProperty"].ToString();
 
                 if (!string.IsNullOrEmpty(this.billid))

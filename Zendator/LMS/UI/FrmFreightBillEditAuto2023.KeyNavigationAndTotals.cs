@@ -187,7 +187,7 @@ namespace Zendator.LMS.UI
                         }
                         // The lookup is rebound before EditValue is set, so the value is matched
                         // against the current list.
-                        ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", false, "", null);
+                        txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", false, "", null);
 
                         txtPayment.EditValue = spayments;
                     }
@@ -619,7 +619,7 @@ namespace Zendator.LMS.UI
                 {
                     // Text that cannot be parsed counts as 0. With a blank piece count, any label
                     // count above 0 is rejected.
-                    if (StringExtensionMethod.ToInt32(this.txtPrintNum.Text, 0) > StringExtensionMethod.ToInt32(this.txtFreightNum.Text, 0))
+                    if (this.txtPrintNum.Text.ToInt32(0) > this.txtFreightNum.Text.ToInt32(0))
                     {
                         MessageDxUtil.ShowTips("标签份数不能大于件数");
                         this.txtPrintNum.Focus();
@@ -877,8 +877,8 @@ namespace Zendator.LMS.UI
             }
             // Freight total = freight + SHF value + insurance fee, with unparseable text counted
             // as 0. For example, 100 + 5 + 2 = 107.
-            this.txtCarriageTotal.Text = (StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0)
-                                            + StringExtensionMethod.ToDecimal(this.txtSHFValue.Text, 0)
+            this.txtCarriageTotal.Text = (this.txtCarriage.Text.ToDecimal(0)
+                                            + this.txtSHFValue.Text.ToDecimal(0)
                                             + baofei).ToString();
         }
         /// <summary>
@@ -897,16 +897,16 @@ namespace Zendator.LMS.UI
             {
                 if (cbxSHFType.Text == "发付")
                 {
-                    this.txtBillTotal.Text = (StringExtensionMethod.ToDecimal(this.txtSHFValue.Text, 0) + bf + StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0) + StringExtensionMethod.ToDecimal(this.txtCXPSFee.Text, 0)).ToString();
+                    this.txtBillTotal.Text = (this.txtSHFValue.Text.ToDecimal(0) + bf + this.txtCarriage.Text.ToDecimal(0) + this.txtCXPSFee.Text.ToDecimal(0)).ToString();
                 }
                 else
                 {
-                    this.txtBillTotal.Text = (bf + StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0) + StringExtensionMethod.ToDecimal(this.txtCXPSFee.Text, 0)).ToString();
+                    this.txtBillTotal.Text = (bf + this.txtCarriage.Text.ToDecimal(0) + this.txtCXPSFee.Text.ToDecimal(0)).ToString();
                 }
                 // The PSFee is added only after the first assignment, so both the 发付 and non-发付
                 // SHF branches include it. Calling this method twice does not double-count,
                 // because the total is rebuilt from its parts each time.
-                this.txtBillTotal.Text = (StringExtensionMethod.ToDecimal(this.txtBillTotal.Text, 0) + StringExtensionMethod.ToDecimal(this.txtPSFee.Text, 0)).ToString();
+                this.txtBillTotal.Text = (this.txtBillTotal.Text.ToDecimal(0) + this.txtPSFee.Text.ToDecimal(0)).ToString();
                 
             }
             else if (payment == "月结" || payment == "储值")
@@ -923,7 +923,7 @@ namespace Zendator.LMS.UI
                 // freight itself is collected on delivery.
                 if (this.cbxSHFType.Text == "发付")
                 {
-                    this.txtBillTotal.Text = StringExtensionMethod.ToDecimal(this.txtSHFValue.Text, 0).ToString();
+                    this.txtBillTotal.Text = this.txtSHFValue.Text.ToDecimal(0).ToString();
                 }
                 else
                 {
@@ -942,9 +942,9 @@ namespace Zendator.LMS.UI
                 // Tax = (freight + PSFee + CXPSFee + insurance fee + SHF value) × rate, with the
                 // SHF value dropped when its type is 提付. Unparseable fields count as 0, e.g. (100
                 // + 10 + 0 + 2 + 5) × 0.06 = 7.02, shown with two decimals.
-                memMoney = (StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0) + StringExtensionMethod.ToDecimal(this.txtPSFee.Text, 0) + StringExtensionMethod.ToDecimal(this.txtCXPSFee.Text, 0)
-                                    + StringExtensionMethod.ToDecimal(this.labBFValue.Text, 0) + (this.cbxSHFType.Text == "提付" ? 0 : StringExtensionMethod.ToDecimal(this.txtSHFValue.Text, 0)))
-                                   * StringExtensionMethod.ToDecimal(this.txtTaxType.EditValue.ToString(), 0);
+                memMoney = (this.txtCarriage.Text.ToDecimal(0) + this.txtPSFee.Text.ToDecimal(0) + this.txtCXPSFee.Text.ToDecimal(0)
+                                    + this.labBFValue.Text.ToDecimal(0) + (this.cbxSHFType.Text == "提付" ? 0 : this.txtSHFValue.Text.ToDecimal(0)))
+                                   * this.txtTaxType.EditValue.ToString().ToDecimal(0);
                 this.labTaxValue.Text = memMoney.ToString("f2");
             }
             else if (this.txtTaxType.EditValue != null && this.txtTaxType.EditValue.ToString() == "")
@@ -981,9 +981,9 @@ namespace Zendator.LMS.UI
                 // result.
                 if (isJDStation == "1")
                 {
-                    memMoney = (StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0) + StringExtensionMethod.ToDecimal(this.txtPSFee.Text, 0) + StringExtensionMethod.ToDecimal(this.txtCXPSFee.Text, 0)
-                                                + StringExtensionMethod.ToDecimal(this.labBFValue.Text, 0) + (this.cbxSHFType.Text == "提付" ? 0 : StringExtensionMethod.ToDecimal(this.txtSHFValue.Text, 0)))
-                                               * StringExtensionMethod.ToDecimal(this.txtTaxType.EditValue.ToString(), 0);
+                    memMoney = (this.txtCarriage.Text.ToDecimal(0) + this.txtPSFee.Text.ToDecimal(0) + this.txtCXPSFee.Text.ToDecimal(0)
+                                                + this.labBFValue.Text.ToDecimal(0) + (this.cbxSHFType.Text == "提付" ? 0 : this.txtSHFValue.Text.ToDecimal(0)))
+                                               * this.txtTaxType.EditValue.ToString().ToDecimal(0);
                     this.labTaxValue.Text = memMoney.ToString("f2");
                 }
             }

@@ -128,7 +128,7 @@ namespace Zendator.LMS.UI
                     // The payment lookup is rebound to the default dtPayment list. A previous
                     // member may have rebound it to dtPaymentAll or to a copy with an extra row,
                     // so the rebind has to happen before "提付" is selected.
-                    ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+                    txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
                     this.txtPayment.EditValue = "提付";
                     lblMemberName.Text = "";
                     this.txtTaxType.EditValue = "";
@@ -322,7 +322,7 @@ namespace Zendator.LMS.UI
             this.txtIDCard.Properties.PasswordChar = '\0';
             this.lblIDCard.Text = "";
             lblBalanceStation.Text = "";
-            ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+            txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
             txtTaxType.EditValue = "";
             // Setting dtMemberSend to null marks "no member loaded". Code reading dtMemberSend
             // must handle null after a clear.
@@ -509,12 +509,12 @@ FROM      TC_MemberS a WITH (nolock) INNER JOIN
                                     }
                                     if (IsHave)
                                     {
-                                        ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPaymentAll, "ConValue", "ConValue", "运费方式", false, "");
+                                        txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPaymentAll, "ConValue", "ConValue", "运费方式", false, "");
                                         txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString();
                                     }
                                     else
                                     {
-                                        ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
+                                        txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
                                         txtPayment.EditValue = "提付";
                                     }
                                 }
@@ -561,7 +561,7 @@ FROM      TC_MemberS a WITH (nolock) INNER JOIN
                                     }
                                     if (IsHave)
                                     {
-                                        ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
+                                        txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
                                         txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString();
                                     }
                                     else
@@ -573,7 +573,7 @@ FROM      TC_MemberS a WITH (nolock) INNER JOIN
                                         DataRow dr = dt.NewRow();
                                         dr["Payment"] = dtMemberSend.Rows[0]["PayType"].ToString();
                                         dt.Rows.Add(dr);
-                                        ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dt, "Payment", "Payment", "运费方式", false, "");
+                                        txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dt, "Payment", "Payment", "运费方式", false, "");
                                         txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString(); 
                                     }
                                 }
@@ -597,7 +597,7 @@ FROM      TC_MemberS a WITH (nolock) INNER JOIN
                             }
                             else
                             {
-                                    ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
+                                    txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
                                     txtPayment.EditValue= "提付";
                                 this.txtISBackTicket.Checked = false;
                                 txtISBackTicket.Enabled = true;

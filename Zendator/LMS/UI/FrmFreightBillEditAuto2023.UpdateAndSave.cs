@@ -136,7 +136,7 @@ namespace Zendator.LMS.UI
                     // FillDate takes the server time rather than the local clock.
                     if (dt.Rows.Count > 0)
                     {
-                        info.FillDate = StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString());
+                        info.FillDate = dt.Rows[0][0].ToString().ToDateTime();
                         // Only a bill still in state 0 may be edited; any later state means it
                         // changed after the form was loaded.
                         if (dt.Rows[0][1].ToString() != DALSQL.FreightState.GetDescription(DALSQL.FreightState.States.DY))
@@ -180,7 +180,7 @@ namespace Zendator.LMS.UI
                             ConsumeInfo.Cash = -ConsumeInfo.Cash;
                             ConsumeInfo.Balance = lastConsume.Balance + ConsumeInfo.Cash;
                             // dt.Rows[0] is read here even when the state query returned no rows.
-                            ConsumeInfo.ConsumeDate = StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString());
+                            ConsumeInfo.ConsumeDate = dt.Rows[0][0].ToString().ToDateTime();
                             ConsumeInfo.Remark = "修改票据还原消费金额";
                             ConsumeInfo.BillID = this.txtBillID.Text;
                             listOfconsume.Add(ConsumeInfo);
@@ -191,7 +191,7 @@ namespace Zendator.LMS.UI
                         }
                         // SetConsume bases the new charge's Balance on ConsumeInfo.Balance, which
                         // already includes any refund, so it must run after the lines above.
-                        SetConsume("update", StringExtensionMethod.ToDateTime(dt.Rows[0][0].ToString()));
+                        SetConsume("update", dt.Rows[0][0].ToString().ToDateTime());
                         listOfconsume.Add(consume);
                     }
                     // The bill, event, ratio, consume rows and points go in one call; a result
@@ -202,7 +202,7 @@ namespace Zendator.LMS.UI
                     {
                         if (chkPrintLable.Checked)
                         {
-                            if (StringExtensionMethod.ToInt32(txtPrintNum.Text, 0) > 0)
+                            if (txtPrintNum.Text.ToInt32(0) > 0)
                             {
                                 // Labels print only after a successful save and only for a copy
                                 // count above 0.
@@ -312,7 +312,7 @@ namespace Zendator.LMS.UI
                 DataTable dtnum = CallerFactory<ISysConfigService>.Instance.FindToDataTable("ConName='LabelPrintNum' and IsUse='1'");
                 if (dtnum.Rows.Count > 0)
                 {
-                    if (StringExtensionMethod.ToInt32(txtPrintNum.Text, 0) > StringExtensionMethod.ToInt32(dtnum.Rows[0]["ConValue"].ToString(), 0))
+                    if (txtPrintNum.Text.ToInt32(0) > dtnum.Rows[0]["ConValue"].ToString().ToInt32(0))
                     {
                         if (MessageDxUtil.ShowYesNoAndTips("标签份数过大，是否继续保存打印?") == DialogResult.No) return;
                     }
@@ -330,12 +330,12 @@ namespace Zendator.LMS.UI
                 {
                     // A zero weight or zero volume is rejected only when the start station
                     // requires it on departure or the end station requires it on arrival.
-                    if (StringExtensionMethod.ToDecimal(this.txtWeight.Text, 0) == 0 || StringExtensionMethod.ToDecimal(this.txtBulk.Text, 0) == 0)
+                    if (this.txtWeight.Text.ToDecimal(0) == 0 || this.txtBulk.Text.ToDecimal(0) == 0)
                     {
                         if (dyr[0]["StartCZLF"].ToString() == "1" || dyrend[0]["EndCZLF"].ToString() == "1")
                         {
                             MessageDxUtil.ShowTips("称重量方必须输入重量体积");
-                            if (StringExtensionMethod.ToDecimal(this.txtWeight.Text, 0) == 0)
+                            if (this.txtWeight.Text.ToDecimal(0) == 0)
                             {
                                 this.txtWeight.Focus();
                             }
@@ -387,7 +387,7 @@ namespace Zendator.LMS.UI
 
             // A blacklist result "1" is the receiver and "2" the sender; any other value lets the
             // cash-on-delivery amount through.
-            if (StringExtensionMethod.ToDecimal(this.txtCommision.Text, 0) > 0)
+            if (this.txtCommision.Text.ToDecimal(0) > 0)
             {
                 string returnresult = ControlCommision(endstations);
                 if (returnresult == "1")
@@ -404,14 +404,14 @@ namespace Zendator.LMS.UI
 
             if (payment == "代扣")
             {
-                int Commision = StringExtensionMethod.ToInt32(this.txtCommision.Text, 0);
-                int SHFValue = StringExtensionMethod.ToInt32(this.txtSHFValue.Text, 0);
-                decimal Carriage = StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0);
+                int Commision = this.txtCommision.Text.ToInt32(0);
+                int SHFValue = this.txtSHFValue.Text.ToInt32(0);
+                decimal Carriage = this.txtCarriage.Text.ToDecimal(0);
                 int Multiple = 0;
                 SysConfigInfo syconfig = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='CommisionMin'");
                 if (syconfig != null)
                 {
-                    Multiple = StringExtensionMethod.ToInt32(syconfig.ConValue.ToString(), 0);
+                    Multiple = syconfig.ConValue.ToString().ToInt32(0);
                 }
                 // For "代扣", COD must be at least (delivery fee + carriage) × CommisionMin; e.g.
                 // 200 + 50 with a multiple of 2 needs at least 500. With no config row the
@@ -432,7 +432,7 @@ namespace Zendator.LMS.UI
             if (txtSCardNum.Text.Trim() != "")
             {
                 memberPoint.MemberId = txtSCardNum.Text.Trim();
-                carriage = StringExtensionMethod.ToDecimal(txtCarriage.Text.Trim(), 0);
+                carriage = txtCarriage.Text.Trim().ToDecimal(0);
                 memberPoint.Recorder = LoginUserInfo.FullName;
             }
 
@@ -450,7 +450,7 @@ namespace Zendator.LMS.UI
                     {
                         // Points are the carriage rounded to a whole number; LastPoints holds the
                         // carriage before the edit so the difference can be applied.
-                        memberPoint.Points = StringExtensionMethod.ToDecimal(this.txtCarriage.Text.Trim(), 0).ToString("f0").ToInt32(0);
+                        memberPoint.Points = this.txtCarriage.Text.Trim().ToDecimal(0).ToString("f0").ToInt32(0);
                         memberPoint.LastPoints = PreCarriage.ToString("f0").ToInt32(0);
                         memberPoint.OldMemberId = OldCardNum;
                         memberPoint.Remark = "票据修改运费由:"+PreCarriage.ToString()+"改为;"+this.txtCarriage.Text.Trim();
@@ -492,7 +492,7 @@ namespace Zendator.LMS.UI
                 {
                     decimal addnum = 0;
                     decimal balance = info.Balance;
-                    decimal carriagetotal = StringExtensionMethod.ToDecimal(this.txtCarriageTotal.Text, 0);
+                    decimal carriagetotal = this.txtCarriageTotal.Text.ToDecimal(0);
                     // On an edit, the old stored-value total is counted as available, since it is
                     // refunded before the new charge.
                     if (cmd == "update")

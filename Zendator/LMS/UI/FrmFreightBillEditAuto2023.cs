@@ -337,7 +337,7 @@ namespace Zendator.LMS.UI
 
                 // Binds the station's payment list with "提付" as the default choice. If the station
                 // has no rows, the lookup is left with no choices.
-                ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+                this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
                 #endregion 提付显示可用方式
 
                 txtSHFValue.Enabled = true;

@@ -384,7 +384,7 @@ namespace Zendator.LMS.UI
                     MessageDxUtil.ShowTips("标签份数不能为空");
                     this.txtPrintNum.Focus();
                 }
-                else if (MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(this.txtPrintNum.Text, 0) > MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(this.txtFreightNum.Text, 0))
+                else if (this.txtPrintNum.Text.ToInt32(0) > this.txtFreightNum.Text.ToInt32(0))
                 {
                     MessageDxUtil.ShowTips("标签份数不能大于件数");
                     this.txtPrintNum.Focus();
@@ -563,7 +563,7 @@ namespace Zendator.LMS.UI
                     // The carriage is truncated to an integer by ToInt32. A decimal string such as
                     // "12.5" may fall back to the default 0 rather than round, depending on the
                     // parser.
-                    txtAllCarriage.Text = MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(this.txtCarriage.Text, 0).ToString("f0");
+                    txtAllCarriage.Text = this.txtCarriage.Text.ToInt32(0).ToString("f0");
                 }
             }
 

@@ -129,7 +129,7 @@ namespace Zendator.LMS.UI
             LMS.Entity.SysConfigInfo sysConfig = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='MemberPoints'");
             if (sysConfig != null)
             {
-                this.pointRate = StringExtensionMethod.ToInt32(sysConfig.ConValue.ToString(), 0);
+                this.pointRate = sysConfig.ConValue.ToString().ToInt32(0);
             }
             LMS.Entity.SysConfigInfo sysConfigblsavelcoal = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='billsavelocal'");
             if (sysConfigblsavelcoal != null)
@@ -266,7 +266,7 @@ namespace Zendator.LMS.UI
 
                     // "f0" rounds the carriage to a whole number before conversion, e.g. 12.6
                     // gives 13.
-                    PreCarriage = StringExtensionMethod.ToInt32(info.Carriage.ToString("f0"), 0);
+                    PreCarriage = info.Carriage.ToString("f0").ToInt32(0);
 
                     txtPayment.Text = info.Payment;
 
@@ -311,7 +311,7 @@ namespace Zendator.LMS.UI
                         // The amount is rebuilt from txtSHFValue, which was filled from TFSHF just
                         // above, so this step must run after the delivery-fee value is set; e.g.
                         // TFSHF 20 removes "提付送货费20元。".
-                        tmpMemo = tmpMemo.Replace("提付送货费" + (StringExtensionMethod.ToInt32(txtSHFValue.Text, 0)) + "元。", "");
+                        tmpMemo = tmpMemo.Replace("提付送货费" + (txtSHFValue.Text.ToInt32(0)) + "元。", "");
                     }
                     txtMemo.Text = tmpMemo;
 
@@ -332,7 +332,7 @@ namespace Zendator.LMS.UI
                         txtEName.Text = info.EName;
                         txtEPhone.Text = info.EPhone;
                     }
-                    oldCarriage = StringExtensionMethod.ToDecimal(txtAllCarriage.Text, 0);
+                    oldCarriage = txtAllCarriage.Text.ToDecimal(0);
 
                     txtENameAddress.Text = info.SHRAddress;
 

@@ -55,7 +55,7 @@ namespace Zendator.LMS.UI
                     decimal oldTotal = 0;
                     decimal sumbalancestation = info.Balance;//会员余额
 
-                    decimal carriagetotal = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(txtCarriageTotal.Text, 0);//总运费
+                    decimal carriagetotal = txtCarriageTotal.Text.ToDecimal(0);//总运费
 
                     if (cmd == "update")
                     {
@@ -144,7 +144,7 @@ namespace Zendator.LMS.UI
             ClearControlValue(txtPack);//包装
             ClearControlValue(txtPayment);//运费类型
 
-            ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+            this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
             txtISBackTicket.Checked = false;
             this.txtPayment.EditValue = "提付";
             if (LoginUserInfo.SType == -1 || LoginUserInfo.SType == 2)
@@ -228,7 +228,7 @@ namespace Zendator.LMS.UI
             txtIDCard.Properties.PasswordChar = '\0';
             this.lblIDCard.Text = "";
             lblBalanceStation.Text = "";
-            ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+            this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
             if (billType != "3")
             {
                 this.txtPayment.Enabled = true;
@@ -380,13 +380,13 @@ namespace Zendator.LMS.UI
                                 }
                                 if (isHave)
                                 {
-                                    ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPaymentAll, "ConValue", "ConValue", "运费方式", false);
+                                    this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPaymentAll, "ConValue", "ConValue", "运费方式", false);
                                     this.txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString();
                                     this.txtPayment.Enabled = false;
                                 }
                                 else
                                 {
-                                    ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
+                                    this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
                                     this.txtPayment.EditValue = "提付";
                                     if (billType != "3")
                                     {
@@ -429,7 +429,7 @@ namespace Zendator.LMS.UI
                                     }
                                     if (isHave)
                                     {
-                                        ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
+                                        this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
                                         this.txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString();
                                     }
                                     else
@@ -438,7 +438,7 @@ namespace Zendator.LMS.UI
                                         DataRow dr = dtTemp.NewRow();
                                         dr["Payment"] = dtMemberSend.Rows[0]["PayType"].ToString();
                                         dtTemp.Rows.Add(dr);
-                                        ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtTemp, "Payment", "Payment", "运费方式", false);
+                                        this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtTemp, "Payment", "Payment", "运费方式", false);
                                         this.txtPayment.EditValue = dtMemberSend.Rows[0]["PayType"].ToString();
                                     }
                                 }
@@ -463,7 +463,7 @@ namespace Zendator.LMS.UI
                             }
                             else
                             {
-                                ExtensionMethod.BindLookUpEdit(this.txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
+                                this.txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false);
                                 this.txtPayment.EditValue = "提付";
                                 if (billType != "3")
                                 {

@@ -102,7 +102,7 @@ namespace Zendator.LMS.UI
                     txtBillID.Enabled = false;
                     dtPayment = CallerFactory<ICityPaymentService>.Instance.
                         FindByView2("TM_CityPayment", "StationId='" + (this.LoginUserInfo.StationID + "").Replace("'", "''") + "'", "ID", false);
-                    ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
+                    txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "");
                     txtPayment.EditValue = "提付";
                     txtTransType.Focus();
                 }

@@ -307,7 +307,7 @@ namespace Zendator.LMS.UI
             {
                 // ConValue is already wrapped in ISNULL in the query, so a null setting reads as
                 // 0.
-                YJMiniMoney = StringExtensionMethod.ToDecimal(dtpoint.Rows[0]["ConValue"].ToString());
+                YJMiniMoney = dtpoint.Rows[0]["ConValue"].ToString().ToDecimal();
             }
             if (type == "1")
             {
@@ -393,7 +393,7 @@ namespace Zendator.LMS.UI
             // The out-of-province commission is paid from the start station's profit, so it may
             // not exceed the amount entered in txtS_YJ; non-numeric text on either side is
             // compared as whatever ToDecimal yields.
-            if (StringExtensionMethod.ToDecimal(txtSWXXF.Text) > StringExtensionMethod.ToDecimal(txtS_YJ.Text))
+            if (txtSWXXF.Text.ToDecimal() > txtS_YJ.Text.ToDecimal())
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowWarning("省外佣金大于起运站利润，请重新输入");
                 txtSWXXF.Focus();//自动定位到省外佣金
@@ -441,21 +441,21 @@ namespace Zendator.LMS.UI
             }
             // The zero test catches empty and unparsable text, and the 0.01 test below also
             // rejects negative freight, so a freight of 0.005 or -5 is refused.
-            if (StringExtensionMethod.ToDecimal(txtCarriage.Text) == 0)
+            if (txtCarriage.Text.ToDecimal() == 0)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("运费不能为空或0");
                 txtCarriage.Focus();
                 return false;
             }
 
-            if (StringExtensionMethod.ToDecimal(txtCarriage.Text) < 0.01M)
+            if (txtCarriage.Text.ToDecimal() < 0.01M)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("运费不正确");
                 txtCarriage.Focus();
                 return false;
             }
 
-            if (StringExtensionMethod.ToDecimal(txtFreightNum.Text) == 0)
+            if (txtFreightNum.Text.ToDecimal() == 0)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("数量不能为空或0");
                 txtFreightNum.Focus();
@@ -467,14 +467,14 @@ namespace Zendator.LMS.UI
             // here.
             if (labStartStationIsOutside.Text != "0" || labEndStationIsOutside.Text != "0")
             {
-                if (StringExtensionMethod.ToDecimal(txtWeight.Text) == 0)
+                if (txtWeight.Text.ToDecimal() == 0)
                 {
                     MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("重量不能为空或0");
                     txtWeight.Focus();
                     return false;
                 }
 
-                if (StringExtensionMethod.ToDecimal(txtBulk.Text) == 0)
+                if (txtBulk.Text.ToDecimal() == 0)
                 {
                     MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("体积不能为空或0");
                     txtBulk.Focus();
@@ -491,14 +491,14 @@ namespace Zendator.LMS.UI
             }
             // A declared value of zero is allowed only when the user is not forced to insure or a
             // member card is entered.
-            if (StringExtensionMethod.ToDecimal(txtFreightValue.Text) == 0 && LoginUserInfo.MustBF && this.txtSCardNum.Text.Trim() == "")
+            if (txtFreightValue.Text.ToDecimal() == 0 && LoginUserInfo.MustBF && this.txtSCardNum.Text.Trim() == "")
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("声明价值必须大于0");
                 txtFreightValue.Focus();
                 return false;
             }
 
-            if (base.LoginUserInfo.IsNoFHDS == "1" && StringExtensionMethod.ToDecimal(txtCommision.Text) > 0 && this.txtSCardNum.Text.Trim() == "")
+            if (base.LoginUserInfo.IsNoFHDS == "1" && txtCommision.Text.ToDecimal() > 0 && this.txtSCardNum.Text.Trim() == "")
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("本网点不支持开代收款，会员卡支持");
                 txtCommision.Focus();
@@ -507,7 +507,7 @@ namespace Zendator.LMS.UI
 
             // An empty subcityLimitCommision means no limit; otherwise any amount above it is
             // refused, e.g. limit "3000" rejects 3000.01.
-            if (subcityLimitCommision != "" && StringExtensionMethod.ToDecimal(txtCommision.Text) > StringExtensionMethod.ToDecimal(subcityLimitCommision))
+            if (subcityLimitCommision != "" && txtCommision.Text.ToDecimal() > subcityLimitCommision.ToDecimal())
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("代收货款限额" + subcityLimitCommision + "元");
                 txtCommision.Focus();
@@ -637,7 +637,7 @@ namespace Zendator.LMS.UI
                 this.txtS_YJ.Focus();
                 return false;
             }
-            else if (StringExtensionMethod.ToDecimal(this.txtS_YJ.Text) > StringExtensionMethod.ToDecimal(txtCarriage.Text))
+            else if (this.txtS_YJ.Text.ToDecimal() > txtCarriage.Text.ToDecimal())
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("起运站利润过高，请重新填写。");
                 this.txtS_YJ.Focus();
@@ -651,7 +651,7 @@ namespace Zendator.LMS.UI
                 this.txtE_YJ.Focus();
                 return false;
             }
-            else if (StringExtensionMethod.ToDecimal(this.txtE_YJ.Text) < YJMiniMoney)
+            else if (this.txtE_YJ.Text.ToDecimal() < YJMiniMoney)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("到达站利润过低，请重新填写。");
                 // Focus moves to the start-station profit box even though the message concerns the

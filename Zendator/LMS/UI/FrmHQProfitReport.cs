@@ -318,11 +318,11 @@ namespace Zendator.LMS.UI
                 // The upper bound adds one second and uses "<", so a row stamped exactly at the
                 // end minute (seconds zero) is still included. Example: end 2024-05-10 08:00
                 // becomes LDate < '2024-05-10 08:00:01'.
-                sqlCondition = sqlCondition + " and LDate>='" + StringExtensionMethod.ToDateTime(txtLDate1.Text).ToString("yyyy-MM-dd HH:mm:ss") + "' and LDate<'" + StringExtensionMethod.ToDateTime(txtLDate2.Text).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' ";
+                sqlCondition = sqlCondition + " and LDate>='" + txtLDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss") + "' and LDate<'" + txtLDate2.Text.ToDateTime().AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             }
             else if (txtDateType.Text == "签收日期")
             {
-                sqlCondition = sqlCondition + " and SignDate>='" + StringExtensionMethod.ToDateTime(txtLDate1.Text).ToString("yyyy-MM-dd HH:mm:ss") + "' and SignDate<'" + StringExtensionMethod.ToDateTime(txtLDate2.Text).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' ";
+                sqlCondition = sqlCondition + " and SignDate>='" + txtLDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss") + "' and SignDate<'" + txtLDate2.Text.ToDateTime().AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             }
             // The per-user station list applies only when no single station is picked; a picked
             // station already narrows the query more tightly.
@@ -574,9 +574,9 @@ namespace Zendator.LMS.UI
             tr.DriverPhone = dr["电话"].ToString();
             // The import column names must match the template headers exactly; a missing header
             // makes the indexer throw for that row.
-            tr.FeeTotal = StringExtensionMethod.ToDecimal(dr["总运值"].ToString());
-            tr.Total = StringExtensionMethod.ToInt32(dr["总件数"].ToString());
-            tr.TruckFee = StringExtensionMethod.ToDecimal(dr["车费"].ToString());
+            tr.FeeTotal = dr["总运值"].ToString().ToDecimal();
+            tr.Total = dr["总件数"].ToString().ToInt32();
+            tr.TruckFee = dr["车费"].ToString().ToDecimal();
             tr.BalanceType = dr["车费结算(回付/提付)"].ToString();
             tr.Remark = dr["备注"].ToString();
             tr.OperName = dr["操作人"].ToString();
@@ -595,7 +595,7 @@ namespace Zendator.LMS.UI
                     tr.SignDate = d1;
             }
             tr.IsBalance = dr["是否结算(车费为0，默认已结算)"].ToString();
-            tr.BalanceTruckFee = StringExtensionMethod.ToDecimal(dr["结算车费(实际签收)"].ToString());
+            tr.BalanceTruckFee = dr["结算车费(实际签收)"].ToString().ToDecimal();
             tr.BalanceOperName = dr["结算人"].ToString();
             if (DateTime.TryParse(dr["结算时间"].ToString(), out d1))
             {

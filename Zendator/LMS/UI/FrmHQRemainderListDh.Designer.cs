@@ -180,7 +180,7 @@ namespace Zendator.LMS.UI
                 new CListItem("省外网点" , "6"),
                 new CListItem("所有" , "")
             };
-            ExtensionMethod.BindLookUpEdit(txtStype, ExtensionMethod.DataSourceType.CListItem,myitem, null,
+            txtStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem,myitem, null,
                  "", "", "", false, "", true, "", null);
 
             DataTable cityListDataTable = this.CityListDataTable;

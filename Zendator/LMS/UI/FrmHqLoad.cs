@@ -461,7 +461,7 @@ namespace Zendator.LMS.UI
                                     // minutes plus one. Example: TruckTime=5, heartbeat 5.5
                                     // minutes ago gives 5.5 < 6, so entry is refused; at 6 minutes
                                     // or more the trip can be taken over.
-                                    if ((d2 - d1).TotalMinutes < MELNEMEX.Framework.Commons.StringExtensionMethod.ToInt32(sinfo.ConValue, 0) + 1)
+                                    if ((d2 - d1).TotalMinutes < sinfo.ConValue.ToInt32(0) + 1)
                                     {
                                         MessageDxUtil.ShowTips("这个单子由" + dt1.Rows[0]["Operator"].ToString() + "在" + d1.ToString("yyyy-MM-dd HH:mm") + "操作，如需进入需对方退出该单据。");
                                         return;

@@ -152,9 +152,9 @@ namespace Zendator.LMS.UI
             var dtPlat = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<ILineMainService>.Instance.SqlTable("select distinct PlatCode code from TT_LineMain");
             DataTable dtLine = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<ILineMainService>.Instance.FindToDataTable(string.Format("IsValid='1'"));
 
-            ExtensionMethod.BindLookUpEdit(txtPlatCode, ExtensionMethod.DataSourceType.DataTable, null, dtPlat, "CODE", "CODE", "");
+            txtPlatCode.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPlat, "CODE", "CODE", "");
             // Lines show by name, but their ID is the value used in the LineID filter.
-            ExtensionMethod.BindLookUpEdit(txtLineName, ExtensionMethod.DataSourceType.DataTable, null, dtLine, "LineName", "ID", "");
+            txtLineName.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtLine, "LineName", "ID", "");
 
             // Default range is the last 30 days up to today, inclusive at both ends.
             this.txtSendDate1.Text = DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd");

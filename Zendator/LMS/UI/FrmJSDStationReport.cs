@@ -356,7 +356,7 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("AuditDate", "可下载日期");
             winGridView1.AddColumnAlias("AuditName", "可下载操作人");
           
-             exporttime= MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(txtReportDate2.Text);
+             exporttime= txtReportDate2.Text.ToDateTime();
             // 获取查询条件
             string queryCondition = GetConditionSql();
             string sql = "select a.ID,a.STATIONID,a.STATIONNAME,b.Principal,CONVERT(varchar(10),StartDate,121)+' ~ '+CONVERT(varchar(10),EndDate,121) StartEndDate,LeftMoney,SumMoney,PutMoney,OperDate,OperName,AuditDate,AuditName,DownDate,DownName,SignDate,SignName,State,Name,a.FeeCard,a.FeeName,a.FeeBankName,DownID,DownMemo,SignMemo" +
@@ -625,7 +625,7 @@ namespace Zendator.LMS.UI
                 string stationID = dr["stationid"].ToString();               
                 string sDate = dr["StartDate"].ToString();
                 string eDate;
-                DateTime m = StringExtensionMethod.ToDateTime(dr["EndDate"].ToString());             
+                DateTime m = dr["EndDate"].ToString().ToDateTime();             
                 m=m.AddDays(1);
                 eDate =m.ToString("yyyy-MM-dd");            
 

@@ -783,7 +783,7 @@ namespace Zendator.LMS.UI
                     MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("标签份数不能为空");
                     this.txtPrintNum.Focus();
                 }
-                else if (StringExtensionMethod.ToInt32(this.txtPrintNum.Text, 0) > StringExtensionMethod.ToInt32(this.txtFreightNum.Text, 0))
+                else if (this.txtPrintNum.Text.ToInt32(0) > this.txtFreightNum.Text.ToInt32(0))
                 {
                     MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("标签份数不能大于件数");
                     this.txtPrintNum.Focus();

@@ -144,7 +144,7 @@ namespace Zendator.LMS.UI
             SysConfigInfo pointInfo = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='MemberPoints'");
             if (pointInfo != null)
             {
-                pointRate = StringExtensionMethod.ToInt32(pointInfo.ConValue.ToString(), 0);
+                pointRate = pointInfo.ConValue.ToString().ToInt32(0);
             }
 
             SysConfigInfo mcInfo1 = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='billsavelocal'");
@@ -356,9 +356,9 @@ namespace Zendator.LMS.UI
             info.EPhone = ReplaceString(txtEPhone.Text);
             info.FreightName = ReplaceString(txtFreightName.Text);
             info.Pack = ReplaceString(txtPack.Text);
-            info.FreightNum = StringExtensionMethod.ToInt32(txtFreightNum.Text, 0);
-            info.Weight = StringExtensionMethod.ToDecimal(txtWeight.Text, 0);
-            info.Bulk = StringExtensionMethod.ToDecimal(txtBulk.Text, 0);
+            info.FreightNum = txtFreightNum.Text.ToInt32(0);
+            info.Weight = txtWeight.Text.ToDecimal(0);
+            info.Bulk = txtBulk.Text.ToDecimal(0);
             info.GoodsType = "";
             info.OutSideFee = 0;
             string memo = "";
@@ -368,7 +368,7 @@ namespace Zendator.LMS.UI
             }
             if (cbxSHFType.Text == "提付")
             {
-                memo += "提付送货费" + StringExtensionMethod.ToInt32(txtSHFValue.Text, 0) + "元。";
+                memo += "提付送货费" + txtSHFValue.Text.ToInt32(0) + "元。";
             }
             if (info.ISBackTicket == "1")
             {
@@ -388,25 +388,25 @@ namespace Zendator.LMS.UI
                 info.BillType = billType;
             
             info.BillProperty = "0";
-            info.Carriage = StringExtensionMethod.ToDecimal(txtCarriage.Text, 0);
+            info.Carriage = txtCarriage.Text.ToDecimal(0);
             info.Payment = txtPayment.Text;
-            info.CXPSFee = StringExtensionMethod.ToInt16(txtCXPSFee.Text,0);
-            info.PSFee = StringExtensionMethod.ToDecimal(txtPSFee.Text, 0);
+            info.CXPSFee = txtCXPSFee.Text.ToInt16(0);
+            info.PSFee = txtPSFee.Text.ToDecimal(0);
             info.SHFPay = cbxSHFType.Text;
             if (cbxSHFType.Text == "发付")
             {
-                info.SHFValue = StringExtensionMethod.ToDecimal(txtSHFValue.Text, 0);
+                info.SHFValue = txtSHFValue.Text.ToDecimal(0);
                 info.TFSHF = 0;
             }
             else
             {
                 info.SHFValue = 0;
-                info.TFSHF = StringExtensionMethod.ToDecimal(txtSHFValue.Text, 0);
+                info.TFSHF = txtSHFValue.Text.ToDecimal(0);
             }
-            info.FreightValue = StringExtensionMethod.ToDecimal(txtFreightValue.Text, 0);
-            info.BFRate = StringExtensionMethod.ToDecimal(txtBFRate.Text, 0);
-            info.BFValue = StringExtensionMethod.ToDecimal(labBFValue.Text, 0);
-            info.Commision = StringExtensionMethod.ToDecimal(txtCommision.Text, 0);
+            info.FreightValue = txtFreightValue.Text.ToDecimal(0);
+            info.BFRate = txtBFRate.Text.ToDecimal(0);
+            info.BFValue = labBFValue.Text.ToDecimal(0);
+            info.Commision = txtCommision.Text.ToDecimal(0);
             info.PutCommsionType = "0";
 
             MemberSInfo mInfo = CallerFactory<IMemberSService>.Instance.FindSingle("MemberID='" + info.SCardNum.ToString().Replace("'", "''") + "'");
@@ -420,7 +420,7 @@ namespace Zendator.LMS.UI
             // and the start station appears in DiscountStationIDs.
             if (info.SCardNum != "" && mInfo != null && mInfo.IfDiscount == "1" && mInfo.DiscountStationIDs.IndexOf(info.StartStation) >= 0) //使用本线短途折让
             {
-                info.Xxfhy = StringExtensionMethod.ToDecimal(txtXXFValue.Text, 0);
+                info.Xxfhy = txtXXFValue.Text.ToDecimal(0);
                 info.XXFValue = info.XXFZB = 0;
             }
             else
@@ -431,25 +431,25 @@ namespace Zendator.LMS.UI
                 // XXFValue, so only one of the three short-haul fields ever holds the amount.
                 if (ct.DiscountMoneyType == "总部") //总部返运费扣免到站短途费
                 {
-                    info.XXFZB = StringExtensionMethod.ToDecimal(txtXXFValue.Text, 0);
+                    info.XXFZB = txtXXFValue.Text.ToDecimal(0);
                     info.XXFValue = 0;
                 }
                 else
                 {
                     info.XXFZB = 0;
-                    info.XXFValue = StringExtensionMethod.ToDecimal(txtXXFValue.Text, 0);
+                    info.XXFValue = txtXXFValue.Text.ToDecimal(0);
                 }
             }
 
             //税率
-            if (txtTaxType.EditValue != null && StringExtensionMethod.ToDecimal(txtTaxType.EditValue.ToString(), 0) != 0)
+            if (txtTaxType.EditValue != null && txtTaxType.EditValue.ToString().ToDecimal(0) != 0)
             {
                 // The tax type name is taken from dtTaxType only for billType "3" without sender
                 // member rows; otherwise the first sender member row wins, and the edit box text
                 // is used only when dtMemberSend is null or empty.
                 if ((this.dtMemberSend == null || this.dtMemberSend.Rows.Count == 0) && billType == "3")
                 {
-                    DataRow[] dacr = dtTaxType.Select("ConValue='" + StringExtensionMethod.ToDecimal(txtTaxType.EditValue.ToString(), 0) + "'");
+                    DataRow[] dacr = dtTaxType.Select("ConValue='" + txtTaxType.EditValue.ToString().ToDecimal(0) + "'");
                     if (dacr.Length > 0)
                     {
                         info.TaxType = dacr[0]["Memo"].ToString();
@@ -465,16 +465,16 @@ namespace Zendator.LMS.UI
                         info.TaxType = this.txtTaxType.Text;
                 }
                 
-                info.TaxRate = StringExtensionMethod.ToDecimal(txtTaxType.EditValue.ToString(), 0);
+                info.TaxRate = txtTaxType.EditValue.ToString().ToDecimal(0);
             }
-            else if (txtTaxType.EditValue != null && StringExtensionMethod.ToDecimal(txtTaxType.EditValue.ToString(), 0) == 0)
+            else if (txtTaxType.EditValue != null && txtTaxType.EditValue.ToString().ToDecimal(0) == 0)
             {
                 if(txtTransType.Text=="快运")
                 {
                     SysConfigInfo sysInfo = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='FastFreightTaxRate'");//快运无票的税费
                     if (sysInfo != null)
                     {
-                        info.TaxRate = StringExtensionMethod.ToDecimal(sysInfo.ConValue, 0);
+                        info.TaxRate = sysInfo.ConValue.ToDecimal(0);
                     }
                     info.TaxType = "快运无票";
                 }
@@ -485,7 +485,7 @@ namespace Zendator.LMS.UI
                 }
                 
             }
-            info.TaxValue = StringExtensionMethod.ToDecimal(labTaxValue.Text, 0);
+            info.TaxValue = labTaxValue.Text.ToDecimal(0);
             if (billType != "3")
             {
                 info.FillName = LoginUserInfo.FullName;
@@ -517,10 +517,10 @@ namespace Zendator.LMS.UI
                 info.FreightType = "ZXZD";
             }
 
-            info.CarriageTotal = StringExtensionMethod.ToDecimal(txtCarriageTotal.Text, 0);
+            info.CarriageTotal = txtCarriageTotal.Text.ToDecimal(0);
             // A sender-pays bill with a commission always clears IsBTWF, whatever the checkbox
             // shows.
-            if (txtPayment.Text == "发付" && StringExtensionMethod.ToDecimal(txtCommision.Text, 0) > 0)// 发付有佣金默认不按约返，可以修改默认值，所以放这儿
+            if (txtPayment.Text == "发付" && txtCommision.Text.ToDecimal(0) > 0)// 发付有佣金默认不按约返，可以修改默认值，所以放这儿
             {
                 info.IsBTWF = "0";
             }
@@ -561,8 +561,8 @@ namespace Zendator.LMS.UI
                 info.FP_Type = this.StartStationCostFPType;
                 info.SWXXFPay = txtSWXXFPay.EditValue.ToString();
                 info.BackSFeeState = (info.SWXXFPay == "现返") ? 1 : 0;
-                info.SWXXF = StringExtensionMethod.ToDecimal(txtSWXXF.Text, 0);
-                info.BalanceWeight = StringExtensionMethod.ToInt32(txtBalanceWeight.Text, 0);
+                info.SWXXF = txtSWXXF.Text.ToDecimal(0);
+                info.BalanceWeight = txtBalanceWeight.Text.ToInt32(0);
             }
             info.SpecialGoodsType = this.txtSpecialGoodsType.EditValue.ToString();
 
@@ -604,10 +604,10 @@ namespace Zendator.LMS.UI
                 {
                     // OverPriceFee is measured against the value in txtDZJ, but a positive value
                     // in txtCKJ takes its place, e.g. Carriage 100, txtCKJ 70, SWXXF 5 gives 25.
-                    info.OverPriceFee = info.Carriage - StringExtensionMethod.ToDecimal(this.txtDZJ.Text, 0) - info.SWXXF;
-                    if (StringExtensionMethod.ToDecimal(this.txtCKJ.Text, 0) > 0)
+                    info.OverPriceFee = info.Carriage - this.txtDZJ.Text.ToDecimal(0) - info.SWXXF;
+                    if (this.txtCKJ.Text.ToDecimal(0) > 0)
                     {
-                        info.OverPriceFee = info.Carriage - StringExtensionMethod.ToDecimal(this.txtCKJ.Text, 0) - info.SWXXF;
+                        info.OverPriceFee = info.Carriage - this.txtCKJ.Text.ToDecimal(0) - info.SWXXF;
                     }
                 }
                 // BackSFee is the part of the charge not covered by the cost breakdown, e.g.

@@ -150,7 +150,7 @@ namespace Zendator.LMS.UI
 
                 //结算单号共用一个号20210425 start
                 dtPayment = CallerFactory<ICityPaymentService>.Instance.FindByView2("TM_CityPayment", "StationId='" + (base.LoginUserInfo.StationID ?? "").Replace("'", "''") + "'", "ID");
-                ExtensionMethod.BindLookUpEdit(txtPayment, ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
+                txtPayment.BindLookUpEdit(ExtensionMethod.DataSourceType.DataTable, null, dtPayment, "Payment", "Payment", "运费方式", false, "", true, "提付");
                 //结算单号共用一个号20210425 end
 
                 txtSHFValue.Enabled = true;

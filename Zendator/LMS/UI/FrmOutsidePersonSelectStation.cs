@@ -168,7 +168,7 @@ namespace Zendator.LMS.UI
                                                    + SqlQuote(User) + "'");
             if (dt.Rows.Count > 0)
             {
-                int count = StringExtensionMethod.ToInt32(dt.Rows[0][0].ToString(), 0);
+                int count = dt.Rows[0][0].ToString().ToInt32(0);
                 string sql = "";
                 if (count == 0)
                 {

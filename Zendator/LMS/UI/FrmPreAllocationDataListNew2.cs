@@ -34,7 +34,7 @@ namespace Zendator.LMS.UI
 
         private void InitDictItem()
         {
-            systime = MELNEMEX.Framework.Commons.StringExtensionMethod.ToDateTime(CallerFactory<ICityListService>.Instance.SqlTable("select convert(varchar(10),getdate(),121) ").Rows[0][0].ToString());
+            systime = (CallerFactory<ICityListService>.Instance.SqlTable("select convert(varchar(10),getdate(),121) ").Rows[0][0].ToString()).ToDateTime();
             this.txtS_YSDate1.Text = this.txtS_YSDate2.Text = systime.AddDays(-1).ToString("yyyy-MM-dd");
         }
 
@@ -95,57 +95,57 @@ sum(d.BalanceCarriage) BalanceCarriage,sum(LoadFee) LoadFee,sum(UnloadFee) Unloa
                 txtFBZZCost.Text = dt.Rows[0]["FBZZCostValue"].ToString();
                 txtFGSXXF.Text = dt.Rows[0]["FGSXXFValue"].ToString();
                 txtFGSZZCost.Text = dt.Rows[0]["FGSZZCostValue"].ToString();
-                txtCorpFee.Text = (StringExtensionMethod.ToDecimal(dt.Rows[0]["CorpFee"].ToString(), 0) + StringExtensionMethod.ToDecimal(dt.Rows[0]["OutSideLoadFee"].ToString(), 0)).ToString("f2");
-                txtLoadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["LoadFee"].ToString(), 0).ToString("f2");
-                txtUnloadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["UnloadFee"].ToString(), 0).ToString("f2");
-                txtFBUnloadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["FBUnloadFee"].ToString(), 0).ToString("f2");
-                txtFGSUnloadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["FGSUnloadFee"].ToString(), 0).ToString("f2");
-                txtFBLoadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["FBLoadFee"].ToString(), 0).ToString("f2");
-                txtFGSLoadFee.Text = StringExtensionMethod.ToDecimal(dt.Rows[0]["FGSLoadFee"].ToString(), 0).ToString("f2");
+                txtCorpFee.Text = (dt.Rows[0]["CorpFee"].ToString().ToDecimal(0) + dt.Rows[0]["OutSideLoadFee"].ToString().ToDecimal(0)).ToString("f2");
+                txtLoadFee.Text = dt.Rows[0]["LoadFee"].ToString().ToDecimal(0).ToString("f2");
+                txtUnloadFee.Text = dt.Rows[0]["UnloadFee"].ToString().ToDecimal(0).ToString("f2");
+                txtFBUnloadFee.Text = dt.Rows[0]["FBUnloadFee"].ToString().ToDecimal(0).ToString("f2");
+                txtFGSUnloadFee.Text = dt.Rows[0]["FGSUnloadFee"].ToString().ToDecimal(0).ToString("f2");
+                txtFBLoadFee.Text = dt.Rows[0]["FBLoadFee"].ToString().ToDecimal(0).ToString("f2");
+                txtFGSLoadFee.Text = dt.Rows[0]["FGSLoadFee"].ToString().ToDecimal(0).ToString("f2");
             }
             string conditionsql2 = GetConditionSql2();
             ///分部获取(入库提成记账日期等于选择的时间)
-            if (StringExtensionMethod.ToDateTime(StringExtensionMethod.ToDateTime(txtS_YSDate2.Text).ToString("yyyy-MM-dd")) < StringExtensionMethod.ToDateTime("2021-05-14"))
+            if (txtS_YSDate2.Text.ToDateTime().ToString("yyyy-MM-dd").ToDateTime() < "2021-05-14".ToDateTime())
             {
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2;
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
 
                 this.txtXXFZB.Text = dt.Rows[0]["XXFZB"].ToString();
             }
-            else if (StringExtensionMethod.ToDateTime(StringExtensionMethod.ToDateTime(txtS_YSDate1.Text).ToString("yyyy-MM-dd")) >= StringExtensionMethod.ToDateTime("2021-05-14"))
+            else if (txtS_YSDate1.Text.ToDateTime().ToString("yyyy-MM-dd").ToDateTime() >= "2021-05-14".ToDateTime())
             {
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2 + " and SortingDate is null";
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-                var xxf = StringExtensionMethod.ToDecimal(dt.Rows[0]["XXFZB"].ToString(), 0);
+                var xxf = dt.Rows[0]["XXFZB"].ToString().ToDecimal(0);
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2.Replace("HQInDate", "SortingDate");
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-                xxf = xxf + StringExtensionMethod.ToDecimal(dt.Rows[0]["XXFZB"].ToString(), 0);
+                xxf = xxf + dt.Rows[0]["XXFZB"].ToString().ToDecimal(0);
                 this.txtXXFZB.Text = xxf.ToString();
             }
             else
             {
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2 + " and SortingDate is null and HQInDate>='2021-05-14 00:00:01'";
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-                var xxf = StringExtensionMethod.ToDecimal(dt.Rows[0]["XXFZB"].ToString(), 0);
+                var xxf = dt.Rows[0]["XXFZB"].ToString().ToDecimal(0);
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2.Replace("HQInDate", "SortingDate") + " and SortingDate>='2021-05-14 00:00:01'";
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-                xxf = xxf + StringExtensionMethod.ToDecimal(dt.Rows[0]["XXFZB"].ToString(), 0);
+                xxf = xxf + dt.Rows[0]["XXFZB"].ToString().ToDecimal(0);
                 sql = "select sum(XXFZB) XXFZB from TF_FreightBill a left join TF_FreightTransfer b on a.ID=b.BillPkid where " + conditionsql2 + " and HQInDate<'2021-05-14 00:00:01'";
                 dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-                xxf = xxf + StringExtensionMethod.ToDecimal(dt.Rows[0]["XXFZB"].ToString(), 0);
+                xxf = xxf + dt.Rows[0]["XXFZB"].ToString().ToDecimal(0);
                 this.txtXXFZB.Text = xxf.ToString();
             }
 
-            this.txtCarriage.Text = (StringExtensionMethod.ToDecimal(this.txtCarriage.Text, 0) + StringExtensionMethod.ToDecimal(this.txtBFValue.Text, 0)).ToString();
+            this.txtCarriage.Text = (this.txtCarriage.Text.ToDecimal(0) + this.txtBFValue.Text.ToDecimal(0)).ToString();
             this.txtDGTaxValue.Text = txtTaxValue.Text;
             this.txtDGXXFZB.Text = txtXXFZB.Text;
             this.txtDGHQMFee.Text = txtHQMFee.Text;
-            txtZBDG.Text = (StringExtensionMethod.ToDecimal(txtDGTaxValue.Text, 0) + StringExtensionMethod.ToDecimal(txtDGXXFZB.Text, 0) + StringExtensionMethod.ToDecimal(txtDGHQMFee.Text, 0)).ToString();
+            txtZBDG.Text = (txtDGTaxValue.Text.ToDecimal(0) + txtDGXXFZB.Text.ToDecimal(0) + txtDGHQMFee.Text.ToDecimal(0)).ToString();
             ///分公司总部分成
             sql = @"select b.SType,sum(SFee) SFee,c.SType  EType,sum(EFee) EFee,sum(isnull(BackSFee,0)) BackSFee from TFin_PreAllocationData a left join tm_citylist b on a.StartStation=b.stationid left join tm_citylist c on a.EndStation=c.stationid where " + conditionsql + @" group by b.SType,c.SType";
             dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable(sql);
-            this.txtFBFee.Text = (StringExtensionMethod.ToDecimal(dt.Compute("sum(SFee) + sum(BackSFee)", "SType='0'").ToString(), 0) + StringExtensionMethod.ToDecimal(dt.Compute("sum(EFee)", "EType='0'").ToString(), 0)).ToString("f2");
-            this.txtFGSFee.Text = (StringExtensionMethod.ToDecimal(dt.Compute("sum(SFee) + sum(BackSFee)", "SType='1'").ToString(), 0) + StringExtensionMethod.ToDecimal(dt.Compute("sum(EFee)", "EType='1'").ToString(), 0)).ToString("f2");
+            this.txtFBFee.Text = (dt.Compute("sum(SFee) + sum(BackSFee)", "SType='0'").ToString().ToDecimal(0) + dt.Compute("sum(EFee)", "EType='0'").ToString().ToDecimal(0)).ToString("f2");
+            this.txtFGSFee.Text = (dt.Compute("sum(SFee) + sum(BackSFee)", "SType='1'").ToString().ToDecimal(0) + dt.Compute("sum(EFee)", "EType='1'").ToString().ToDecimal(0)).ToString("f2");
         }
 
         #endregion

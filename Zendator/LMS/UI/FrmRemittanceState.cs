@@ -127,7 +127,7 @@ namespace Zendator.LMS.UI
             this.txtBelong.BindData();
             txtBelong.CustomStationValue =base.LoginUserInfo.BelongHQ;
             CListItem[] cs = new CListItem[]{ new CListItem("分理处","0"),new CListItem("分公司","1"),new CListItem("所有","")};
-            ExtensionMethod.BindLookUpEdit(this.txtSType, ExtensionMethod.DataSourceType.CListItem, cs, null, "", "", "网点类型", false, "", true, "", null);
+            this.txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, cs, null, "", "", "网点类型", false, "", true, "", null);
             this.txtSendDate1.Text = DateTime.Now.ToString("yyyy-MM-dd");
             this.txtSendDate2.Text = DateTime.Now.ToString("yyyy-MM-dd");
             this.txtSearchType.SelectedIndex = 0;
@@ -242,7 +242,7 @@ namespace Zendator.LMS.UI
             string cmdText = GetConditionSql();
 
             
-            systime = StringExtensionMethod.ToDateTime(this.txtSendDate2.Text);
+            systime = this.txtSendDate2.Text.ToDateTime();
 
             string sqltxt = "";
 

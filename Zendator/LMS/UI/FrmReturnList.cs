@@ -161,7 +161,7 @@ namespace Zendator.LMS.UI
             this.txtSendDate1.Text = DateTime.Now.AddDays(-31).ToString("yyyy-MM-dd");
             this.txtSendDate2.Text = DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd");
 
-            ExtensionMethod.BindLookUpEdit(txtStationType, ExtensionMethod.DataSourceType.CListItem, new CListItem[]
+            txtStationType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[]
             {
                 new CListItem("到货","0"),
                 new CListItem("发货","1")

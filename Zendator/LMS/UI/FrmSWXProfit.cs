@@ -42,7 +42,7 @@ namespace Zendator.LMS.UI
             // The date comes from the database server, so the default range follows server time,
             // not the client clock. The yyyy-MM-dd text is parsed back into a DateTime at
             // midnight.
-            this.systime = StringExtensionMethod.ToDateTime(CallerFactory<ICityListService>.Instance.SqlTable("select convert(varchar(10),getdate(),121) ").Rows[0][0].ToString());
+            this.systime = (CallerFactory<ICityListService>.Instance.SqlTable("select convert(varchar(10),getdate(),121) ").Rows[0][0].ToString()).ToDateTime();
 
             // Default range is the whole previous month. For a server date of 2024-03-15 this
             // gives 2024-02-01 to 2024-02-29. Line 49 reaches the last day by going to the first

@@ -209,11 +209,11 @@ namespace Zendator.LMS.UI
             DataTable list = CallerFactory<ISCardDownloadService>.Instance.SqlTable(sqlSelect);
             if (list.Rows.Count > 0)
             {
-                NewDate = StringExtensionMethod.ToDateTime(list.Rows[0]["NewDate"].ToString());
+                NewDate = list.Rows[0]["NewDate"].ToString().ToDateTime();
             }
             else
             {
-                NewDate = StringExtensionMethod.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd"));
+                NewDate = DateTime.Now.ToString("yyyy-MM-dd").ToDateTime();
             }
             txtSendDate1.Text = DateTime.Now.ToString("yyyy-MM-dd");
             txtSendDate2.Text = DateTime.Now.ToString("yyyy-MM-dd");

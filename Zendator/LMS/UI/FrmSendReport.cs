@@ -297,15 +297,15 @@ namespace Zendator.LMS.UI
                 if (txtDateType.Text == "考核时间")
                 {
                     strSqlCondition = conditionsql + " and S_YSDate  >=  '" +
-                     StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                     + "' AND S_YSDate  <  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                     txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                     + "' AND S_YSDate  <  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                      + "'";
                 }
                 else
                 {
                     strSqlCondition = conditionsql + " and SendDate  >=  '" +
-                       StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                       + "' AND SendDate  <  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                       txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                       + "' AND SendDate  <  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                        + "'";
                 }
                 
@@ -335,7 +335,7 @@ namespace Zendator.LMS.UI
             winGridView1.AddColumnAlias("HJ", "合计");
             // The end must be strictly later than the start, so an equal start and end are
             // rejected as well.
-            if ((StringExtensionMethod.ToDateTime(txtSendDate2.Text) <= StringExtensionMethod.ToDateTime(txtSendDate1.Text)))
+            if ((txtSendDate2.Text.ToDateTime() <= txtSendDate1.Text.ToDateTime()))
             {
                 MessageDxUtil.ShowTips("截止日期不能小于开始日期");
                 return;
@@ -360,12 +360,12 @@ namespace Zendator.LMS.UI
                 // here are open at the start and closed at the end (> start, <= end), unlike the
                 // >= / < ranges used elsewhere.
                 dtconditionsql = " State not in ('作废') and (SendToSecDate is null and HQOutDate  >  '" +
-                       StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                    + "' AND HQOutDate  <=  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                       txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                    + "' AND HQOutDate  <=  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                     + "') ";
                 dtconditionsql1 = " State not in ('作废') and (SendToSecDate is not null and SendToSecDate  >  '" +
-                       StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                    + "' AND SendToSecDate  <=  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                       txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                    + "' AND SendToSecDate  <=  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                     + "') ";
                 // Each bill's carriage lands in exactly one bucket, decided by the origin station
                 // b and the destination d. ZHL is origin type 0 to an in-province destination. ZZL
@@ -441,17 +441,17 @@ namespace Zendator.LMS.UI
                 // and sorted goods by SortingDate. This keeps the two halves of the union all
                 // disjoint. Both halves also require ReciveState T or Y.
                 dtconditionsql = " and HQInDate  >=  '" +
-                       StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                    + "' AND HQInDate  <  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                       txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                    + "' AND HQInDate  <  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                     + "' and SortingDate is null and ReciveState in('T','Y') ";
                 dtconditionsql1 = " and SortingDate  >=  '" +
-                       StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd HH:mm:ss")
-                    + "' AND SortingDate  <  '" + StringExtensionMethod.ToDateTime(txtSendDate2.Text).ToString("yyyy-MM-dd HH:mm:ss")
+                       txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
+                    + "' AND SortingDate  <  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                     + "' and ReciveState in('T','Y') ";
                 // The received-time query is assigned only inside this check on the start day.
                 // When the check fails, fieldList stays as the empty string it was initialised to,
                 // and that empty string is what gets passed to SqlTable below.
-                if (StringExtensionMethod.ToDateTime(StringExtensionMethod.ToDateTime(txtSendDate1.Text).ToString("yyyy-MM-dd")) >= StringExtensionMethod.ToDateTime("2021-05-14"))
+                if (txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd").ToDateTime() >= "2021-05-14".ToDateTime())
                 {
                     // The carriage comes from the truck detail row when one is joined and has a
                     // value, otherwise from the bill. For example, m.Carriage null with
@@ -575,11 +575,11 @@ namespace Zendator.LMS.UI
             // Compute returns DBNull when there are no rows, and ToDecimal with default 0 turns
             // that into 0. Each label carries its own number, so a ZHL sum of 1500 shows as
             // "正货量1500".
-            decimal coun = StringExtensionMethod.ToDecimal(dtinfo.Compute("sum(ZHL)", "").ToString(), 0);
-            decimal qscoun = StringExtensionMethod.ToDecimal(dtinfo.Compute("sum(ZZL)", "").ToString(), 0);
-            decimal fpcoun = StringExtensionMethod.ToDecimal(dtinfo.Compute("sum(FCL)", "").ToString(), 0);
-            decimal kycoun = StringExtensionMethod.ToDecimal(dtinfo.Compute("sum(SWL)", "").ToString(), 0);
-            decimal kfcoun = StringExtensionMethod.ToDecimal(dtinfo.Compute("sum(KFL)", "").ToString(), 0);
+            decimal coun = dtinfo.Compute("sum(ZHL)", "").ToString().ToDecimal(0);
+            decimal qscoun = dtinfo.Compute("sum(ZZL)", "").ToString().ToDecimal(0);
+            decimal fpcoun = dtinfo.Compute("sum(FCL)", "").ToString().ToDecimal(0);
+            decimal kycoun = dtinfo.Compute("sum(SWL)", "").ToString().ToDecimal(0);
+            decimal kfcoun = dtinfo.Compute("sum(KFL)", "").ToString().ToDecimal(0);
             table.Rows.Add("正货量" + coun, coun);
             table.Rows.Add("中转量" + qscoun, qscoun);
             table.Rows.Add("返程量" + fpcoun, fpcoun);
@@ -685,13 +685,13 @@ namespace Zendator.LMS.UI
             info.FreightName = dr["货名"].ToString();
             info.Pack = dr["包装"].ToString();
             // Numeric cells that cannot be parsed become 0 instead of failing the row.
-            info.FreightNum = StringExtensionMethod.ToInt32(dr["件数"].ToString(), 0);
+            info.FreightNum = dr["件数"].ToString().ToInt32(0);
             info.Weight =StringExtensionMethod.ToDecimal (dr["重量"].ToString(), 0);
             info.Bulk = StringExtensionMethod.ToDecimal (dr["体积"].ToString(), 0);
             info.GoodsType = dr["货物类型(取值3种:空，轻货，重货)"].ToString();
             info.Memo = dr["备注"].ToString();
             info.State = dr["货物状态"].ToString();
-            info.PrintTimes = StringExtensionMethod.ToInt32(dr["打印次数"].ToString(), 0);
+            info.PrintTimes = dr["打印次数"].ToString().ToInt32(0);
             info.BillType = dr["票种:0手工1微机,2移动"].ToString();
             info.RelationBillID = dr["相关联票号"].ToString();
             info.BillProperty = dr["票据属性，0正常票，1返程票，2回单票"].ToString();
@@ -830,11 +830,11 @@ namespace Zendator.LMS.UI
 
         private void txtDateType_EditValueChanged(object sender, EventArgs e)
         {
-            DateTime dt1 = StringExtensionMethod.ToDateTime(txtSendDate1.Text);
+            DateTime dt1 = txtSendDate1.Text.ToDateTime();
             // Switching basis keeps each day but moves the time part: 08:00 for received and out
             // time, 00:00 for the others. For example, 2 at 08:00 becomes 2 at 00:00.
             txtSendDate1.Text = dt1.ToString("yyyy-MM-dd") + ((txtDateType.Text == "入库时间" || txtDateType.Text == "出库时间") ? " 08:00" : " 00:00");
-            dt1 = StringExtensionMethod.ToDateTime(txtSendDate2.Text);
+            dt1 = txtSendDate2.Text.ToDateTime();
             txtSendDate2.Text = dt1.ToString("yyyy-MM-dd") + ((txtDateType.Text == "入库时间" || txtDateType.Text == "出库时间") ? " 08:00" : " 00:00");
         }
     }

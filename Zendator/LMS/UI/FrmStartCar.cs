@@ -205,7 +205,7 @@ namespace Zendator.LMS.UI
             entity1.Driver = txtDriver.EditValue.ToString();//靠车
             entity1.DriverPhone = txtTel.Text.Trim();
             // Text that is not a number becomes a truck fee of 0.
-            entity1.TruckFee = StringExtensionMethod.ToDecimal(txtCarCost.Text, 0);
+            entity1.TruckFee = txtCarCost.Text.ToDecimal(0);
             entity1.SendStation = this.SendStation;
             entity1.BalanceType = txtPayment.Text;
 
@@ -228,7 +228,7 @@ namespace Zendator.LMS.UI
             // Dittoamount is never changed after being set to 0, so the balance carriage sent is
             // always 0.
             entity1.BalanceCarriage = Dittoamount;//电子执行量
-            entity1.FeeTotal = StringExtensionMethod.ToDecimal(sumCarriage, 0);
+            entity1.FeeTotal = sumCarriage.ToDecimal(0);
             entity1.Remark = txtMemo.Text;
 
 
@@ -264,7 +264,7 @@ namespace Zendator.LMS.UI
             dicother.Add("@WorkerNum", iWorkerNum.ToString());
             dicother.Add("@WorkgroupID", lblUnloadGroupID.Text);
             // A fee label that cannot be parsed is sent as 0.
-            dicother.Add("@FactUnloadFee", StringExtensionMethod.ToDecimal(lblUnLoadFee.Text, 0).ToString());
+            dicother.Add("@FactUnloadFee", lblUnLoadFee.Text.ToDecimal(0).ToString());
 
             dicother.Add("@UnLoadType", UnLoadType);
             dicother.Add("@EndStation", EndStationID);

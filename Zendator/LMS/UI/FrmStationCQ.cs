@@ -193,7 +193,7 @@ namespace Zendator.LMS.UI
                 new CListItem("分公司", "1")
             };
 
-            ExtensionMethod.BindLookUpEdit(txtStype, ExtensionMethod.DataSourceType.CListItem, sendStations, null, "", "", "网点类型", false, "", true, "", null);
+            txtStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, sendStations, null, "", "", "网点类型", false, "", true, "", null);
             if (!(base.LoginUserInfo.SType == -1))
             {
                 this.txtStype.EditValue = base.LoginUserInfo.SType;

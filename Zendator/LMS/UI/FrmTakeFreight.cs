@@ -464,8 +464,8 @@ namespace Zendator.LMS.UI
                 {
                     // Today is cut to a date string and parsed back, so time of day is ignored.
                     // Before date, the button is left unchanged.
-                    DateTime dtNow = StringExtensionMethod.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-dd"));
-                    if (dtNow >= StringExtensionMethod.ToDateTime(date))
+                    DateTime dtNow = System.DateTime.Now.ToString("yyyy-MM-dd").ToDateTime();
+                    if (dtNow >= date.ToDateTime())
                     {
                         if (state == "已提")
                             this.btnApply.Enabled = false;

@@ -124,7 +124,7 @@ namespace Zendator.LMS.UI
                    new CListItem("省外分理处", "7"),
                    new CListItem("省外分公司", "8"),
                    new CListItem("所有", "")};
-            ExtensionMethod.BindLookUpEdit(txtEndStype, ExtensionMethod.DataSourceType.CListItem, dictItem, null, "", "", "网点类型", false, "", true, "", null);
+            txtEndStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, dictItem, null, "", "", "网点类型", false, "", true, "", null);
             txtHQStation.CustomSType = "-1";
             txtHQStation.BindData();
             txtHQStation.CustomStationValue = LoginUserInfo.BelongHQ;

@@ -79,7 +79,7 @@ namespace Zendator.LMS.UI
             lblZZSHF.Text = dtList.Compute("Sum(SelSHF)", "").ToString();
             // Shown goods payment nets out pickup insurance, so 500 collected with 20 insurance
             // displays 480; the total above adds the 20 back.
-            lblDSMoney.Text = (StringExtensionMethod.ToDecimal(dtList.Compute("Sum(SelDSMoney)", "").ToString()) - StringExtensionMethod.ToDecimal(dtList.Compute("Sum(SelTFBF)", "").ToString())).ToString();
+            lblDSMoney.Text = (dtList.Compute("Sum(SelDSMoney)", "").ToString().ToDecimal() - dtList.Compute("Sum(SelTFBF)", "").ToString().ToDecimal()).ToString();
             lblTFBF.Text = dtList.Compute("Sum(SelTFBF)", "").ToString();
             lblDSCommision.Text = dtList.Compute("Sum(SelCommision)", "").ToString(); ;
             if (opertype == "SH")

@@ -193,7 +193,7 @@ namespace Zendator.LMS.UI
             objArray1[1] = new MELNEMEX.Framework.Commons.CListItem("应收日报", "应收日报");
             objArray1[2] = new MELNEMEX.Framework.Commons.CListItem("应打营业款", "应打营业款");
             objArray1[3] = new MELNEMEX.Framework.Commons.CListItem("财务应收日报", "财务应收日报");
-            ExtensionMethod.BindLookUpEdit(this.txtTAccountReport, ExtensionMethod.DataSourceType.CListItem, objArray1, null, "", "", "", false, "", true, "调账报表", null);
+            this.txtTAccountReport.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, objArray1, null, "", "", "", false, "", true, "调账报表", null);
 
             List<CityListInfo> citylists = CallerFactory<ICityListService>.Instance.Find("IsDisplay='1'");
             for (int i = 0; i < citylists.Count; i++)

@@ -571,7 +571,7 @@ namespace Zendator.LMS.UI
             sInfo.StationID = dr["网点编码"].ToString();
             sInfo.StationName = dr["网点名称"].ToString();
             sInfo.ProvinceID = dr["所属省份"].ToString();
-            sInfo.SType = StringExtensionMethod.ToInt32(dr["网点类型"].ToString(), 0);
+            sInfo.SType = dr["网点类型"].ToString().ToInt32(0);
             sInfo.BelongHQ = dr["所属分拣中心"].ToString();
             sInfo.Address = dr["详细地址"].ToString();
             sInfo.Tel = dr["网点电话"].ToString();
@@ -585,10 +585,10 @@ namespace Zendator.LMS.UI
             sInfo.IsBackBill = dr["是否收到货"].ToString();
             sInfo.IfDiscount = dr["是否有回扣"].ToString();
             sInfo.DiscountType = dr["回扣方式"].ToString();
-            sInfo.DiscountPrice = StringExtensionMethod.ToDecimal(dr["回扣单价"].ToString(), 0);
-            sInfo.DiscountRate = StringExtensionMethod.ToDecimal(dr["回扣比率"].ToString(), 0);
+            sInfo.DiscountPrice = dr["回扣单价"].ToString().ToDecimal(0);
+            sInfo.DiscountRate = dr["回扣比率"].ToString().ToDecimal(0);
             sInfo.Spell = dr["网点拼音"].ToString();
-            sInfo.Distance = StringExtensionMethod.ToInt32(dr["距离"].ToString(), 0);
+            sInfo.Distance = dr["距离"].ToString().ToInt32(0);
             sInfo.FinCode = dr["财务编码"].ToString();
             bResult = CallerFactory<ICityListService>.Instance.Insert(sInfo);
             return bResult;

@@ -139,7 +139,7 @@ namespace Zendator.LMS.UI
             }
 
             CListItem[] items = new CListItem[] { new CListItem("市内分理处", "0"), new CListItem("省内分公司", "5"), new CListItem("省外网点", "6"), new CListItem("所有", "") };
-            ExtensionMethod.BindLookUpEdit(txtStype, ExtensionMethod.DataSourceType.CListItem, items);
+            txtStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, items);
 
             // The inspector filter appears only for this department. Every query branch checks
             // layoutJCY.Visibility, not the department name, so this visibility switch is the one

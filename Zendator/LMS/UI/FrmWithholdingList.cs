@@ -287,11 +287,11 @@ namespace Zendator.LMS.UI
             //包装
             model.Pack = dr["包装"].ToString();
             //件数
-            model.FreightNum = StringExtensionMethod.ToInt32(dr["件数"].ToString(), 0);
+            model.FreightNum = dr["件数"].ToString().ToInt32(0);
             //重量
-            model.Weight = StringExtensionMethod.ToDecimal(dr["重量"].ToString(), 0);
+            model.Weight = dr["重量"].ToString().ToDecimal(0);
             //体积
-            model.Bulk = StringExtensionMethod.ToDecimal(dr["体积"].ToString(), 0);
+            model.Bulk = dr["体积"].ToString().ToDecimal(0);
             //货物类型(取值3种:空，轻货，重货)
             model.GoodsType = dr["货物类型(取值3种:空，轻货，重货)"].ToString();
             //备注
@@ -299,7 +299,7 @@ namespace Zendator.LMS.UI
             //货物状态
             model.State = dr["货物状态"].ToString();
             //打印次数
-            model.PrintTimes = StringExtensionMethod.ToInt32(dr["打印次数"].ToString(), 0);
+            model.PrintTimes = dr["打印次数"].ToString().ToInt32(0);
             //票种:0手工1微机,2移动
             model.BillType = dr["票种:0手工1微机,2移动"].ToString();
             //相关联票号
@@ -307,27 +307,27 @@ namespace Zendator.LMS.UI
             //票据属性，0正常票，1返程票，2回单票
             model.BillProperty = dr["票据属性，0正常票，1返程票，2回单票"].ToString();
             //运费
-            model.Carriage = StringExtensionMethod.ToDecimal(dr["运费"].ToString(),0);
+            model.Carriage = dr["运费"].ToString().ToDecimal(0);
             //运费方式
             model.Payment = dr["运费方式"].ToString();           
             //送货费
-            model.SHFValue =StringExtensionMethod.ToDecimal( dr["送货费"].ToString(),0);
+            model.SHFValue =dr["送货费"].ToString().ToDecimal(0);
             //送货费方式
             model.SHFPay = dr["送货费方式"].ToString();
             //保价
-            model.FreightValue = StringExtensionMethod.ToDecimal(dr["保价"].ToString(), 0);
+            model.FreightValue = dr["保价"].ToString().ToDecimal(0);
             //保价率
-            model.BFRate = StringExtensionMethod.ToDecimal(dr["保价率"].ToString(), 0);
+            model.BFRate = dr["保价率"].ToString().ToDecimal(0);
             //保费
-            model.BFValue = StringExtensionMethod.ToDecimal(dr["保费"].ToString(), 0);
+            model.BFValue = dr["保费"].ToString().ToDecimal(0);
             //代收款
-            model.Commision = StringExtensionMethod.ToDecimal(dr["代收款"].ToString(), 0);
+            model.Commision = dr["代收款"].ToString().ToDecimal(0);
             //短途费
-            model.XXFValue = StringExtensionMethod.ToDecimal(dr["短途费"].ToString(), 0);
+            model.XXFValue = dr["短途费"].ToString().ToDecimal(0);
             //发票类型（取值3种:空，普通，增值）
             model.TaxType = dr["发票类型(取值3种: 空，普通，增值)"].ToString();
             //税金
-            model.TaxValue = StringExtensionMethod.ToDecimal(dr["税金"].ToString(), 0);
+            model.TaxValue = dr["税金"].ToString().ToDecimal(0);
             //制单员
             model.FillName = dr["制单员"].ToString();
             //制单日期

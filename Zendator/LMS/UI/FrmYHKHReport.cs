@@ -136,7 +136,7 @@ namespace Zendator.LMS.UI
         /// </summary>
         private void InitDictItem()
         {
-            ExtensionMethod.BindLookUpEdit(txtSType, ExtensionMethod.DataSourceType.CListItem, new CListItem[] { new CListItem("所有", ""), new CListItem("分理处", "0"), new CListItem("分公司", "1") }, null, "", "", "状态", false, "", true, "", null);
+            txtSType.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, new CListItem[] { new CListItem("所有", ""), new CListItem("分理处", "0"), new CListItem("分公司", "1") }, null, "", "", "状态", false, "", true, "", null);
             txtSenddate1.Text = txtSenddate2.Text = DateTime.Now.ToString("yyyy-MM-dd");
 
             if (LoginUserInfo.SType != -1)
@@ -271,11 +271,11 @@ namespace Zendator.LMS.UI
                 winGridView1.DisplayColumns = "EAddress,TimeLimitLeftGoods";
                 do
                 {
-                    strSql = strSql + ",sum(Case when CONVERT(varchar(10),TicketTime,121)='" + StringExtensionMethod.ToDateTime(d1).ToString("yyyy-MM-dd") + "' then a.carriage else 0 end) as '" + d1.Replace("'", "''") + "'";
+                    strSql = strSql + ",sum(Case when CONVERT(varchar(10),TicketTime,121)='" + d1.ToDateTime().ToString("yyyy-MM-dd") + "' then a.carriage else 0 end) as '" + d1.Replace("'", "''") + "'";
                     winGridView1.DisplayColumns = winGridView1.DisplayColumns + "," + d1 ;
-                    d1 = StringExtensionMethod.ToDateTime(d1).AddDays(1).ToString("yyyy-MM-dd");
+                    d1 = d1.ToDateTime().AddDays(1).ToString("yyyy-MM-dd");
                 }
-                while (StringExtensionMethod.ToDateTime(d1) <= StringExtensionMethod.ToDateTime(txtSenddate2.Text));
+                while (d1.ToDateTime() <= txtSenddate2.Text.ToDateTime());
 
                 strSql = strSql + " from TFin_TicketHQLeftDetail a left join V_FreightInfo b on a.billid=b.billid left join TM_CityList c on b.EndStation=c.StationID where convert(varchar(10),TicketTime,121)>='" + txtSenddate1.Text.Replace("'", "''") + "' and convert(varchar(10),TicketTime,121)<='" + txtSenddate2.Text.Replace("'", "''") + "' and " + sql;
                 strSql = strSql + " group by EAddress,TimeLimitLeftGoods";
@@ -304,9 +304,9 @@ namespace Zendator.LMS.UI
                     do
                     {
                         this.winGridView1.gridView1.Columns[d1.ToUpper()].SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
-                        d1 = StringExtensionMethod.ToDateTime(d1).AddDays(1).ToString("yyyy-MM-dd");
+                        d1 = d1.ToDateTime().AddDays(1).ToString("yyyy-MM-dd");
                     }
-                    while (StringExtensionMethod.ToDateTime(d1) <= StringExtensionMethod.ToDateTime(txtSenddate2.Text));
+                    while (d1.ToDateTime() <= txtSenddate2.Text.ToDateTime());
                 }
                 else if (txtSearchType.Text == "明细查询")
                 {
@@ -395,27 +395,27 @@ namespace Zendator.LMS.UI
             entity.EPhone = dr["收货电话"].ToString();
             entity.FreightName = dr["货名"].ToString();
             entity.Pack = dr["包装"].ToString();
-            entity.FreightNum = StringExtensionMethod.ToInt32(dr["件数"].ToString(), 0);
-            entity.Weight = StringExtensionMethod.ToDecimal(dr["重量"].ToString(), 0);
-            entity.Bulk = StringExtensionMethod.ToDecimal(dr["体积"].ToString(), 0);
+            entity.FreightNum = dr["件数"].ToString().ToInt32(0);
+            entity.Weight = dr["重量"].ToString().ToDecimal(0);
+            entity.Bulk = dr["体积"].ToString().ToDecimal(0);
             entity.GoodsType = dr["货物类型(取值3种:空，轻货，重货)"].ToString();
             entity.Memo = dr["备注"].ToString();
             entity.State = dr["货物状态"].ToString();
-            entity.PrintTimes = StringExtensionMethod.ToInt32(dr["打印次数"].ToString(), 0);
+            entity.PrintTimes = dr["打印次数"].ToString().ToInt32(0);
             entity.BillType = dr["票种:0手工1微机,2移动"].ToString();
             entity.RelationBillID = dr["相关联票号"].ToString();
             entity.BillProperty = dr["票据属性，0正常票，1返程票，2回单票"].ToString();
-            entity.Carriage = StringExtensionMethod.ToDecimal(dr["运费"].ToString(), 0);
+            entity.Carriage = dr["运费"].ToString().ToDecimal(0);
             entity.Payment = dr["运费方式"].ToString();
-            entity.SHFValue = StringExtensionMethod.ToDecimal(dr["送货费"].ToString(), 0);
+            entity.SHFValue = dr["送货费"].ToString().ToDecimal(0);
             entity.SHFPay = dr["送货费方式"].ToString();
-            entity.FreightValue = StringExtensionMethod.ToDecimal(dr["保价"].ToString(), 0);
-            entity.BFRate = StringExtensionMethod.ToDecimal(dr["保价率"].ToString(), 0);
-            entity.BFValue = StringExtensionMethod.ToDecimal(dr["保费"].ToString(), 0);
-            entity.Commision = StringExtensionMethod.ToDecimal(dr["代收款"].ToString(), 0);
-            entity.XXFValue = StringExtensionMethod.ToDecimal(dr["短途费"].ToString(), 0);
+            entity.FreightValue = dr["保价"].ToString().ToDecimal(0);
+            entity.BFRate = dr["保价率"].ToString().ToDecimal(0);
+            entity.BFValue = dr["保费"].ToString().ToDecimal(0);
+            entity.Commision = dr["代收款"].ToString().ToDecimal(0);
+            entity.XXFValue = dr["短途费"].ToString().ToDecimal(0);
             entity.TaxType = dr["发票类型(取值3种: 空，普通，增值)"].ToString();
-            entity.TaxValue = StringExtensionMethod.ToDecimal(dr["税金"].ToString(), 0);
+            entity.TaxValue = dr["税金"].ToString().ToDecimal(0);
             entity.FillName = dr["制单员"].ToString();
             if (DateTime.TryParse(dr["制单日期"].ToString(), out dt) && dt > sendDate)
             {

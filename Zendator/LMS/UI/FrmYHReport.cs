@@ -213,7 +213,7 @@ namespace Zendator.LMS.UI
                     // ZB arrives as text such as "12.5%". The percent sign is stripped and the
                     // number compared with KHRatio. With ZB "12.5%" and KHRatio "10", 12.5 > 10,
                     // so the cell turns red. Text that does not parse counts as 0.
-                    if (StringExtensionMethod.ToDecimal(ZhanBi, 0) > StringExtensionMethod.ToDecimal(KHBili, 0))
+                    if (ZhanBi.ToDecimal(0) > KHBili.ToDecimal(0))
                     {
                         e.Appearance.BackColor = Color.Red;
                     }

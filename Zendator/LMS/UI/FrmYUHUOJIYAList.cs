@@ -146,10 +146,10 @@ namespace Zendator.LMS.UI
                                                   ,new CListItem("落货开发", "3")
                                                   ,new CListItem("所有", "")
                                              };
-            ExtensionMethod.BindLookUpEdit(this.txtStartStype, ExtensionMethod.DataSourceType.CListItem, stype, null,
+            this.txtStartStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, stype, null,
                                        "", "", "网点类型", false, "", true, "", null);
 
-            ExtensionMethod.BindLookUpEdit(this.txtEndStype, ExtensionMethod.DataSourceType.CListItem, stype, null,
+            this.txtEndStype.BindLookUpEdit(ExtensionMethod.DataSourceType.CListItem, stype, null,
                                     "", "", "网点类型", false, "", true, "", null);
             // The change handlers are called directly so that both station pickers are bound with
             // the initial type filter before the first search.

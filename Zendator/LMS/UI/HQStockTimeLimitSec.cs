@@ -124,7 +124,7 @@ namespace Zendator.LMS.UI
             pubdate = row["ExpectOutDate"].ToString();
             // An empty due date never marks a row. Any due date earlier than now turns the whole
             // row's text red as overdue.
-            if (pubdate != "" && StringExtensionMethod.ToDateTime(pubdate) < DateTime.Now)
+            if (pubdate != "" && pubdate.ToDateTime() < DateTime.Now)
             {
                 e.Appearance.ForeColor = Color.Red;
             }
@@ -186,7 +186,7 @@ namespace Zendator.LMS.UI
                     // stored as midnight at the start of the 10th therefore shows as the 9th, the
                     // last full day the shipment may stay. A value with any later time on the 10th
                     // still shows as the 10th.
-                    e.DisplayText = StringExtensionMethod.ToDateTime(e.Value.ToString()).AddMinutes(-1).ToString("yyyy-MM-dd");
+                    e.DisplayText = e.Value.ToString().ToDateTime().AddMinutes(-1).ToString("yyyy-MM-dd");
                 }
             }
 
@@ -618,27 +618,27 @@ namespace Zendator.LMS.UI
             entity.FreightName = dr["货名"].ToString();
             entity.Pack = dr["包装"].ToString();
             // Numeric cells that are blank or not numbers become 0.
-            entity.FreightNum = StringExtensionMethod.ToInt32(dr["件数"].ToString(), 0);
-            entity.Weight = StringExtensionMethod.ToDecimal(dr["重量"].ToString(), 0);
-            entity.Bulk = StringExtensionMethod.ToDecimal(dr["体积"].ToString(), 0);
+            entity.FreightNum = dr["件数"].ToString().ToInt32(0);
+            entity.Weight = dr["重量"].ToString().ToDecimal(0);
+            entity.Bulk = dr["体积"].ToString().ToDecimal(0);
             entity.GoodsType = dr["货物类型(取值3种:空，轻货，重货)"].ToString();
             entity.Memo = dr["备注"].ToString();
             entity.State = dr["货物状态"].ToString();
-            entity.PrintTimes = StringExtensionMethod.ToInt32(dr["打印次数"].ToString(), 0);
+            entity.PrintTimes = dr["打印次数"].ToString().ToInt32(0);
             entity.BillType = dr["票种:0手工1微机,2移动"].ToString();
             entity.RelationBillID = dr["相关联票号"].ToString();
             entity.BillProperty = dr["票据属性，0正常票，1返程票，2回单票"].ToString();
-            entity.Carriage = StringExtensionMethod.ToDecimal(dr["运费"].ToString(), 0);
+            entity.Carriage = dr["运费"].ToString().ToDecimal(0);
             entity.Payment = dr["运费方式"].ToString();
-            entity.SHFValue = StringExtensionMethod.ToDecimal(dr["送货费"].ToString(), 0);
+            entity.SHFValue = dr["送货费"].ToString().ToDecimal(0);
             entity.SHFPay = dr["送货费方式"].ToString();
-            entity.FreightValue = StringExtensionMethod.ToDecimal(dr["保价"].ToString(), 0);
-            entity.BFRate = StringExtensionMethod.ToDecimal(dr["保价率"].ToString(), 0);
-            entity.BFValue = StringExtensionMethod.ToDecimal(dr["保费"].ToString(), 0);
-            entity.Commision = StringExtensionMethod.ToDecimal(dr["代收款"].ToString(), 0);
-            entity.XXFValue = StringExtensionMethod.ToDecimal(dr["短途费"].ToString(), 0);
+            entity.FreightValue = dr["保价"].ToString().ToDecimal(0);
+            entity.BFRate = dr["保价率"].ToString().ToDecimal(0);
+            entity.BFValue = dr["保费"].ToString().ToDecimal(0);
+            entity.Commision = dr["代收款"].ToString().ToDecimal(0);
+            entity.XXFValue = dr["短途费"].ToString().ToDecimal(0);
             entity.TaxType = dr["发票类型(取值3种: 空，普通，增值)"].ToString();
-            entity.TaxValue = StringExtensionMethod.ToDecimal(dr["税金"].ToString(), 0);
+            entity.TaxValue = dr["税金"].ToString().ToDecimal(0);
             entity.FillName = dr["制单员"].ToString();
             if (DateTime.TryParse(dr["制单日期"].ToString(), out tryDate) && tryDate > minDate)
             {

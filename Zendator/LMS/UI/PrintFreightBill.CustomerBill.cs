@@ -687,7 +687,7 @@ namespace Zendator.LMS.UI
                         lo.ADD_PRINT_RECT(230, 2, 270, 63, 0, 2);
                         // On consignee-paid bills, the freight line on pick-up slips includes
                         // insurance. Example: 145 + 3 prints "提付 148.00元".
-                        lo.ADD_PRINT_TEXT(237, 43, 117, 25, info.Payment + " " + (MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(yf.ToString(), 0) + (info.Payment == "提付" ? info.BFValue : 0)).ToString("f2") + "元");
+                        lo.ADD_PRINT_TEXT(237, 43, 117, 25, info.Payment + " " + (yf.ToString().ToDecimal(0) + (info.Payment == "提付" ? info.BFValue : 0)).ToString("f2") + "元");
                         lo.SET_PRINT_TEXT_STYLE(23, "黑体", 10, 0, 0, 0, 1);
                         lo.ADD_PRINT_TEXT(255, 6, 64, 25, "送货费:");
                         lo.SET_PRINT_TEXT_STYLE(24, "黑体", 10, 0, 0, 0, 1);
@@ -835,7 +835,7 @@ namespace Zendator.LMS.UI
                         lo.ADD_PRINT_TEXT(198, 5, 64, 25, "运费:");
                         lo.SET_PRINT_TEXT_STYLE(21, "黑体", 10, 0, 0, 0, 1);
                         lo.ADD_PRINT_RECT(189, 2, 270, 50, 0, 2);
-                        lo.ADD_PRINT_TEXT(198, 43, 115, 25, info.Payment + " " + (MELNEMEX.Framework.Commons.StringExtensionMethod.ToDecimal(yf.ToString(), 0) + (info.Payment == "提付" ? info.BFValue : 0)).ToString("f2") + "元");
+                        lo.ADD_PRINT_TEXT(198, 43, 115, 25, info.Payment + " " + (yf.ToString().ToDecimal(0) + (info.Payment == "提付" ? info.BFValue : 0)).ToString("f2") + "元");
                         lo.SET_PRINT_TEXT_STYLE(23, "黑体", 10, 0, 0, 0, 1);
                         lo.ADD_PRINT_TEXT(222, 5, 64, 25, "送货费:");
                         lo.SET_PRINT_TEXT_STYLE(24, "黑体", 10, 0, 0, 0, 1);
