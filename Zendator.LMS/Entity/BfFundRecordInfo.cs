@@ -28,7 +28,7 @@ namespace Zendator.LMS.Entity
         /// <summary>
         /// 金额
         /// </summary>
-        private decimal m_SumMoney = new decimal(0);
+        private decimal m_SumMoney = 0M;
         /// <summary>
         /// 关联账单
         /// </summary>

@@ -89,7 +89,7 @@ namespace Zendator.LMS.Entity
 		/// Stored as decimal so currency sums and differences keep exact cents; 10.10 + 0.20 gives
 		/// exactly 10.30.
 		/// </summary>
-		private decimal m_AllCarriage = new decimal(0);
+		private decimal m_AllCarriage = 0M;
         /// <summary>
         /// 总运费
         /// </summary>
@@ -100,7 +100,7 @@ namespace Zendator.LMS.Entity
 			get{return m_AllCarriage;}
 		}
 		
-		private decimal m_ZZCarriage = new decimal(0);
+		private decimal m_ZZCarriage = 0M;
         /// <summary>
         /// 直转运费
         /// </summary>
@@ -111,7 +111,7 @@ namespace Zendator.LMS.Entity
 			get{return m_ZZCarriage;}
 		}
 		
-		private decimal m_DZMoney = new decimal(0);
+		private decimal m_DZMoney = 0M;
         /// <summary>
         /// 代收款
         /// </summary>
@@ -122,7 +122,7 @@ namespace Zendator.LMS.Entity
 			get{return m_DZMoney;}
 		}
 		
-		private decimal m_DSMoney = new decimal(0);
+		private decimal m_DSMoney = 0M;
         /// <summary>
         /// 到付金额
         /// </summary>
@@ -137,7 +137,7 @@ namespace Zendator.LMS.Entity
 		/// Fees and adjustments are held separately from the amounts they relate to; nothing in
 		/// this class adds or checks them against each other.
 		/// </summary>
-		private decimal m_Zzshf = new decimal(0);
+		private decimal m_Zzshf = 0M;
         /// <summary>
         /// 直转手续费
         /// </summary>
@@ -148,7 +148,7 @@ namespace Zendator.LMS.Entity
 			get{return m_Zzshf;}
 		}
 		
-		private decimal m_Tfbf = new decimal(0);
+		private decimal m_Tfbf = 0M;
         /// <summary>
         /// 退费补费
         /// </summary>
@@ -200,7 +200,7 @@ namespace Zendator.LMS.Entity
 			get{return m_YFBackOper;}
 		}
 		
-		private decimal m_DSCommision = new decimal(0);
+		private decimal m_DSCommision = 0M;
         /// <summary>
         /// 代收手续费
         /// </summary>

@@ -118,7 +118,7 @@ namespace Zendator.LMS.Entity
 		/// Carrier charges default to 0; a record never filled in still serializes with zero
 		/// amounts, not missing ones.
 		/// </summary>
-		private decimal m_ZZCarriage = new decimal(0);
+		private decimal m_ZZCarriage = 0M;
         /// <summary>
         /// 中转运费
         /// </summary>
@@ -129,7 +129,7 @@ namespace Zendator.LMS.Entity
 			get{return m_ZZCarriage;}
 		}
 		
-		private decimal m_ZZDeliver = new decimal(0);
+		private decimal m_ZZDeliver = 0M;
         /// <summary>
         /// 中转提货费
         /// </summary>
@@ -177,7 +177,7 @@ namespace Zendator.LMS.Entity
 			get{return m_AddTime;}
 		}
 		
-		private decimal m_ZZCommision = new decimal(0);
+		private decimal m_ZZCommision = 0M;
         /// <summary>
         /// 中转手续费
         /// </summary>
@@ -218,7 +218,7 @@ namespace Zendator.LMS.Entity
 		/// Per the description this is the collected amount plus the collection fee already
 		/// combined; the class stores the total and does not recompute it from other fields.
 		/// </summary>
-		private decimal m_BillTransferFee = new decimal(0);
+		private decimal m_BillTransferFee = 0M;
         /// <summary>
         /// 快件费(代收货款+代收返款手续费后的总额)
         /// </summary>
@@ -229,7 +229,7 @@ namespace Zendator.LMS.Entity
 			get{return m_BillTransferFee;}
 		}
 		
-		private decimal m_BillFFLSHFValue = new decimal(0);
+		private decimal m_BillFFLSHFValue = 0M;
         /// <summary>
         /// 快件退领返还手续费
         /// </summary>

@@ -47,7 +47,7 @@ namespace Zendator.LMS.Entity
 		/// Both the old and requested fee are kept so the change can be reviewed; with no values
 		/// set both read 0, which cannot be told apart from a real zero fee.
 		/// </summary>
-		private decimal m_OldCommision = new decimal(0);
+		private decimal m_OldCommision = 0M;
         /// <summary>
         /// 原手续费
         /// </summary>
@@ -58,7 +58,7 @@ namespace Zendator.LMS.Entity
 			get{return m_OldCommision;}
 		}
 		
-		private decimal m_NewCommision = new decimal(0);
+		private decimal m_NewCommision = 0M;
         /// <summary>
         /// 申请修改手续费
         /// </summary>

@@ -33,12 +33,12 @@ namespace Zendator.LMS.UI
         //会员信息
         MemberPointListInfo memberPoint = new MemberPointListInfo();
         decimal oldcost, changecost, newcost;
-        decimal PreCarriage = new decimal(0);
-        decimal carriage = new decimal(0);
+        decimal PreCarriage = 0m;
+        decimal carriage = 0m;
         public string BillId = "";
-        decimal OldCarriage = new decimal(0);//修改前的运费(代收款)
+        decimal OldCarriage = 0m;//修改前的运费(代收款)
         string fptype = "";
-        decimal dGKSXF=new decimal(0);
+        decimal dGKSXF=0m;
         int endstation = 0;
         //修改类型
         public FrmBillModifyCost(string type)
@@ -229,7 +229,7 @@ namespace Zendator.LMS.UI
                     oldcost = Convert.ToDecimal(txtOldCost.Text.Trim());
                     changecost = Convert.ToDecimal(txtChangeCost.Text.Trim());
                     newcost = oldcost + changecost;
-                    if (newcost < new decimal(0))
+                    if (newcost < 0m)
                     {
                         txtChangeCost.Text = "";
                         txtNewCost.Text = "0";
@@ -338,7 +338,7 @@ namespace Zendator.LMS.UI
                     oldcost = Convert.ToDecimal(txtOldCost.Text.Trim());
                     changecost = Convert.ToDecimal(txtChangeCost.Text.Trim());
                     newcost = oldcost + changecost;
-                    if (newcost < new decimal(0))
+                    if (newcost < 0m)
                     {
                         txtChangeCost.Text = "";
                         txtNewCost.Text = "0";
@@ -800,7 +800,7 @@ namespace Zendator.LMS.UI
             }
             // A change that parses to 0, including text that does not parse, is rejected. A change
             // must move the value.
-            if (txtChangeCost.Text.Trim().ToDecimal(new decimal(0)) == new decimal(0))
+            if (txtChangeCost.Text.Trim().ToDecimal(0m) == 0m)
             {
                 MessageDxUtil.ShowTips("增减额不能为0");
                 txtChangeCost.Focus();
@@ -856,7 +856,7 @@ namespace Zendator.LMS.UI
                 // Commision plus the change, and it is used only by the cash-on-delivery checks.
                 OldCarriage = Convert.ToDecimal(dt.Rows[0]["Carriage"].ToString()).ToString("f2").ToDecimal(0);
                 oldcost = Convert.ToDecimal(dt.Rows[0]["Commision"].ToString()).ToString("f2").ToDecimal(0);
-                changecost = txtChangeCost.Text.Trim().ToDecimal(new decimal(0));
+                changecost = txtChangeCost.Text.Trim().ToDecimal(0m);
                 newcost = oldcost + changecost;
                 payment = dt.Rows[0]["Payment"].ToString();
                 subcity = dt.Rows[0]["SubCity"].ToString();
@@ -937,8 +937,8 @@ namespace Zendator.LMS.UI
                     {
                         memberPoint.LastPoints = drMember.SumPoints;
                     }
-                    carriage = txtNewCost.Text.Trim().ToDecimal(new decimal(0));
-                    PreCarriage = txtOldCost.Text.Trim().ToDecimal(new decimal(0));                                 
+                    carriage = txtNewCost.Text.Trim().ToDecimal(0m);
+                    PreCarriage = txtOldCost.Text.Trim().ToDecimal(0m);                                 
                     SysConfigInfo mempointconfig = CallerFactory<ISysConfigService>.Instance.FindSingle("ConName='MemberPoints'");
                     if (mempointconfig != null)
                     {

@@ -136,7 +136,7 @@ namespace Zendator.LMS.UI
                     // as 0, so Compute still works on every stage.
                     if (dr.Table.Columns.Contains("EFee"))
                     {
-                        drSelect["EFee"] = dr["EFee"].ToString().ToDecimal(new decimal(0));
+                        drSelect["EFee"] = dr["EFee"].ToString().ToDecimal(0m);
                     }
                     else
                     {
@@ -219,9 +219,9 @@ namespace Zendator.LMS.UI
             {
                 // Assumes e.Value is not null for these columns; database nulls arrive as DBNull,
                 // whose text is empty and converts to 0.
-                if (e.Value.ToString().ToDecimal(new decimal(0)) != new decimal(0))
+                if (e.Value.ToString().ToDecimal(0m) != 0m)
                 {
-                    e.DisplayText = e.Value.ToString().ToDecimal(new decimal(0)).ToString("f0");
+                    e.DisplayText = e.Value.ToString().ToDecimal(0m).ToString("f0");
                 }
                 else
                 {
@@ -231,9 +231,9 @@ namespace Zendator.LMS.UI
             // Volume keeps two decimals. Zero is left blank.
             if (e.Column.FieldName.ToUpper() == "Bulk".ToUpper())
             {
-                if (e.Value.ToString().ToDecimal(new decimal(0)) != new decimal(0))
+                if (e.Value.ToString().ToDecimal(0m) != 0m)
                 {
-                    e.DisplayText = e.Value.ToString().ToDecimal(new decimal(0)).ToString("f2");
+                    e.DisplayText = e.Value.ToString().ToDecimal(0m).ToString("f2");
                 }
                 else
                 {
@@ -303,9 +303,9 @@ namespace Zendator.LMS.UI
             {
                 // The transfer-out ratio is rounded up to a whole percent. A value of 12.3 shows
                 // 13% and 12.0 shows 12%. Zero or negative values keep their default text.
-                if (e.Value.ToString().ToDecimal(new decimal(0)) > new decimal(0))
+                if (e.Value.ToString().ToDecimal(0m) > 0m)
                 {
-                    e.DisplayText = Math.Ceiling(e.Value.ToString().ToDecimal(new decimal(0))) + "%";
+                    e.DisplayText = Math.Ceiling(e.Value.ToString().ToDecimal(0m)) + "%";
                 }
             }
             if (e.Column.FieldName == "YFBackState".ToUpper() || e.Column.FieldName == "HKBackState".ToUpper())
@@ -1008,9 +1008,9 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
             }
             DataTable dtSelect = new DataTable();
             DataRow drSelect;
-            decimal sumWeight = new decimal(0);
-            decimal sumBulk = new decimal(0);
-            decimal BFValue = new decimal(0);
+            decimal sumWeight = 0m;
+            decimal sumBulk = 0m;
+            decimal BFValue = 0m;
             bool hasDel=false;
             DataColumn dcSelct = new DataColumn("ID", System.Type.GetType("System.String"));
             dtSelect.Columns.Add(dcSelct);
@@ -1054,7 +1054,7 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
                     {
                         // The insurance fee is summed only for 提付 rows. For example, two 提付 rows
                         // with fees 5 and 3 plus one 发付 row give 8.
-                        BFValue += dr["bfvalue"].ToString().ToDecimal(new decimal(0));
+                        BFValue += dr["bfvalue"].ToString().ToDecimal(0m);
                     }
                     // Commision, Carriage, SHFValue and RawSHFValue must be numeric.
                     // Convert.ToDecimal throws on an empty or DBNull value.
@@ -1177,7 +1177,7 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
                 }
                 // A picked-up bill with no collection amount may be returned only for the payment
                 // types 发付, 月结 and 提付.
-                if (dtstate.Rows[0]["state"].ToString() == FreightState.GetDescription(FreightState.States.Taked) && dtstate.Rows[0]["commision"].ToString().ToDecimal(new decimal(0)) == new decimal(0))
+                if (dtstate.Rows[0]["state"].ToString() == FreightState.GetDescription(FreightState.States.Taked) && dtstate.Rows[0]["commision"].ToString().ToDecimal(0m) == 0m)
                 {
                     if (dtstate.Rows[0]["payment"].ToString() == "发付" || dtstate.Rows[0]["payment"].ToString() == "月结" || dtstate.Rows[0]["payment"].ToString() == "提付")
                     { }
@@ -1187,7 +1187,7 @@ from V_ThirdFreightDetailNew a left join TFin_ThirdFeeBackNew tfb on a.ID=tfb.Bi
                         return;
                     }
                 }
-                else if (dtstate.Rows[0]["commision"].ToString().ToDecimal(new decimal(0)) > new decimal(0))
+                else if (dtstate.Rows[0]["commision"].ToString().ToDecimal(0m) > 0m)
                 {
                     if (dtstate.Rows[0]["HKJZState"].ToString() == "1")
                     {

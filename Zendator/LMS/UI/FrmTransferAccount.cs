@@ -86,14 +86,14 @@ namespace Zendator.LMS.UI
 
         private void winGridView1_OnCheckBoxSelectionChanged(object sender, EventArgs e)
         {
-            decimal selectedSum = new decimal(0);
+            decimal selectedSum = 0m;
             for (int i = 0; i < this.winGridView1.gridView1.RowCount; i++)
             {
                 DataRow dataRow = this.winGridView1.gridView1.GetDataRow(i);
                 string s = Convert.ToString(this.winGridView1.gridView1.GetRowCellValue(i, this.winGridView1.gridView1.Columns[this.winGridView1.gridView1.Columns.Count - 1]));
                 if (s == "True")
                 {
-                    selectedSum += dataRow["CostFee"].ToString().ToDecimal(new decimal(0));
+                    selectedSum += dataRow["CostFee"].ToString().ToDecimal(0m);
                 }
             }
             labSelectSum.Text = selectedSum.ToString();
