@@ -263,12 +263,23 @@ namespace Zendator.Tests
                 Form list = h.Open("Zendator.LMS.UI.FrmFreightBill");
                 string billId = NewBill(h, list);
                 Pick(h, list, billId);
-                Form dlg = h.Click(list, "btnAllSend");
-                Assert.IsType<FrmStartCar>(dlg);
-                PickTruck(h, dlg, "豫A12345");
-                h.Click(dlg, "btnSave");
+                Db.Exec("update TT_TruckInfo set Owner=@p0 where TruckCode='豫A12345'", "O'Brien"); // a driver and a remark with a quote
+                Form dlg;
+                try
+                {
+                    dlg = h.Click(list, "btnAllSend");
+                    Assert.IsType<FrmStartCar>(dlg);
+                    PickTruck(h, dlg, "豫A12345");
+                    h.Set(dlg, "txtMemo", "O'Brien's pallets");
+                    h.Click(dlg, "btnSave");
+                }
+                finally
+                {
+                    Db.Exec("update TT_TruckInfo set Owner='示例物流' where TruckCode='豫A12345'");
+                }
                 Assert.Contains("整车装车发车成功", h.Messages);
                 Assert.Equal("发往到达站", Db.Value("select State from TF_FreightBill where BillID=@p0", billId));
+                Assert.Equal(new object[] { "O'Brien", "O'Brien's pallets" }, Db.Table("select t.Driver, t.Remark from TF_StationTruckDetail d join TF_StationTruck t on t.ID=d.MPKID join TF_FreightBill b on b.ID=d.BillPkid where b.BillID=@p0", billId).Rows[0].ItemArray);
                 h.Ui(() => dlg.Dispose());
 
                 string toLuoyang = NewBill(h, list), toKaifeng = NewBill(h, list, end: "202");

@@ -24,6 +24,10 @@ namespace Zendator.LMS.DALSQL
             DbTransaction dbTran = CreateTransaction();
             try
             {
+                if (!IsIdList(dict["@billpkidlist"]))
+                {
+                    throw new Exception("ID格式不正确");
+                }
                 string truckno = "";
                 string sql = "select * from tf_truckseq";
                 string tiaojian = "";
@@ -50,9 +54,8 @@ namespace Zendator.LMS.DALSQL
                         {
                             throw (new Exception());
                         }
-                        string addsql = "insert into tf_stationtruck(truckNum,SendStation,ArriveStation,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,BalanceType,TruckFee,BalanceTruckFee)  values('"
-                            + truckno + "','" + belong + "','" + Createinfo.ArriveStation + "','" + Createinfo.TruckCard + "','" + Createinfo.Driver + "','" + Createinfo.DriverPhone + "',0,'" + opername + "',getdate(),'网点付',0,0)";
-                        i = Instance.SqlExecute(addsql, dbTran);
+                        string addsql = "insert into tf_stationtruck(truckNum,SendStation,ArriveStation,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,BalanceType,TruckFee,BalanceTruckFee)  values(@p0,@p1,@p2,@p3,@p4,@p5,0,@p6,getdate(),'网点付',0,0)";
+                        i = Instance.SqlExecuteByValues(addsql, new object[] { truckno, belong, Createinfo.ArriveStation, Createinfo.TruckCard, Createinfo.Driver, Createinfo.DriverPhone, opername }, dbTran);
                         if (i > 0)
                         {
                             string addseqsql = "update tf_truckseq set seqNo='" + seqno_new + "' where StationId='" + belong + "' and TruckType='" + Createtype + "'";
@@ -73,9 +76,8 @@ namespace Zendator.LMS.DALSQL
                             {
                                 throw (new Exception());
                             }
-                            string addsql = "insert into tf_stationtruck(truckNum,SendStation,ArriveStation,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,BalanceType,TruckFee,BalanceTruckFee)  values('"
-                                + truckno + "','" + belong + "','" + Createinfo.ArriveStation + "','" + Createinfo.TruckCard + "','" + Createinfo.Driver + "','" + Createinfo.DriverPhone + "',0,'" + opername + "',getdate(),'网点付',0,0)";
-                            int i = Instance.SqlExecute(addsql, dbTran);
+                            string addsql = "insert into tf_stationtruck(truckNum,SendStation,ArriveStation,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,BalanceType,TruckFee,BalanceTruckFee)  values(@p0,@p1,@p2,@p3,@p4,@p5,0,@p6,getdate(),'网点付',0,0)";
+                            int i = Instance.SqlExecuteByValues(addsql, new object[] { truckno, belong, Createinfo.ArriveStation, Createinfo.TruckCard, Createinfo.Driver, Createinfo.DriverPhone, opername }, dbTran);
                             if (i > 0)
                             {
                                 string addseqsql = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('" + Createtype + "','" + Createinfo.SendStation + "',1)";
@@ -140,13 +142,13 @@ namespace Zendator.LMS.DALSQL
                 decimal balancecarriage = sumdt.Compute("sum(BalanceCarriage)", "").ToString().ToDecimal(0);
                 decimal outsidecarriage = sumdt.Compute("sum(OutSideFee)", "").ToString().ToDecimal(0);
                 int freightNum = sumdt.Compute("sum(FreightNum)", "").ToString().ToInt32(0);
-                transfersql = "update tf_StationTruck set LDate=getdate(),IsSend=1,IsAllSend='1',BalanceType='网点付',Driver='" + info.Driver + "',DriverPhone='" + info.DriverPhone + "',FeeTotal=" + carriage + ",Total=" + freightNum + ",Remark='" + info.Remark + "',BalanceCarriage='" + balancecarriage + "',TruckFee='0',BalanceTruckFee='0',BalanceDate=getdate(),OutSideFeeTotal='" + outsidecarriage + "' where TruckNum='" + info.TruckNum + "' and IsSend=0";
-                if (StationTruckDetail.Instance.SqlExecute(transfersql, dbTran) <= 0)
+                transfersql = "update tf_StationTruck set LDate=getdate(),IsSend=1,IsAllSend='1',BalanceType='网点付',Driver=@p0,DriverPhone=@p1,FeeTotal=" + carriage + ",Total=" + freightNum + ",Remark=@p2,BalanceCarriage='" + balancecarriage + "',TruckFee='0',BalanceTruckFee='0',BalanceDate=getdate(),OutSideFeeTotal='" + outsidecarriage + "' where TruckNum=@p3 and IsSend=0";
+                if (StationTruckDetail.Instance.SqlExecuteByValues(transfersql, new object[] { info.Driver, info.DriverPhone, info.Remark, info.TruckNum }, dbTran) <= 0)
                 {
                     throw (new Exception());
                 }
-                string directsql = "insert into TF_FreightDirects select BillID,getdate(),'" + evenInfo.OperFullName + "','" + evenInfo.OperStation + "','" + evenInfo.DirectName + "','" + evenInfo.Description + "','系统','1' from tf_stationTruckDetail a with(nolock) left join tf_freightbill b on a.billpkid=b.id where mpkid='" + info.ID + "'";
-                if (FreightDirects.Instance.SqlExecute(directsql, dbTran) <= 0)
+                string directsql = "insert into TF_FreightDirects select BillID,getdate(),@p0,@p1,@p2,@p3,'系统','1' from tf_stationTruckDetail a with(nolock) left join tf_freightbill b on a.billpkid=b.id where mpkid='" + info.ID + "'";
+                if (FreightDirects.Instance.SqlExecuteByValues(directsql, new object[] { evenInfo.OperFullName, evenInfo.OperStation, evenInfo.DirectName, evenInfo.Description }, dbTran) <= 0)
                 {
                     throw (new Exception());
                 }
@@ -293,9 +295,8 @@ namespace Zendator.LMS.DALSQL
                     {
                         throw (new Exception());
                     }
-                    string addsql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,TruckFee,BalanceType)  values('"
-                        + truckno + "','" + dict["@belong"] + "','" + belong + "',getdate(),'" + Createinfo.TruckCard + "','" + Createinfo.Driver + "','" + Createinfo.DriverPhone + "',0 ,'" + opername + "',getdate(),0,'到付')";
-                    i = Instance.SqlExecute(addsql, dbTran);
+                    string addsql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,TruckFee,BalanceType)  values(@p0,@p1,@p2,getdate(),@p3,@p4,@p5,0 ,@p6,getdate(),0,'到付')";
+                    i = Instance.SqlExecuteByValues(addsql, new object[] { truckno, dict["@belong"], belong, Createinfo.TruckCard, Createinfo.Driver, Createinfo.DriverPhone, opername }, dbTran);
                     if (i == 1)
                     {
                         string addseqsql = "update tf_truckseq set seqNo='" + seqno_new + "' where StationId='" + belong + "' and TruckType='8'";
@@ -320,9 +321,8 @@ namespace Zendator.LMS.DALSQL
                         {
                             throw (new Exception());
                         }
-                        string addsql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,TruckFee,BalanceType) values('"
-                            + truckno + "','" + dict["@belong"] + "','" + belong + "',getdate(),'" + Createinfo.TruckCard + "','" + Createinfo.Driver + "','" + Createinfo.DriverPhone + "',0,'" + opername + "',getdate(),0,'到付')";
-                        if (Instance.SqlExecute(addsql, dbTran) == 1)
+                        string addsql = "insert into TF_HQTruck(truckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,IsSend,OperName,OperDate,TruckFee,BalanceType) values(@p0,@p1,@p2,getdate(),@p3,@p4,@p5,0,@p6,getdate(),0,'到付')";
+                        if (Instance.SqlExecuteByValues(addsql, new object[] { truckno, dict["@belong"], belong, Createinfo.TruckCard, Createinfo.Driver, Createinfo.DriverPhone, opername }, dbTran) == 1)
                         {
                             string addseqsql = "insert into tf_truckseq(TruckType,Stationid,SeqNo) values('8','" + belong + "',1)";
                             Instance.SqlExecute(addseqsql, dbTran);
@@ -343,8 +343,8 @@ namespace Zendator.LMS.DALSQL
                 {
                     throw (new Exception());
                 }
-                string inserttraceSql = "insert into tf_freightDirects(BilliD,OPerFullName,Operstation,DirectName,Description,OperType,IfPublic)  select BillId,'" + evenInfo.OperFullName + "','" + evenInfo.OperStation + "','" + evenInfo.DirectName + "','" + evenInfo.Description + "','" + evenInfo.OperType + "','" + evenInfo.IfPublic + "' from tf_freightbill where id in(" + dict["@billpkidlist"] + ") and state='" + FreightState.GetDescription(FreightState.States.FWDDZ) + "'";
-                if (StationTruckDetail.Instance.SqlExecute(inserttraceSql, dbTran) <= 0)
+                string inserttraceSql = "insert into tf_freightDirects(BilliD,OPerFullName,Operstation,DirectName,Description,OperType,IfPublic)  select BillId,@p0,@p1,@p2,@p3,@p4,@p5 from tf_freightbill where id in(" + dict["@billpkidlist"] + ") and state='" + FreightState.GetDescription(FreightState.States.FWDDZ) + "'";
+                if (StationTruckDetail.Instance.SqlExecuteByValues(inserttraceSql, new object[] { evenInfo.OperFullName, evenInfo.OperStation, evenInfo.DirectName, evenInfo.Description, evenInfo.OperType, evenInfo.IfPublic }, dbTran) <= 0)
                 {
                     throw (new Exception());
                 }
