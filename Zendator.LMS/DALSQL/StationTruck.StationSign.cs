@@ -348,6 +348,10 @@ namespace Zendator.LMS.DALSQL
                 }
                 else if (dict.ContainsKey("@IsBankCard"))
                 {
+                    if (!IsIdList(dict["@WorkerIDs"].ToString()))
+                    {
+                        throw new Exception("ID格式不正确");
+                    }
                     List<WorkerBankCardInfoInfo> worker = WorkerBankCardInfo.Instance.Find("ID in (" + dict["@WorkerIDs"].ToString() + ")", tran);
                     string lingQuanStr = "";
                     string stationName = "";
