@@ -112,7 +112,7 @@ namespace Zendator.LMS.DALSQL
                         sql = "update tf_FreightBill set state='在" + belongName + "',SignedNum=FreightNum where  ID='" + dtB.Rows[i]["ID"].ToString() + "'  and state='发往" + belongName + "'";
                         if (StationTruckDetail.Instance.SqlExecute(sql, tran) >= 1)
                         {
-                            sql = "update tf_stationTruckDetail set ReciveState='Y',SignedNum=FreightNum,OperDate=getdate(),SignedMemo='" + dtB.Rows[i]["SignedMemo"].ToString() + "' where mpkid='" + dtB.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtB.Rows[i]["ID"].ToString() + "' and ReciveState='N'  ";
+                            sql = "update tf_stationTruckDetail set ReciveState='Y',SignedNum=FreightNum,OperDate=getdate(),SignedMemo='" + dtB.Rows[i]["SignedMemo"].ToString().Replace("'", "''") + "' where mpkid='" + dtB.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtB.Rows[i]["ID"].ToString() + "' and ReciveState='N'  ";
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                             { throw new Exception(""); }
                             string qiehuan = " insert into tf_hqstock(StationId,BillPkid)  values('" + DirectsInfo.OperStation + "','" + dtB.Rows[i]["ID"].ToString() + "')   ";//切换录入
@@ -136,7 +136,7 @@ namespace Zendator.LMS.DALSQL
                                     throw new Exception("");
                                 }
                             }
-                            sql = "update tf_freightTransfer set  HQInDate=getdate(),HQUnloadWork='" + str + "' where  BillPkID='" + dtB.Rows[i]["ID"].ToString() + "' ";
+                            sql = "update tf_freightTransfer set  HQInDate=getdate(),HQUnloadWork='" + str.Replace("'", "''") + "' where  BillPkID='" + dtB.Rows[i]["ID"].ToString() + "' ";
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                             { throw new Exception(""); }
                             //插入退单记录
@@ -176,7 +176,7 @@ namespace Zendator.LMS.DALSQL
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1) isError = true;
                             if (!isError)
                             {
-                                sql = "update tf_stationTruckDetail set ReciveState='C',SignedNum=0,OperDate=getdate(),SignedMemo='" + dtC.Rows[i]["SignedMemo"].ToString() + "' where mpkid='" + dtC.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtC.Rows[i]["ID"].ToString() + "' ";
+                                sql = "update tf_stationTruckDetail set ReciveState='C',SignedNum=0,OperDate=getdate(),SignedMemo='" + dtC.Rows[i]["SignedMemo"].ToString().Replace("'", "''") + "' where mpkid='" + dtC.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtC.Rows[i]["ID"].ToString() + "' ";
                                 if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                                 { throw new Exception(""); }
                             }
@@ -187,7 +187,7 @@ namespace Zendator.LMS.DALSQL
                             if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1) isError = true;
                             if (!isError)
                             {
-                                sql = "update tf_stationTruckDetail set ReciveState='C',SignedNum='" + dtC.Rows[i]["ReceiveAmount"].ToString() + "',OperDate=getdate(),SignedMemo='" + dtC.Rows[i]["SignedMemo"].ToString() + "' where mpkid='" + dtC.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtC.Rows[i]["ID"].ToString() + "' ";
+                                sql = "update tf_stationTruckDetail set ReciveState='C',SignedNum='" + dtC.Rows[i]["ReceiveAmount"].ToString() + "',OperDate=getdate(),SignedMemo='" + dtC.Rows[i]["SignedMemo"].ToString().Replace("'", "''") + "' where mpkid='" + dtC.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtC.Rows[i]["ID"].ToString() + "' ";
                                 if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                                 { throw new Exception(""); }
                             }
@@ -228,7 +228,7 @@ namespace Zendator.LMS.DALSQL
                     for (int i = 0; i < dtT.Rows.Count; i++)//交接单回签的单
                     {
 
-                        sql = "update tf_stationTruckDetail set SignedMemo='" + dtT.Rows[i]["SignedMemo"].ToString() + "' where mpkid='" + dtT.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtT.Rows[i]["ID"].ToString() + "' and (ReciveState='T' or ReciveState='Y')  ";
+                        sql = "update tf_stationTruckDetail set SignedMemo='" + dtT.Rows[i]["SignedMemo"].ToString().Replace("'", "''") + "' where mpkid='" + dtT.Rows[i]["MpkId"].ToString() + "' and BillPkid='" + dtT.Rows[i]["ID"].ToString() + "' and (ReciveState='T' or ReciveState='Y')  ";
                         if (StationTruckDetail.Instance.SqlExecute(sql, tran) < 1)
                         { throw new Exception(""); }
 
@@ -387,7 +387,7 @@ namespace Zendator.LMS.DALSQL
                     
     
                     lingQuanStr=lingQuanStr.TrimEnd(',');
-                    sql += ",IsPayCash='2',LingKuanRen='" + lingQuanStr + "'";
+                    sql += ",IsPayCash='2',LingKuanRen='" + lingQuanStr.Replace("'", "''") + "'";
 
 
                 }
