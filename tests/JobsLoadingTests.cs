@@ -413,9 +413,9 @@ namespace Zendator.Tests
                     Assert.Contains("发车成功！", h.Messages);
                 }
                 Assert.Equal("1", Db.Value("select IsCreateTruckBill from TF_FreightBill where ID=@p0", a.Id));
-                DataRow t = Db.Table("select IsSend, Signer, TruckCard from TF_StationTruck where TruckNum=@p0", truck).Rows[0];
-                Assert.Equal(new object[] { "2", "系统管理员", "豫A67890" }, t.ItemArray);
-                Assert.Contains("发往郑州分拣(补)", HubBills.Directs(a));
+                DataRow t = Db.Table("select IsSend, Signer, TruckCard, SignBillCount from TF_StationTruck where TruckNum=@p0", truck).Rows[0];
+                Assert.Equal(new object[] { "2", "系统管理员", "豫A67890", 1 }, t.ItemArray);
+                Assert.Equal(new[] { "发往郑州分拣(补)" }, HubBills.Directs(a).Where(d => d == "发往郑州分拣(补)"));
             }
             finally
             {

@@ -242,13 +242,15 @@ namespace Zendator.LMS.DALSQL
                     string d31 = "insert into tf_stationTruckdetail(mpkid,BillPkid,EAddress,Payment,Carriage,Commision,Deliver,FreightNum,PlatCode,LineName,CheckCarriage,BF,BalanceCarriage,ReciveState,ReturnsType,ReturnsObject,ReturnsMoney)\r\nselect '" + info.ID + "',a.ID,endstation,Payment,Carriage,Commision,SHFValue,FreightNum,PlatCode,LineName,CheckCarriage,BFValue,BalanceCarriage,'Y','2',b.LoadGroupCode,(select UnloadFee from TFin_PreAllocationData where BillPkid=a.ID and IsValid='1')" +
                                  "from tf_freightbill a left join TM_CityList b on a.EndStation=b.StationID left join TT_LineMain c on b.LineID=c.ID ";
 
-                    string d11 = d31 + " where billid in (" + SqlTextList(billID) + ") and State not in ('" + FreightState.GetDescription(FreightState.States.DY) + "','" + FreightState.GetDescription(FreightState.States.WDPZ) + "','" + FreightState.GetDescription(FreightState.States.ZF) + "')";
+                    // A line station (LoadTruckType 2) returns the unload fee to its line load group, any
+                    // other to the hub, so each bill gets one detail row.
+                    string d11 = d31 + " where b.LoadTruckType='2' and billid in (" + SqlTextList(billID) + ") and State not in ('" + FreightState.GetDescription(FreightState.States.DY) + "','" + FreightState.GetDescription(FreightState.States.WDPZ) + "','" + FreightState.GetDescription(FreightState.States.ZF) + "')";
                     Instance.SqlExecute(d11, tran);
 
                     d31 = "insert into tf_stationTruckdetail(mpkid,BillPkid,EAddress,Payment,Carriage,Commision,Deliver,FreightNum,PlatCode,LineName,CheckCarriage,BF,BalanceCarriage,ReciveState,ReturnsType,ReturnsObject,ReturnsMoney)\r\nselect '" + info.ID + "',a.ID,endstation,Payment,Carriage,Commision,SHFValue,FreightNum,PlatCode,LineName,CheckCarriage,BFValue,BalanceCarriage,'Y','3','900',(select UnloadFee from TFin_PreAllocationData where BillPkid=a.ID and IsValid='1')" +
                                 "from tf_freightbill a left join TM_CityList b on a.EndStation=b.StationID left join TT_LineMain c on b.LineID=c.ID ";
                     
-                    d11 = d31 + " where billid in (" + SqlTextList(billID) + ") and State not in ('" + FreightState.GetDescription(FreightState.States.DY) + "','" + FreightState.GetDescription(FreightState.States.WDPZ) + "','" + FreightState.GetDescription(FreightState.States.ZF) + "')";
+                    d11 = d31 + " where isnull(b.LoadTruckType,'')<>'2' and billid in (" + SqlTextList(billID) + ") and State not in ('" + FreightState.GetDescription(FreightState.States.DY) + "','" + FreightState.GetDescription(FreightState.States.WDPZ) + "','" + FreightState.GetDescription(FreightState.States.ZF) + "')";
                     Instance.SqlExecute(d11, tran);
 
                     string dc5 = "select Payment,Carriage,Commision,Deliver,BalanceCarriage,CheckCarriage,FreightNum,BF from tf_stationTruckDetail where mpkid='" + info.ID + "'";
