@@ -345,11 +345,12 @@ namespace Zendator.Tests
         [Fact]
         public void VipImportForMembers_ChecksTheTownship_SavesTheBill()
         {
-            string good = Db.Uid("会员导入"), bad = Db.Uid("会员导入");
+            string good = Db.Uid("会员导入"), bad = Db.Uid("会员导入"), plain = Db.Uid("会员导入");   // plain: no member number
             string[] cols = { "外联单号", "到达站", "到达乡镇", "会员号", "发货电话", "发货人", "收货电话", "收货人", "数量（件数）", "货物名称", "包装", "运费方式", "运费", "送货费", "代收货款", "声明价值", "备注", "是否签回单", "标签份数", "微机票号" };
             string path = Sheet(cols,
                 new[] { "WL" + good, "洛阳分公司", "伊川", "M0001", "13900000005", "会员发货人", "13800000005", good, "2", "日用品", "纸箱", "提付", "60", "0", "0", "0", "", "否", "1", "" },
-                new[] { "WL" + bad, "洛阳分公司", "不存在的乡镇", "M0001", "13900000005", "会员发货人", "13800000006", bad, "1", "日用品", "纸箱", "提付", "30", "0", "0", "0", "", "否", "1", "" });
+                new[] { "WL" + bad, "洛阳分公司", "不存在的乡镇", "M0001", "13900000005", "会员发货人", "13800000006", bad, "1", "日用品", "纸箱", "提付", "30", "0", "0", "0", "", "否", "1", "" },
+                new[] { "WL" + plain, "洛阳分公司", "", "", "13900000005", "散客发货人", "13800000007", plain, "1", "日用品", "纸箱", "提付", "30", "0", "0", "0", "", "否", "1", "" });
             try
             {
                 using (var h = new FormHarness())
@@ -359,10 +360,11 @@ namespace Zendator.Tests
                     Form dlg = h.Click(list, "btnVIPImport2");
                     Assert.IsType<MELNEMEX.WareHouseMis.UI.FrmImportVIPBillDDXY>(dlg);
                     DataTable read = Browse(h, dlg, path);
-                    Assert.Equal(2, read.Rows.Count);
+                    Assert.Equal(3, read.Rows.Count);
                     Assert.Equal("到达乡镇不正确，或不属于当前到达站", read.Rows.Cast<DataRow>().Single(r => (string)r["收货人"] == bad)["失败原因"]);
 
                     h.Click(dlg, "btnSaveData");
+                    Assert.Equal(1L, Convert.ToInt64(Db.Value("select count(*) from TF_FreightBill where EName=@p0 and SCardNum=''", plain)));
                     DataRow bill = Db.Table("select StartStation,EndStation,SubCity,SCardNum,Carriage,FreightNum,ExtBillID from TF_FreightBill where EName=@p0", good).Rows[0];
                     Assert.Equal(new object[] { "101", "201", "伊川", "M0001", 60m, 2, "WL" + good }, new object[] { bill["StartStation"], bill["EndStation"], bill["SubCity"], bill["SCardNum"], bill["Carriage"], Convert.ToInt32(bill["FreightNum"]), bill["ExtBillID"] });
                     Assert.Equal(0L, Convert.ToInt64(Db.Value("select count(*) from TF_FreightBill where EName=@p0", bad)));

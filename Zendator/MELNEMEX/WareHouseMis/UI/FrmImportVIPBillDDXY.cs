@@ -524,9 +524,9 @@ namespace MELNEMEX.WareHouseMis.UI
             //如果是普通客户，会员中心活动优惠为0
             else
             {
-                // An empty card number also reaches this branch, so such a bill passes only if the
-                // member lookup still returns a record.
-                if (MSinfo == null)
+                // An empty card number is an ordinary customer; only a card number that finds no
+                // member is refused.
+                if (info.SCardNum != "" && MSinfo == null)
                 {
                     MessageDxUtil.ShowWarning("请检查会员卡号是否正确");
                     return false;
