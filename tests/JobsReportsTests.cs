@@ -65,7 +65,9 @@ namespace Zendator.Tests
         [Fact]
         public void ArriveReport_SumsTheArrivalsOfTheDayByPayment_ExportWritesThem()
         {
-            AddBill("102", "202", "发付", 100, shf: 5, bf: 2, commision: 300);
+            long twice = AddBill("102", "202", "发付", 100, shf: 5, bf: 2, commision: 300);
+            // a second transfer row (loaded twice): the bill still counts once
+            Db.Exec("insert into TF_FreightTransfer (BillPkid, StationOutDate, StationInDate) values (@p0, @p1, @p2)", twice, Day.AddHours(12), Day.AddHours(18));
             AddBill("102", "202", "提付", 50);
             string file = Path.Combine(Path.GetTempPath(), Db.Uid("arrive") + ".xls");
             using (var h = new FormHarness())

@@ -268,10 +268,9 @@ namespace Zendator.LMS.UI
                    strSql = strSql + "(SELECT     EndStation as StationId,StationName, Convert(varchar(10),StationInDate,121) as SelectDate,  CASE payment WHEN '发付' THEN carriage ELSE 0 END AS ffCarriage,  CASE payment WHEN '提付' THEN carriage ELSE 0 END AS tfCarriage, ";
                    strSql = strSql + " CASE payment WHEN '月结' THEN carriage ELSE 0 END AS yjCarriage,  CASE payment WHEN '回单付' THEN carriage ELSE 0 END AS hdCarriage,  CASE payment WHEN '代扣'";
                    strSql = strSql + " THEN carriage ELSE 0 END AS dkCarriage, CASE payment WHEN '储值' THEN carriage ELSE 0 END AS czCarriage,Carriage,";
-                   // The left join to TF_FreightTransfer yields one row per matching transfer
-                   // record. A bill with two transfer rows therefore has its carriage and fees
-                   // summed twice.
-                   strSql = strSql + " Commision, SHFValue,BfValue,XXFValue  FROM TF_FreightBill a with(nolock) left join TM_CityList b with(nolock) on a.EndStation=b.StationID left join TF_FreightTransfer c with(nolock) on a.ID=c.BillPkid where (1=1)";
+                   // The transfer records are grouped per bill first, so a bill with two transfer
+                   // rows is still summed once, on its latest arrival time.
+                   strSql = strSql + " Commision, SHFValue,BfValue,XXFValue  FROM TF_FreightBill a with(nolock) left join TM_CityList b with(nolock) on a.EndStation=b.StationID left join (select BillPkid, max(StationInDate) as StationInDate from TF_FreightTransfer with(nolock) group by BillPkid) c on a.ID=c.BillPkid where (1=1)";
             // This query is built from the on-screen filters. When an advanced search is set, its
             // condition from GetConditionSql is added as well, on TF_FreightBill alone (TransType is
             // also a TM_CityList column).
