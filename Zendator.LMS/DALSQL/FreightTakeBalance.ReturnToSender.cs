@@ -901,15 +901,14 @@ namespace Zendator.LMS.DALSQL
                                 if (linfoF != null)//发站对帐
                                 {
                                     data.FHPStationID = linfoF.PStationID;
-                                    // SFee is already doubled, and it is multiplied by 2 again
-                                    // here. Example: an original EFee of 50 gives SFee 100, and
-                                    // with ratio 0.1 FHPProfit = 100 × 2 × 0.1 = 20.
-                                    data.FHPProfit = data.SFee * 2 * linfoF.FHProfitRatio;
+                                    // SFee is already doubled above. Example: an original EFee of
+                                    // 50 gives SFee 100, and with ratio 0.1 FHPProfit = 100 × 0.1 = 10.
+                                    data.FHPProfit = data.SFee * linfoF.FHProfitRatio;
                                 }
                                 if (linfoD != null)//到站对帐
                                 {
                                     data.DHPStationID = linfoD.PStationID;
-                                    data.DHPProfit = data.EFee * 2 * linfoD.DHProfitRatio;
+                                    data.DHPProfit = data.EFee * linfoD.DHProfitRatio;
                                 }
 
                             }
