@@ -194,6 +194,7 @@ namespace Zendator.LMS.UI
                 // Only bills in the Took or InStorage state with a positive short-haul fee, taken
                 // on the report date at the given station column, are listed.
                 sql += @" convert(varchar(10),TakeDate,121)='" + this.reportDate + "' and a.[" + safeStationType + "]='" + safeStationID + "' and a.State in ('" + FreightState.GetDescription(FreightState.States.Took) + "','" + FreightState.GetDescription(FreightState.States.InStorage) + "') and a.XXFValue>0";
+                sql += " and " + GetConditionSql();
                 winGridView1.DisplayColumns = columns; //前台表格控件显示  
             }
             DataTable resultTable = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
