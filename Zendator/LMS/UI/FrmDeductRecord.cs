@@ -274,25 +274,25 @@ namespace Zendator.LMS.UI
            // default search conditions or advance search conditions
 
             MELNEMEX.Framework.Commons.SearchCondition condition = advanceCondition;
+            if (txtDutyType.Text == "起站预提") feetype = "YTS";
+            else if (txtDutyType.Text == "公司预提") feetype = "YTC";
+            else if (txtDutyType.Text == "到站预提") feetype = "YTE";
+            else if (txtDutyType.Text == "信息费") feetype = "XXF";
+            else if (txtDutyType.Text == "税金") feetype = "TAX";
+            else if (txtDutyType.Text == "配送费") feetype = "PSF";
+            else if (txtDutyType.Text == "卸车费") feetype = "XCF";
+            else if (txtDutyType.Text == "装车费") feetype = "ZCF";
+            else if (txtDutyType.Text == "盘货费") feetype = "PHF";
+            else if (txtDutyType.Text == "转运费") feetype = "ZYF";
+
+            if (txtDutyType.Text == "起站预提" || txtDutyType.Text == "公司预提" || txtDutyType.Text == "到站预提" || txtDutyType.Text == "信息费" || txtDutyType.Text == "税金" || txtDutyType.Text == "配送费")
+                tablename = "TFin_DeductFeeRecord";
+            else if (txtDutyType.Text == "卸车费" || txtDutyType.Text == "转运费" || txtDutyType.Text == "装车费" || txtDutyType.Text == "盘货费")
+                tablename = "TFin_DeductLabourCostRecord";
+            else tablename = "";
+
             if (condition == null)
             {
-                if (txtDutyType.Text == "起站预提") feetype = "YTS";
-                else if (txtDutyType.Text == "公司预提") feetype = "YTC";
-                else if (txtDutyType.Text == "到站预提") feetype = "YTE";
-                else if (txtDutyType.Text == "信息费") feetype = "XXF";
-                else if (txtDutyType.Text == "税金") feetype = "TAX";
-                else if (txtDutyType.Text == "配送费") feetype = "PSF";
-                else if (txtDutyType.Text == "卸车费") feetype = "XCF";
-                else if (txtDutyType.Text == "装车费") feetype = "ZCF";
-                else if (txtDutyType.Text == "盘货费") feetype = "PHF";
-                else if (txtDutyType.Text == "转运费") feetype = "ZYF";
-
-                if (txtDutyType.Text == "起站预提" || txtDutyType.Text == "公司预提" || txtDutyType.Text == "到站预提" || txtDutyType.Text == "信息费" || txtDutyType.Text == "税金" || txtDutyType.Text == "配送费")
-                    tablename = "TFin_DeductFeeRecord";
-                else if (txtDutyType.Text == "卸车费" || txtDutyType.Text == "转运费" || txtDutyType.Text == "装车费" || txtDutyType.Text == "盘货费")
-                    tablename = "TFin_DeductLabourCostRecord";
-                else tablename = "";
-
                 condition = new MELNEMEX.Framework.Commons.SearchCondition();
                 condition.AddCondition("FeeType", feetype, SqlOperator.Equal);
                 condition.AddCondition("a.billid", txtbillid.Text, SqlOperator.Equal);
