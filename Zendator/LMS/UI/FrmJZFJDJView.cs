@@ -185,8 +185,8 @@ namespace Zendator.LMS.UI
                 condition = new SearchCondition();
             }
 
-            // This strips the literal "Where" keyword. The result is not used by BindData, so
-            // advanced-search conditions do not change the query.
+            // This strips the literal "Where" keyword, so BindGrid can add the condition to its
+            // own where clause.
             string whereClause = condition.BuildConditionSql().Replace("Where", "");
 
             return whereClause;
@@ -242,7 +242,7 @@ namespace Zendator.LMS.UI
             // TRUCKNUMs is pasted straight into the IN clause. When it is empty the query is
             // malformed, so the constructor's fallback does not yield an empty grid. Only rows
             // whose line belongs to platform B5 are kept.
-            sql = sql + " where b.TruckNum in (" + TRUCKNUMs + ") and f.PlatCode='B5'";
+            sql = sql + " where b.TruckNum in (" + TRUCKNUMs + ") and f.PlatCode='B5' and " + GetConditionSql();
             dtRight = CallerFactory<ICommonFunctionService>.Instance.SqlTable(sql);
             winGridView1.DataSource = dtRight;
             this.winGridView1.gridView1.BestFitColumns();
