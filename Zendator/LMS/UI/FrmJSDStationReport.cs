@@ -408,6 +408,15 @@ namespace Zendator.LMS.UI
         FrmAdvanceSearch dlg;
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
+            if (dlg == null)
+            {
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = CallerFactory<ICityListService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<ICityListService>.Instance.GetColumnNameAlias();
+                // Station columns of b (tm_citylist) that a does not have too, so a condition names one column.
+                dlg.DisplayColumns = "FinCode,Principal,AreaName,Address,Tel,Phone";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+            }
             dlg.ShowDialog();
         }
 
