@@ -230,6 +230,7 @@ namespace Zendator.Tests
                 " values (@p0, @p1, '102', '202', '202', 100, '发付', 30, '1', '1', @p2, @p2)", BillID(sent), sent, Day.AddHours(12));
             Db.Exec("insert into TF_FreightTakeBalance (BillPkid, TakeDate, TakeStation, TakeUName) values (@p0, @p1, '202', '测试收货人')", taken, Day.AddHours(16));
             long report = Db.Exec("insert into TFin_DailyReport (ReportDate, StationId, StationName, SendMoney, ArriveMoney) values (@p0, '102', '郑州金水分理处', 30, 0)", Day);
+            string file = Path.Combine(Path.GetTempPath(), Db.Uid("bl") + ".xls");
             using (var h = new FormHarness())
             {
                 try
@@ -267,9 +268,14 @@ namespace Zendator.Tests
 
                     Form bl = h.Click(f, "btnBL");      // 补录: bills of the station entered by a user of another station
                     Assert.Equal(BillID(late), h.Grid(bl).Rows.Cast<DataRow>().Single()["BillID"]);
+                    h.Answers.Enqueue(DialogResult.No);
+                    h.ChooseFile(h.Click(bl, "btnExport"), file);   // the listed bills, carriage by payment kind
+                    DataRow x = AsposeExcelTools.ExcelToDataTable(file).Rows[0];
+                    Assert.Equal(new[] { BillID(late), "30.00" }, new[] { x["票号"].ToString(), x["发付"].ToString() });
                 }
                 finally
                 {
+                    File.Delete(file);
                     Db.Exec("delete from TFin_DailyReport where ID=@p0", report);
                 }
             }

@@ -259,6 +259,10 @@ namespace Zendator.LMS.UI
            // SendDate is returned as a 10-character date string rather than a DateTime, so the
            // grid's date display handler does not apply to it.
            strSql = "SELECT  BillId,BillCode,c.StationName Saddress,d.StationName  Eaddress, Convert(varchar(10),SendDate,121) as SendDate,FillDate,FillName,Carriage,";
+           // The export also writes the arrival date, the carriage by payment kind and the fees.
+           strSql += "(select Convert(varchar(10),max(StationInDate),121) from TF_FreightTransfer f with(nolock) where f.BillPkid=a.ID) as StationInDate, CASE payment WHEN '发付' THEN carriage ELSE 0 END AS FFCarriage, CASE payment WHEN '提付' THEN carriage ELSE 0 END AS TFCarriage,";
+           strSql += " CASE payment WHEN '月结' THEN carriage ELSE 0 END AS YJCarriage, CASE payment WHEN '回单付' THEN carriage ELSE 0 END AS HDCarriage, CASE payment WHEN '代扣' THEN carriage ELSE 0 END AS DKCarriage,";
+           strSql += " CASE payment WHEN '储值' THEN carriage ELSE 0 END AS CZCarriage,Commision,SHFValue,BFValue,XXFValue,";
                    // The inner join matches the clerk by full name and keeps only bills whose
                    // start station differs from that user's own station. BillType '0' limits the
                    // list to manually entered bills.
