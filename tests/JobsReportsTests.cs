@@ -325,6 +325,9 @@ namespace Zendator.Tests
                 h.Click(s, "btnSearch");
                 DataRow r = h.Grid(s).Select("StationID='102'")[0];
                 Assert.Equal(new object[] { 150m, 90m, 240m }, new object[] { r["ZHL"], r["SWL"], r["HJ"] });
+                h.Set(s, "txtDateType", "入库时间");     // received time counts from 2021-05-14 on: an earlier start gets a tip
+                h.Click(s, "btnSearch");
+                Assert.Equal("入库时间的开始日期不能早于2021-05-14", h.Messages.Last());
             }
         }
 

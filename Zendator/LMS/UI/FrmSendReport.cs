@@ -449,8 +449,7 @@ namespace Zendator.LMS.UI
                     + "' AND SortingDate  <  '" + txtSendDate2.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss")
                     + "' and ReciveState in('T','Y') ";
                 // The received-time query is assigned only inside this check on the start day.
-                // When the check fails, fieldList stays as the empty string it was initialised to,
-                // and that empty string is what gets passed to SqlTable below.
+                // A start day before it gets a tip and no query.
                 if (txtSendDate1.Text.ToDateTime().ToString("yyyy-MM-dd").ToDateTime() >= "2021-05-14".ToDateTime())
                 {
                     // The carriage comes from the truck detail row when one is joined and has a
@@ -483,6 +482,11 @@ namespace Zendator.LMS.UI
                     fieldList = fieldList
                         + " ) tmp group by  stationid,stationname) aa  on bb.StationID=aa.StationID where  bb.SType in ('0','1','3')"
                         + "\r\n                     order by StationName";
+                }
+                else
+                {
+                    MessageDxUtil.ShowTips("入库时间的开始日期不能早于2021-05-14");
+                    return;
                 }
             }
             else
