@@ -206,7 +206,7 @@ from TFin_ThirdAllocation a left join V_FreightInfo b on a.MpkID=b.ID  where bil
         //运费分配明细表
         private void BindData()
         {
-            if (txtBillID.Text.Trim()=="")
+            if (advanceCondition == null && txtBillID.Text.Trim()=="")
             {
                 MessageDxUtil.ShowTips("请输入票号");
                 return;
@@ -252,9 +252,9 @@ from TFin_ThirdAllocation a left join V_FreightInfo b on a.MpkID=b.ID  where bil
             string billID = txtBillID.Text.Trim().Replace("'", "''");
             //验单后票
             string sql = @"select a.ID,a.SendDate,a.BillID,a.StartStation,a.EndStation,Case when b.SubCity<>'' and b.SubCity<>b.EAddress then b.SubCity else '' end SubCity,b.Weight,c.[bulk],a.Payment,a.Carriage,a.BalanceCarriage,a.XXFValue,a.TaxValue,S_YSDate,SFee,a.HQMFeeValue,CorpFee,E_YSDate,EFee,FP_Date,a.ZZCostValue,a.FreightType,UnloadFee,LoadFee,a.SHFValue,a.BFValue,a.CheckCarriage,CustomID,a.TakeStation,RedWordType,b.FP_Type,a.SWXXFPay,a.SWXXF,a.BackSFee,BackSFeeState,BackSFeePutDate,c.SWXXFPay SWXXFPay1,c.SWXXF SWXXF1,c.BackSFee BackSFee1,a.FCInHQDate,a.PSFee,a.CXPSFee,a.TransferFee
-                                    from TFin_PreAllocationData a left join V_FreightInfo b on a.BillID=b.BillID left join TF_FreightBill c on a.BillID=c.BillID where b.BillID='" + billID + @"'  ";
+                                    from TFin_PreAllocationData a left join V_FreightInfo b on a.BillID=b.BillID left join TF_FreightBill c on a.BillID=c.BillID where " + (advanceCondition == null ? "b.BillID='" + billID + "'" : "a.ID in (select ID from TFin_PreAllocationData where " + sqlWhere + ")") + @"  ";
             //验单前
-            sql += @" union select a.ID,a.SendDate,a.BillID,a.StartStation,a.EndStation,Case when b.SubCity<>'' and b.SubCity<>b.EAddress then b.SubCity else '' end SubCity,b.Weight,c.[bulk],a.Payment,a.Carriage,a.BalanceCarriage,a.XXFValue,a.TaxValue,S_YSDate,SFee,a.HQMFeeValue,CorpFee,E_YSDate,EFee,FP_Date,a.ZZCostValue,a.FreightType,UnloadFee,LoadFee,a.SHFValue,a.BFValue,a.CheckCarriage,CustomID,a.TakeStation,RedWordType,b.FP_Type,a.SWXXFPay,a.SWXXF,a.BackSFee,BackSFeeState,BackSFeePutDate,c.SWXXFPay SWXXFPay1,c.SWXXF SWXXF1,c.BackSFee BackSFee1,a.FCInHQDate,a.PSFee,a.CXPSFee,a.TransferFee
+            if (advanceCondition == null) sql += @" union select a.ID,a.SendDate,a.BillID,a.StartStation,a.EndStation,Case when b.SubCity<>'' and b.SubCity<>b.EAddress then b.SubCity else '' end SubCity,b.Weight,c.[bulk],a.Payment,a.Carriage,a.BalanceCarriage,a.XXFValue,a.TaxValue,S_YSDate,SFee,a.HQMFeeValue,CorpFee,E_YSDate,EFee,FP_Date,a.ZZCostValue,a.FreightType,UnloadFee,LoadFee,a.SHFValue,a.BFValue,a.CheckCarriage,CustomID,a.TakeStation,RedWordType,b.FP_Type,a.SWXXFPay,a.SWXXF,a.BackSFee,BackSFeeState,BackSFeePutDate,c.SWXXFPay SWXXFPay1,c.SWXXF SWXXF1,c.BackSFee BackSFee1,a.FCInHQDate,a.PSFee,a.CXPSFee,a.TransferFee
                                     from TFin_PreAllocationData a left join V_FreightInfo b on a.BillID=b.BillID left join TF_FreightBill c on a.BillID=c.BillID where b.RelationBillID='" + billID + "' ";
             
             DataTable dt = CallerFactory<IPreAllocationDataService>.Instance.SqlTable("select * from ("+sql+") a  order by BillID,ID");
