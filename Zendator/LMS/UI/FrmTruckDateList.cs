@@ -180,8 +180,8 @@ namespace Zendator.LMS.UI
 
         private string GetConditionSql()
         {
-            // The advanced condition is fetched but never applied to the returned clause, so
-            // advanced search leaves the query unchanged.
+            // The advanced condition, if any, is added to the reminder filter, so advanced search
+            // narrows the listed vehicles.
             SearchCondition condition = this.advanceCondition;
             if (condition == null)
             {
@@ -237,7 +237,7 @@ namespace Zendator.LMS.UI
             // The seven date windows are ORed inside the parenthesis, so a vehicle is listed when
             // any one date falls due, but only if isremind is '1'.
             whereClause = whereClause + ") and isremind='1'";
-            return whereClause;
+            return whereClause + " and " + condition.BuildConditionSql().Replace("Where", "");
             
         }
         private void BindData()
