@@ -182,6 +182,11 @@ namespace Zendator.LMS.UI
             }
 
             string condition = querySection.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition != null)
+            {
+                //高级查询的字段是运费单的字段
+                condition = "a.BillPkid in (select ID from TF_FreightBill where " + condition + ")";
+            }
 
             return condition;
         }
