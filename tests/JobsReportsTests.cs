@@ -390,6 +390,27 @@ namespace Zendator.Tests
                 h.Ui(() => d.Close());
                 h.DoEvents();
 
+                // 返总出库: the export of the list's detail search and of the station detail (opened as the summary row opens it) writes the bill
+                long back = AddBill("102", "202", "发付", 300, state: "返总出库");
+                Db.Exec("insert into TF_FreightDirects (BillID, DirectName, OperTime) values (@p0, '网点返总', @p1)", BillID(back), Day.AddHours(12));
+                h.Set(f, "txtWarnType", "返总出库");
+                h.Set(f, "txtSearchType", "明细查询");
+                h.Set(f, "txtStationId", "102");
+                h.Click(f, "btnSearch");
+                var detail = h.Ui(() => new Zendator.LMS.UI.FrmWarnBillSearchDetail { schType = "返总出库", schStation = "郑州金水分理处", schBeginDate = Day.ToString("yyyy-MM-dd"), schEndDate = Day.ToString("yyyy-MM-dd") });
+                foreach (Func<Form> x in new Func<Form>[] { () => f, () => h.Start(() => detail.ShowDialog()) })
+                {
+                    string file = Path.Combine(Path.GetTempPath(), Db.Uid("warn") + ".xls");
+                    Form save = h.Click(x(), "btnExport");
+                    h.Answers.Enqueue(DialogResult.No);
+                    h.ChooseFile(save, file);
+                    DataTable sheet = AsposeExcelTools.ExcelToDataTable(file);
+                    File.Delete(file);
+                    Assert.Contains(BillID(back), sheet.Rows.Cast<DataRow>().Select(y => y["票号"].ToString()));
+                }
+                h.Ui(() => detail.Close());
+                Db.Exec("delete from TF_FreightDirects where BillID=@p0", BillID(back));
+
                 Form z = h.Open(Ui + "FrmZFList");
                 h.Set(z, "txtSendDate1", Day);
                 h.Set(z, "txtSendDate2", Day);

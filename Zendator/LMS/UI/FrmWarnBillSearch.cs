@@ -928,7 +928,7 @@ where f.state=0 and a.State not in ('" + FreightState.GetDescription(FreightStat
                     sHead = "序号|int,总部出库时间,提货时间,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,备注";
                 else if (txtWarnType.EditValue.ToString() == "货款已发未交黄票")
                     sHead = "序号|int,提货时间,发款时间,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,备注";
-                else if (txtWarnType.EditValue.ToString() == "取消发货")
+                else if (txtWarnType.EditValue.ToString() == "取消发货" || txtWarnType.EditValue.ToString() == "返总出库")
                     sHead = "序号|int,票据类型,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,操作时间,备注";
                 else if (txtWarnType.EditValue.ToString() == "理赔调查中")
                     sHead = "序号|int,票据类型,票号,发货日期,报案日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,状态,备注";
@@ -1043,7 +1043,7 @@ where f.state=0 and a.State not in ('" + FreightState.GetDescription(FreightStat
                         newrow["收货电话"] = dtSelect.Rows[i]["EPhone"].ToString();
                         newrow["备注"] = dtSelect.Rows[i]["Memo"].ToString();
                     }
-                    else if (txtWarnType.EditValue.ToString() == "取消发货")
+                    else if (txtWarnType.EditValue.ToString() == "取消发货" || txtWarnType.EditValue.ToString() == "返总出库")
                     {
                         newrow["票据类型"] = dtSelect.Rows[i]["BillType"].ToString(); ;
                         newrow["票号"] = dtSelect.Rows[i]["BillID"].ToString();

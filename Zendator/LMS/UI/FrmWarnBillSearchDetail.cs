@@ -635,7 +635,7 @@ namespace Zendator.LMS.UI
                 else if (schType == "到货未提") resultColOrder = "序号|int,发车日期,车次状态,车次,车牌号,司机,货物状态,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,备注";
                 else if (schType == "到货回单未返回") resultColOrder = "序号|int,总部出库时间,提货时间,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,备注";
                 else if (schType == "货款已发未交黄票") resultColOrder = "序号|int,提货时间,发款时间,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,备注";
-                else if (schType == "取消发货") resultColOrder = "序号|int,票据类型,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,操作时间,备注";
+                else if (schType == "取消发货" || schType == "返总出库") resultColOrder = "序号|int,票据类型,票号,发货日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,操作员,操作时间,备注";
                 else if (schType == "理赔调查中") resultColOrder = "序号|int,票据类型,票号,发货日期,报案日期,起运站,到达站,运费方式,运费,代收款,送货费,签回单,货物名称,会员号,发货人,发货电话,收货人,收货电话,备注";
                 dtResult = DataTableHelper.CreateTable(resultColOrder);
                 // The row number starts at 1 for the exported 序号 column, separate from the
@@ -751,7 +751,7 @@ namespace Zendator.LMS.UI
                         dr["收货电话"] = dtSelect.Rows[j]["EPhone"].ToString();
                         dr["备注"] = dtSelect.Rows[j]["Memo"].ToString();
                     }
-                    else if (schType == "取消发货")
+                    else if (schType == "取消发货" || schType == "返总出库")
                     {
                         dr["票据类型"] = dtSelect.Rows[j]["BillType"].ToString();
                         dr["票号"] = dtSelect.Rows[j]["BillID"].ToString();
