@@ -267,6 +267,18 @@ namespace Zendator.Tests
             });
         }
 
+        /// <summary>
+        /// 高级查询 of a form whose designer has no button for it: runs its btnAdvanceSearch_Click as the button would, fills the
+        /// field with that caption and clicks 查询 (the dialog's ConditionChanged reloads the form).
+        /// </summary>
+        public void AdvanceSearch(Form form, string caption, string text)
+        {
+            Form search = Start(() => form.GetType().GetMethod("btnAdvanceSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            Ui(() => { var fields = All(search).OfType<TableLayoutPanel>().First().Controls; fields[fields.IndexOf(fields.Cast<Control>().First(c => c is Label && c.Text == caption)) + 1].Text = text; });
+            Start(() => All(search).OfType<SimpleButton>().First(b => b.Text.StartsWith("查询")).PerformClick());
+            DoEvents();
+        }
+
         /// <summary>Logs in as another seeded user (password admin); disposing logs admin in again.</summary>
         public IDisposable As(string user)
         {

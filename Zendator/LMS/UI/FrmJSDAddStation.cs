@@ -411,6 +411,15 @@ sum(isnull(KDHXCF,0)) KDHXCF,sum(isnull(KDHZYF,0)) KDHZYF,sum(isnull(KDHZCF,0)) 
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
+            if (this.dlg == null)
+            {
+                this.dlg = new FrmAdvanceSearch();
+                this.dlg.FieldTypeTable = CallerFactory<ICityListService>.Instance.GetFieldTypeList();
+                this.dlg.ColumnNameAlias = CallerFactory<ICityListService>.Instance.GetColumnNameAlias();
+                // Station columns of b (TM_Citylist) that a (TFin_DailyReport) does not have too, so a condition names one column.
+                this.dlg.DisplayColumns = "FinCode,Principal,AreaName,Address,Tel,Phone";
+                this.dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(this.dlg_ConditionChanged);
+            }
             this.dlg.ShowDialog();
         }
 
