@@ -297,6 +297,15 @@ where  Convert(varchar(10),AuditTime,121) >= '" + txtS_YSDate1.Text.Replace("'",
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
+            if (dlg == null)
+            {
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = CallerFactory<IPreAllocationDataService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<IPreAllocationDataService>.Instance.GetColumnNameAlias();
+                // Columns of c (TFin_PreAllocationData) that a (TF_FreightBill) and d, e (TM_CityList) do not have too, so a condition names one column.
+                dlg.DisplayColumns = "BillPkid,TakeStation,CustomID,SFee,EFee,CorpFee,IfAllocation,S_YSDate,E_YSDate,YF_VoucherID,FP_Date,FP_VoucherID,RedWordType,AddTime,CorpFee2,LoadFee,UnloadFee";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+            }
             dlg.ShowDialog();
         }
 
