@@ -1075,6 +1075,9 @@ namespace Zendator.Tests
                 h.Click(list, "btnSearch");
                 DataRow row = h.Grid(list).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["BillID"]) == billId);
                 Assert.Equal(new[] { "50.00", "65.00", "提付" }, new[] { Convert.ToString(row["OldFee"]), Convert.ToString(row["NewFee"]), Convert.ToString(row["Payment"]) });
+                h.AdvanceSearch(list, "改后金额", "65");
+                Assert.Contains(billId, h.Grid(list).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["BillID"])));
+                Assert.All(h.Grid(list).Rows.Cast<DataRow>(), r => Assert.Equal(65m, Convert.ToDecimal(r["NewFee"])));
 
                 // the same change is not one of the departure station's
                 h.Set(list, "txtFeeType", "F-FFYF");

@@ -469,6 +469,16 @@ namespace Zendator.LMS.UI
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
+            if (dlg == null)
+            {
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = CallerFactory<IFeeModifyDetailsService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<IFeeModifyDetailsService>.Instance.GetColumnNameAlias();
+                // Columns of a (TFin_FeeModifyDetails) that the bill, truck and truck detail tables joined to it do not have too,
+                // so a condition names one column; FeeType is set by the type box.
+                dlg.DisplayColumns = "StationID,ModifyDate,OldFee,NewFee,ChangeFee";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+            }
             dlg.ShowDialog();
         }
 
