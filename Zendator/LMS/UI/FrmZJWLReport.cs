@@ -354,6 +354,14 @@ namespace Zendator.LMS.UI
 
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
+            if (dlg == null)
+            {
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = CallerFactory<ICityRemitanceService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<ICityRemitanceService>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "StationID,CreateDate,RType,RCarriage,Remark,OperName,OperDate,State,Auditer,AuditDate";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+            }
             dlg.ShowDialog();
         }
 
