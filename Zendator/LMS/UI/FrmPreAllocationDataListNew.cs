@@ -154,7 +154,15 @@ sum(BalanceCarriage) BalanceCarriage,sum(LoadFee) LoadFee,sum(UnloadFee) UnloadF
         //高级搜索按钮
         private void btnAdvanceSearch_Click(object sender, EventArgs e)
         {
-
+            if (dlg == null)
+            {
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = CallerFactory<IPreAllocationDataService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<IPreAllocationDataService>.Instance.GetColumnNameAlias();
+                // FrmPreAllocationData's columns but IsValid, which the joined TM_CityList has too.
+                dlg.DisplayColumns = "BillID,BillPkid,SendDate,StartStation,EndStation,TakeStation,CustomID,Carriage,BalanceCarriage,XXFValue,TaxValue,SFee,EFee,CorpFee,FreightType,IfAllocation,Payment,SHFValue,BFValue,S_YSDate,E_YSDate,YF_VoucherID,FP_Date,FP_VoucherID,RedWordType,AddTime,CorpFee2,LoadFee,UnloadFee,CheckCarriage";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+            }
             dlg.ShowDialog();
 
         }
