@@ -491,10 +491,8 @@ namespace Zendator.Tests
                     h.Click(d, "btnSearch");
                     Assert.Contains("请选择类型", h.Messages);
                     h.Set(d, "txtDutyType", "起站预提");
-                    // 高级查询 before any plain search (no button in the designer: its handler is run as the button would), by 发货人
-                    Form search = h.Start(() => d.GetType().GetMethod("btnAdvanceSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, new object[] { null, EventArgs.Empty }));
-                    h.Ui(() => { var fields = FormHarness.All(search).OfType<TableLayoutPanel>().First().Controls; fields[fields.IndexOf(fields.Cast<Control>().First(c => c is Label && c.Text == "发货人")) + 1].Text = "张发货"; });
-                    h.Start(() => FormHarness.All(search).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text.StartsWith("查询")).PerformClick());
+                    // 高级查询 before any plain search, by 发货人
+                    h.AdvanceSearch(d, "发货人", "张发货");
                     Assert.Contains(bill, h.Grid(d).Rows.Cast<DataRow>().Select(r => r["BillID"]));
                     h.Set(d, "txtbillid", bill);
                     h.Set(d, "chkHZ", true);

@@ -372,10 +372,8 @@ namespace Zendator.Tests
                 DataRow after = row();
                 Assert.Equal((before == null ? 0 : Convert.ToInt32(before["count"])) + 2, Convert.ToInt32(after["count"]));
                 Assert.Equal((before == null ? 0 : Convert.ToDecimal(before["OldCommision"])) + 1200m, Convert.ToDecimal(after["OldCommision"]));
-                // 高级查询 (no button in the designer; its handler runs as the button would) by the 票号 of one of the bills
-                Form adv = h.Start(() => f.GetType().GetMethod("btnAdvanceSearch_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
-                h.Ui(() => { var c = FormHarness.All(adv).OfType<TableLayoutPanel>().First().Controls; c[c.IndexOf(c.Cast<Control>().First(x => x is Label && x.Text == "票号")) + 1].Text = b.BillID(one); });
-                h.Start(() => FormHarness.All(adv).OfType<DevExpress.XtraEditors.SimpleButton>().First(x => x.Text.StartsWith("查询")).PerformClick());
+                // 高级查询 by the 票号 of one of the bills
+                h.AdvanceSearch(f, "票号", b.BillID(one));
                 Assert.Equal(new object[] { 1, 600m }, h.Grid(f, "winGridView1").Rows.Cast<DataRow>().Select(x => new object[] { Convert.ToInt32(x["count"]), Convert.ToDecimal(x["OldCommision"]) }).Single());
             }
         }

@@ -580,10 +580,8 @@ namespace Zendator.Tests
                     h.Click(mark, "btnOK");
                     Assert.Contains("标识成功1票", h.Messages);
                     Assert.Equal("已标", h.Grid(view, "winGridView1").Select("BillID='" + b.No + "'").Single()["Mark"]);
-                    // 高级查询 (no button in the designer: its handler is run as the button would) by a 货号 that no bill has
-                    Form search = h.Start(() => view.GetType().GetMethod("btnAdvanceSearch_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { null, EventArgs.Empty }));
-                    h.Ui(() => { var fields = FormHarness.All(search).OfType<TableLayoutPanel>().First().Controls; fields[fields.IndexOf(fields.Cast<Control>().First(c => c is Label && c.Text == "货号")) + 1].Text = "无此货号"; });
-                    h.Start(() => FormHarness.All(search).OfType<SimpleButton>().First(x => x.Text.StartsWith("查询")).PerformClick());
+                    // 高级查询 by a 货号 that no bill has
+                    h.AdvanceSearch(view, "货号", "无此货号");
                     Assert.Equal(0, h.Grid(view, "winGridView1").Rows.Count);
                 }
                 Assert.Equal("系统管理员", Db.Value("select MarkOper from TF_TmpHQInStock where BillID=@p0 and TruckNum=@p1", b.No, b.Truck));

@@ -647,10 +647,8 @@ namespace Zendator.Tests
 
                     due = h.Open(Ui + "FrmTruckDateList");
                     Assert.Single(h.Grid(due).Select("TruckCode='" + code + "'"));
-                    // 高级查询 (no button in the designer; its handler runs as the button would) for another plate
-                    Form adv = h.Start(() => due.GetType().GetMethod("btnAdvanceSearch_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(due, new object[] { null, EventArgs.Empty }));
-                    h.Ui(() => { var c = FormHarness.All(adv).OfType<TableLayoutPanel>().First().Controls; c[c.IndexOf(c.Cast<Control>().First(x => x is Label && x.Text == "车牌号")) + 1].Text = "粤Z" + code.Substring(2); });
-                    h.Start(() => FormHarness.All(adv).OfType<DevExpress.XtraEditors.SimpleButton>().First(x => x.Text.StartsWith("查询")).PerformClick());
+                    // 高级查询 for another plate
+                    h.AdvanceSearch(due, "车牌号", "粤Z" + code.Substring(2));
                     Assert.Empty(h.Grid(due).Select("TruckCode='" + code + "'"));
                 }
             }

@@ -258,10 +258,8 @@ namespace Zendator.Tests
 
                     Form xxf = h.Click(f, "btnXXF");    // 信息费明细 of the bills the station sent and were taken that day
                     Assert.Equal(BillID(taken), h.Grid(xxf).Rows.Cast<DataRow>().Single()["BillID"]);
-                    // 高级查询 (no button in the designer: its handler is run as the button would) by a 货号 that no bill has
-                    Form search = h.Start(() => xxf.GetType().GetMethod("btnAdvanceSearch_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(xxf, new object[] { null, EventArgs.Empty }));
-                    h.Ui(() => { var fields = FormHarness.All(search).OfType<TableLayoutPanel>().First().Controls; fields[fields.IndexOf(fields.Cast<Control>().First(c => c is Label && c.Text == "货号")) + 1].Text = "无此货号"; });
-                    h.Start(() => FormHarness.All(search).OfType<DevExpress.XtraEditors.SimpleButton>().First(b => b.Text.StartsWith("查询")).PerformClick());
+                    // 高级查询 by a 货号 that no bill has
+                    h.AdvanceSearch(xxf, "货号", "无此货号");
                     Assert.Equal(0, h.Grid(xxf).Rows.Count);
                     h.Ui(() => xxf.Close());
                     h.DoEvents();

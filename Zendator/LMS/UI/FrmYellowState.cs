@@ -184,7 +184,7 @@ namespace Zendator.LMS.UI
             string condition = querySection.BuildConditionSql().Replace("Where", "");
             if (advanceCondition != null)
             {
-                //高级查询的字段是运费单的字段
+                // The advanced search offers freight-bill fields, so its condition picks the slips of those bills.
                 condition = "a.BillPkid in (select ID from TF_FreightBill where " + condition + ")";
             }
 
