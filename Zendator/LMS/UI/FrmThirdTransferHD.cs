@@ -492,15 +492,16 @@ namespace Zendator.LMS.UI
             if (!String.IsNullOrEmpty(fileExcel))
             {
                 DataTable dtTemp = DataTableHelper.CreateTable("序号|int,货物状态,票号,中转日期,中转物流,到达站,中转单号,货物名称,件数");
-                if (txtState.EditValue.ToString() == "1")
+                if (searchState == "1")
                 {
-                    dtTemp = DataTableHelper.CreateTable("序号|int,订单号,收回日期,回单状态,外转票号,到达站,到达站电话,三方物流,收货人,货物名称,中转运费方式,中转运费,中转代收,中转送货费,操作员");
+                    dtTemp = DataTableHelper.CreateTable("序号|int,收回日期,货物状态,票号,中转日期,中转物流,到达站,中转单号,货物名称,件数");
                 }
                 int number = 1;
                 for (int i = 0; i < dtsouce.Rows.Count; i++)
                 {
                     DataRow drTemp = dtTemp.NewRow();
                     drTemp["序号"] = number++;
+                    if (searchState == "1") drTemp["收回日期"] = dtsouce.Rows[i]["BackTicketDate"].ToString();
                     drTemp["货物状态"] = dtsouce.Rows[i]["State"].ToString();
                     drTemp["票号"] = dtsouce.Rows[i]["BillId"].ToString();
                     drTemp["中转日期"] = dtsouce.Rows[i]["TranDate"].ToString();
