@@ -444,10 +444,6 @@ namespace Zendator.LMS.DALSQL
                                 if (StationTruckDetail.Instance.SqlExecute(sql, tran) <= 0)
                                 { throw new Exception(""); }
                             }
-                            else
-                            {
-                                throw new Exception("");
-                            }
                         }
                     }
 
