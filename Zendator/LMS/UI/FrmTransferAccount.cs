@@ -201,6 +201,7 @@ namespace Zendator.LMS.UI
                 citylist.Add(new MELNEMEX.Framework.Commons.CListItem(citylists[i].StationName, citylists[i].StationID.ToString()));
             } 
             ExtensionMethod.BindDictItems(this.txtStationID, citylist);
+            this.dttype = CallerFactory<ICityCategroyService>.Instance.FindToDataTable("IsValid='1' and stationid in('900','901')");
         }
 
         private void winGridView1_OnRefresh(object sender, EventArgs e)
