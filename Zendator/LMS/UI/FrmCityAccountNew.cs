@@ -495,6 +495,8 @@ namespace Zendator.LMS.UI
             // that exported sheets can be imported again.
             info.StationID = dr["计费网点"].ToString();
             info.Code = dr["费用编码"].ToString();
+            info.Disburse = dr["支出"].ToString().ToDecimal(0);
+            info.Income = dr["收入"].ToString().ToDecimal(0);
             info.HandlerName = dr["经手人"].ToString().ToString();
             info.Remark = dr["备注"].ToString();
             info.OperName = dr["创建人"].ToString();
@@ -524,9 +526,10 @@ namespace Zendator.LMS.UI
             if (!String.IsNullOrEmpty(path))
             {
                 string sqlWhere = GetConditionSql();
-                List<CityAccountNewInfo> infoList = CityAccountNewService.Instance.Find(sqlWhere);
+                // The condition names the columns with the alias a, as the grid query does.
+                List<CityAccountNewInfo> infoList = CityAccountNewService.Instance.Find("ID in (select a.ID from TFin_CityAccountNew a where " + sqlWhere + ")");
                 // The header names here are the keys that ExcelData_OnDataSave reads on import.
-                DataTable tb = DataTableHelper.CreateTable("序号|int,计费网点,费用编码,费用金额,经手人,备注,创建人,创建日期,状态(0未复核，1已复核),最后修改人,最后修时间");
+                DataTable tb = DataTableHelper.CreateTable("序号|int,计费网点,费用编码,支出,收入,经手人,备注,创建人,创建日期,状态(0未复核，1已复核),最后修改人,最后修时间");
                 DataRow dr;
                 int i = 1;
                 for (int rowIndex = 0; rowIndex < infoList.Count; rowIndex++)
@@ -535,6 +538,8 @@ namespace Zendator.LMS.UI
                     dr["序号"] = i++;
                     dr["计费网点"] = infoList[rowIndex].StationID;
                     dr["费用编码"] = infoList[rowIndex].Code;
+                    dr["支出"] = infoList[rowIndex].Disburse;
+                    dr["收入"] = infoList[rowIndex].Income;
                     dr["经手人"] = infoList[rowIndex].HandlerName;
                     dr["备注"] = infoList[rowIndex].Remark;
                     dr["创建人"] = infoList[rowIndex].OperName;
