@@ -213,6 +213,11 @@ namespace Zendator.LMS.UI
 
             }
             string cmdText = search.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition != null)
+            {
+                //高级查询的字段是汇款单的字段
+                cmdText = "a.ID in (select ID from TFin_CityRemitance where " + cmdText + ")";
+            }
 
             return cmdText;
         }
@@ -252,7 +257,7 @@ namespace Zendator.LMS.UI
                 sqltxt = "select FinCode,StationID,StationName,sum(xj) as xj,sum(hk) as hk,sum(hksr) as hksr,sum(hkzc) as hkzc,sum(pos) as pos,sum(upos) upos,sum(ewm) as ewm,sum(nx) as nx,sum(ccb) as ccb," +
                          "isnull(sum(xj),0)+isnull(sum(hk),0)+isnull(sum(pos),0)+isnull(sum(upos),0)+isnull(sum(ewm),0)+isnull(sum(nx),0)+isnull(sum(ccb),0) as hj from ( ";
                 sqltxt += "select FinCode,a.StationId,b.StationName, case Rtype  when 'X' then isnull(RCarriage,0) end as xj,case Rtype when 'H' then isnull(RCarriage,0)  end as hk,case Rtype when 'H' then (case Type when '0' then isnull(RCarriage,0) else 0 end) end as hksr,case Rtype when 'H' then (case Type when '1' then isnull(RCarriage,0) else 0 end) end as hkzc,";
-                sqltxt += " case Rtype when 'P' then isnull(RCarriage,0)  end as Pos,case Rtype when 'U' then isnull(RCarriage,0)  end as UPos,case Rtype when 'E' then isnull(RCarriage,0)  end as ewm,case Rtype when 'N' then isnull(RCarriage,0)  end as nx,case Rtype when 'C' then isnull(RCarriage,0)  end as ccb from (select   RCarriage,stationId,RType,State,AuditDate,Type from TFin_CityRemitance) a  left join tm_citylist b on a.stationid=b.stationid  where state=1 and ";
+                sqltxt += " case Rtype when 'P' then isnull(RCarriage,0)  end as Pos,case Rtype when 'U' then isnull(RCarriage,0)  end as UPos,case Rtype when 'E' then isnull(RCarriage,0)  end as ewm,case Rtype when 'N' then isnull(RCarriage,0)  end as nx,case Rtype when 'C' then isnull(RCarriage,0)  end as ccb from (select   ID,RCarriage,stationId,RType,State,AuditDate,Type from TFin_CityRemitance) a  left join tm_citylist b on a.stationid=b.stationid  where state=1 and ";
                 sqltxt += cmdText;
                 sqltxt += " ) as ss group by FinCode,StationId,StationName";
             }
@@ -260,7 +265,7 @@ namespace Zendator.LMS.UI
             {
                 this.winGridView1.DisplayColumns = "AuditDate,FinCode,StationID,StationName,xj,hksr,hkzc,pos,upos,ewm,nx,ccb,hj";
                 sqltxt = "select convert(varchar(10),AuditDate,121) AuditDate,FinCode,StationID,StationName,sum(xj) xj,sum(hk) hk,sum(hksr) hksr,sum(hkzc) hkzc,sum(pos) pos,sum(upos) upos,sum(ewm) ewm,sum(nx) nx,sum(ccb) ccb,isnull(sum(xj),0)+isnull(sum(hk),0)+isnull(sum(pos),0)+isnull(sum(upos),0)+isnull(sum(ewm),0)+isnull(sum(nx),0)+isnull(sum(ccb),0) as hj from(";
-                sqltxt += "select a.AuditDate,FinCode,a.stationid,b.StationName,case Rtype  when 'X' then isnull(RCarriage,0) end as xj,case Rtype when 'H' then isnull(RCarriage,0) end as hk,case Rtype when 'H' then (case Type when '0' then isnull(RCarriage,0) else 0 end) end as hksr,case Rtype when 'H' then (case Type when '1' then isnull(RCarriage,0) else 0 end) end as hkzc,case Rtype when 'P' then isnull(RCarriage,0)  end as Pos,case Rtype when 'U' then isnull(RCarriage,0)  end as UPos,case Rtype when 'E' then isnull(RCarriage,0)  end as ewm,case Rtype when 'N' then isnull(RCarriage,0)  end as nx,case Rtype when 'C' then isnull(RCarriage,0)  end as ccb from  (select   RCarriage,stationId,RType,State,AuditDate,Type from TFin_CityRemitance) a left join tm_citylist b on a.stationid=b.stationid  where state=1 and " + cmdText + " ) as ss group by FinCode,StationId,StationName,convert(varchar(10),AuditDate,121)";
+                sqltxt += "select a.AuditDate,FinCode,a.stationid,b.StationName,case Rtype  when 'X' then isnull(RCarriage,0) end as xj,case Rtype when 'H' then isnull(RCarriage,0) end as hk,case Rtype when 'H' then (case Type when '0' then isnull(RCarriage,0) else 0 end) end as hksr,case Rtype when 'H' then (case Type when '1' then isnull(RCarriage,0) else 0 end) end as hkzc,case Rtype when 'P' then isnull(RCarriage,0)  end as Pos,case Rtype when 'U' then isnull(RCarriage,0)  end as UPos,case Rtype when 'E' then isnull(RCarriage,0)  end as ewm,case Rtype when 'N' then isnull(RCarriage,0)  end as nx,case Rtype when 'C' then isnull(RCarriage,0)  end as ccb from  (select   ID,RCarriage,stationId,RType,State,AuditDate,Type from TFin_CityRemitance) a left join tm_citylist b on a.stationid=b.stationid  where state=1 and " + cmdText + " ) as ss group by FinCode,StationId,StationName,convert(varchar(10),AuditDate,121)";
             }
             else
             {
@@ -483,9 +488,9 @@ namespace Zendator.LMS.UI
             if (dlg == null)
             {
                 dlg = new FrmAdvanceSearch();
-                dlg.FieldTypeTable = CallerFactory<IFreightBillService>.Instance.GetFieldTypeList();
-                dlg.ColumnNameAlias = CallerFactory<IFreightBillService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BaseCarriage,Payment,THFValue,SHFValue,SHFPay,FreightValue,BFRate,BFValue,Commision,XXFValue,TaxType,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation";
+                dlg.FieldTypeTable = CallerFactory<ICityRemitanceService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<ICityRemitanceService>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "StationID,CreateDate,RType,RCarriage,Remark,OperName,OperDate,State,Auditer,AuditDate";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
