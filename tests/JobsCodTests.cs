@@ -29,6 +29,8 @@ namespace Zendator.Tests
                 long c = Taken(b, "代扣", 50, 800);
                 Form f = h.Open(Ui + "FrmCommisionPut");
                 h.Set(f, "dateEdit1", DateTime.Today.AddDays(-10));
+                h.AdvanceSearch(f, "票号", b.BillID(a));
+                Assert.Equal(new object[] { b.BillID(a) }, h.Grid(f, "winGridView1").Rows.Cast<DataRow>().Select(r => r["BillID"]).ToArray());
                 h.Click(f, "btnSearch");
                 DataTable g = h.Grid(f, "winGridView1");
                 h.CheckRow(f, FormHarness.Row(g, "BillID", b.BillID(a)), "winGridView1");

@@ -498,6 +498,16 @@ namespace Zendator.LMS.UI
                     EndTime = Convert.ToDateTime(dateEdit2.EditValue.ToString()).ToString("yyyy-MM-dd");
             DataSet ds = CallerFactory<ISCardDownloadService>.Instance.GetCommisionStation(startStation, endStation, state, billId, TagState, SPhone, StartTime, EndTime, BaseCommision, StationCardSN, StationCardSW, HNProvinceid, Top);
             dtSelect = ds.Tables[0];
+            if (advanceCondition != null)
+            {
+                // The advanced condition is on the freight bill's fields: only the bills it picks stay.
+                DataTable dtAdvance = CallerFactory<ICommonFunctionService>.Instance.SqlTable("select ID from TF_FreightBill where " + GetConditionSql());
+                for (int i = dtSelect.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (dtAdvance.Select("ID=" + dtSelect.Rows[i]["ID"]).Length == 0)
+                        dtSelect.Rows.RemoveAt(i);
+                }
+            }
             if (dtSelect.Rows.Count > 0)
             {
                 // With no rows, the empty header table is bound instead, so the grid does not keep
