@@ -337,6 +337,12 @@ namespace Zendator.Tests
                     Form f = DriverSalary(h);
                     int row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Rows[row]["DriverRoyalty"]));   // not audited: no commission yet
+                    decimal shown = h.Grid(f).Select("Driver='D001'").Sum(x => Convert.ToDecimal(x["DriverRoyalty"]));
+                    h.Set(f, "txtSearchType", "汇总查询");   // the summary sums the commission as the detail shows it
+                    h.Click(f, "btnSearch");
+                    Assert.Equal(shown, h.Grid(f).Select("Driver='D001'").Sum(x => Convert.ToDecimal(x["DriverRoyalty"])));
+                    h.Set(f, "txtSearchType", "明细查询");
+                    h.Click(f, "btnSearch");
                     h.FocusRow(f, row);
                     h.Click(f, "btnAudit");
                     Assert.Equal("审核成功！", h.Messages.Last());

@@ -367,7 +367,7 @@ namespace Zendator.LMS.UI
 				{
 					searchtype = "汇总查询";
 					btnAddmemo.Enabled = false;
-					empty = "select Driver,DriverName,a.DriverPhone,sum(FeeTotal) FeeTotal,sum(TruckFee) TruckFee,sum(SignCarriage-FactUnloadFee2) FeeC,sum(SignCarriage) SignCarriage,sum(DriverRoyalty) DriverRoyalty from TF_StationTruck a left join TT_HQDriver b on a.Driver=b.DriverCode left join TT_TruckInfo c on a.TruckCard=c.TruckCode  where " + conditionSql + " group by Driver,DriverName,a.DriverPhone ";
+					empty = "select Driver,DriverName,a.DriverPhone,sum(FeeTotal) FeeTotal,sum(TruckFee) TruckFee,sum(SignCarriage-FactUnloadFee2) FeeC,sum(SignCarriage) SignCarriage,sum(case when DriverFeeState='1' then DriverRoyalty else 0 end) DriverRoyalty from TF_StationTruck a left join TT_HQDriver b on a.Driver=b.DriverCode left join TT_TruckInfo c on a.TruckCard=c.TruckCode  where " + conditionSql + " group by Driver,DriverName,a.DriverPhone ";
 				}
 				dtinfo = CallerFactory<IStationTruckService>.Instance.SqlTable(empty);
 				winGridView1.DataSource = dtinfo;
