@@ -701,6 +701,7 @@ namespace Zendator.Tests
         [Fact]
         public void OilType_EditChangesThePrice_EmptyPriceRefused()
         {
+            string file = Path.Combine(Path.GetTempPath(), Db.Uid("yp") + ".xls");
             using (var h = new FormHarness())
             {
                 try
@@ -715,10 +716,15 @@ namespace Zendator.Tests
                     h.Click(d, "btnOK");
                     Assert.Equal(7.65m, Db.Value("select Price from TT_OilType where OilType='0#柴油'"));
                     Assert.Equal(7.65m, Convert.ToDecimal(h.Grid(f).Select("OilType='0#柴油'")[0]["Price"]));
+                    // 导出 (no button in the designer; its handler runs as the button would) writes the oil types
+                    h.Answers.Enqueue(DialogResult.No);        // 导出成功，是否打开文件？
+                    h.ChooseFile(h.Start(() => f.GetType().GetMethod("btnExport_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty })), file);
+                    Assert.Equal(new object[] { "7.65", "启用" }, AsposeExcelTools.ExcelToDataTable(file).Select("油品类型='0#柴油'").Select(x => new object[] { Convert.ToDecimal(x["单价"]).ToString("0.##"), x["状态"] }).Single());
                 }
                 finally
                 {
                     Db.Exec("update TT_OilType set Price=7.5 where OilType='0#柴油'");
+                    File.Delete(file);
                 }
             }
         }

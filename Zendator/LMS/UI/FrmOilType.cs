@@ -375,7 +375,7 @@ namespace Zendator.LMS.UI
                 List<OilTypeInfo> ordertotal = CallerFactory<IOilTypeService>.Instance.Find(where);
 
 
-                System.Data.DataTable dt = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable(@"序号|int,费用网点,费用编码,费用金额,备注,操作人,操作日期,状态(0未复核，1已复核),复核人,复核时间");
+                System.Data.DataTable dt = MELNEMEX.Framework.Commons.DataTableHelper.CreateTable(@"序号|int,油品类型,单价,操作人,操作日期,状态,备注");
                 DataRow dr;
                 int i = 1;
                 for (int j = 0; j < ordertotal.Count; j++)
@@ -383,6 +383,12 @@ namespace Zendator.LMS.UI
                     dr = dt.NewRow();
 
                     dr["序号"] = i++;
+                    dr["油品类型"] = ordertotal[j].OilType;
+                    dr["单价"] = ordertotal[j].Price.ToString();
+                    dr["操作人"] = ordertotal[j].Recorder;
+                    dr["操作日期"] = ordertotal[j].CreateTime.ToString("yyyy-MM-dd HH:mm:ss");
+                    dr["状态"] = ordertotal[j].State == 0 ? "启用" : "停用";
+                    dr["备注"] = ordertotal[j].Remark;
 
                     dt.Rows.Add(dr);
                 }
