@@ -707,6 +707,9 @@ namespace Zendator.Tests
                 try
                 {
                     Form f = h.Open(Ui + "FrmOilType");
+                    h.AdvanceSearch(f, "OilType", "92#");
+                    Assert.Equal(new object[] { "92#汽油" }, h.Grid(f).Rows.Cast<DataRow>().Select(x => x["OilType"]).ToArray());
+                    h.AdvanceSearch(f, "OilType", "");
                     h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "OilType='0#柴油'"));
                     Form d = h.Click(f, "btnUpd");
                     h.Set(d, "txtPrice", "");

@@ -435,7 +435,7 @@ namespace Zendator.LMS.UI
 
                 this.dlg.FieldTypeTable = CallerFactory<IOilTypeService>.Instance.GetFieldTypeList();
                 this.dlg.ColumnNameAlias = CallerFactory<IOilTypeService>.Instance.GetColumnNameAlias();
-                this.dlg.DisplayColumns = "StationID,Code,CostFee,Remark,OperName,OperDate,State,Auditer,AuditDate";
+                this.dlg.DisplayColumns = "OilType,Price,Recorder,CreateTime,State,Remark";
                 // Each change of condition is stored in advanceCondition and reloads the grid.
                 dlg.ConditionChanged += dlg_ConditionChanged;
 
