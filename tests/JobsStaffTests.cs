@@ -737,7 +737,7 @@ namespace Zendator.Tests
         [Fact]
         public void Ticket_NewReviewAppeal_ZeroMoneyRefused_AppealAfterFiveDaysRefused()
         {
-            string reason = Db.Uid("测试罚单");
+            string reason = Db.Uid("测试罚单"), file = Path.Combine(Path.GetTempPath(), Db.Uid("fd") + ".xls");
             using (var h = new FormHarness())
             {
                 try
@@ -783,10 +783,21 @@ namespace Zendator.Tests
                     h.Set(edit, "txtMemo", "已整改");
                     h.Click(edit, "btnComplain");
                     Assert.Equal("已过申诉期", h.Messages.Last());
+
+                    // 导入 (no button in the designer; its handler runs as the button would): StationID holds the number, 处罚网点 the name
+                    var sheet = new DataTable();
+                    foreach (string c in "罚单号,状态,罚单种类,罚单项目,StationID,处罚网点,票号,罚款金额,处罚原因,应完成时间,实际完成时间,录入人,录入时间,复核人,复核时间,冲正,RemoveOper,RemoveTime,OriTicketNo".Split(',')) sheet.Columns.Add(c);
+                    sheet.Rows.Add(reason + "I", "0", "罚款", "服务投诉", "102", "郑州金水分理处", "", "30", reason + "I");
+                    string error;
+                    Assert.True(AsposeExcelTools.DataTableToExcel2(sheet, file, out error), error);
+                    var import = (MELNEMEX.Framework.BaseUI.FrmImportExcelData)h.Start(() => f.GetType().GetMethod("btnImport_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                    h.Start(() => { import.LoadFile(file); import.ImportData(); });
+                    Assert.Equal(new object[] { "102", "郑州金水分理处" }, Db.Table("select StationID, StationName from TFin_Ticket where Reason=@p0", reason + "I").Rows[0].ItemArray);
                 }
                 finally
                 {
-                    Db.Exec("delete from TFin_Ticket where Reason=@p0", reason);
+                    Db.Exec("delete from TFin_Ticket where Reason like concat(@p0, '%')", reason);
+                    File.Delete(file);
                 }
             }
         }

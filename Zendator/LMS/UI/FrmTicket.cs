@@ -515,7 +515,7 @@ namespace Zendator.LMS.UI
             model.Status = dr["状态"].ToString();
             model.TicketType = dr["罚单种类"].ToString();
             model.TicketItem = dr["罚单项目"].ToString();
-            model.StationID = dr["处罚网点"].ToString();
+            model.StationID = dr["StationID"].ToString();
             model.StationName = dr["处罚网点"].ToString();
             model.BillID = dr["票号"].ToString();
             model.TicketMoney = dr["罚款金额"].ToString().ToInt32();
