@@ -277,6 +277,8 @@ namespace Zendator.Tests
                     h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "PayBillCode='" + code + "'"));
                     Assert.Null(h.Click(f, "btnAudit"));
                     Assert.Equal("付款单" + code + "不能进行复核操作", h.Messages.Last());
+                    h.AdvanceSearch(f, "付款单号", code);
+                    Assert.Equal(new object[] { code }, h.Grid(f).Rows.Cast<DataRow>().Select(x => x["PayBillCode"]).ToArray());
                 }
                 finally
                 {

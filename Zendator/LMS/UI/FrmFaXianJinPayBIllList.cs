@@ -234,6 +234,11 @@ namespace Zendator.LMS.UI
             }
 
             string strwhere = condition.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition != null)
+            {
+                //高级查询的字段是付款单的字段，车次表也有同名的字段
+                strwhere = "a.ID in (select ID from tfin_LoadFeePayBill where " + strwhere + ")";
+            }
 
             if (txtSearchType.Text == "发放日期")
             {
@@ -416,11 +421,11 @@ namespace Zendator.LMS.UI
             if (dlg == null)
             {
                 dlg = new FrmAdvanceSearch();
-                Dictionary<string, string> fieldTypeStr = CallerFactory<IHQTruckService>.Instance.GetFieldTypeList();
+                Dictionary<string, string> fieldTypeStr = CallerFactory<ILoadFeePayBillService>.Instance.GetFieldTypeList();
                 dlg.FieldTypeTable = fieldTypeStr;
-                Dictionary<string, string> nameAlias = CallerFactory<IHQTruckService>.Instance.GetColumnNameAlias();
+                Dictionary<string, string> nameAlias = CallerFactory<ILoadFeePayBillService>.Instance.GetColumnNameAlias();
                 dlg.ColumnNameAlias = nameAlias;
-                dlg.DisplayColumns = "TruckNum,SendStation,ArriveStation,LDate,TruckCard,Driver,DriverPhone,FeeTotal,Total,TruckFee,BalanceType,Remark,OperName,OperDate,IsSend,WorkgroupID,IsSign,Signer,SignDate,IsBalance,BalanceTruckFee,BalanceOperName,BalanceDate";
+                dlg.DisplayColumns = "PayBillCode,LoadFeeMoney,FackLoadFeeMoney,FaKuanRen,FaKuanDate,FuHeRen,FuHeDate,Status,Memo";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             dlg.ShowDialog();
