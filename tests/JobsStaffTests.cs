@@ -420,6 +420,12 @@ namespace Zendator.Tests
                     h.Answers.Enqueue(DialogResult.No);        // 导出成功，是否打开文件？
                     h.ChooseFile(h.Click(f, "btnImport"), file);
                     Assert.Equal("50", Convert.ToDecimal(AsposeExcelTools.ExcelToDataTable(file).Select("装卸组='" + group + "'").Single()["装卸费2"]).ToString("0.##"));
+                    h.Set(f, "txtEAddress", "800");   // 发车网点: both trucks left from 800, none from 101
+                    h.Click(f, "btnSearch");
+                    Assert.Equal(50m, Convert.ToDecimal(h.Grid(f).Select("WorkgroupID='" + group + "'").Single()["FactFee2"]));
+                    h.Set(f, "txtEAddress", "101");
+                    h.Click(f, "btnSearch");
+                    Assert.Empty(h.Grid(f).Select("WorkgroupID='" + group + "'"));
                 }
                 finally
                 {

@@ -438,6 +438,10 @@ namespace Zendator.LMS.UI
 				{
 					conditionSql += " and FeeType='XCF'";
 				}
+				if (this.txtEAddress.CustomStationValue != "")
+				{
+					conditionSql = conditionSql + " and SendStation='" + this.txtEAddress.CustomStationValue.Replace("'", "''") + "'";
+				}
 			}
 			return conditionSql;
 		}
