@@ -580,6 +580,8 @@ namespace Zendator.Tests
                     h.FocusRow(d, other);
                     h.Ui(() => ((MELNEMEX.Pager.WinControl.WinGridView)FormHarness.Find(d, "winGridView1")).gridView1.SetRowCellValue(other, MELNEMEX.Pager.WinControl.GridCheckMarksSelection.CheckFieldName, false));
                     Assert.Equal(new[] { "1", "30.00" }, new[] { h.Get<Control>(d, "lblSumBill").Text, h.Get<Control>(d, "lblSumPutOut").Text });
+                    h.AdvanceSearch(d, "户名", "陈组长");   // also the seeded download 2001 holds a 陈组长: only this download's row is listed
+                    Assert.Equal(new object[] { code }, h.Grid(d).Rows.Cast<DataRow>().Select(x => x["DownBillCode"]).ToArray());
                 }
                 finally
                 {

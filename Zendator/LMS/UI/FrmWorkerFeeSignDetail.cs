@@ -282,6 +282,11 @@ namespace Zendator.LMS.UI
                 condition.AddCondition("b.DownBillCode", DownID, SqlOperator.Equal);
             }
             string conditionSql = condition.BuildConditionSql().Replace("Where", "");
+            if (advanceCondition != null)
+            {
+                //高级查询的字段是下载明细的字段（dlg_ConditionChanged 加上了本下载单）
+                conditionSql = "b.ID in (select ID from TFin_WorkerDownDetail where " + conditionSql + ")";
+            }
             return conditionSql;
         }
 
@@ -373,9 +378,9 @@ namespace Zendator.LMS.UI
             if (dlg == null)
             {
                 dlg = new FrmAdvanceSearch();
-                dlg.FieldTypeTable = CallerFactory<IFreightBillService>.Instance.GetFieldTypeList();
-                dlg.ColumnNameAlias = CallerFactory<IFreightBillService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BaseCarriage,Payment,THFValue,SHFValue,SHFPay,FreightValue,BFRate,BFValue,Commision,XXFValue,TaxType,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation";
+                dlg.FieldTypeTable = CallerFactory<IWorkerDownDetailService>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = CallerFactory<IWorkerDownDetailService>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "Account,AccountName,FactMoney,BankName";
                 dlg.ConditionChanged += dlg_ConditionChanged;
             }
             dlg.ShowDialog();
@@ -383,7 +388,7 @@ namespace Zendator.LMS.UI
 
         private void dlg_ConditionChanged(SearchCondition condition)
         {
-            advanceCondition = condition;
+            advanceCondition = condition.AddCondition("DownBillCode", DownID, SqlOperator.Equal);
             BindData();
         }
         #endregion
