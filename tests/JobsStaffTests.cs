@@ -376,6 +376,10 @@ namespace Zendator.Tests
                     h.Set(f, "txtType", "卸车");
                     h.Set(f, "txtDate1", DateTime.Today.AddDays(-1));
                     h.Set(f, "txtDate2", DateTime.Today.AddDays(1));
+                    h.Set(f, "txtSearchType", "网点汇总");
+                    h.Click(f, "btnSearch");
+                    Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Select("StartStation='301'")[0]["FactFee"]));   // not audited: not summed either
+                    h.Set(f, "txtSearchType", "明细查询");
                     h.Click(f, "btnSearch");
                     int row = FormHarness.RowOf(h.Grid(f), "TruckNum='" + truck + "'");
                     Assert.Equal(0m, Convert.ToDecimal(h.Grid(f).Rows[row]["FactFee"]));   // counted once audited

@@ -528,11 +528,11 @@ namespace Zendator.LMS.UI
 				}
 				else if (this.txtSearchType.Text == "网点汇总")
 				{
-					selectColumns = "'卸车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
+					selectColumns = "'卸车' as type,SendStation as startstation,ArriveStation as endstation,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(Case when UnloadFeeState = '1' then FactUnloadFee else 0 end) as FactFee,sum(Case when UnloadFeeState = '1' then FactUnloadFee2 else 0 end) as FactFee2";
 				}
 				else if (this.txtSearchType.Text == "日期汇总")
 				{
-					selectColumns = "'卸车' as type,convert(varchar(10),SignDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(FactUnloadFee) as FactFee,sum(FactUnloadFee2) as FactFee2";
+					selectColumns = "'卸车' as type,convert(varchar(10),SignDate,121) LDate,sum(a.FeeTotal) as Carriage,sum(a.SignCheckCarriage) SignCheckCarriage,WorkgroupID,GroupName,sum(Case when UnloadFeeState = '1' then FactUnloadFee else 0 end) as FactFee,sum(Case when UnloadFeeState = '1' then FactUnloadFee2 else 0 end) as FactFee2";
 				}
 				fromTables = "TF_StationTruck a left join TT_Workgroup b on a.WorkgroupID=b.GroupCode";
 			}
