@@ -968,6 +968,8 @@ namespace Zendator.Tests
                     h.CheckRow(f, FormHarness.RowOf(h.Grid(f), "TicketNo='" + reason + "'"));
                     Assert.Null(h.Click(f, "btnRemove"));
                     Assert.Equal("部分记录已冲正，请重新选择!", h.Messages.Last());
+                    h.AdvanceSearch(f, "处罚网点", "102");   // the ticket's StationID, a column also of the station list joined in
+                    Assert.Single(h.Grid(f).Select("TicketNo='" + reason + "'"));
                 }
                 finally
                 {

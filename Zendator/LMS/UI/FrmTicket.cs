@@ -368,6 +368,11 @@ namespace Zendator.LMS.UI
                 }
             }
             string str = cdt.BuildConditionSql().Replace("Where", "");
+            if (this.advanceCondition != null)
+            {
+                //高级查询的字段是罚单的字段，网点表也有同名的字段
+                str = "a.ID in (select ID from TFin_Ticket where " + str + ")";
+            }
             if (txtComplainStatus.EditValue.ToString() != "")
             {
                 if (txtComplainStatus.Text == "未冲正")
