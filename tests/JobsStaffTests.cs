@@ -355,6 +355,8 @@ namespace Zendator.Tests
                     h.FocusRow(f, row);
                     h.Click(f, "btnAudit");
                     Assert.Equal("该记录不需要审核!", h.Messages.Last());
+                    h.AdvanceSearch(f, "所属分拣中心", "800");   // the truck's sorting centre, a column also of the driver list joined in
+                    Assert.Single(h.Grid(f).Select("TruckNum='" + truck + "'"));
                 }
                 finally
                 {

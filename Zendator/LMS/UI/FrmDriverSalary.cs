@@ -317,6 +317,11 @@ namespace Zendator.LMS.UI
 				}
 			}
 			string str = condition.BuildConditionSql().Replace("Where", "");
+			if (advanceCondition != null)
+			{
+				//高级查询的字段是车辆档案的字段，车次表和司机表也有同名的字段
+				str = "a.TruckCard in (select TruckCode from TT_TruckInfo where " + str + ")";
+			}
 			string dateFrom = txtDate1.Text.ToDateTime().ToString("yyyy-MM-dd HH:mm:ss");
 			if (txtDateType.Text == "发车日期")
 			{
