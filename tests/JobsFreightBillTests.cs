@@ -775,6 +775,10 @@ namespace Zendator.Tests
                 Form list = ModifyList(h, billId);
                 Form dlg = h.Click(list, "btnSpecialGoods");
                 Assert.IsType<FrmBillModifySpecial2023>(dlg);
+                // the drop-down opened and closed twice without a pick keeps the bill's type
+                var goodsType = h.Get<CustomGridLookUpEdit>(dlg, "txtSpecialGoodsType");
+                for (int i = 0; i < 2; i++) h.Ui(() => { goodsType.ShowPopup(); goodsType.CancelPopup(); });
+                Assert.Equal("000", h.Ui(() => Convert.ToString(goodsType.EditValue)));
                 h.Set(dlg, "txtRemark", "实为易碎品");
                 h.Click(dlg, "btnSave");
                 Assert.Contains("请对货物类型进行修改", h.Messages);

@@ -206,9 +206,10 @@ namespace Zendator.LMS.UI
                 // Cleared so the next close starts from new input.
                 customValue = "";
             }
-            else
+            else if (this.Text == "")
             {
-                // Unhooked so this handler does not react to the programmatic clear.
+                // Only an emptied box clears the value; a close with nothing typed keeps the
+                // selection. Unhooked so this handler does not react to the programmatic clear.
                 this.EditValueChanged -= CustomGridLookUpEdit_EditValueChanged;
                 this.EditValue = "";
                 this.EditValueChanged += CustomGridLookUpEdit_EditValueChanged;
