@@ -314,11 +314,11 @@ namespace MELNEMEX.WareHouseMis.UI
                                             corpPoundage = 0;
                                             // Debit-card fee applies only while the bank's fee is
                                             // under 20; at 20 or more the company fee stays 0.
-                                            // Example: amount 1000 with bank fee 6 gives 1000 ×
-                                            // 0.00195 = 1.95.
+                                            // Example: amount 1000 with bank fee 6 and the rate
+                                            // POS_JJKRation_XY 0.005 gives 1000 × 0.005 = 5.00.
                                             if (bankPoundage < 20)
                                             {
-                                                corpPoundage = tradingMoney * "0.00195".ToString().ToDecimal(0);
+                                                corpPoundage = tradingMoney * dJJKRation;
                                             }
                                         }
                                         else if (dataPOS.Rows[p]["卡种"].ToString() == "信用卡" || dataPOS.Rows[p]["卡种"].ToString() == "贷记卡")
@@ -393,7 +393,7 @@ namespace MELNEMEX.WareHouseMis.UI
                                         corpPoundage = 0;
                                         if (bankPoundage < 20)
                                         {
-                                            corpPoundage = tradingMoney * "0.00195".ToString().ToDecimal(0);
+                                            corpPoundage = tradingMoney * dJJKRation;
                                         }
                                     }
                                     else if (dataPOS.Rows[p]["卡种"].ToString() == "信用卡" || dataPOS.Rows[p]["卡种"].ToString() == "贷记卡")
