@@ -90,9 +90,9 @@ namespace Zendator.LMS.UI
 
                             string HKBackState = gridView.GetRowCellValue(i, "HKBackState".ToUpper()).ToString();
                             string Commision = gridView.GetRowCellValue(i, "DSCommision".ToUpper()).ToString();
-                            // Check2 skips rows with HKBackState "1" or zero commission.
-                            // DSCommision must convert to decimal, or this throws.
-                            if (HKBackState != "1" && Convert.ToDecimal(Commision) != 0)
+                            // Check2 skips rows with HKBackState "1" or zero commission; an
+                            // empty (null) commission counts as zero.
+                            if (HKBackState != "1" && Commision.ToDecimal(0) != 0)
                             {
                                 gridView.SetRowCellValue(i, fieldName, !currentStatus);
                             }
