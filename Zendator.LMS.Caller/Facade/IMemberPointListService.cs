@@ -30,7 +30,7 @@ namespace Zendator.LMS.Facade
         /// <param name="info">积分记录实体</param>
         /// <param name="tran">事务</param>
         /// <returns></returns>
-        [OperationContract]
+        /// <remarks>Not an operation: DbTransaction is a live connection object and cannot be passed between processes.</remarks>
         string MemberPointsManage(string type, string billid, MemberPointListInfo info, DbTransaction tran);
         #endregion
     }
