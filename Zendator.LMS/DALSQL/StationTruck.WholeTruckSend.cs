@@ -266,10 +266,6 @@ namespace Zendator.LMS.DALSQL
                                     throw (new Exception());
                                 }
                             }
-                            else
-                            {
-                                throw (new Exception());
-                            }
                         }
                     }
                 }
