@@ -537,6 +537,7 @@ namespace Zendator.Tests
         {
             using (var h = new FormHarness())
             {
+                string file = Path.Combine(Path.GetTempPath(), Db.Uid("office") + ".xls");
                 try
                 {
                     Form f = h.Open(Ui + "FrmOfficeSet");
@@ -558,6 +559,13 @@ namespace Zendator.Tests
                     h.Click(d, "btnOK");
                     Assert.Equal(250m, Db.Value("select Cost from TFin_Office"));
 
+                    // the export (the form has no button for it) writes the records
+                    Form save = h.Start(() => f.GetType().GetMethod("btnExport_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                    h.Answers.Enqueue(DialogResult.No); // 导出成功，是否打开文件？
+                    h.ChooseFile(save, file);
+                    DataRow row = AsposeExcelTools.ExcelToDataTable(file).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { "0101", "250.00", "系统管理员" }, new[] { row["费用编码"], row["费用金额"], row["操作人"] }.Select(v => v.ToString()));
+
                     h.FocusRow(f, 0);
                     h.Click(f, "btnDel");
                     Assert.Equal(0L, Convert.ToInt64(Db.Value("select count(*) from TFin_Office")));
@@ -565,6 +573,7 @@ namespace Zendator.Tests
                 finally
                 {
                     Db.Exec("delete from TFin_Office");
+                    File.Delete(file);
                 }
             }
         }

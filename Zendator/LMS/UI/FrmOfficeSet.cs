@@ -381,15 +381,24 @@ namespace Zendator.LMS.UI
             {
                 //带查询条件的
                 string strCondition = GetConditionSql();
-                List<OfficeInfo> findList = CallerFactory<IOfficeService>.Instance.Find(strCondition);
+                DataTable findList = CallerFactory<IOfficeService>.Instance.FindToDataTable(strCondition);
 
-                DataTable dt = DataTableHelper.CreateTable("序号|int,费用网点,费用编码,费用金额,备注,操作人,操作日期,状态(0未复核，1已复核),复核人,复核时间");
+                DataTable dt = DataTableHelper.CreateTable("序号|int,扣除对象,费用编码,费用金额,备注,操作人,操作日期,状态(0未复核，1已复核),复核人,复核时间");
                 int j = 1;
                 //往表格中插入数据
-                for (int i = 0; i < findList.Count; i++)
+                for (int i = 0; i < findList.Rows.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
                     dr["序号"] = j++;
+                    dr["扣除对象"] = findList.Rows[i]["Object"].ToString();
+                    dr["费用编码"] = findList.Rows[i]["Type"].ToString();
+                    dr["费用金额"] = findList.Rows[i]["Cost"].ToString();
+                    dr["备注"] = findList.Rows[i]["Remark"].ToString();
+                    dr["操作人"] = findList.Rows[i]["Recorder"].ToString();
+                    dr["操作日期"] = findList.Rows[i]["CreateTime"].ToString();
+                    dr["状态(0未复核，1已复核)"] = findList.Rows[i]["State"].ToString();
+                    dr["复核人"] = findList.Rows[i]["Auditer"].ToString();
+                    dr["复核时间"] = findList.Rows[i]["AuditDate"].ToString();
                     dt.Rows.Add(dr);
                 }
                 try
