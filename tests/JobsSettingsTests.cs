@@ -344,6 +344,7 @@ namespace Zendator.Tests
         {
             using (var h = new FormHarness())
             {
+                string file = Path.Combine(Path.GetTempPath(), Db.Uid("discount") + ".xls");
                 try
                 {
                     Form f = h.Open(Ui + "FrmDiscountSet");
@@ -368,6 +369,12 @@ namespace Zendator.Tests
                     h.CheckRow(f, 0);
                     h.Click(f, "btnAudit");
                     Assert.Equal("1", Db.Value("select AuditState from TFin_StationPriceDiscountSet"));
+                    // the export (the form has no button for it) writes the discounts
+                    Form save = h.Start(() => f.GetType().GetMethod("btnExport_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }));
+                    h.Answers.Enqueue(DialogResult.No); // 导出成功，是否打开文件？
+                    h.ChooseFile(save, file);
+                    DataRow row = AsposeExcelTools.ExcelToDataTable(file).Rows.Cast<DataRow>().Single();
+                    Assert.Equal(new[] { "102", "0.8500", "1" }, new[] { row["对象编码"], row["打折率"], row["审核状态(0未审核，1已审核)"] }.Select(v => v.ToString()));
 
                     h.FocusRow(f, 0);
                     Assert.Null(h.Click(f, "btnUpd"));
@@ -379,6 +386,7 @@ namespace Zendator.Tests
                 finally
                 {
                     Db.Exec("delete from TFin_StationPriceDiscountSet");
+                    File.Delete(file);
                 }
             }
         }

@@ -386,9 +386,9 @@ namespace Zendator.LMS.UI
             if (!string.IsNullOrEmpty(fileName))
             {
                 string _strSql = GetConditionSql();
-                var lists = CallerFactory<ICostAccountSetService>.Instance.Find(_strSql);
+                var lists = CallerFactory<IStationPriceDiscountSetService>.Instance.Find(_strSql);
 
-                var table = DataTableHelper.CreateTable("序号|int,费用网点,费用编码,费用金额,备注,操作人,操作日期,状态(0未复核，1已复核),复核人,复核时间");
+                var table = DataTableHelper.CreateTable("序号|int,打折对象,对象编码,打折线路,打折率,打折开始日期,打折截止日期,备注,操作人,操作日期,审核状态(0未审核，1已审核),审核人,审核日期");
 
                 DataRow dr;
                 int i = 1;
@@ -396,6 +396,18 @@ namespace Zendator.LMS.UI
                 {
                     dr = table.NewRow();
                     dr["序号"] = i++;
+                    dr["打折对象"] = lists[j].ObjType;
+                    dr["对象编码"] = lists[j].ObjID;
+                    dr["打折线路"] = lists[j].DiscountStation;
+                    dr["打折率"] = lists[j].DiscountRatio;
+                    dr["打折开始日期"] = lists[j].DisBeginDate;
+                    dr["打折截止日期"] = lists[j].DisEndDate;
+                    dr["备注"] = lists[j].Remark;
+                    dr["操作人"] = lists[j].OperName;
+                    dr["操作日期"] = lists[j].OperDate;
+                    dr["审核状态(0未审核，1已审核)"] = lists[j].AuditState;
+                    dr["审核人"] = lists[j].Auditer;
+                    dr["审核日期"] = lists[j].AuditDate;
                     table.Rows.Add(dr);
                 }
 
