@@ -305,6 +305,7 @@ namespace Zendator.Tests
                 Form f = h.Open(Ui + "FrmOperateState");
                 h.Set(f, "txtSendDate1", Day);
                 h.Set(f, "txtSendDate2", Day);
+                h.Set(f, "txtBelong", "800");              // the sorting centre of 102
                 h.Set(f, "txtStation", "102");
                 h.Click(f, "btnSearch");
                 Assert.Equal(6, Convert.ToInt32(h.Grid(f).Rows.Cast<DataRow>().Single()["SReceiveAmount"]));

@@ -227,7 +227,9 @@ namespace Zendator.LMS.UI
             if (codition == null)
             {
                 codition = new SearchCondition();
-                codition.AddCondition("BillID", txtBelong.Text.Trim(), SqlOperator.Equal);
+                // The centre filters the bills sent by its stations.
+                if (txtBelong.CustomStationValue != "")
+                    codition.AddCondition("StartStation", string.Join(",", CallerFactory<ICityListService>.Instance.SqlTableByValues("select StationID from TM_CityList where BelongHQ=@p0", txtBelong.CustomStationValue).Rows.Cast<DataRow>().Select(r => r[0])), SqlOperator.In, false);
                 codition.AddDateCondition("SendDate", txtSendDate1, txtSendDate2);
                 codition.AddCondition("StartStation", txtStation.CustomStationValue, SqlOperator.Equal);
 
