@@ -202,7 +202,7 @@ namespace Zendator.Tests
         public void FreightStatAndCostList_ListTheBillsSentInTheRange()
         {
             long a = AddBill("102", "202", "发付", 100), b = AddBill("102", "202", "提付", 50);
-            AddBill("202", "102", "发付", 70);
+            long back = AddBill("202", "102", "发付", 70);
             using (var h = new FormHarness())
             {
                 Form f = h.Open(Ui + "FrmFreightStatReport");
@@ -217,6 +217,17 @@ namespace Zendator.Tests
                 h.Set(c, "txtStartStation", "102");
                 h.Click(c, "btnSearch");
                 Assert.Equal(new[] { BillID(a), BillID(b) }.OrderBy(x => x), h.Grid(c).Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()).OrderBy(x => x));
+                h.Set(c, "txtStartStation", "");
+                h.Set(c, "txtEndstation", "102");
+                h.Click(c, "btnSearch");
+                Assert.Equal(BillID(back), h.Grid(c).Rows.Cast<DataRow>().Single()["BillID"]);
+                h.Set(c, "txtEndstation", "");
+                h.Set(c, "comboBoxEdit2", "分公司");       // 网点类型: sent by 202
+                h.Click(c, "btnSearch");
+                Assert.Equal(BillID(back), h.Grid(c).Rows.Cast<DataRow>().Single()["BillID"]);
+                h.Set(c, "txtBelongHQ", "901");           // a centre without stations
+                h.Click(c, "btnSearch");
+                Assert.Equal(0, h.Grid(c).Rows.Count);
             }
         }
 

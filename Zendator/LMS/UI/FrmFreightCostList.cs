@@ -164,6 +164,10 @@ namespace Zendator.LMS.UI
 
         private void InitDictItem()
         {
+            txtBelongHQ.CustomSType = "-1";
+            txtBelongHQ.BindData();
+            txtStartStation.BindData();
+            txtEndstation.BindData();
         }
 
         void winGridViewPager1_OnRefresh(object sender, EventArgs e)
@@ -232,7 +236,7 @@ namespace Zendator.LMS.UI
         private string GetConditionSql()
         {
             // A condition from the advanced search dialog takes precedence, and while it is set
-            // the date range and origin station on the form are ignored. btnSearch_Click clears it
+            // the date range and stations on the form are ignored. btnSearch_Click clears it
             // so that the form fields apply again.
             SearchCondition cond = this.advanceCondition;
             if (cond == null)
@@ -245,6 +249,11 @@ namespace Zendator.LMS.UI
                 // The origin station is added with Equal using whatever the station control holds.
                 // Its designer value starts as an empty string.
                 cond.AddCondition("StartStation", txtStartStation.CustomStationValue, SqlOperator.Equal);
+                cond.AddCondition("EndStation", txtEndstation.CustomStationValue, SqlOperator.Equal);
+                // The sorting centre and the station type pick the origin stations.
+                string stype = comboBoxEdit2.Text == "分理处" ? "0" : comboBoxEdit2.Text == "分公司" ? "1" : "";
+                if (txtBelongHQ.CustomStationValue != "" || stype != "")
+                    cond.AddCondition("StartStation", string.Join(",", CallerFactory<ICityListService>.Instance.SqlTableByValues("select StationID from TM_CityList where (@p0='' or BelongHQ=@p0) and (@p1='' or SType=@p1)", txtBelongHQ.CustomStationValue, stype).Rows.Cast<DataRow>().Select(r => r[0])), SqlOperator.In, false);
 
             }
             // The service expects a bare condition, so the "Where" keyword that BuildConditionSql
