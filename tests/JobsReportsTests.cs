@@ -217,6 +217,9 @@ namespace Zendator.Tests
                 h.Set(c, "txtStartStation", "102");
                 h.Click(c, "btnSearch");
                 Assert.Equal(new[] { BillID(a), BillID(b) }.OrderBy(x => x), h.Grid(c).Rows.Cast<DataRow>().Select(r => r["BillID"].ToString()).OrderBy(x => x));
+                h.Set(c, "chbCostType", "送货费");        // the fee column shows the delivery fee
+                h.Click(c, "btnSearch");
+                Assert.Equal("SHFValue", h.Ui(() => ((DevExpress.XtraGrid.Columns.GridColumn)FormHarness.All(c).OfType<DataGridView>().First().Columns.Cast<DataGridViewColumn>().Single(col => col.Visible && col.HeaderText == "送货费").Tag).FieldName), StringComparer.OrdinalIgnoreCase);
                 h.Set(c, "txtStartStation", "");
                 h.Set(c, "txtEndstation", "102");
                 h.Click(c, "btnSearch");

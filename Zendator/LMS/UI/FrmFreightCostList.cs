@@ -282,23 +282,27 @@ namespace Zendator.LMS.UI
             try
             {
                 // SelectedItem is null until the user picks a fee type, so ToString throws here.
-                // The catch then falls back to the generic "费用金额" label. Only the caption of the
-                // Carriage column changes; the values shown are always the Carriage field.
+                // The catch then falls back to the generic "费用金额" label on the Carriage column;
+                // a picked fee type shows that fee's field in its place.
                 if (this.chbCostType.SelectedItem.ToString() == "送货费")
                 {
-                    winGridViewPager1.AddColumnAlias("Carriage", "送货费");
+                    winGridViewPager1.DisplayColumns = winGridViewPager1.DisplayColumns.Replace("Carriage", "SHFValue");
+                    winGridViewPager1.AddColumnAlias("SHFValue", "送货费");
                 }
                 else if (this.chbCostType.SelectedItem.ToString() == "短途费")
                 {
-                    winGridViewPager1.AddColumnAlias("Carriage", "短途费");
+                    winGridViewPager1.DisplayColumns = winGridViewPager1.DisplayColumns.Replace("Carriage", "XXFValue");
+                    winGridViewPager1.AddColumnAlias("XXFValue", "短途费");
                 }
                 else if (this.chbCostType.SelectedItem.ToString() == "保值费")
                 {
-                    winGridViewPager1.AddColumnAlias("Carriage", "保值费");
+                    winGridViewPager1.DisplayColumns = winGridViewPager1.DisplayColumns.Replace("Carriage", "BFValue");
+                    winGridViewPager1.AddColumnAlias("BFValue", "保值费");
                 }
                 else if (this.chbCostType.SelectedItem.ToString() == "税金")
                 {
-                    winGridViewPager1.AddColumnAlias("Carriage", "税金");
+                    winGridViewPager1.DisplayColumns = winGridViewPager1.DisplayColumns.Replace("Carriage", "TaxValue");
+                    winGridViewPager1.AddColumnAlias("TaxValue", "税金");
                 }
                 else
                 {
