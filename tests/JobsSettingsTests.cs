@@ -85,6 +85,8 @@ namespace Zendator.Tests
                     h.FocusRow(f, FormHarness.RowOf(h.Grid(f), "StationID='102'"));
                     Form log = h.Click(f, "btnOpLog");
                     Assert.Equal(new[] { "关闭代收", "解锁代收" }, h.Grid(log).Rows.Cast<DataRow>().Select(r => r["OpType"].ToString()).OrderBy(t => t != "关闭代收").ToArray());
+                    h.AdvanceSearch(log, "操作类型", "解锁");
+                    Assert.Equal(new[] { "解锁代收" }, h.Grid(log).Rows.Cast<DataRow>().Select(r => r["OpType"].ToString()));
                 }
                 finally
                 {

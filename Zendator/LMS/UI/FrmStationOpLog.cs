@@ -217,7 +217,7 @@ namespace Zendator.LMS.UI
             // The window is 90 days by calendar day boundaries, not elapsed hours: datediff(d,
             // ...) counts midnights crossed, so a row from 23:59 ninety days back still counts.
             // Newest rows come first by id, not by OperTime.
-            sql = "select " + strGroupInfo + " from TM_CityListOperRecord where OpStation='" + safeStationID + "' and datediff(d,OperTime,getdate())<=90 order by id desc ";
+            sql = "select " + strGroupInfo + " from TM_CityListOperRecord where OpStation='" + safeStationID + "' and datediff(d,OperTime,getdate())<=90 and " + GetConditionSql() + " order by id desc ";
             winGridView1.DisplayColumns = DisplayColumn;
             dtsouce = CallerFactory<IFreightBillService>.Instance.SqlTable(sql);
             // Assigning DataSource fires gridView1_DataSourceChanged, which resets every column to
@@ -340,9 +340,10 @@ namespace Zendator.LMS.UI
             if (dlg == null)
             {
                 dlg = new FrmAdvanceSearch();
-                dlg.FieldTypeTable = CallerFactory<IFreightBillService>.Instance.GetFieldTypeList();
-                dlg.ColumnNameAlias = CallerFactory<IFreightBillService>.Instance.GetColumnNameAlias();
-                dlg.DisplayColumns = "BillID,BillCode,ExtBillID,SendDate,StartStation,EndStation,SubCity,TransType,SCardNum,ISBackTicket,ISWaitInform,SName,SPhone,EName,EPhone,FreightName,Pack,FreightNum,Weight,Bulk,GoodsType,Memo,State,PrintTimes,BillType,RelationBillID,BillProperty,Carriage,BaseCarriage,Payment,THFValue,SHFValue,SHFPay,DeliverType,FreightValue,BFRate,BFValue,Commision,XXFValue,XXFIsPutout,TaxType,TaxValue,FillName,FillDate,PrivateCode,FillCorp,FillDept,FillStation,SmsInform,TelInform";
+                // The fields are the log's own columns, the ones the grid shows.
+                dlg.FieldTypeTable = new System.Collections.Generic.Dictionary<string, string> { { "OpType", "System.String" }, { "OperName", "System.String" }, { "OperTime", "System.DateTime" }, { "OperDescription", "System.String" } };
+                dlg.ColumnNameAlias = winGridView1.ColumnNameAlias;
+                dlg.DisplayColumns = "OpType,OperName,OperTime,OperDescription";
                 dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
             if (dlg != null)
