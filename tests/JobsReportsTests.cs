@@ -330,6 +330,14 @@ namespace Zendator.Tests
                 File.Delete(file);
                 Assert.Equal(sent.Select(BillID).OrderBy(x => x), sheet.Rows.Cast<DataRow>().Select(r => r["票号"].ToString()).OrderBy(x => x));
                 Assert.Equal("1", sheet.Rows[0]["票种:0手工1微机,2移动"].ToString());
+                h.Set(f, "txtStation", "");
+                h.Set(f, "txtSType", "1");                 // 分公司: 102 (分理处) is not one of them
+                save = h.Click(f, "btnExport");
+                h.Answers.Enqueue(DialogResult.No);
+                h.ChooseFile(save, file);
+                sheet = AsposeExcelTools.ExcelToDataTable(file);
+                File.Delete(file);
+                Assert.Equal(0, sheet.Rows.Count);
 
                 Form s = h.Open(Ui + "FrmSendReport");
                 h.Set(s, "txtSendDate1", Day);

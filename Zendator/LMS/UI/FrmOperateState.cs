@@ -227,9 +227,10 @@ namespace Zendator.LMS.UI
             if (codition == null)
             {
                 codition = new SearchCondition();
-                // The centre filters the bills sent by its stations.
-                if (txtBelong.CustomStationValue != "")
-                    codition.AddCondition("StartStation", string.Join(",", CallerFactory<ICityListService>.Instance.SqlTableByValues("select StationID from TM_CityList where BelongHQ=@p0", txtBelong.CustomStationValue).Rows.Cast<DataRow>().Select(r => r[0])), SqlOperator.In, false);
+                // The centre and the station type filter the bills sent by their stations.
+                string stype = txtSType.EditValue == null ? "" : txtSType.EditValue.ToString();
+                if (txtBelong.CustomStationValue != "" || stype != "")
+                    codition.AddCondition("StartStation", string.Join(",", CallerFactory<ICityListService>.Instance.SqlTableByValues("select StationID from TM_CityList where (@p0='' or BelongHQ=@p0) and (@p1='' or SType=@p1)", txtBelong.CustomStationValue, stype).Rows.Cast<DataRow>().Select(r => r[0])), SqlOperator.In, false);
                 codition.AddDateCondition("SendDate", txtSendDate1, txtSendDate2);
                 codition.AddCondition("StartStation", txtStation.CustomStationValue, SqlOperator.Equal);
 
@@ -282,8 +283,8 @@ namespace Zendator.LMS.UI
             // Period is always passed as 0 from this screen.
             int period = 0;
             // The report rows come from the state report service. The Excel export instead
-            // queries freight bills through GetConditionSql, so it follows different filters from
-            // what the grid shows.
+            // queries freight bills through GetConditionSql: the bills the chosen centre, type and
+            // station sent in the period.
             dt = CallerFactory<IStateReportService>.Instance.GetNetGoodState(belong, state, station, stime,etime, period);
                 winGridView1.DataSource = dt;
                 // The empty table is still bound, so the grid clears before the message appears.
